@@ -1,0 +1,17 @@
+using System;
+
+using abstraction.tattva;
+using abstraction.tattva.sql;
+using abstraction.tattva.sql.mysql5;
+using abstraction.reporting.mysql5;
+using abstraction.tattva.winforms;
+using System.Windows.Forms;
+
+using cs0607 = cyraVel.Datafields.DataFields0607_v1;
+
+namespace cyraVel.Library {
+	[Serializable]
+	public class StaffInfo {
+		public Mst_Staff[] Staffs = new Mst_Staff[] { };
+	}
+}

@@ -1,0 +1,10 @@
+namespace cyraVel.Library
+{
+    public enum ePageOptions
+    {
+        Multiple,
+        All,
+        Even,
+        Odd
+    }
+}

@@ -1,0 +1,588 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using cyraVel.Common;
+using cyraVel.Library;
+
+namespace cyraVel.Forms {
+	
+	public class FrmAnxBpUrf : System.Windows.Forms.Form {
+		
+		private System.ComponentModel.IContainer components = null;
+		private System.Windows.Forms.TabPage tpAnxNote;
+		private System.Windows.Forms.ListBox lbxAnnexList;
+		private System.Windows.Forms.TabPage tpUrfDed;
+		private System.Windows.Forms.Label lblAnnexList;
+		private System.Windows.Forms.TextBox tbAnx_Note;
+		private System.Windows.Forms.Button btnAnnexList;
+		private System.Windows.Forms.Button btnClear;
+		private System.Windows.Forms.Button btnReport;
+		private System.Windows.Forms.TabPage tpUrf;
+		private System.Windows.Forms.Button btnSave;
+		private System.Windows.Forms.TabControl tabControl;
+		private System.Windows.Forms.Label lblUrf;
+		private System.Windows.Forms.DataGridView dgvUrf;
+		private System.Windows.Forms.DataGridView dgvUrfDed;
+		private System.Windows.Forms.Label lblUrfDed;
+		private System.Windows.Forms.DataGridViewTextBoxColumn dgvcO_Desc;
+		private System.Windows.Forms.DataGridViewTextBoxColumn dgvcO_Amt;
+		private System.Windows.Forms.DataGridViewTextBoxColumn dgvcDescrptn;
+		private System.Windows.Forms.DataGridViewTextBoxColumn dgvcProf_Amt;
+		
+		List<Anx_Spf_Urf_Mn> mUrfData = new List<Anx_Spf_Urf_Mn>();
+		List<Anx_Spf_Urf_Othr> mDedn = new List<Anx_Spf_Urf_Othr>();
+		
+		abstraction.tattva.winforms.BindingForm mFormAnxNotes = new abstraction.tattva.winforms.BindingForm(typeof(Anx_Notes));
+		
+		List<string> mParticList = new List<string>();
+		
+		private bool mControlsChanged;
+		private bool mCloseThisForm;
+		
+		private cyraVel.Library.iClientInterface mClientInterface;
+		private cyraVel.Library.iClientGuiManager mGuiMngr;
+		private cyraVel.Library.iClientDataManager mDataMngr;
+		
+		private System.ComponentModel.BindingList<cyraVel.Library.Anx_Spf_Urf_Mn> mblUrf;
+		private System.ComponentModel.BindingList<cyraVel.Library.Anx_Spf_Urf_Othr> mblDedn;
+		
+		private cyraVel.Library.Anx_Notes mAnxNotes;
+		
+		public FrmAnxBpUrf(cyraVel.Library.iClientInterface pClientInterface) {
+			mClientInterface = pClientInterface;
+			mDataMngr = mClientInterface.DataManager;
+			mGuiMngr = mClientInterface.GuiManager;
+			
+			InitializeComponent();
+			
+			CustomInitialize();
+		}
+		
+		protected override void Dispose(bool disposing) {
+			if (disposing && components != null) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+		
+		private void InitializeComponent() {
+			this.tabControl = new System.Windows.Forms.TabControl();
+			this.tpUrf = new System.Windows.Forms.TabPage();
+			this.lblUrf = new System.Windows.Forms.Label();
+			this.dgvUrf = new System.Windows.Forms.DataGridView();
+			this.dgvcDescrptn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.dgvcProf_Amt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.tpUrfDed = new System.Windows.Forms.TabPage();
+			this.dgvUrfDed = new System.Windows.Forms.DataGridView();
+			this.dgvcO_Desc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.dgvcO_Amt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.lblUrfDed = new System.Windows.Forms.Label();
+			this.tpAnxNote = new System.Windows.Forms.TabPage();
+			this.lbxAnnexList = new System.Windows.Forms.ListBox();
+			this.btnAnnexList = new System.Windows.Forms.Button();
+			this.lblAnnexList = new System.Windows.Forms.Label();
+			this.tbAnx_Note = new System.Windows.Forms.TextBox();
+			this.btnSave = new System.Windows.Forms.Button();
+			this.btnReport = new System.Windows.Forms.Button();
+			this.btnClear = new System.Windows.Forms.Button();
+			this.tabControl.SuspendLayout();
+			this.tpUrf.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.dgvUrf)).BeginInit();
+			this.tpUrfDed.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.dgvUrfDed)).BeginInit();
+			this.tpAnxNote.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// tabControl
+			// 
+			this.tabControl.Appearance = System.Windows.Forms.TabAppearance.Buttons;
+			this.tabControl.Controls.Add(this.tpUrf);
+			this.tabControl.Controls.Add(this.tpUrfDed);
+			this.tabControl.Controls.Add(this.tpAnxNote);
+			this.tabControl.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.tabControl.HotTrack = true;
+			this.tabControl.Location = new System.Drawing.Point(3, 3);
+			this.tabControl.Name = "tabControl";
+			this.tabControl.SelectedIndex = 0;
+			this.tabControl.ShowToolTips = true;
+			this.tabControl.Size = new System.Drawing.Size(773, 395);
+			this.tabControl.TabIndex = 0;
+			this.tabControl.TabStop = false;
+			// 
+			// tpUrf
+			// 
+			this.tpUrf.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.tpUrf.Controls.Add(this.lblUrf);
+			this.tpUrf.Controls.Add(this.dgvUrf);
+			this.tpUrf.Location = new System.Drawing.Point(4, 25);
+			this.tpUrf.Name = "tpUrf";
+			this.tpUrf.Size = new System.Drawing.Size(765, 366);
+			this.tpUrf.TabIndex = 0;
+			this.tpUrf.Text = "P r o f i t s";
+			this.tpUrf.ToolTipText = "Share Received from Various Firms";
+			this.tpUrf.UseVisualStyleBackColor = true;
+			// 
+			// lblUrf
+			// 
+			this.lblUrf.BackColor = System.Drawing.Color.Tan;
+			this.lblUrf.Location = new System.Drawing.Point(175, 28);
+			this.lblUrf.Name = "lblUrf";
+			this.lblUrf.Size = new System.Drawing.Size(444, 17);
+			this.lblUrf.TabIndex = 3;
+			this.lblUrf.Text = "Share  of  URF / AOP / BOI";
+			this.lblUrf.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			// 
+			// dgvUrf
+			// 
+			this.dgvUrf.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.dgvUrf.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+									this.dgvcDescrptn,
+									this.dgvcProf_Amt});
+			this.dgvUrf.Location = new System.Drawing.Point(175, 47);
+			this.dgvUrf.Name = "dgvUrf";
+			this.dgvUrf.Size = new System.Drawing.Size(443, 246);
+			this.dgvUrf.TabIndex = 2;
+			this.dgvUrf.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.UsrDeletgRowDgv);
+			this.dgvUrf.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DataErrDgv);
+			// 
+			// dgvcDescrptn
+			// 
+			this.dgvcDescrptn.DataPropertyName = "Descrptn";
+			this.dgvcDescrptn.HeaderText = "P a r t i c u l a r s";
+			this.dgvcDescrptn.MaxInputLength = 50;
+			this.dgvcDescrptn.Name = "dgvcDescrptn";
+			this.dgvcDescrptn.Width = 300;
+			// 
+			// dgvcProf_Amt
+			// 
+			this.dgvcProf_Amt.DataPropertyName = "Prof_Amt";
+			this.dgvcProf_Amt.HeaderText = "A m o u n t";
+			this.dgvcProf_Amt.Name = "dgvcProf_Amt";
+			// 
+			// tpUrfDed
+			// 
+			this.tpUrfDed.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.tpUrfDed.Controls.Add(this.dgvUrfDed);
+			this.tpUrfDed.Controls.Add(this.lblUrfDed);
+			this.tpUrfDed.Location = new System.Drawing.Point(4, 25);
+			this.tpUrfDed.Name = "tpUrfDed";
+			this.tpUrfDed.Size = new System.Drawing.Size(765, 366);
+			this.tpUrfDed.TabIndex = 1;
+			this.tpUrfDed.Text = "Deductions";
+			this.tpUrfDed.ToolTipText = "Deductions for this Module";
+			this.tpUrfDed.UseVisualStyleBackColor = true;
+			// 
+			// dgvUrfDed
+			// 
+			this.dgvUrfDed.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.dgvUrfDed.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+									this.dgvcO_Desc,
+									this.dgvcO_Amt});
+			this.dgvUrfDed.Location = new System.Drawing.Point(178, 47);
+			this.dgvUrfDed.Name = "dgvUrfDed";
+			this.dgvUrfDed.Size = new System.Drawing.Size(443, 225);
+			this.dgvUrfDed.TabIndex = 3;
+			this.dgvUrfDed.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.UsrDeletgRowDgv);
+			this.dgvUrfDed.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.CvcDgvExpns);
+			this.dgvUrfDed.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DataErrDgv);
+			this.dgvUrfDed.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.EcsDgvDedn);
+			// 
+			// dgvcO_Desc
+			// 
+			this.dgvcO_Desc.DataPropertyName = "O_Desc";
+			this.dgvcO_Desc.HeaderText = "P a r t i c u l a r s";
+			this.dgvcO_Desc.Name = "dgvcO_Desc";
+			this.dgvcO_Desc.Width = 300;
+			// 
+			// dgvcO_Amt
+			// 
+			this.dgvcO_Amt.DataPropertyName = "O_Amt";
+			this.dgvcO_Amt.HeaderText = "Amount";
+			this.dgvcO_Amt.Name = "dgvcO_Amt";
+			// 
+			// lblUrfDed
+			// 
+			this.lblUrfDed.BackColor = System.Drawing.Color.Tan;
+			this.lblUrfDed.Location = new System.Drawing.Point(178, 28);
+			this.lblUrfDed.Name = "lblUrfDed";
+			this.lblUrfDed.Size = new System.Drawing.Size(444, 18);
+			this.lblUrfDed.TabIndex = 2;
+			this.lblUrfDed.Text = "Deductions";
+			this.lblUrfDed.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			// 
+			// tpAnxNote
+			// 
+			this.tpAnxNote.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.tpAnxNote.Controls.Add(this.lbxAnnexList);
+			this.tpAnxNote.Controls.Add(this.btnAnnexList);
+			this.tpAnxNote.Controls.Add(this.lblAnnexList);
+			this.tpAnxNote.Controls.Add(this.tbAnx_Note);
+			this.tpAnxNote.Location = new System.Drawing.Point(4, 25);
+			this.tpAnxNote.Name = "tpAnxNote";
+			this.tpAnxNote.Size = new System.Drawing.Size(765, 366);
+			this.tpAnxNote.TabIndex = 2;
+			this.tpAnxNote.Text = "Annexure Notes";
+			this.tpAnxNote.ToolTipText = "Notes FED in here  will be Printed bleow this Annexure";
+			this.tpAnxNote.UseVisualStyleBackColor = true;
+			// 
+			// lbxAnnexList
+			// 
+			this.lbxAnnexList.BackColor = System.Drawing.Color.Silver;
+			this.lbxAnnexList.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lbxAnnexList.HorizontalScrollbar = true;
+			this.lbxAnnexList.Location = new System.Drawing.Point(181, 20);
+			this.lbxAnnexList.Name = "lbxAnnexList";
+			this.lbxAnnexList.Size = new System.Drawing.Size(572, 303);
+			this.lbxAnnexList.TabIndex = 1;
+			this.lbxAnnexList.Visible = false;
+			this.lbxAnnexList.DoubleClick += new System.EventHandler(this.DblClickLbxAnnexList);
+			// 
+			// btnAnnexList
+			// 
+			this.btnAnnexList.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.btnAnnexList.Location = new System.Drawing.Point(643, 327);
+			this.btnAnnexList.Name = "btnAnnexList";
+			this.btnAnnexList.Size = new System.Drawing.Size(112, 34);
+			this.btnAnnexList.TabIndex = 2;
+			this.btnAnnexList.Text = "Select  Anex  Notes ";
+			this.btnAnnexList.Click += new System.EventHandler(this.ClickBtnAnnexList);
+			// 
+			// lblAnnexList
+			// 
+			this.lblAnnexList.BackColor = System.Drawing.Color.Silver;
+			this.lblAnnexList.Location = new System.Drawing.Point(376, 4);
+			this.lblAnnexList.Name = "lblAnnexList";
+			this.lblAnnexList.Size = new System.Drawing.Size(229, 16);
+			this.lblAnnexList.TabIndex = 3;
+			this.lblAnnexList.Text = "A n n e x u r e     N o t e s     L i s t ";
+			this.lblAnnexList.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lblAnnexList.Visible = false;
+			// 
+			// tbAnx_Note
+			// 
+			this.tbAnx_Note.Font = new System.Drawing.Font("Andale Mono", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.tbAnx_Note.Location = new System.Drawing.Point(7, 5);
+			this.tbAnx_Note.Multiline = true;
+			this.tbAnx_Note.Name = "tbAnx_Note";
+			this.tbAnx_Note.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+			this.tbAnx_Note.Size = new System.Drawing.Size(586, 355);
+			this.tbAnx_Note.TabIndex = 2;
+			this.tbAnx_Note.Enter += new System.EventHandler(this.EnterTbAnnexNotes);
+			// 
+			// btnSave
+			// 
+			this.btnSave.Location = new System.Drawing.Point(597, 402);
+			this.btnSave.Name = "btnSave";
+			this.btnSave.Size = new System.Drawing.Size(72, 26);
+			this.btnSave.TabIndex = 2;
+			this.btnSave.Text = "Save";
+			this.btnSave.Click += new System.EventHandler(this.ClickBtnSave);
+			// 
+			// btnReport
+			// 
+			this.btnReport.Location = new System.Drawing.Point(694, 402);
+			this.btnReport.Name = "btnReport";
+			this.btnReport.Size = new System.Drawing.Size(75, 26);
+			this.btnReport.TabIndex = 4;
+			this.btnReport.Text = "Report";
+			this.btnReport.Click += new System.EventHandler(this.ClickBtnReport);
+			// 
+			// btnClear
+			// 
+			this.btnClear.Location = new System.Drawing.Point(499, 402);
+			this.btnClear.Name = "btnClear";
+			this.btnClear.Size = new System.Drawing.Size(75, 26);
+			this.btnClear.TabIndex = 3;
+			this.btnClear.Text = "Clear";
+			this.btnClear.Click += new System.EventHandler(this.ClickBtnClear);
+			// 
+			// FrmAnxBpUrf
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(779, 434);
+			this.Controls.Add(this.btnReport);
+			this.Controls.Add(this.btnClear);
+			this.Controls.Add(this.btnSave);
+			this.Controls.Add(this.tabControl);
+			this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.HelpButton = true;
+			this.MaximizeBox = false;
+			this.MaximumSize = new System.Drawing.Size(787, 468);
+			this.MinimizeBox = false;
+			this.MinimumSize = new System.Drawing.Size(787, 468);
+			this.Name = "FrmAnxBpUrf";
+			this.ShowIcon = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "Share  of  URF / AOP / BOI     [ B & P ]";
+			this.Shown += new System.EventHandler(this.ShownFrmAnxUrf);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmClosing);
+			this.tabControl.ResumeLayout(false);
+			this.tpUrf.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.dgvUrf)).EndInit();
+			this.tpUrfDed.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.dgvUrfDed)).EndInit();
+			this.tpAnxNote.ResumeLayout(false);
+			this.tpAnxNote.PerformLayout();
+			this.ResumeLayout(false);
+		}
+		
+		private void CustomInitialize() {
+			
+			this.SuspendLayout();
+			
+			dgvUrf.AutoGenerateColumns = false;
+			// Only the designer columns are shown, matched to properties by DataPropertyName.
+			dgvUrfDed.AutoGenerateColumns = false;
+			
+			mGuiMngr.SetFormProperties(this, cyraVel.Common.Constants.KlrForm, null, null);
+			mGuiMngr.SetButtonProperties(btnSave, cyraVel.Forms.Messages.Gui_ToolTip_BtnSave , false, cyraVel.Common.ConstBttn.KlrSave, "btnSave" , Cursors.Hand);
+			mGuiMngr.SetButtonProperties(btnClear, cyraVel.Forms.Messages.Gui_ToolTip_BtnClear , false, cyraVel.Common.ConstBttn.KlrClear, "btnClear" , Cursors.Hand);
+			mGuiMngr.SetButtonProperties(btnReport, cyraVel.Forms.Messages.Gui_ToolTip_BtnReport , false, cyraVel.Common.ConstBttn.KlrReport, "btnReport" , Cursors.Hand);
+			
+			mGuiMngr.SetTabPgKlr(new TabPage[] { tpUrf, tpUrfDed, tpAnxNote }, cyraVel.Common.Constants.KlrScrn_DE, "");
+			
+			mFormAnxNotes.AddControlsChangedEvent(this, ControlsChangedHandler);
+			
+			this.ResumeLayout(false);
+		}
+		
+		private void ShownFrmAnxUrf(object sender, System.EventArgs e) {
+			
+			Utils_Gui.CycleThroughTabPages(tabControl);
+			
+			// A failed retrieve only sets mCloseThisForm, because the handler decides here to
+			// close.
+			RetrieveData();
+			
+			if (mCloseThisForm) {
+				Close();
+			}
+			
+			ControlsChanged = false;
+		}
+		
+		private void RetrieveData() {
+			try {
+				
+				UrfInfo lUrfInfo = mDataMngr.UrfRetrieve();
+				
+				mParticList.AddRange(Mst_Partic.GetStringArray(lUrfInfo.MasterParticNotes));
+				
+				mUrfData.AddRange(lUrfInfo.UrfMn);
+				mDedn.AddRange(lUrfInfo.UrfDedn);
+				
+				this.lbxAnnexList.DataSource = lUrfInfo.MasterAnxNotes;
+				this.lbxAnnexList.DisplayMember = "Anx_Note";
+				this.lbxAnnexList.ValueMember = "Anx_Note";
+				
+				BindUrf();
+				
+				mAnxNotes = lUrfInfo.AnxNotes;
+				// DoSave writes the note into this object, so it must never be null.
+				if (mAnxNotes == null) {
+					mAnxNotes = new Anx_Notes();
+				}
+				mFormAnxNotes.Bind(this, mAnxNotes);
+				
+				ControlsChanged = false;
+				btnSave.Enabled = false;
+				
+			} catch(Exception ex) {
+				mClientInterface.HandleException(ex);
+				mCloseThisForm = true;
+			}
+		}
+		
+		private void BindUrf() {
+			
+			// The binding list wraps mUrfData rather than copying it, so grid edits land in
+			// mUrfData, which DoSave reads.
+			mblUrf = new System.ComponentModel.BindingList<cyraVel.Library.Anx_Spf_Urf_Mn>(mUrfData) ;
+			dgvUrf.DataSource = mblUrf;
+			
+			mblDedn = new System.ComponentModel.BindingList<cyraVel.Library.Anx_Spf_Urf_Othr>(mDedn) ;
+			dgvUrfDed.DataSource = mblDedn;
+			
+			ControlsChanged = false;
+			
+			dgvUrf.Focus();
+			tabControl.SelectedTab = tpUrf;
+			
+			// The dirty handlers are attached only after binding, so filling the grids does not
+			// enable Save. Attaching them earlier would mark every freshly opened form as changed.
+			dgvUrf.CellValueChanged += new DataGridViewCellEventHandler(this.ControlsChangedHandler);
+			dgvUrfDed.CellValueChanged += new DataGridViewCellEventHandler(this.ControlsChangedHandler);
+		}
+		
+		private void ClickBtnAnnexList(object sender, EventArgs e) {
+			lbxAnnexList.Visible = !lbxAnnexList.Visible;
+			lblAnnexList.Visible = !lblAnnexList.Visible;
+		}
+		
+		private void EnterTbAnnexNotes(object sender, EventArgs e) {
+			lbxAnnexList.Visible = false;
+			lblAnnexList.Visible = false;
+		}
+		
+		private void DblClickLbxAnnexList(object sender, EventArgs e) {
+			
+			tbAnx_Note.Text = Utils_Gui.AddAnexNotes(tbAnx_Note, lbxAnnexList);
+		}
+		
+		#region Events
+		
+		private bool ControlsChanged {
+			get { return mControlsChanged; }
+			// Setting false leaves the Save button as it is. Callers that need it disabled, such
+			// as RetrieveData, disable it themselves.
+			set {
+				mControlsChanged = value;
+				if (value == true) {
+					btnSave.Enabled = true;
+				}
+			}
+		}
+		
+		private void ControlsChangedHandler(object pSender, System.EventArgs pEvent) {
+			this.ControlsChanged = true;
+		}
+		
+		#endregion
+		
+		private void EcsDgvDedn(object sender, DataGridViewEditingControlShowingEventArgs e) {
+			Utils_Gui.SetAutoCompleteItemsInTextBox(dgvcO_Desc, e, mParticList.ToArray(), true);
+		}
+		
+		private void CvcDgvExpns(object sender, DataGridViewCellEventArgs e) {
+			Utils_Gui.AddAutoCompleteItem(mDataMngr, dgvUrfDed, e, dgvcO_Desc, mParticList, 4);
+		}
+		
+		private void ClickBtnSave(object sender, System.EventArgs e) {
+			DoSave();
+		}
+		
+		/// <summary>
+		/// Returns true when nothing needs saving or the save succeeds, and false only when the
+		/// save throws. FrmClosing relies on this to keep the form open after a failed save.
+		/// </summary>
+		private bool DoSave() {
+			bool lExitStatus = true;
+			// Reads the stored flag through the property, so a form with no edits skips the whole
+			// save, report refresh included.
+			if (ControlsChanged) {
+				try {
+					mAnxNotes.Anx_Note = ((abstraction.tattva.sql.Text) tbAnx_Note.Text);
+					
+					UrfInfo lUrfInfo = new UrfInfo();
+					lUrfInfo.AnxNotes = mAnxNotes;
+					lUrfInfo.UrfMn = FilterBadDataBeforeSaveMn(mUrfData);
+					lUrfInfo.UrfDedn = FilterBadDataBeforeSaveOthr(mDedn);
+					// The client id is set after the lists are filled and before the save.
+					lUrfInfo.SetCustIdModule(mClientInterface.CurrentClient.Cust_Id);
+					
+					mDataMngr.UrfSave(lUrfInfo);
+					
+					string lCustCd = mClientInterface.CurrentClient.Cust_Cd;
+					System.Windows.Forms.MessageBox.Show("Share of URF Module for Client  '" + lCustCd + "'  Saved . . .", cyraVel.Forms.Messages.Gen_HdgModuleSaved, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+					ControlsChanged = false;
+					tabControl.SelectedIndex = 0;
+					// Refreshes the report after every successful save. The Report button calls
+					// the same method with true.
+					mClientInterface.RepManager.BpUrf(false);
+					
+				} catch(Exception ex) {
+					lExitStatus = false;
+					mClientInterface.HandleException(ex);
+				}
+			}
+			return lExitStatus;
+		}
+		
+		/// <summary>
+		/// Removes zero-amount rows from the list in place, and so also from the grid, since the
+		/// binding list wraps this same list. Empty input returns an empty array.
+		/// </summary>
+		private Anx_Spf_Urf_Mn[] FilterBadDataBeforeSaveMn(List<Anx_Spf_Urf_Mn> pList){
+			
+			List<Anx_Spf_Urf_Mn> toBeDeleted = new List<Anx_Spf_Urf_Mn>();
+			
+			foreach ( Anx_Spf_Urf_Mn lItem in pList) {
+				if (lItem.Prof_Amt == 0) {
+					toBeDeleted.Add(lItem);
+				}
+			}
+			
+			// Removal is a second pass because removing inside the first foreach would throw for a
+			// modified collection.
+			foreach (Anx_Spf_Urf_Mn lItem in toBeDeleted) {
+				pList.Remove(lItem);
+			}
+			
+			// The rows were removed from the wrapped list and not through the binding list, so no
+			// change events fired. The reset makes the grid drop the removed rows.
+			mblUrf.ResetBindings();
+			
+			return pList.ToArray();
+		}
+		
+		private Anx_Spf_Urf_Othr[] FilterBadDataBeforeSaveOthr(List<Anx_Spf_Urf_Othr> pList){
+			
+			List<Anx_Spf_Urf_Othr> toBeDeleted = new List<Anx_Spf_Urf_Othr>();
+			
+			foreach ( Anx_Spf_Urf_Othr lItem in pList) {
+				if (lItem.O_Amt == 0) {
+					toBeDeleted.Add(lItem);
+				}
+			}
+			
+			foreach (Anx_Spf_Urf_Othr lItem in toBeDeleted) {
+				pList.Remove(lItem);
+			}
+			
+			mblDedn.ResetBindings();
+			
+			return pList.ToArray();
+		}
+		
+		private void ClickBtnClear(object sender, System.EventArgs e) {
+			
+			System.Windows.Forms.DialogResult lResult = System.Windows.Forms.MessageBox.Show(cyraVel.Forms.Messages.Gen_MsgClear_Start, cyraVel.Forms.Messages.Gen_HdgClearStartFresh, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button2);
+			if (lResult == System.Windows.Forms.DialogResult.Yes){
+				mblDedn.Clear();
+				
+				tabControl.SelectedIndex = 0;
+			}
+		}
+		
+		private void FrmClosing(object sender, FormClosingEventArgs e) {
+			// Without changes the close goes ahead with no prompt.
+			if (ControlsChanged){
+				System.Windows.Forms.DialogResult lResult = MessageBox.Show(Messages.Gui_MsgSaveChanges, Messages.Gui_HdgSaveChanges, MessageBoxButtons.YesNo, MessageBoxIcon.Question,MessageBoxDefaultButton.Button1);
+				if (lResult.Equals(DialogResult.Yes)) {
+					// A failed save cancels the close, so the entered data stays on screen.
+					e.Cancel = !DoSave();
+				}
+				else	{
+					Dispose(true);
+				}
+			}
+		}
+		
+		private void ClickBtnReport(object sender, System.EventArgs e) {
+			//generate report
+			mClientInterface.RepManager.BpUrf(true);
+		}
+		
+		private void DataErrDgv(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e) {
+			UtilsErrors.DgvDataErrorEvent((DataGridView)sender, e);
+		}
+		
+		/// <summary>
+		/// Deleting a row raises no CellValueChanged, so it has to mark the form changed itself.
+		/// </summary>
+		private void UsrDeletgRowDgv(object sender, System.Windows.Forms.DataGridViewRowCancelEventArgs e) {
+			this.ControlsChanged = true;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace ixdeVo.Library
+{
+    public interface iFaClientInterface
+    {
+        iFaDataMngr DataMngr { get; }
+		iFaReportMngr ReportMngr { get; }
+    }
+}

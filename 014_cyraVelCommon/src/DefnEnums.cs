@@ -1,0 +1,260 @@
+using System;
+
+namespace cyraVel.Common
+{
+    public enum eNegativeStyle
+    {
+        Dash = 0,
+        Bracket = 1
+    }
+
+    public enum eReportOutputFormat
+    {
+        Text = 0,
+        ODT = 1,
+        Excel_Csv = 2
+    }
+
+    /// <summary>
+    /// Granted is 0, so an unset or default ePermission reads as Granted.
+    /// </summary>
+    public enum ePermission
+    {
+        Granted = 0,
+        Denied = 1,
+        Login = 2
+    }
+
+    public enum eZeroStyle
+    {
+        Blank = 0,
+        Zero = 1,
+        Dash = 2,
+        Nil = 3
+    }
+
+    [Flags]
+    public enum eAccessMngmnt : long
+    {
+        /// <summary>
+        /// Bits 0 to 3 are operations and the higher bits are areas. Bits 4 to 6, 13 to 17 and 22
+        /// to 25 are unassigned.
+        /// </summary>
+        List = 1 << 0,
+        Insert = 1 << 1,
+        Update = 1 << 2,
+        Delete = 1 << 3,
+
+        Group = 1 << 7,
+        Client = 1 << 8,
+        GenInfo = 1 << 9,
+        Partic = 1 << 10,
+        BillCoMst = 1 << 11,
+        UserPara = 1 << 12,
+
+        BasicAnx = 1 << 18,
+        Billing = 1 << 19,
+        FaDataNtry = 1 << 20,
+        SrvcTax = 1 << 21,
+
+        AnnexReports = 1 << 26,
+        MISReports = 1 << 27,
+
+        OtherForms = 1 << 28,
+        Challan = 1 << 29,
+        /// <summary>
+        /// 1 &lt;&lt; 30 is the highest shift that stays a positive int.
+        /// </summary>
+        OPFileMnt = 1 << 30,
+
+        /// <summary>
+        /// The 1L matters here. As int, 1 &lt;&lt; 31 is negative and sign-extends to every high
+        /// bit when widened to long. 1 &lt;&lt; 32 on int shifts by 0 and yields 1, the same as
+        /// List.
+        /// </summary>
+        BylRcptRepo = 1L << 31,
+        FaRepo = 1L << 32
+
+    }
+
+    /// <summary>
+    /// Values run 1 to 113 with no gaps and LAST highest. No member is 0, so default(eModules)
+    /// matches no name.
+    /// </summary>
+    public enum eModules
+    {
+        ADM = 1, //var.clsGlobal.MFrmADM
+        REF = 2, //var.clsGlobal.MFrmREF
+        FNO = 3, //var.clsGlobal.MForNO
+
+        MGrp = 4, //var.clsGlobal.MGroup
+        MCly = 5, //var.clsGlobal.MClientMst
+        MGi = 6, //var.clsGlobal.MSeventyOne
+        MP = 7, //var.clsGlobal.MParticulars
+        MAnx = 8, //var.clsGlobal.MAnnexures
+        SAL = 9, //var.clsGlobal.SAL
+
+        HpS = 10, //var.clsGlobal.HpS, HpSSubIHdsHrUIIC
+        HpO = 11, //var.clsGlobal.HpO, HpOSubIHdsHrUIIC
+
+        BP = 12, //var.clsGlobal.BP, BpLoadSubIHdsHr, ImpBP, ComputeBP
+        BpSPF = 13, //var.clsGlobal.BpSPF
+        BpURF = 14, //var.clsGlobal.BpURF
+        BpSI = 15, //var.clsGlobal.BpSI
+        BpPBD = 16, //var.clsGlobal.BpPBD
+        BpPI = 17, //var.clsGlobal.BpPI
+        CgCmn = 18, //var.clsGlobal.CgCmn
+        CgLT = 19, //var.clsGlobal.CgLT
+        CgXI = 20, //var.clsGlobal.CgXI
+        CgST = 21, //var.clsGlobal.CgST
+        CgDI = 22, //var.clsGlobal.CgDI
+        CgCur = 23, //var.clsGlobal.CgCur
+        CgNxt = 24, //var.clsGlobal.CgNxt
+        IFOS = 25, //var.clsGlobal.OS
+        ICX = 26, //var.clsGlobal.ICX
+        XCT = 27, //var.clsGlobal.XCT
+        D6A = 28, //var.clsGlobal.D6A
+        TAX = 29, //var.clsGlobal.TAX
+        ADV = 30, //var.clsGlobal.ADVTax
+        ATC = 31, //var.clsGlobal.ATCDR
+        CHL = 32, //var.clsGlobal.CHL
+        AgrI = 33, //var.clsGlobal.AgrI
+        AOP = 34, //var.clsGlobal.AOP
+        MNR = 35, //var.clsGlobal.UAL
+        UAL = 36, //var.clsGlobal.UAL
+        S71 = 37, //var.clsGlobal.S71
+        FBT = 38, //var.clsGlobal.FBT
+        LDocA = 39, //var.clsGlobal.LDocA
+        LXmtI = 40, //var.clsGlobal.LXmtI
+        OTH = 41, //var.clsGlobal.Others
+        REP = 42, //var.clsGlobal.MReport
+        SofI = 43, //var.clsGlobal.SofI
+        ReMIS = 44, //var.clsGlobal.RMIS
+        ReISR = 45, //var.clsGlobal.RISR
+        ReFI = 46, //var.clsGlobal.RFICS
+        ReTDL = 47, //var.clsGlobal.RTDL
+        ReBL = 48, //var.clsGlobal.RBL
+        ReRFR = 49, //var.clsGlobal.RRFR
+        ReRCL = 50, //var.clsGlobal.RRCL
+        ReIRL = 51, //var.clsGlobal.RIRL
+        ReChR = 52, //var.clsGlobal.RCR
+        PDR = 53, //var.clsGlobal.PDR
+        ReTSR = 54, //var.clsGlobal.RTSR
+        R1 = 55, //var.clsGlobal.BFQR1
+        Re1 = 56, //var.clsGlobal.BFQR01
+        R2 = 57, //var.clsGlobal.BFQR2
+        Re2 = 58, //var.clsGlobal.BFQR02
+        R3 = 59, //var.clsGlobal.BFQR3
+        Re3 = 60, //var.clsGlobal.BFQR03
+        R3A = 61, //var.clsGlobal.BFQ3A
+        R3B = 62, //var.clsGlobal.BFQ3B
+        R2C = 63, //var.clsGlobal.BFQ2C
+        R2D = 64, //var.clsGlobal.BFQ2D
+        R2E = 65, //var.clsGlobal.BFQ2E
+        ReOF = 66, //var.clsGlobal.RSOF
+        LOG = 67, //var.clsGlobal.LOG
+        UP = 68, //var.clsGlobal.UP
+        IO = 69, //var.clsGlobal.IO
+        OP = 70, //var.clsGlobal.MISC_OP
+        MLG = 71, //var.clsGlobal.MISC_MLG
+        LBG = 72, //var.clsGlobal.MISC_LBG
+        Appt = 73, //var.clsGlobal.MISC_Appt
+        LIB = 74, //var.clsGlobal.MISC_LIB
+        StfM = 75, //var.clsGlobal.MISC_StfM
+        BlByl = 76, //var.clsGlobal.BlByl
+        BlBR = 77, //var.clsGlobal.BlBR
+        BlPR = 78, //var.clsGlobal.BlPR
+        BlFRL = 79, //var.clsGlobal.BlFRL
+        BlNBL = 80, //var.clsGlobal.BlNBL
+        BlB4C = 81, //var.clsGlobal.BlB4C
+        BlRct = 82, //var.clsGlobal.BlRct
+        BlRR = 83, //var.clsGlobal.BlRR
+        BlAdj = 84, //var.clsGlobal.BlAdj
+        BlCoM = 85, //var.clsGlobal.BlCoM
+        BlBPM = 86, //var.clsGlobal.BlBPM
+        BlCM = 87, //var.clsGlobal.BlCM
+        BlSTB = 88, //var.clsGlobal.BlSTB
+        BlSTR = 89, //var.clsGlobal.BlSTR
+        STxM = 90, //var.clsGlobal.STxM
+        STxC = 91,
+        STxR = 92, //var.clsGlobal.STxR
+
+        FaMG = 93, //var.clsGlobal.FaMg
+        FaMA = 94, //var.clsGlobal.FaMa
+        FaMN = 95, //var.clsGlobal.FaMn
+
+        FaCG = 96, //var.clsGlobal.FaCG
+        FaCA = 97, //var.clsGlobal.FaCA
+
+        FaVR = 98, //var.clsGlobal.FaVR
+        FaCM = 99, //var.clsGlobal.FaCM
+        FaBR = 100, //var.clsGlobal.FaBR
+        FaTB = 101, //var.clsGlobal.FaRptTB
+        FaPL = 102, //var.clsGlobal.FaRptPL
+        FaBS = 103, //var.clsGlobal.FaRptBS
+        FaGL = 104, //var.clsGlobal.FaRptGL
+        FaAS = 105, //var.clsGlobal.FaRptAS
+
+        FaCCS = 106, //var.clsGlobal.FaCS
+
+        FaSFA = 107, //var.clsGlobal.FaSFA
+        FaDPR = 108, //var.clsGlobal.FaDPR
+
+        CLK = 109, //var.clsGlobal.MISC_CLK
+        CCC = 110, //var.clsGlobal.CCC
+
+        MGR = 111, //var.clsGlobal.MISC_MGR
+        ALL = 112, //var.clsGlobal.ALL
+        LAST = 113,
+    }
+
+    /// <summary>
+    /// These bit values differ from LicenseModule (Billing is 1 &lt;&lt; 12 there, Bylg is 1
+    /// &lt;&lt; 4 here), so the two do not convert into each other. This enum has no [Flags], so
+    /// ToString on a combination prints the number.
+    /// </summary>
+    public enum eLicenseModules
+    {
+        //ITReturns Licence Module List
+        //module id for OtherForms
+        OthrForms = 1 << 0,
+        CHLN = 1 << 1,
+        ITReturns = 1 << 2,
+        TBC = 1 << 3,
+        //Billing
+
+        //module id for Billing
+        Bylg = 1 << 4,
+        //module id for BillingWith MultiCompany
+        BylgMultiCo = 1 << 5,
+        //module id for Billing2FinancialAccounting
+        Bylg2FA = 1 << 6,
+        //module id for ServiceTax        
+        SrvcTax = 1 << 7,
+        //module id for TDEStatements
+        ETds = 1 << 8,
+        //module id for LicenseCopyCheck
+        LCNS_COPY = 1 << 9,
+    }
+
+
+
+    /// <summary>
+    /// These are plain int constants starting at 1, so 0 matches neither mode.
+    /// </summary>
+    public static class iYearMode
+    {
+         public const int Current = 1;
+         public const int Next = 2;
+    }
+
+    
+    /// <summary>
+    /// Both methods start at 1, so 0 matches neither.
+    /// </summary>
+    public static class iDprMethod
+    {
+        public const int StraightLine = 1;
+        public const int WrittenDnVal = 2;
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+
+namespace cyraVel.Common
+{
+    /// <summary>
+    /// Bits are sparse, with 4 to 7, 9 to 11 and 14 unused, and members combine with bitwise OR.
+    /// </summary>
+    [Flags()]
+    public enum LicenseModule : long
+    {
+        ITax = 1 << 0,
+        OtherForms = 1 << 1,
+        Challan = 1 << 2,
+        ItReturn = 1 << 3,
+        FA = 1 << 8,
+        Billing = 1 << 12,
+        Bill2Fa = 1 << 13,
+        ServiceTax = 1 << 15,
+        MultiCoBillg = 1 << 16,
+        MultiLicnse = 1 << 17,
+        MultiInstance = 1 << 18,
+
+    }
+
+}
