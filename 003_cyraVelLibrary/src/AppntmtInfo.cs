@@ -6,7 +6,7 @@ using abstraction.tattva.sql.mysql5;
 using abstraction.reporting.mysql5;
 using abstraction.tattva.winforms;
 
-using cs0607 = cyraVel.Datafields.DataFields0607_v1;
+using cs0607 = cyraVel.Library.cs0607;
 using cyraVel.Common;
 using cyraVel.Library;
 

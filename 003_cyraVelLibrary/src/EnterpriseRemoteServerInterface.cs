@@ -2,7 +2,6 @@ using System;
 using abstraction.tattva.sql;
 using System.Data;
 using cyraVel.Common;
-using cyraVel.Transaction;
 
 namespace cyraVel.Library {
     public interface iBasicEnterpriseRemoteServer {

@@ -3,7 +3,6 @@ using abstraction.tattva.sql;
 using abstraction.tattva;
 using abstraction.tattva.sql.msaccess;
 using cyraVel.Common;
-using cyraVel.Transaction;
 using System.Windows.Forms;
 
 namespace cyraVel.Library

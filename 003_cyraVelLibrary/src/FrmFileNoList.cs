@@ -7,7 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using cs0607 = cyraVel.Datafields.DataFields0607_v1;
+using cs0607 = cyraVel.Library.cs0607;
 
 using abstraction.tattva;
 using abstraction.tattva.sql;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using cyraVel.Common;
 using abstraction.tattva.sql;
-using cyraVel.Transaction;
+using System.IO;
 
 namespace cyraVel.Library
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using log4net;
 using cyraVel.Common;
-using cyraVel.Library.Common;
 using System.Linq;
 using abstraction.classes.reporting;
 

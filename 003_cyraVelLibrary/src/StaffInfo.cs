@@ -7,7 +7,7 @@ using abstraction.reporting.mysql5;
 using abstraction.tattva.winforms;
 using System.Windows.Forms;
 
-using cs0607 = cyraVel.Datafields.DataFields0607_v1;
+using cs0607 = cyraVel.Library.cs0607;
 
 namespace cyraVel.Library {
 	[Serializable]
