@@ -14,6 +14,11 @@ namespace cyraVel.Common
 			}
 		}
 
+		/// <summary>Where the database server is, from this machine's settings.</summary>
+		public static abstraction.tattva.sql.DbConfig DbConfig {
+			get { return abstraction.tattva.sql.DbConfig.FromSettings(); }
+		}
+
 		/// <summary>Clears pList and fills it with a clone of each item of pArray (none for a null array).</summary>
 		public static void CopyArrayItemClonesToList<T>(List<T> pList, T[] pArray) where T : ICloneable {
 			pList.Clear();
