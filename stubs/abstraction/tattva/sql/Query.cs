@@ -116,13 +116,6 @@ namespace abstraction.tattva.sql
 		Or
 	}
 
-	public class Constants
-	{
-		public static readonly Constants Value = new Constants();
-
-		public readonly string[] ConditionalOperators = { "=", "<>", ">", ">=", "like", "in", "not in" };
-	}
-
 	/// <summary>pLeft OPERATOR pRight. A right side that is no expression is a literal value; for In
 	/// and NotIn a list (other than a string) gives one literal each.</summary>
 	[Serializable]
@@ -253,5 +246,15 @@ namespace abstraction.tattva.sql
 		public string ToSql(IList<object> pArgs) {
 			return "delete from " + Table.ToSql() + " where " + Conditions.ToSql(pArgs);
 		}
+	}
+}
+
+// A namespace, not a class, so that a using of abstraction.tattva.sql brings no second Constants
+// beside the program's own.
+namespace abstraction.tattva.sql.Constants
+{
+	public static class Value
+	{
+		public static readonly string[] ConditionalOperators = { "=", "<>", ">", ">=", "like", "in", "not in" };
 	}
 }
