@@ -17,7 +17,9 @@ namespace abstraction.tattva
 	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
 	public class DataAttribute : Attribute
 	{
-		public DataAttribute(int pLength) : this(TheDataType.Auto, pLength) { }
+		public DataAttribute(int ColumnLength) : this(TheDataType.Auto, ColumnLength) { }
+
+		public DataAttribute(TheDataType pDataType) : this(pDataType, 0) { }
 
 		public DataAttribute(TheDataType pDataType, int pLength) {
 			DataType = pDataType;
