@@ -10,6 +10,12 @@ export MONO_IOMAP=all
 export CYRAVEL_DB_HOST CYRAVEL_DB_PORT CYRAVEL_DB_USER CYRAVEL_DB_PASSWORD
 
 start_db() {
+  # The given SQL names tables in mixed case (csbilling.Bill_Mn): table names are case-insensitive.
+  cnf=/etc/mysql/mariadb.conf.d/99-cyravel.cnf
+  if [ -d /etc/mysql/mariadb.conf.d ] && [ ! -f $cnf ]; then
+    printf '[mysqld]\nlower_case_table_names=1\n' > $cnf
+    mysqladmin shutdown >/dev/null 2>&1 || true; sleep 2
+  fi
   if ! mysqladmin ping >/dev/null 2>&1; then
     (service mariadb start || (mysqld_safe >/dev/null 2>&1 &)) >/dev/null 2>&1 || true
     for _ in $(seq 1 60); do mysqladmin ping >/dev/null 2>&1 && break; sleep 1; done
