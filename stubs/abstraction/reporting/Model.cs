@@ -16,8 +16,15 @@ namespace abstraction.reporting
     public class iContent : iElement
     {
         public string Value = string.Empty;
+        /// <summary>NONE leaves the alignment to what holds the content.</summary>
+        public RHAlignment HAlign;
         public RTextStyle TextStyle;
         public RTextSize TextSize;
+        /// <summary>Off leaves the content out of the rendered report.</summary>
+        public bool Print = true;
+        /// <summary>The text engine breaks pages only where the report asks, so it keeps no
+        /// minimum of lines together.</summary>
+        public int PageBreakUnlessMinLines;
         public RIndent Indent;
         public int IndentSize;
         public RUnderlineStyle Underline;
@@ -45,6 +52,9 @@ namespace abstraction.reporting
 
     public class iText : iContent
     {
+        /// <summary>A word too long for its width is cut with a hyphen when on, plainly when off.</summary>
+        public bool HyphenSplit = true;
+
         public iText(string value) { Value = value ?? string.Empty; }
     }
 
@@ -62,7 +72,6 @@ namespace abstraction.reporting
     public class iPara : iContent
     {
         public readonly iTextCollection Texts = new iTextCollection();
-        public RHAlignment HAlign;
         /// <summary>0 takes the width of what holds the paragraph.</summary>
         public int Width;
         public int FirstIndent, RestIndent, RightIndent;
@@ -93,14 +102,22 @@ namespace abstraction.reporting
     {
     }
 
+    /// <summary>Starts a new page whose heading is NewHeader, with its page number in NewPgNo.</summary>
     public class iSectionBreak : iElement
     {
+        public readonly iTable NewHeader;
+        public iCell NewPgNo;
+
+        public iSectionBreak(int width) { NewHeader = new iTable(width); }
     }
 
     /// <summary>A file whose text goes into the report where it stands, with the report's replacements made.</summary>
     public class iFile : iElement
     {
         public readonly FileInfo File;
+        /// <summary>Takes the file's page setup; plain text has none to take.</summary>
+        public bool ImportPageSetup;
+
         public iFile(FileInfo file) { File = file; }
     }
 
@@ -114,6 +131,8 @@ namespace abstraction.reporting
 
         public int Add(iElement element) { return List.Add(element); }
 
+        public void Remove(iElement element) { List.Remove(element); }
+
         public void AddRange(IElementCollection elements)
         {
             foreach (iElement element in elements) List.Add(element);
@@ -126,6 +145,9 @@ namespace abstraction.reporting
         public int Width;
         public RPageLayout Layout;
         public readonly IElementCollection Elements;
+
+        /// <summary>The width a table takes when none is given: the page's.</summary>
+        public int TblDefaultWidth { get { return Width; } }
 
         public iPage(RPageLayout layout, int width)
         {
@@ -163,7 +185,7 @@ namespace abstraction.reporting
 
         public iPageBreak AddPageBreak() { return Add(new iPageBreak()); }
 
-        public iSectionBreak AddSectionBreak() { return Add(new iSectionBreak()); }
+        public iSectionBreak AddSectionBreak() { return Add(new iSectionBreak(Width)); }
 
         public iLineSeparator AddLineSeparator(char c) { return Add(new iLineSeparator(c)); }
 
@@ -206,7 +228,7 @@ namespace abstraction.reporting
         public RHAlignment HAlign;
     }
 
-    public class iCell
+    public class iCell : iContent
     {
         public readonly iRow Row;
         public iPara Para = new iPara();
@@ -215,6 +237,8 @@ namespace abstraction.reporting
         public int Span = 1;
         public RTotals TotalCell;
         public RBorders Borders;
+        /// <summary>A merged cell's text runs on into the empty cells after it.</summary>
+        public bool Merged;
         /// <summary>A cell in line-separator mode is filled with this character instead of its text.</summary>
         public char LineSepChar;
         public int LineSepLength;
@@ -223,7 +247,7 @@ namespace abstraction.reporting
         {
             Row = row;
             Width = width;
-            Para.HAlign = align;
+            HAlign = align;
         }
 
         /// <summary>Each value set adds a line to the cell; get gives the lines joined.</summary>
@@ -244,10 +268,6 @@ namespace abstraction.reporting
             Para.Texts.Add(text);
         }
 
-        public RHAlignment HAlign { get { return Para.HAlign; } set { Para.HAlign = value; } }
-        public RTextStyle TextStyle { get { return Para.TextStyle; } set { Para.TextStyle = value; } }
-        public RTextSize TextSize { get { return Para.TextSize; } set { Para.TextSize = value; } }
-
         public void SetLineSepMode() { SetLineSepMode('-'); }
 
         public void SetLineSepMode(char c) { SetLineSepMode(c, Width); }
@@ -264,6 +284,7 @@ namespace abstraction.reporting
         public readonly iTable Table;
         public readonly List<iCell> Cells = new List<iCell>();
         public RBorders Borders;
+        public int PageBreakUnlessMinLines;
         private RTextStyle mTextStyle;
         private RTextSize mTextSize;
 
@@ -279,6 +300,34 @@ namespace abstraction.reporting
         public void Values(string[] values)
         {
             for (int i = 0; i < values.Length && i < Cells.Count; i++) Cells[i].SetText(values[i]);
+        }
+
+        public RHAlignment HAlign
+        {
+            set { foreach (iCell cell in Cells) cell.HAlign = value; }
+        }
+
+        /// <summary>Marks the cells from first to last (both included) with the total style.</summary>
+        public void TotalCell(RTotals style, int first, int last)
+        {
+            for (int i = first; i <= last && i < Cells.Count; i++) Cells[i].TotalCell = style;
+        }
+
+        /// <summary>Takes count cells of another row, from its cell sourceStart, into this row's cells
+        /// from destStart; each keeps its own width.</summary>
+        public void ImportCells(iRow source, int sourceStart, int destStart, int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                iCell from = source.Cells[sourceStart + i], to = Cells[destStart + i];
+                to.Para = from.Para;
+                to.HAlign = from.HAlign;
+                to.TextStyle = from.TextStyle;
+                to.TotalCell = from.TotalCell;
+                to.Borders = from.Borders;
+                to.LineSepChar = from.LineSepChar;
+                to.LineSepLength = from.LineSepLength;
+            }
         }
 
         /// <summary>Joins count cells from start into one cell as wide as they were with their gaps.</summary>
@@ -313,6 +362,8 @@ namespace abstraction.reporting
         public int Width;
         public RBorders Borders;
         public RTextSize TextSize;
+        /// <summary>Off leaves the table out of the rendered report; its rows may be imported elsewhere.</summary>
+        public bool Print = true;
         public readonly List<iColumn> Columns = new List<iColumn>();
         public readonly List<iRow> Rows = new List<iRow>();
 
@@ -320,7 +371,17 @@ namespace abstraction.reporting
 
         public iRow this[int index] { get { return Rows[index]; } }
 
-        public iColumn[] ColumnArray { get { return Columns.ToArray(); } }
+        public iColumn[] ColumnArray
+        {
+            get { return Columns.ToArray(); }
+            set { Columns.Clear(); Columns.AddRange(value); }
+        }
+
+        /// <summary>Adds the rows of another table after this table's rows.</summary>
+        public void ImportRows(iTable other)
+        {
+            Rows.AddRange(other.Rows);
+        }
 
         /// <summary>Columns of the given widths; a width of 0 takes what the others leave of the
         /// table width, less one character of gap before each column.</summary>

@@ -57,15 +57,23 @@ namespace abstraction.reporting.engines
         {
             StringBuilder sb = new StringBuilder();
             int page = 1;
-            WriteHeading(report, sb, page);
+            List<iTable> headers = report.Headers;
+            iCell pageNo = report.PageNo;
+            WriteHeading(report, headers, pageNo, sb, page);
             foreach (iElement element in report.Elements)
             {
-                if (element is iPageBreak)
+                iSectionBreak section = element as iSectionBreak;
+                if (section != null)
+                {
+                    headers = new List<iTable>(new iTable[] { section.NewHeader });
+                    pageNo = section.NewPgNo;
+                }
+                if (element is iPageBreak || section != null)
                 {
                     sb.Append('\f');
-                    WriteHeading(report, sb, ++page);
+                    WriteHeading(report, headers, pageNo, sb, ++page);
                 }
-                else
+                else if (!(element is iContent) || ((iContent)element).Print)
                 {
                     WriteElement(report, element, sb);
                 }
@@ -75,19 +83,19 @@ namespace abstraction.reporting.engines
             return text;
         }
 
-        private void WriteHeading(iReport report, StringBuilder sb, int page)
+        /// <summary>The title and the page's heading tables, the page number set in its cell.</summary>
+        private void WriteHeading(iReport report, List<iTable> headers, iCell pageNo, StringBuilder sb, int page)
         {
-            if (report.PageNo != null) report.PageNo.SetText("Page " + page);
+            if (pageNo != null) pageNo.SetText("Page " + page);
             if (report.Title != null) WritePara(report.Title, report.Width, sb);
-            foreach (iTable header in report.Headers) WriteTable(header, sb);
+            foreach (iTable header in headers) WriteTable(header, sb);
         }
 
         private void WriteElement(iReport report, iElement element, StringBuilder sb)
         {
-            if (element is iTable) WriteTable((iTable)element, sb);
+            if (element is iTable) { if (((iTable)element).Print) WriteTable((iTable)element, sb); }
             else if (element is iPara) WritePara((iPara)element, report.Width, sb);
             else if (element is iLineSeparator) sb.AppendLine(Csv ? "" : new string(((iLineSeparator)element).Char, report.Width));
-            else if (element is iSectionBreak) sb.AppendLine();
             else if (element is iFile) sb.Append(Replace(report, File.ReadAllText(((iFile)element).File.FullName)));
         }
 
@@ -107,15 +115,19 @@ namespace abstraction.reporting.engines
                 foreach (iText text in para.Texts) sb.AppendLine(Quote(text.Value));
                 return;
             }
-            foreach (string line in ParaLines(para, para.Width > 0 ? para.Width : width)) sb.AppendLine(line.TrimEnd());
+            foreach (string line in ParaLines(para, para.Width > 0 ? para.Width : width, RHAlignment.NONE)) sb.AppendLine(line.TrimEnd());
         }
 
-        /// <summary>The paragraph's texts, each wrapped to the width, indented, aligned and underlined.</summary>
-        private static List<string> ParaLines(iPara para, int width)
+        /// <summary>The paragraph's texts, each wrapped at spaces to the width, indented, aligned (its own
+        /// alignment, else the paragraph's, else the one given) and underlined.</summary>
+        private static List<string> ParaLines(iPara para, int width, RHAlignment align)
         {
             List<string> lines = new List<string>();
+            if (para.HAlign != RHAlignment.NONE) align = para.HAlign;
             foreach (iText text in para.Texts)
             {
+                if (!text.Print) continue;
+                RHAlignment textAlign = text.HAlign != RHAlignment.NONE ? text.HAlign : align;
                 int first = para.FirstIndent + (text.Indent == RIndent.hanging ? 0 : text.IndentSize);
                 int rest = para.RestIndent + (text.Indent == RIndent.first ? 0 : text.IndentSize);
                 int room = Math.Max(1, width - para.RightIndent);
@@ -127,15 +139,22 @@ namespace abstraction.reporting.engines
                     {
                         int indent = Math.Min(firstLine ? first : rest, room - 1);
                         int take = Math.Min(rest_.Length, room - indent);
-                        lines.Add(Align(new string(' ', indent) + rest_.Substring(0, take), width, para.HAlign));
-                        rest_ = rest_.Substring(take);
+                        string piece = rest_.Substring(0, take);
+                        if (take < rest_.Length)
+                        {
+                            int space = piece.LastIndexOf(' ');
+                            if (space > 0) piece = piece.Substring(0, take = space);
+                            else if (text.HyphenSplit && take > 1) piece = piece.Substring(0, --take) + "-";
+                        }
+                        lines.Add(Align(new string(' ', indent) + piece, width, textAlign));
+                        rest_ = rest_.Substring(take).TrimStart();
                         firstLine = false;
                     } while (rest_.Length > 0);
                 }
                 if (text.Underline != RUnderlineStyle.None)
                 {
                     int length = text.Underline == RUnderlineStyle.Text ? Math.Min(text.Value.Trim().Length, width) : width;
-                    lines.Add(Align(new string(text.UnderlineChar, length), width, para.HAlign));
+                    lines.Add(Align(new string(text.UnderlineChar, length), width, textAlign));
                 }
             }
             return lines;
@@ -182,29 +201,37 @@ namespace abstraction.reporting.engines
                 if ((row.Borders & RBorders.top) != 0 || (r > 0 && (table.Borders & RBorders.InnerHorizontal) != 0)) sb.AppendLine(rule);
                 TotalLine(row, RTotals.Over, '-', sb);
                 List<List<string>> cellLines = new List<List<string>>();
+                List<int> widths = new List<int>();
                 int height = 0;
-                foreach (iCell cell in row.Cells)
+                for (int c = 0; c < row.Cells.Count; c++)
                 {
+                    iCell cell = row.Cells[c];
+                    int cellWidth = cell.Width;
+                    while (cell.Merged && c + 1 < row.Cells.Count && row.Cells[c + 1].Text.Length == 0 && row.Cells[c + 1].LineSepChar == '\0')
+                    {
+                        cellWidth += row.Cells[++c].Width + 1;
+                    }
                     List<string> lines;
                     if (cell.LineSepChar != '\0')
                     {
                         lines = new List<string>();
-                        lines.Add(Align(new string(cell.LineSepChar, Math.Min(cell.LineSepLength, cell.Width)), cell.Width, cell.HAlign));
+                        lines.Add(Align(new string(cell.LineSepChar, Math.Min(cell.LineSepLength, cellWidth)), cellWidth, cell.HAlign));
                     }
                     else
                     {
-                        lines = ParaLines(cell.Para, cell.Width);
+                        lines = ParaLines(cell.Para, cellWidth, cell.HAlign);
                     }
                     cellLines.Add(lines);
+                    widths.Add(cellWidth);
                     height = Math.Max(height, lines.Count);
                 }
                 for (int l = 0; l < height; l++)
                 {
                     StringBuilder line = new StringBuilder();
-                    for (int c = 0; c < row.Cells.Count; c++)
+                    for (int c = 0; c < cellLines.Count; c++)
                     {
                         line.Append(' ');
-                        line.Append(l < cellLines[c].Count ? cellLines[c][l] : new string(' ', row.Cells[c].Width));
+                        line.Append(l < cellLines[c].Count ? cellLines[c][l] : new string(' ', widths[c]));
                     }
                     sb.AppendLine(line.ToString().TrimEnd());
                 }
