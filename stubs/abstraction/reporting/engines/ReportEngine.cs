@@ -70,7 +70,7 @@ namespace abstraction.reporting.engines
                 }
                 if (element is iPageBreak || section != null)
                 {
-                    sb.Append('\f');
+                    if (!Csv) sb.Append('\f');
                     WriteHeading(report, headers, pageNo, sb, ++page);
                 }
                 else if (!(element is iContent) || ((iContent)element).Print)
