@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 
 namespace cyraVel.Forms0708
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 using System.IO;
 
 namespace cyraVel.Forms0708

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System;
 using System.Drawing;
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 
 namespace cyraVel.Forms0708
 {

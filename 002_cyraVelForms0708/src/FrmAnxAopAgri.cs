@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 
-using cyraVel.Common0708;
-using cyraVel.Reports0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Reports;
+using cyraVel.Library;
 
 namespace cyraVel.Forms0708
 {

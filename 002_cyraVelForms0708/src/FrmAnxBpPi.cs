@@ -6,8 +6,8 @@ using System.ComponentModel;
 using abstraction.tattva.sql;
 using abstraction.tattva.winforms;
 
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 
 namespace cyraVel.Forms0708
 {

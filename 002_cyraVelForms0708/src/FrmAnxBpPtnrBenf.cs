@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using cyraVel.Library0708;
-using cyraVel.Reports0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Reports;
+using cyraVel.Common;
 
 namespace cyraVel.Forms0708
 {

@@ -11,9 +11,9 @@ using abstraction.tattva.csv;
 using System.IO;
 using System.Text;
 
-using cyraVel.Library0708;
-using cyraVel.Reports0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Reports;
+using cyraVel.Common;
 
 #endregion // Using Directives
 

@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Linq;
 using abstraction.tattva.winforms;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Reports0708;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Reports;
 
 namespace cyraVel.Forms0708
 {

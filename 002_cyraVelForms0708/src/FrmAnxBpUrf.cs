@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using cyraVel.Common0708;
+using cyraVel.Common;
 
-using cyraVel.Library0708;
+using cyraVel.Library;
 using abstraction.tattva.sql;
 using abstraction.tattva.winforms;
 

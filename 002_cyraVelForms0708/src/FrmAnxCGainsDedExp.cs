@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 
 namespace cyraVel.Forms0708
 {

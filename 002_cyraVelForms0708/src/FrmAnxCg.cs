@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using abstraction.tattva.winforms;
-using cyraVel.Library0708;
-using cyraVel.Common0708;
-using cyraVel.Reports0708;
+using cyraVel.Library;
+using cyraVel.Common;
+using cyraVel.Reports;
 using System.Drawing.Printing;
 using System.ComponentModel;
 using abstraction.tattva;
-using ixdeVo.Library0708;
+using ixdeVo.Library;
 using abstraction.tattva.csv;
 using System.IO;
 

@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 using abstraction.tattva;
 using abstraction.tattva.winforms;
 using abstraction.tattva.sql;

@@ -3,9 +3,9 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-using cyraVel.Library0708;
-using cyraVel.Common0708;
-using cyraVel.Reports0708;
+using cyraVel.Library;
+using cyraVel.Common;
+using cyraVel.Reports;
 using abstraction.tattva.sql;
 using abstraction.tattva.winforms;
 

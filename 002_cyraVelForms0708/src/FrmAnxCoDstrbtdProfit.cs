@@ -5,13 +5,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using log4net;
 
-using ixdeVo.Library0708.DataAccess;
-using ixdeVo.Library0708.Exceptions;
-using ixdeVo.Library0708.Presentation;
-using ixdeVo.Library0708.Utilities;
+using ixdeVo.Library.DataAccess;
+using ixdeVo.Library.Exceptions;
+using ixdeVo.Library.Presentation;
+using ixdeVo.Library.Utilities;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 
 namespace cyraVel.Forms0708
 {

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 using abstraction.tattva.sql;
 using abstraction.tattva.winforms;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 
 #endregion
 

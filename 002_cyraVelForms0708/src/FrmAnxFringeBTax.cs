@@ -9,15 +9,15 @@ using abstraction.tattva.winforms;
 
 using log4net;
 
-using cft = cyraVel.Common0708.UtilsString;
-using cfd = cyraVel.Common0708.UtilsDate;
+using cft = cyraVel.Common.UtilsString;
+using cfd = cyraVel.Common.UtilsDate;
 
-using cidm = cyraVel.Library0708.iClientDataManager;
-using library = cyraVel.Library0708;
+using cidm = cyraVel.Library.iClientDataManager;
+using library = cyraVel.Library;
 
-using comm = cyraVel.Common0708;
-using ctrl = cyraVel.Common0708.Constants;
-using bttn = cyraVel.Common0708.ConstBttn;
+using comm = cyraVel.Common;
+using ctrl = cyraVel.Common.Constants;
+using bttn = cyraVel.Common.ConstBttn;
 using drw = System.Drawing;
 
 namespace cyraVel.Forms0708
@@ -45,7 +45,7 @@ namespace cyraVel.Forms0708
 
     private BindingForm mFormFbtRet = new BindingForm(typeof(library.Fbt_Return_Filed));
 
-    #region cTor - public FrmAnxFringeBTax(cyraVel.Library0708.iClientInterface pClientInterface)
+    #region cTor - public FrmAnxFringeBTax(cyraVel.Library.iClientInterface pClientInterface)
     /// <summary>
     /// Form for Entering Fringe Benefit Tax Details
     /// </summary>

@@ -8,9 +8,9 @@ using System.Windows.Forms;
 using abstraction.tattva;
 using abstraction.tattva.csv;
 using abstraction.tattva.winforms;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using ixdeVo.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
+using ixdeVo.Library;
 using log4net;
 
 namespace cyraVel.Forms0708
@@ -92,14 +92,14 @@ namespace cyraVel.Forms0708
             npcIfosDed.ParamDescCol.Width = 415;
             npcIfosDed.Splitter.SplitterDistance = 85;
 
-            mGuiMngr.SetFormProperties(this, cyraVel.Common0708.Constants.KlrForm, null, null);
+            mGuiMngr.SetFormProperties(this, cyraVel.Common.Constants.KlrForm, null, null);
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
             mGuiMngr.SetButtonProperties(btnClear, Messages.Gui_ToolTip_BtnClear, false, ConstBttn.KlrClear, "btnClear", Cursors.Hand);
             mGuiMngr.SetButtonProperties(btnAnnexList, Messages.Gui_ToolTip_BtnPickAnxNotes, false, ConstBttn.KlrAnxNList, "btnAxNotes", Cursors.Hand);
             mGuiMngr.SetButtonProperties(btnReport, Messages.Gui_ToolTip_BtnReport, false, ConstBttn.KlrReport, "btnReport", Cursors.Hand);
             mGuiMngr.SetButtonProperties(btnFaImport, Messages.FrmAnxIfos_TTipLoadFa, false, ConstBttn.KlrLoadFa, "btnLoad", Cursors.Hand);
             mGuiMngr.SetButtonProperties(btnImportCsvTds, Messages.FrmAnxIfosBtnPickFile, false, ConstBttn.KlrLoad, "btnLoad", Cursors.Hand);
-            mGuiMngr.SetTabPgKlr(new TabPage[] { tpIfosMn, tpDedn, tpAnxNote }, cyraVel.Common0708.Constants.KlrScrn_DE, "");
+            mGuiMngr.SetTabPgKlr(new TabPage[] { tpIfosMn, tpDedn, tpAnxNote }, cyraVel.Common.Constants.KlrScrn_DE, "");
 
             mFormAnxNotes.AddControlsChangedEvent(this, new EventHandler(ControlsChangedHandler));
             RetrieveParams();

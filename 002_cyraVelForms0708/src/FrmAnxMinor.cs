@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 using abstraction.tattva.winforms;
 
 

@@ -10,9 +10,9 @@ using abstraction.tattva.csv;
 using abstraction.tattva.winforms;
 using log4net;
 
-using cyraVel.Library0708;
-using cyraVel.Common0708;
-using cyraVel.Reports0708;
+using cyraVel.Library;
+using cyraVel.Common;
+using cyraVel.Reports;
 
 namespace cyraVel.Forms0708
 {

@@ -9,9 +9,9 @@ namespace cyraVel.Forms0708 {
 	using System.Resources;
 	using System.Windows.Forms;
 
-	using cyraVel.Common0708;
-	using cyraVel.Library0708;
-	using cyraVel.Reports0708;
+	using cyraVel.Common;
+	using cyraVel.Library;
+	using cyraVel.Reports;
 
 	using abstraction.tattva.csv;
 	using log4net;

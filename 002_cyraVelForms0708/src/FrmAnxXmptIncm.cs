@@ -6,10 +6,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using abstraction.tattva;
 using abstraction.tattva.winforms;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Reports0708;
-using ixdeVo.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Reports;
+using ixdeVo.Library;
 using log4net;
 #endregion
 

@@ -6,8 +6,8 @@ using System.IO;
 using abstraction.tattva;
 using abstraction.tattva.winforms;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 
 namespace cyraVel.Forms0708
 {

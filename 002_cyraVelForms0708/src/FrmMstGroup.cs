@@ -5,10 +5,10 @@ using System.Windows.Forms;
 
 using abstraction.tattva.winforms;
 
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 
-using Cts = cyraVel.Common0708.Constants;
+using Cts = cyraVel.Common.Constants;
 
 namespace cyraVel.Forms0708
 {

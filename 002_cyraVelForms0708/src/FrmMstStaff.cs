@@ -6,8 +6,8 @@ using System.Windows.Forms;
 
 using abstraction.elveza.winforms;
 
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 
 namespace cyraVel.Forms0708 {
  public class FrmMstStaff : Form {
@@ -190,15 +190,15 @@ namespace cyraVel.Forms0708 {
     #region Common Events, Methods
 
      private void ValidatingDate( object sender, CancelEventArgs e ) {
-      Common0708.UtilsDate.ValidatingDate( sender, e );
+      Common.UtilsDate.ValidatingDate( sender, e );
      }
 
      private void EnterDate( object sender, EventArgs e ) {
-      Common0708.UtilsDate.EnterDate( sender, e );
+      Common.UtilsDate.EnterDate( sender, e );
      }
 
      private void LeaveDate( object sender, EventArgs e ) {
-      Common0708.UtilsDate.LeaveDate( sender, e );
+      Common.UtilsDate.LeaveDate( sender, e );
      }
 
      private  bool  ValidateForm(){
@@ -245,7 +245,7 @@ namespace cyraVel.Forms0708 {
          // Permissions are read from the check boxes after WriteValue, so they replace whatever
          // the binding wrote into Axes_Area.
          CurrentStaff.Axes_Area = GetAssignedPermissions();
-         Library0708.StaffInfo lDataObject = new Library0708.StaffInfo { Staffs = new Mst_Staff[] { CurrentStaff } };
+         Library.StaffInfo lDataObject = new Library.StaffInfo { Staffs = new Mst_Staff[] { CurrentStaff } };
          mDataMngr.StaffSave( lDataObject );
          ControlsChanged          = false;
          btnSave.Enabled          = false;
@@ -279,7 +279,7 @@ namespace cyraVel.Forms0708 {
                                              MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1 );
       if ( result.Equals( DialogResult.Yes ) ) {
        try {
-        Library0708.StaffInfo lDataObject = new Library0708.StaffInfo { Staffs = new Mst_Staff[] { CurrentStaff } };
+        Library.StaffInfo lDataObject = new Library.StaffInfo { Staffs = new Mst_Staff[] { CurrentStaff } };
         mDataMngr.StaffDelete( lDataObject );
         // The flag is cleared before the reload so the deleted record does not prompt about
         // unsaved changes.

@@ -107,7 +107,7 @@ namespace cyraVel.Forms0708
                 // Any failure here, such as no SPad.Txt in the application folder yet, is
                 // swallowed, and the pad opens empty.
                 StreamReader spadFile = new StreamReader (new FileStream
-                    (Common0708.Constants.PathAppHome + "\\SPad.Txt", FileMode.Open));
+                    (Common.Constants.PathAppHome + "\\SPad.Txt", FileMode.Open));
                 tbSPad.Text = spadFile.ReadToEnd();
                 spadFile.Close();
                 tbSPad.Select(tbSPad.Text.Length, 0);   // reset cursor at end                    
@@ -120,7 +120,7 @@ namespace cyraVel.Forms0708
             try 
             {
                 StreamWriter spadFile = new StreamWriter (new FileStream
-                    (Common0708.Constants.PathAppHome + "\\spad.txt", FileMode.Create));
+                    (Common.Constants.PathAppHome + "\\spad.txt", FileMode.Create));
                 spadFile.Write(tbSPad.Text);
                 spadFile.Close();
             }

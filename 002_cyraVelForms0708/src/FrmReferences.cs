@@ -2,8 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 
 namespace cyraVel.Forms0708
 {

@@ -5,11 +5,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using log4net;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Reports0708;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Reports;
 
-using ixdeVo.Library0708;
+using ixdeVo.Library;
 
 namespace cyraVel.Forms0708
 {

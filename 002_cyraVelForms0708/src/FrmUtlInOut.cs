@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Reports0708;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Reports;
 
 namespace cyraVel.Forms0708 {
   //  Inward and Outward Documents / Letters / Notices

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 namespace cyraVel.Forms0708 {
 	public partial class FrmUtlLibrary : Form {
 		private bool mCloseThisForm;

@@ -3,8 +3,8 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 
 
 namespace cyraVel.Forms0708
@@ -321,7 +321,7 @@ namespace cyraVel.Forms0708
                      // The viewer receives the full path of the file returned by
                      // GetFileFromServer.
                      rOptions = new ReportOptionsBasic(null, eModules.REPO_OP_MAINTENANCE, true, fileInfo.FullName);
-                     cyraVel.Reports0708.old.FrmRepoDisplay frmReport = new cyraVel.Reports0708.old.FrmRepoDisplay(rOptions, fileName, mClientInterface);
+                     cyraVel.Reports.old.FrmRepoDisplay frmReport = new cyraVel.Reports.old.FrmRepoDisplay(rOptions, fileName, mClientInterface);
                      frmReport.ShowDialog();
                      break;
 						//

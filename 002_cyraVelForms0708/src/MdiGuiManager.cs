@@ -4,8 +4,8 @@ using System.Reflection;
 using System.Drawing;
 using System.Windows.Forms;
 using log4net;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 
 
 namespace cyraVel.Forms0708

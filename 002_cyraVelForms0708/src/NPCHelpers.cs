@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 using log4net;
 
 namespace cyraVel.Forms0708

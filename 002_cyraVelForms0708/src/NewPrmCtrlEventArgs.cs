@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
-using cyraVel.Library0708;
+using cyraVel.Library;
 
 namespace cyraVel.Forms0708
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using cyraVel.Library0708;
+using cyraVel.Library;
 
 namespace cyraVel.Forms0708
 {

@@ -15,8 +15,8 @@ using abstraction.tattva.winforms;
 #endregion
 
 #region CUSTOM MEMBERS
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 #endregion
 
 namespace cyraVel.Forms0708

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data;
 
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 
 namespace sellaVex.Forms
 {
@@ -210,7 +210,7 @@ namespace sellaVex.Forms
                         this.dgvcCo_Ctr.Visible = false;
                     }
                 }
-                ListControlItem.AssignListToListControl(this.cmbBnk_Cd, cyraVel.Library0708.UtilsMain.StringPairs(new string[1] { "--" }, new int[1] { -1 }, false));
+                ListControlItem.AssignListToListControl(this.cmbBnk_Cd, cyraVel.Library.UtilsMain.StringPairs(new string[1] { "--" }, new int[1] { -1 }, false));
                 System.Collections.Generic.Dictionary<long, Mst_Cly_Off> lCustCdIndexedDic = mFrmFileNoList.DicClients;
                 Mst_Cly_Off.AssignCustDetails<sellaVex.Library.Rcpt_Mn>(lCustCdIndexedDic, mFilteredRcptMains.ToArray());
                 Mst_Cly_Group.AssignCustDetails(mFrmFileNoList.DicGroups, lCustCdIndexedDic, mFilteredRcptMains.ToArray());

@@ -1,10 +1,10 @@
 using System;
-using ixdeVo.Library0708;
+using ixdeVo.Library;
 using ixdeVo.Reports.old;
-using cyraVel.Reports0708.old;
+using cyraVel.Reports.old;
 using sellaVex.Library;
 using System.Collections.Generic;
-using cyraVel.Library0708;
+using cyraVel.Library;
 using abstraction.tattva.winforms;
 
 namespace ixdeVo.Reports
@@ -31,13 +31,13 @@ namespace ixdeVo.Reports
 		}
 		#endregion
 
-		private cyraVel.Library0708.iClientInterface mClientInterface;
+		private cyraVel.Library.iClientInterface mClientInterface;
 
-		private cyraVel.Library0708.iClientDataManager mDataMgr;
+		private cyraVel.Library.iClientDataManager mDataMgr;
 
-		private ixdeVo.Library0708.iFaClientInterface mFaClient;
+		private ixdeVo.Library.iFaClientInterface mFaClient;
 
-		private ixdeVo.Library0708.iFaDataMngr mFaDataMngr;
+		private ixdeVo.Library.iFaDataMngr mFaDataMngr;
 
 		private iBillingClientInterface mBylClient;
 
@@ -49,7 +49,7 @@ namespace ixdeVo.Reports
 			try 
 			{
 				RoTrialBal roTB = new RoTrialBal(this.mFaClient, this.mDataMgr.CurrentClient,  true);
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common0708.eModules.TrialBalance, roTB);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.TrialBalance, roTB);
 				// Cancelling the options dialog skips helper creation and the report. Any
 				// exception is routed to HandleException rather than thrown to the caller.
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -78,7 +78,7 @@ namespace ixdeVo.Reports
 			{
 				RoProfitLoss roPL = new RoProfitLoss(this.mFaClient, this.mDataMgr.CurrentClient, this.mDataMgr.UserParamRetrieve(), true, 
 					this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common0708.eModules.ProfitLoss, roPL);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.ProfitLoss, roPL);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roPL.PL_Year == eYear.Current ? 1 : 2;
@@ -100,7 +100,7 @@ namespace ixdeVo.Reports
 			try 
 			{
 				RoBalSheet roBS = new RoBalSheet(this.mFaClient, this.mDataMgr.CurrentClient,  true);
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common0708.eModules.BalanceSheet, roBS);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.BalanceSheet, roBS);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roBS.BS_Year == eYear.Current ? 1 : 2;
@@ -125,7 +125,7 @@ namespace ixdeVo.Reports
 				RoGenLedger roGL = new RoGenLedger(this.mFaClient, this.mDataMgr.CurrentClient, this.mDataMgr.UserParamRetrieve(),
 					true, this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
 
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common0708.eModules.GeneralLedger, roGL);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.GeneralLedger, roGL);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roGL.GL_Year == eYear.Current ? 1 : 2;
@@ -149,7 +149,7 @@ namespace ixdeVo.Reports
 			{
 				RoCostCntrSmry roCCS = new RoCostCntrSmry(this.mFaClient, this.mDataMgr.CurrentClient, 
 					true, this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common0708.eModules.CostCentreSummary, roCCS);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.CostCentreSummary, roCCS);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roCCS.CCS_Year == eYear.Current ? 1 : 2;
@@ -173,7 +173,7 @@ namespace ixdeVo.Reports
 			{
 				RoAccSmry roAS = new RoAccSmry(this.mFaClient, this.mDataMgr.CurrentClient,  true, 
 					this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common0708.eModules.AccountSummary, roAS);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.AccountSummary, roAS);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roAS.AS_Year == eYear.Current ? 1 : 2;
@@ -197,7 +197,7 @@ namespace ixdeVo.Reports
             {
                 RoVchrReg roVR = new RoVchrReg(this.mFaClient, this.mDataMgr.CurrentClient,
                     true, this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
-                FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common0708.eModules.VoucherRegister, roVR);
+                FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.VoucherRegister, roVR);
                 if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     int year = roVR.VR_Year == eYear.Current ? 1 : 2;
@@ -224,7 +224,7 @@ namespace ixdeVo.Reports
 			{
 				RoStFormingAcc roSFA = new RoStFormingAcc(this.mFaClient, this.mDataMgr.CurrentClient, this.mDataMgr.UserParamRetrieve(),
 					true, this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common0708.eModules.StatementForming, roSFA);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.StatementForming, roSFA);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roSFA.SFA_Year == eYear.Current ? 1 : 2;
@@ -250,7 +250,7 @@ namespace ixdeVo.Reports
 					true, this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2),
 				    this.mFaDataMngr.FaDprnRetrieve(1));
 
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common0708.eModules.FixedAssetsDepreciationRegister, roDpr);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.FixedAssetsDepreciationRegister, roDpr);
 
 				// No FaHelper or year code is set for this report; the options carry the
 				// depreciation data fetched with FaDprnRetrieve(1).
@@ -273,10 +273,10 @@ namespace ixdeVo.Reports
 		/// handed over already shifted one day past the chosen end date. The helper is built first
 		/// because the billing helper takes it, and only merges billing data after processing.
 		/// </summary>
-		private ixdeVo.Library0708.FaHelper GetFaHelperWithBilling(int pYearCN, DateTime pDateFrom, DateTime pDateTo)
+		private ixdeVo.Library.FaHelper GetFaHelperWithBilling(int pYearCN, DateTime pDateFrom, DateTime pDateTo)
 		{
 			// 1. prepare FaHelper
-			ixdeVo.Library0708.FaHelper pFaHelper = new ixdeVo.Library0708.FaHelper(
+			ixdeVo.Library.FaHelper pFaHelper = new ixdeVo.Library.FaHelper(
 						this.mDataMgr.CurrentClient, this.mFaDataMngr, pYearCN, pDateFrom, pDateTo);
 
 			// 2. prepare Billing Helper
@@ -347,28 +347,28 @@ namespace ixdeVo.Reports
 
 
 
-	public class RoDprctnReg : cyraVel.Library0708.ReportOptionsBasic 
+	public class RoDprctnReg : cyraVel.Library.ReportOptionsBasic 
 	{
 		#region Variables
-		private ixdeVo.Library0708.DprctnInfo mDprInfo;
-		private ixdeVo.Library0708.Fa_Cly_Misc mFaClyMisc = new ixdeVo.Library0708.Fa_Cly_Misc();
-		private ixdeVo.Library0708.eYear mDPR_Year = eYear.Current;
+		private ixdeVo.Library.DprctnInfo mDprInfo;
+		private ixdeVo.Library.Fa_Cly_Misc mFaClyMisc = new ixdeVo.Library.Fa_Cly_Misc();
+		private ixdeVo.Library.eYear mDPR_Year = eYear.Current;
 
 		#endregion
 		#region Constructor
-		public RoDprctnReg(ixdeVo.Library0708.iFaClientInterface pFaClient, cyraVel.Library0708.Mst_Cly_Off pClientInfo, bool pDisplayReport,
-			ixdeVo.Library0708.FaClyAccInfo pCurr, ixdeVo.Library0708.FaClyAccInfo pNext, ixdeVo.Library0708.DprctnInfo pDprInfo)
-			: base(pClientInfo, cyraVel.Common0708.eModules.VoucherRegister, pDisplayReport)
+		public RoDprctnReg(ixdeVo.Library.iFaClientInterface pFaClient, cyraVel.Library.Mst_Cly_Off pClientInfo, bool pDisplayReport,
+			ixdeVo.Library.FaClyAccInfo pCurr, ixdeVo.Library.FaClyAccInfo pNext, ixdeVo.Library.DprctnInfo pDprInfo)
+			: base(pClientInfo, cyraVel.Common.eModules.VoucherRegister, pDisplayReport)
 		{
 			mDprInfo = pDprInfo;
 		}
 		#endregion
 
 		#region Properties
-		public ixdeVo.Library0708.DprctnInfo DprInfo { get { return mDprInfo; } }
+		public ixdeVo.Library.DprctnInfo DprInfo { get { return mDprInfo; } }
 
 		[System.ComponentModel.Browsable(true)]
-		public ixdeVo.Library0708.eYear DPR_Year
+		public ixdeVo.Library.eYear DPR_Year
 		{
 			get { return this.mDPR_Year; }
 			set { this.mDPR_Year = value; }
@@ -377,37 +377,37 @@ namespace ixdeVo.Reports
 
 	}
 
-	public class RoVchrReg : cyraVel.Library0708.ReportOptionsBasic 
+	public class RoVchrReg : cyraVel.Library.ReportOptionsBasic 
 	{
 		#region Variables
-		private ixdeVo.Library0708.iFaClientInterface mFaClient;
-		private ixdeVo.Library0708.eVchrOrder mVR_Order;
-		private ixdeVo.Library0708.eYear mVR_Year = eYear.Current;
+		private ixdeVo.Library.iFaClientInterface mFaClient;
+		private ixdeVo.Library.eVchrOrder mVR_Order;
+		private ixdeVo.Library.eYear mVR_Year = eYear.Current;
 		private int mVR_VNoFrom;
 		private int mVR_VNoTo;
 		/// <summary>
 		/// The default range covers 1 April of PYr to 31 March of SYr.
 		/// </summary>
-		private DateTime mDateFrom = new DateTime(cyraVel.Common0708.Constants.PYr, 4, 1);
-		private DateTime mDateTo = new DateTime(cyraVel.Common0708.Constants.SYr, 3, 31);
-		private ixdeVo.Library0708.FaHelper mFaHelper;
-		private ixdeVo.Library0708.Fa_Cly_Misc mFaClyMisc = new ixdeVo.Library0708.Fa_Cly_Misc();
+		private DateTime mDateFrom = new DateTime(cyraVel.Common.Constants.PYr, 4, 1);
+		private DateTime mDateTo = new DateTime(cyraVel.Common.Constants.SYr, 3, 31);
+		private ixdeVo.Library.FaHelper mFaHelper;
+		private ixdeVo.Library.Fa_Cly_Misc mFaClyMisc = new ixdeVo.Library.Fa_Cly_Misc();
 
 		#endregion
 		#region Constructor
-		public RoVchrReg(ixdeVo.Library0708.iFaClientInterface pFaClient, cyraVel.Library0708.Mst_Cly_Off pClientInfo, bool pDisplayReport,
-			ixdeVo.Library0708.FaClyAccInfo pCurr, ixdeVo.Library0708.FaClyAccInfo pNext)
-			: base(pClientInfo, cyraVel.Common0708.eModules.VoucherRegister, pDisplayReport)
+		public RoVchrReg(ixdeVo.Library.iFaClientInterface pFaClient, cyraVel.Library.Mst_Cly_Off pClientInfo, bool pDisplayReport,
+			ixdeVo.Library.FaClyAccInfo pCurr, ixdeVo.Library.FaClyAccInfo pNext)
+			: base(pClientInfo, cyraVel.Common.eModules.VoucherRegister, pDisplayReport)
 		{ }
 		#endregion
 
 		#region Properties
-		public ixdeVo.Library0708.iFaClientInterface FaClient
+		public ixdeVo.Library.iFaClientInterface FaClient
 		{ get { return this.mFaClient; } }
 
 		#region VR_Year
 		[System.ComponentModel.Browsable(true)]
-		public ixdeVo.Library0708.eYear VR_Year
+		public ixdeVo.Library.eYear VR_Year
 		{
 			get { return this.mVR_Year; }
 			set { this.mVR_Year = value; }
@@ -415,7 +415,7 @@ namespace ixdeVo.Reports
 		#endregion
 		#region VR_Order
 		[System.ComponentModel.Browsable(true)]
-		public ixdeVo.Library0708.eVchrOrder VR_Order
+		public ixdeVo.Library.eVchrOrder VR_Order
 		{
 			get { return this.mVR_Order; }
 			set { this.mVR_Order = value; }
@@ -446,8 +446,8 @@ namespace ixdeVo.Reports
 				// When VR_Year is Next, the stored date is ignored and the next financial year's
 				// start is returned. The setter still stores the value, so it reappears if the
 				// year is switched back.
-				if (this.VR_Year == ixdeVo.Library0708.eYear.Next)
-					return cyraVel.Common0708.UtilsDate.NextFinStart;
+				if (this.VR_Year == ixdeVo.Library.eYear.Next)
+					return cyraVel.Common.UtilsDate.NextFinStart;
 				return this.mDateFrom;
 			}
 			set { this.mDateFrom = value; }
@@ -457,10 +457,10 @@ namespace ixdeVo.Reports
 		[TextBox()]
 		public string VR_DtFrom_Str
 		{
-			get { return cyraVel.Common0708.UtilsDate.DateToString(this.DateFrom); }
+			get { return cyraVel.Common.UtilsDate.DateToString(this.DateFrom); }
 			// The string form goes through DateFrom, so under Next the typed date is stored but
 			// not shown.
-			set { this.DateFrom = cyraVel.Common0708.UtilsDate.StringToDate(value); }
+			set { this.DateFrom = cyraVel.Common.UtilsDate.StringToDate(value); }
 		}
 		#endregion
 
@@ -471,8 +471,8 @@ namespace ixdeVo.Reports
 			{
 				// When VR_Year is Next, the stored end date is ignored in the same way as
 				// DateFrom.
-				if (this.VR_Year == ixdeVo.Library0708.eYear.Next)
-					return cyraVel.Common0708.UtilsDate.NextFinEnd;
+				if (this.VR_Year == ixdeVo.Library.eYear.Next)
+					return cyraVel.Common.UtilsDate.NextFinEnd;
 				return this.mDateTo;
 			}
 			set { this.mDateTo = value; }
@@ -482,8 +482,8 @@ namespace ixdeVo.Reports
 		[TextBox()]
 		public string VR_DtTo_Str
 		{
-			get { return cyraVel.Common0708.UtilsDate.DateToString(this.DateTo); }
-			set { this.DateTo = cyraVel.Common0708.UtilsDate.StringToDate(value); }
+			get { return cyraVel.Common.UtilsDate.DateToString(this.DateTo); }
+			set { this.DateTo = cyraVel.Common.UtilsDate.StringToDate(value); }
 		}
 		#endregion
 		#region CalculatedDateTo
@@ -496,7 +496,7 @@ namespace ixdeVo.Reports
 		#endregion
 
 		#region FaHelper
-		public ixdeVo.Library0708.FaHelper FaHelper
+		public ixdeVo.Library.FaHelper FaHelper
 		{ get { return this.mFaHelper; } set { this.mFaHelper = value; } }
 		#endregion
 
@@ -510,29 +510,29 @@ namespace ixdeVo.Reports
 		#endregion
 	}
 
-	public class RoTrialBal : cyraVel.Library0708.ReportOptionsBasic 
+	public class RoTrialBal : cyraVel.Library.ReportOptionsBasic 
 	{
 		#region Variables
-		private ixdeVo.Library0708.iFaClientInterface mFaClient;
-		private ixdeVo.Library0708.eYear mTB_Year = eYear.Current;
+		private ixdeVo.Library.iFaClientInterface mFaClient;
+		private ixdeVo.Library.eYear mTB_Year = eYear.Current;
 		private bool mTB_GrpHdg = false;
-		private DateTime mDateFrom = new DateTime(cyraVel.Common0708.Constants.PYr, 4, 1);
-		private DateTime mDateTo = new DateTime(cyraVel.Common0708.Constants.SYr, 3, 31);
-		private ixdeVo.Library0708.FaHelper mFaHelper;
+		private DateTime mDateFrom = new DateTime(cyraVel.Common.Constants.PYr, 4, 1);
+		private DateTime mDateTo = new DateTime(cyraVel.Common.Constants.SYr, 3, 31);
+		private ixdeVo.Library.FaHelper mFaHelper;
 		#endregion
 		#region Constructor
-		public RoTrialBal(ixdeVo.Library0708.iFaClientInterface pFaClient, cyraVel.Library0708.Mst_Cly_Off pClientInfo, bool pDisplayReport)
-			: base(pClientInfo, cyraVel.Common0708.eModules.TrialBalance, pDisplayReport)
+		public RoTrialBal(ixdeVo.Library.iFaClientInterface pFaClient, cyraVel.Library.Mst_Cly_Off pClientInfo, bool pDisplayReport)
+			: base(pClientInfo, cyraVel.Common.eModules.TrialBalance, pDisplayReport)
 		{ }
 		#endregion
 
 		#region Properties
-		public ixdeVo.Library0708.iFaClientInterface FaClient
+		public ixdeVo.Library.iFaClientInterface FaClient
 		{ get { return mFaClient; } }
 
 		#region TB_Year
 		[System.ComponentModel.Browsable(true)]
-		public ixdeVo.Library0708.eYear TB_Year
+		public ixdeVo.Library.eYear TB_Year
 		{
 			get { return this.mTB_Year; }
 			set { this.mTB_Year = value; }
@@ -555,8 +555,8 @@ namespace ixdeVo.Reports
 			{
 				// When TB_Year is Next, the start date switches to the next financial year. DateTo
 				// below has no such switch and always returns the stored value.
-				if (this.TB_Year == ixdeVo.Library0708.eYear.Next)
-					return cyraVel.Common0708.UtilsDate.NextFinStart;
+				if (this.TB_Year == ixdeVo.Library.eYear.Next)
+					return cyraVel.Common.UtilsDate.NextFinStart;
 				return this.mDateFrom;
 			}
 			set { this.mDateFrom = value; }
@@ -565,8 +565,8 @@ namespace ixdeVo.Reports
 		#region TB_DtFrom_Str
 		public string TB_DtFrom_Str
 		{
-			get { return cyraVel.Common0708.UtilsDate.DateToString(this.DateFrom); }
-			set { this.DateFrom = cyraVel.Common0708.UtilsDate.StringToDate(value); }
+			get { return cyraVel.Common.UtilsDate.DateToString(this.DateFrom); }
+			set { this.DateFrom = cyraVel.Common.UtilsDate.StringToDate(value); }
 		}
 		#endregion
 
@@ -581,8 +581,8 @@ namespace ixdeVo.Reports
 		[TextBox()]
 		public string TB_DtTo_Str
 		{
-			get { return cyraVel.Common0708.UtilsDate.DateToString(this.DateTo); }
-			set { this.DateTo = cyraVel.Common0708.UtilsDate.StringToDate(value); }
+			get { return cyraVel.Common.UtilsDate.DateToString(this.DateTo); }
+			set { this.DateTo = cyraVel.Common.UtilsDate.StringToDate(value); }
 		}
 		#endregion
 		#region CalculatedDateTo
@@ -591,7 +591,7 @@ namespace ixdeVo.Reports
 		#endregion
 
 		#region FaHelper
-		public ixdeVo.Library0708.FaHelper FaHelper
+		public ixdeVo.Library.FaHelper FaHelper
 		{ get { return this.mFaHelper; } set { this.mFaHelper = value; } }
 		#endregion
 

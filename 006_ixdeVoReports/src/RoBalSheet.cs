@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using ixdeVo.Library0708;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Reports0708;
+using ixdeVo.Library;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Reports;
 using Attributes = abstraction.tattva.winforms;
 
 namespace ixdeVo.Reports

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using abstraction.tattva.winforms;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using ixdeVo.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
+using ixdeVo.Library;
 
 namespace ixdeVo.Reports
 {

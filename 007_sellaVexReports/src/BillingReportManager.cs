@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 using sellaVex.Library;
-using cyraVel.Reports0708.old;
+using cyraVel.Reports.old;
 
 namespace sellaVex.Reports {
 	/// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Text;using cyraVel.Common0708;
-using cyraVel.Library0708;using sellaVex.Library;
+using System.Text;using cyraVel.Common;
+using cyraVel.Library;using sellaVex.Library;
 using abstraction.tattva.winforms;
 using System.ComponentModel;
 

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using sellaVex.Library;
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 using abstraction.tattva.winforms;
 
 namespace sellaVex.Reports

@@ -1,8 +1,8 @@
 using System;
-using cyraVel.Library0708;
+using cyraVel.Library;
 using sellaVex.Library;
 using abstraction.reporting;
-using cyraVel.Common0708;
+using cyraVel.Common;
 
 namespace sellaVex.Reports
 {

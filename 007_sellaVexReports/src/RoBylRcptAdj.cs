@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
 
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 
 using sellaVex.Library;
 using abstraction.tattva.winforms;

@@ -1,5 +1,5 @@
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Common;
 using sellaVex.Library;
 
 namespace sellaVex.Reports

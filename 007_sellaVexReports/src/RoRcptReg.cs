@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Reports0708;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Reports;
 using abstraction.tattva.winforms;
 using reporting = abstraction.reporting;
 using sellaVex.Library;

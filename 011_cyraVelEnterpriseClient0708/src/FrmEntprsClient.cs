@@ -5,12 +5,12 @@ using System.IO;
 using System.Diagnostics;
 using System.Drawing;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 using cyraVel.Library;
 using cyraVel.Forms0708;
-using cyraVel.Reports0708;
-using cyraVel.Reports0708.old;
+using cyraVel.Reports;
+using cyraVel.Reports.old;
 using sellaVex.Forms;
 using ixdeVo;
 using ixdeVo.Forms0708;
@@ -305,7 +305,7 @@ namespace cyraVel.EnterpriseClient0708
             get { return mRepMngr; }
         }
 
-        public Library0708.Mst_Cly_Off CurrentClient
+        public Library.Mst_Cly_Off CurrentClient
         {
             get { return mDataMngr.CurrentClient; }
             set 
@@ -550,7 +550,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstGroups(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstGroup, true, Common0708.eModules.MstGroup))
+            if (OpenForm(eAccessMngmnt.MstGroup, true, Common.eModules.MstGroup))
             {
                 Form frm = new FrmMstGroup(this);
                 GuiManager.LoadAForm(frm);
@@ -559,7 +559,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstClients(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstCly, true, Common0708.eModules.MstCly))
+            if (OpenForm(eAccessMngmnt.MstCly, true, Common.eModules.MstCly))
             {
                 Form frm = new FrmMstCly(this);
                 GuiManager.LoadAForm(frm);
@@ -568,7 +568,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstClyGenInfo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstCly_Info, true, Common0708.eModules.MstCly_Info))
+            if (OpenForm(eAccessMngmnt.MstCly_Info, true, Common.eModules.MstCly_Info))
             {
                 Form frm = new FrmMstClyGenInfo(this);
                 GuiManager.LoadAForm(frm);
@@ -582,7 +582,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void OpenMstParticForm()
         {
-            if (OpenForm(eAccessMngmnt.MstPartic, true, Common0708.eModules.MstPrtc))
+            if (OpenForm(eAccessMngmnt.MstPartic, true, Common.eModules.MstPrtc))
             {
                 Form frm = new FrmMstPartic(this);
                 GuiManager.LoadAForm(frm);
@@ -594,7 +594,7 @@ namespace cyraVel.EnterpriseClient0708
         /// </summary>
         private void ClickMniMstAnxNotes(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstPartic, true, Common0708.eModules.MstAnxNotes))
+            if (OpenForm(eAccessMngmnt.MstPartic, true, Common.eModules.MstAnxNotes))
             {
                 Form frm = new FrmMstAnxNotes(this);
                 GuiManager.LoadAForm(frm);
@@ -612,7 +612,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxSalary(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_Salary))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Salary))
             {
                 Form frm = new FrmAnxSalary(this);
                 GuiManager.LoadAForm(frm);
@@ -621,25 +621,25 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxSop(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_HpSop))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_HpSop))
             {
-                Form frm = new FrmAnxHp(this, Common0708.eModules.Anx_HpSop);
+                Form frm = new FrmAnxHp(this, Common.eModules.Anx_HpSop);
                 GuiManager.LoadAForm(frm);
             }
         }
 
         private void ClickMniAnxOhp(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_HpOhp))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_HpOhp))
             {
-                Form frm = new FrmAnxHp(this, Common0708.eModules.Anx_HpOhp);
+                Form frm = new FrmAnxHp(this, Common.eModules.Anx_HpOhp);
                 GuiManager.LoadAForm(frm);
             }
         }
 
         private void ClickMniAnxBp(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_Bp))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Bp))
             {
                 Form frm = new FrmAnxBp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -648,7 +648,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpSpecIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_BpSpecI))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpSpecI))
             {
                 Form frm = new FrmAnxBpSpecI(this, 1);
                 GuiManager.LoadAForm(frm);
@@ -657,7 +657,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpPtnrBenf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_BpPtnrBenf))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpPtnrBenf))
             {
                 Form frm = new FrmAnxBpPtnrBenf(this);
                 GuiManager.LoadAForm(frm);
@@ -666,7 +666,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpSpf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_BpSpf))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpSpf))
             {
                 Form frm = new FrmAnxBpSpf(this);
                 GuiManager.LoadAForm(frm);
@@ -675,7 +675,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpUrf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_BpUrf))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpUrf))
             {
                 Form frm = new FrmAnxBpUrf(this);
                 GuiManager.LoadAForm(frm);
@@ -684,7 +684,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpPi(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_BpPi))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpPi))
             {
                 Form frm = new FrmAnxBpPi(this);
                 GuiManager.LoadAForm(frm);
@@ -693,7 +693,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgCurr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_Cg_Curr))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Cg_Curr))
             {
                 // The current-year menu passes 1 here, and the next-year menu passes 2 to the same
                 // form.
@@ -704,7 +704,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgDmdIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_Cg_DmdIncm))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Cg_DmdIncm))
             {
                 Form frm = new FrmAnxCgDeemdI(this);
                 GuiManager.LoadAForm(frm);
@@ -713,7 +713,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgNextYr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_Cg_Next))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Cg_Next))
             {
                 Form frm = new FrmAnxCg(this, 2, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -722,7 +722,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxIfos(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_Ifos))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Ifos))
             {
                 Form frm = new FrmAnxIfos(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -731,7 +731,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxDuc6A(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_Duc6A))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Duc6A))
             {
                 Form frm = new FrmAnxDuc6A(this);
                 GuiManager.LoadAForm(frm);
@@ -740,7 +740,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxUnAbsLoss(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_UnAbsLoss))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_UnAbsLoss))
             {
                 Form frm = new FrmAnxUnAbsLoss(this);
                 GuiManager.LoadAForm(frm);
@@ -750,7 +750,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxTaxPd_AST(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_TaxPdAST))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_TaxPdAST))
             {
                 Form frm = new FrmAnxTaxPd_AST(this);
                 GuiManager.LoadAForm(frm);
@@ -759,7 +759,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxMinorIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_Minor))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Minor))
             {
                 Form frm = new FrmAnxMinor(this);
                 GuiManager.LoadAForm(frm);
@@ -768,7 +768,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxXmptIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_Xmpt))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Xmpt))
             {
                 Form frm = new FrmAnxXmptIncm(this);
                 GuiManager.LoadAForm(frm);
@@ -777,7 +777,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxXmpt_11(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_Xmpt_11))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Xmpt_11))
             {
                 Form frm = new FrmAnxXmpt_11(this);
                 GuiManager.LoadAForm(frm);
@@ -786,7 +786,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxAopAgri(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_AopAgri))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_AopAgri))
             {
                 Form frm = new FrmAnxAopAgri(this);
                 GuiManager.LoadAForm(frm);
@@ -795,7 +795,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxChllnNtry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_ChllnNtry))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_ChllnNtry))
             {
                 Form frm = new FrmAnxChllnNtry(this, 2);
                 GuiManager.LoadAForm(frm);
@@ -804,7 +804,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxDocXmptList(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_DocXmptList))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_DocXmptList))
             {
                 Form frm = new FrmAnxDocsXmptList(this);
                 GuiManager.LoadAForm(frm);
@@ -813,7 +813,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxAdvTxCal(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_AdvTxCal))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_AdvTxCal))
             {
                 Form frm = new FrmAnxAdvTxCal(this);
                 GuiManager.LoadAForm(frm);
@@ -822,7 +822,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxTdsSalary(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_TdsSal))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_TdsSal))
             {
                 Form frm = new FrmAnxTdsSal(this);
                 GuiManager.LoadAForm(frm);
@@ -831,7 +831,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCoDstrbtdProf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_CoDstrbtdProfit))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_CoDstrbtdProfit))
             {
                 Form frm = new FrmAnxCoDstrbtdProfit(this);
                 GuiManager.LoadAForm(frm);
@@ -840,7 +840,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnx_ItFa(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_ItFa))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_ItFa))
             {
                 Form frm = new FrmAnxItFa( this, 1);
                 GuiManager.LoadAForm(frm);
@@ -849,7 +849,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFbtEntries(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_FringeBTax))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_FringeBTax))
             {
                 // The entries menu passes 1, and the next-year entries menu passes 2 to the same
                 // form.
@@ -866,16 +866,16 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Fe8))
+                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe8))
                 {
-                    RepManager.RetForms(Common0708.eModules.Rep_Fe8);
+                    RepManager.RetForms(Common.eModules.Rep_Fe8);
                 }
             }            
         }
 
         private void ClickMniFbtChllns(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Fbt_ChllnNtry))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Fbt_ChllnNtry))
             {
                 Form frm = new FrmAnxChllnNtry(this, 3);
                 GuiManager.LoadAForm(frm);
@@ -884,7 +884,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFbtNxtYrEntries(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Anx_FringeBTax))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_FringeBTax))
             {
                 Form frm = new FrmAnxFringeBTax(this, 2);
                 GuiManager.LoadAForm(frm);
@@ -892,14 +892,14 @@ namespace cyraVel.EnterpriseClient0708
         }
         private void ClickMniFbtRetFiledReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.FBT_RetFylgReg))
+            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.FBT_RetFylgReg))
             {
                 RepManager.FBT_RetFylgReg(1);
             }            
         }
         private void ClickMniRepSofI(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Sofi))
+            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Sofi))
             {
                 RepManager.StmntOfIncome();
             }
@@ -907,7 +907,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniRepOtherForms(object sender, EventArgs e)
         {   // Other remaining Reports...
-            if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Oth_Forms))
+            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Oth_Forms))
             {
                 Form frm = new FrmRepOtherForm(this);
                 GuiManager.LoadAForm(frm);
@@ -916,7 +916,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniRepClyInfo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Cly_Info))
+            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Cly_Info))
             {
                 Form frm = new FrmRepClyInfo(this);
                 GuiManager.LoadAForm(frm);
@@ -929,9 +929,9 @@ namespace cyraVel.EnterpriseClient0708
             // closes forms again, but if any form stays open nothing further happens.
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Fe1))
+                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe1))
                 {
-                    RepManager.RetForms(Common0708.eModules.Rep_Fe1);
+                    RepManager.RetForms(Common.eModules.Rep_Fe1);
                 }
             }
         }
@@ -940,9 +940,9 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Fe6))
+                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe6))
                 {
-                    RepManager.RetForms(Common0708.eModules.Rep_Fe6);
+                    RepManager.RetForms(Common.eModules.Rep_Fe6);
                 }
             }
         }
@@ -951,9 +951,9 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Fe2))
+                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe2))
                 {
-                    RepManager.RetForms(Common0708.eModules.Rep_Fe2);
+                    RepManager.RetForms(Common.eModules.Rep_Fe2);
                 }
             }            
         }
@@ -962,9 +962,9 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Fe3))
+                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe3))
                 {
-                    RepManager.RetForms(Common0708.eModules.Rep_Fe3);
+                    RepManager.RetForms(Common.eModules.Rep_Fe3);
                 }
             }            
         }
@@ -973,9 +973,9 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Fe4))
+                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe4))
                 {
-                    RepManager.RetForms(Common0708.eModules.Rep_Fe4);
+                    RepManager.RetForms(Common.eModules.Rep_Fe4);
                 }
             }            
         }
@@ -984,9 +984,9 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Fe5))
+                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe5))
                 {
-                    RepManager.RetForms(Common0708.eModules.Rep_Fe5);
+                    RepManager.RetForms(Common.eModules.Rep_Fe5);
                 }
             }            
         }
@@ -995,9 +995,9 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Fe7))
+                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe7))
                 {
-                    RepManager.RetForms(Common0708.eModules.Rep_Fe7);
+                    RepManager.RetForms(Common.eModules.Rep_Fe7);
                 }
             }            
         }
@@ -1006,9 +1006,9 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_Fe8))
+                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe8))
                 {
-                    RepManager.RetForms(Common0708.eModules.Rep_Fe8);
+                    RepManager.RetForms(Common.eModules.Rep_Fe8);
                 }
             }            
         }
@@ -1017,16 +1017,16 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common0708.eModules.Rep_F_Anx))
+                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_F_Anx))
                 {
-                    RepManager.RetForms_Anx(Common0708.eModules.Rep_F_Anx);
+                    RepManager.RetForms_Anx(Common.eModules.Rep_F_Anx);
                 }
             }            
         }
 
         private void ClickMniUtlAppntmt(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Utl_Appntmt))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_Appntmt))
             {
                 Form frm = new FrmUtlAppntmt(this);
                 GuiManager.LoadAForm(frm);
@@ -1035,7 +1035,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlLibrry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Utl_Library))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_Library))
             {
                 Form frm = new FrmUtlLibrary(this);
                 GuiManager.LoadAForm(frm);
@@ -1044,7 +1044,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlInOut(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Utl_InOut))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_InOut))
             {
                 Form frm = new FrmUtlInOut(this);
                 GuiManager.LoadAForm(frm);
@@ -1053,7 +1053,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlOpMntnc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Utl_OpMntnc))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_OpMntnc))
             {
                 Form frm = new FrmUtlOpMntnc(this);
                 GuiManager.LoadAForm(frm);
@@ -1062,7 +1062,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlMailLbl(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Utl_MailLblEml))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_MailLblEml))
             {
                 Form frm = new FrmMlLblEml(this);
                 GuiManager.LoadAForm(frm);
@@ -1124,7 +1124,7 @@ namespace cyraVel.EnterpriseClient0708
         /// </summary>
         private void clickmniUtlPickClient(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Utl_PickClient))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_PickClient))
             {
                 // Call the CLIENT_LIST form to display the prev list (last year) and ask for a file no
                 // and a type of migration (wheather to replace or not) . . .
@@ -1206,7 +1206,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBillg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common0708.eModules.Bil_Bill))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_Bill))
             {
                 Form frm = new FrmBillg(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1215,7 +1215,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniReceipt(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common0708.eModules.Bil_Rcpt))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_Rcpt))
             {
                 Form frm = new FrmReceipt(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1224,7 +1224,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBillRcptAdj(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common0708.eModules.Bil_BillRcptAdj))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_BillRcptAdj))
             {
                 Form frm = new FrmBillRcptAdj(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1233,7 +1233,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstBylItems(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common0708.eModules.Bil_MstParticulars))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_MstParticulars))
             {
                 Form frm = new FrmMstBylPartic(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1242,7 +1242,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstBylCtgry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common0708.eModules.Bil_MstCategory))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_MstCategory))
             {
                 Form frm = new FrmMstBylCatgory(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1251,7 +1251,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstBylCo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common0708.eModules.Bil_MstCompany))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_MstCompany))
             {
                 Form frm = new FrmMstBylCo(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1259,7 +1259,7 @@ namespace cyraVel.EnterpriseClient0708
         }
         private void ClickMniBylRepBylReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common0708.eModules.Bil_BillRegistr))
+            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillRegistr))
             {
                 mBillClient.ReportMgr.BillRegister();
             }
@@ -1267,7 +1267,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepPndgBylReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common0708.eModules.Bil_PndgBillRegstr))
+            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_PndgBillRegstr))
             {
                 mBillClient.ReportMgr.PndgBillReg();
             }
@@ -1275,7 +1275,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepRmndrLttr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common0708.eModules.Bil_PmntRmndr))
+            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_PmntRmndr))
             {
                 mBillClient.ReportMgr.PymntReminder();
             }
@@ -1283,7 +1283,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepClyNotByld(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common0708.eModules.Bil_ClyNotBilled))
+            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_ClyNotBilled))
             {
                 mBillClient.ReportMgr.ClyNotBilled();
             }
@@ -1291,7 +1291,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepCatgryWise(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common0708.eModules.Bil_BillCateg))
+            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillCateg))
             {
                 mBillClient.ReportMgr.Bill4Categ();
             }
@@ -1299,7 +1299,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepSrvcTaxChrgd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common0708.eModules.Bil_BillServiceTax))
+            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillServiceTax))
             {
                 mBillClient.ReportMgr.SrvcTaxChargedReg();
             }
@@ -1307,7 +1307,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepRcptReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common0708.eModules.Bil_RcptRegistr))
+            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_RcptRegistr))
             {
                 mBillClient.ReportMgr.RcptRegister();
             }
@@ -1315,7 +1315,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepSrvcTaxCollctd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common0708.eModules.Bil_ShrCollected))
+            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_ShrCollected))
             {
                 mBillClient.ReportMgr.SrvcTaxCollctdReg();
             }
@@ -1323,7 +1323,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepAdjReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common0708.eModules.Bil_BillRcptAdj))
+            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillRcptAdj))
             {
                 mBillClient.ReportMgr.AdjRegister();
             }
@@ -1335,7 +1335,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyGroup(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common0708.eModules.FaClyGrp))
+            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyGrp))
             {
                 Form frm = new FrmFaClyGrp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1344,7 +1344,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common0708.eModules.FaClyAccs))
+            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyAccs))
             {
                 Form frm = new FrmFaClyAcc(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1353,7 +1353,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyTrans(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common0708.eModules.FaClyTrans))
+            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyTrans))
             {
                 Form frm = new FrmFaClyTrans(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1362,7 +1362,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyDprctn(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common0708.eModules.FaClyDprcn))
+            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyDprcn))
             {
                 Form frm = new FrmFaClyDprn(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1371,7 +1371,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyMisc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common0708.eModules.FaClyMisc))
+            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyMisc))
             {
                 Form frm = new FrmFaClyMisc(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1380,12 +1380,12 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaBankReco(object sender, EventArgs e)
         {
-            OpenForm(eAccessMngmnt.Fa, true, Common0708.eModules.FaClyBnkReco);   
+            OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyBnkReco);   
         }
 
         private void ClickMniFaMstGroup(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common0708.eModules.FaMstGrp))
+            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaMstGrp))
             {
                 Form frm = new FrmFaMstGrp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1394,7 +1394,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaMstAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common0708.eModules.FaMstAccs))
+            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaMstAccs))
             {
                 Form frm = new FrmFaMstAccs(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1403,7 +1403,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaMstNrrtns(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common0708.eModules.FaMstNarr))
+            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaMstNarr))
             {
                 Form frm = new FrmFaMstNrrtn(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1415,7 +1415,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepTrialBal(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common0708.eModules.FaRepTrialBal))
+            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepTrialBal))
             {
                 mFaClient.ReportMngr.TrialBal();
             }
@@ -1423,14 +1423,14 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepProfitLoss(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common0708.eModules.FaRepPL))
+            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepPL))
             {
                 mFaClient.ReportMngr.ProfitLoss();
             }
         }
         private void ClickMniFaRepBalSheet(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common0708.eModules.FaRepBalSheet))
+            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepBalSheet))
             {
                 mFaClient.ReportMngr.BalSheet();
             } 
@@ -1438,7 +1438,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepGenLedger(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common0708.eModules.FaRepGenLedgr))
+            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepGenLedgr))
             {
                 mFaClient.ReportMngr.GenLedger();
             }
@@ -1446,7 +1446,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepCostCntrSmmry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common0708.eModules.FaRepCstCntrSmmry))
+            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepCstCntrSmmry))
             {
                 mFaClient.ReportMngr.CostCntrSmmry();
             }
@@ -1454,7 +1454,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepAccSummry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common0708.eModules.FaRepAccSmmry))
+            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepAccSmmry))
             {
                 mFaClient.ReportMngr.AccSummry();
             }
@@ -1462,7 +1462,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepStFrmgAcc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common0708.eModules.FaRepStFrmng))
+            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepStFrmng))
             {
                 mFaClient.ReportMngr.StFrmgAcc();
             }
@@ -1472,7 +1472,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSTxChallan(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common0708.eModules.SrvcTaxChln))
+            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common.eModules.SrvcTaxChln))
             {
                 Form frm = new FrmSrvcTxChlln(this);
                 GuiManager.LoadAForm(frm);
@@ -1481,7 +1481,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSrvcTxMst(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common0708.eModules.SrvcTaxMst))
+            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common.eModules.SrvcTaxMst))
             {
                 Form frm = new FrmSrvcTxMst(this);
                 GuiManager.LoadAForm(frm);
@@ -1490,7 +1490,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSrvcTxReturn(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common0708.eModules.SrvcTaxRet))
+            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common.eModules.SrvcTaxRet))
             {
                 Form frm = new FrmSrvcTxRet(this);
                 GuiManager.LoadAForm(frm);
@@ -1561,7 +1561,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             // DOS migration goes through OpenForm with its own AdminMigr right, unlike the other
             // admin items.
-            if (OpenForm(eAccessMngmnt.AdminMigr, true, Common0708.eModules.AdminMigr)) {
+            if (OpenForm(eAccessMngmnt.AdminMigr, true, Common.eModules.AdminMigr)) {
                 FrmDosMigration frm;
                 frm = new FrmDosMigration(this);
                 mGuiMngr.LoadAForm(frm);
@@ -1573,7 +1573,7 @@ namespace cyraVel.EnterpriseClient0708
         #region TDS's Menus
         private void ClickMni_TdsMstDdctr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Tds_DdtrMst))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Tds_DdtrMst))
             {
                 Form frm = new FrmTds_MstDdctr(this);
                 GuiManager.LoadAForm(frm);
@@ -1582,7 +1582,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMni_TdsMstPty(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common0708.eModules.Tds_PtyMst))
+            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Tds_PtyMst))
             {
                 Form frm = new FrmTds_MstParty(this);
                 GuiManager.LoadAForm(frm);
@@ -1653,7 +1653,7 @@ namespace cyraVel.EnterpriseClient0708
         private iClientGuiManager mGuiMngr;
         private iClientReportManager mRepMngr;
         private sellaVex.Library.iBillingClientInterface mBillClient;
-        private ixdeVo.Library0708.iFaClientInterface mFaClient;
+        private ixdeVo.Library.iFaClientInterface mFaClient;
         private ClientProps mClientProps;
         private iExecutor exe;
         private DbConfig mDbConfig;

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 
 using log4net;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 
 namespace cyraVel.EnterpriseClient0708 {
 	public class FrmHelp : System.Windows.Forms.Form {

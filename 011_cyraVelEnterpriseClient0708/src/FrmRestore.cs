@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using abstraction.tattva.winforms;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Library0708.Utils_Gui;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Library.Utils_Gui;
 
 namespace cyraVel.EnterpriseClient0708 {
 	public class FrmRestore : System.Windows.Forms.Form {

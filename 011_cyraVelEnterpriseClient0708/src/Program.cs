@@ -7,9 +7,9 @@ using log4net.Repository;
 using log4net.Config;
 using log4net.Appender;
 using abstraction.tattva;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Library0708.Utils_Gui;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Library.Utils_Gui;
 
 
 namespace cyraVel.EnterpriseClient0708 {

@@ -1,20 +1,20 @@
-using ixdeVo.Library0708;
+using ixdeVo.Library;
 using sellaVex.Library;
-using cyraVel.Library0708;
+using cyraVel.Library;
 
 
 namespace ixdeVo.Forms0708
 {
-    public class FaClientInterface : ixdeVo.Library0708.iFaClientInterface
+    public class FaClientInterface : ixdeVo.Library.iFaClientInterface
     {
 
         iClientInterface mClientInterface;
 
-        ixdeVo.Library0708.iFaDataMngr mFaDataMngr;
-        ixdeVo.Library0708.iFaReportMngr mFaRepoMngr;
+        ixdeVo.Library.iFaDataMngr mFaDataMngr;
+        ixdeVo.Library.iFaReportMngr mFaRepoMngr;
 
 
-        public FaClientInterface(iServerConnectivity pServerConn, cyraVel.Library0708.iClientInterface pClientInterface, iBillingClientInterface pBylClient)
+        public FaClientInterface(iServerConnectivity pServerConn, cyraVel.Library.iClientInterface pClientInterface, iBillingClientInterface pBylClient)
         {
             // Assigned first because the next line reads DataManager through it; a null client
             // interface throws there.
@@ -24,12 +24,12 @@ namespace ixdeVo.Forms0708
             mFaRepoMngr = new ixdeVo.Reports.FaReportManager(mClientInterface,this, pBylClient);
         }
 
-        public ixdeVo.Library0708.iFaDataMngr DataMngr
+        public ixdeVo.Library.iFaDataMngr DataMngr
         {
             get { return mFaDataMngr; }
         }
 
-        public ixdeVo.Library0708.iFaReportMngr ReportMngr
+        public ixdeVo.Library.iFaReportMngr ReportMngr
         {
             get { return mFaRepoMngr; }
         }

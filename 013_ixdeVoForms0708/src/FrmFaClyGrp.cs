@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 using abstraction.tattva.winforms;
 
-using ixdeVo.Library0708;
+using ixdeVo.Library;
 
 namespace ixdeVo.Forms0708
 {

@@ -6,10 +6,10 @@ using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 using abstraction.tattva.winforms;
-using ixdeVo.Library0708;
+using ixdeVo.Library;
 
 namespace ixdeVo.Forms0708 {
     public class FrmFaClyTrans : Form {

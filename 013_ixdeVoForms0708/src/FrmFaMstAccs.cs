@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using ixdeVo.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
+using ixdeVo.Library;
 using abstraction.tattva.winforms;
 
 namespace ixdeVo.Forms0708 {

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using cyraVel.Common0708;
+using cyraVel.Common;
 
 namespace ixdeVo.Forms0708
 {

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using ixdeVo.Library0708;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using ixdeVo.Library;
+using cyraVel.Common;
+using cyraVel.Library;
 using log4net;
 
 using abstraction.tattva.winforms;

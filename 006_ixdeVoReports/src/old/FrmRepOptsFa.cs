@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using cyraVel.Library0708;
-using cyraVel.Common0708;
-using ixdeVo.Library0708;
+using cyraVel.Library;
+using cyraVel.Common;
+using ixdeVo.Library;
 
 using abstraction.tattva;
 using abstraction.tattva.winforms;
@@ -19,7 +19,7 @@ namespace ixdeVo.Reports.old {
     /// passed in.
     /// </summary>
     public class FrmRepOptsFa : Form {
-        private cyraVel.Library0708.ReportOptionsBasic mRepOptions;
+        private cyraVel.Library.ReportOptionsBasic mRepOptions;
         private BindingForm mBindingForm;
         private IContainer components;
 
@@ -137,8 +137,8 @@ namespace ixdeVo.Reports.old {
         /// UNDEFINED, or any module not listed in the switches, shows tpDefault and skips both
         /// validation and copying.
         /// </summary>
-        private cyraVel.Common0708.eModules mModule = cyraVel.Common0708.eModules.UNDEFINED;
-        public FrmRepOptsFa(cyraVel.Common0708.eModules pModule, cyraVel.Library0708.ReportOptionsBasic pOptions) {
+        private cyraVel.Common.eModules mModule = cyraVel.Common.eModules.UNDEFINED;
+        public FrmRepOptsFa(cyraVel.Common.eModules pModule, cyraVel.Library.ReportOptionsBasic pOptions) {
             mModule = pModule;
             mRepOptions = pOptions;
             // Built from the runtime type of the options, so bindings follow the derived report
@@ -165,27 +165,27 @@ namespace ixdeVo.Reports.old {
             TabPage tpReqd = tpDefault;
 
             switch(mModule) {
-                case cyraVel.Common0708.eModules.Trial_Balance:
+                case cyraVel.Common.eModules.Trial_Balance:
                     tpReqd = tpTrialBal;
                     // The prefix here must match the one passed to GetCheckedRadioValue in
                     // ClickBtnOk, which reads the chosen year back.
                     WinFormsUtils.AssignRadioTags(this, "TB_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     break;
-                case cyraVel.Common0708.eModules.Profit_Loss_Ac:
+                case cyraVel.Common.eModules.Profit_Loss_Ac:
                     tpReqd = tpPL;
                     // Only the exact value "Y" ticks the box. Any other stored value leaves it
                     // clear.
                     cbxPL_GrpHdg.Checked = mRepOptions.UserParams.GetValueByPFixCd("UpFa_PL_GrpHdg") == "Y";
                     WinFormsUtils.AssignRadioTags(this, "PL_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     break;
-                case cyraVel.Common0708.eModules.Balance_Sheet:
+                case cyraVel.Common.eModules.Balance_Sheet:
                     tpReqd = tpBS;
                     WinFormsUtils.AssignRadioTags(this, "BS_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     // The combo is filled only for the Balance Sheet. SicCmbBS_Style casts each
                     // selected value to int.
                     ListControlItem.AssignListToListControl(cmbBS_PryntStyle, UtilsMain.StringPairs(BalSheetStyle.sDesc, BalSheetStyle.iValue, false));
                     break;
-                case cyraVel.Common0708.eModules.General_Ledger:
+                case cyraVel.Common.eModules.General_Ledger:
                     tpReqd = tpGenLdgr;
                     WinFormsUtils.AssignRadioTags(this, "GL_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     // The list is built after the year radios are tagged. The designer ticks
@@ -193,22 +193,22 @@ namespace ixdeVo.Reports.old {
                     SetupAccountsForGenLedger();
                     cbxGL_AccOnNewPg.Checked = mRepOptions.UserParams.GetValueByPFixCd("UpFa_GL_AccNewPg") == "Y";
                     break;
-                case cyraVel.Common0708.eModules.Cost_Centre_Summary:
+                case cyraVel.Common.eModules.Cost_Centre_Summary:
                     tpReqd = tpCostCenSmmry;
                     WinFormsUtils.AssignRadioTags(this, "CCS_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     SetupAccountsForCCS();
                     break;
-                case cyraVel.Common0708.eModules.Account_Summary:
+                case cyraVel.Common.eModules.Account_Summary:
                     tpReqd = tpAccSmmry;
                     WinFormsUtils.AssignRadioTags(this, "AS_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     SetupAccountsForAS();
                     break;
-                case cyraVel.Common0708.eModules.Voucher_Register:
+                case cyraVel.Common.eModules.Voucher_Register:
                     tpReqd = tpVchrReg;
                     WinFormsUtils.AssignRadioTags(this, "VR_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     WinFormsUtils.AssignRadioTags(this, "VR_Order", Enum.GetNames(typeof(eVchrOrder)), Enum.GetValues(typeof(eVchrOrder)));
                     break;
-                case cyraVel.Common0708.eModules.Stmnt_Univ_Parts_Acc:
+                case cyraVel.Common.eModules.Stmnt_Univ_Parts_Acc:
                     tpReqd = tpStFormingAcc;
                     WinFormsUtils.AssignRadioTags(this, "SFA_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     SetupAccountsForStFormingAcc();
@@ -285,42 +285,42 @@ namespace ixdeVo.Reports.old {
 
             if(okToProceed) {
                 switch(mModule) {
-                    case cyraVel.Common0708.eModules.Trial_Balance:
+                    case cyraVel.Common.eModules.Trial_Balance:
                         RoTrialBal tSelRepOpts_TB = (RoTrialBal)mRepOptions;
                         // The year is read back by the same prefix and enum names that
                         // CustomInitialize used to tag the radios.
                         tSelRepOpts_TB.TB_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "TB_Year", Enum.GetNames(typeof(eYear)));
                         break;
-                    case cyraVel.Common0708.eModules.Profit_Loss_Ac:
+                    case cyraVel.Common.eModules.Profit_Loss_Ac:
                         RoProfitLoss tSelRepOpts_PL = (RoProfitLoss)mRepOptions;
                         tSelRepOpts_PL.PL_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "PL_Year", Enum.GetNames(typeof(eYear)));
                         break;
-                    case cyraVel.Common0708.eModules.Balance_Sheet:
+                    case cyraVel.Common.eModules.Balance_Sheet:
                         RoBalSheet tSelRepOpts_BS = (RoBalSheet)mRepOptions;
                         tSelRepOpts_BS.BS_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "BS_Year", Enum.GetNames(typeof(eYear)));
                         break;
-                    case cyraVel.Common0708.eModules.General_Ledger:
+                    case cyraVel.Common.eModules.General_Ledger:
                         RoGenLedger tSelRepOpts_GL = (RoGenLedger)mRepOptions;
                         tSelRepOpts_GL.GL_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "GL_Year", Enum.GetNames(typeof(eYear)));
                         tSelRepOpts_GL.SelFaClyAccs = GetCheckedAccountsFromLv(lvGL_AccNames);
 
                         break;
-                    case cyraVel.Common0708.eModules.Cost_Centre_Summary:
+                    case cyraVel.Common.eModules.Cost_Centre_Summary:
                         RoCostCntrSmry tSelRepOpts_CCS = (RoCostCntrSmry)mRepOptions;
                         tSelRepOpts_CCS.CCS_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "CCS_Year", Enum.GetNames(typeof(eYear)));
                         tSelRepOpts_CCS.SelFaClyAccs = GetCheckedAccountsFromLv(lvCCS_AccNames);
                         break;
-                    case cyraVel.Common0708.eModules.Account_Summary:
+                    case cyraVel.Common.eModules.Account_Summary:
                         RoAccSmry tSelRepOpts_AS = (RoAccSmry)mRepOptions;
                         tSelRepOpts_AS.AS_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "AS_Year", Enum.GetNames(typeof(eYear)));
                         tSelRepOpts_AS.SelFaClyAccs = GetCheckedAccountsFromLv(lvAS_AccNames);
                         break;
-                    case cyraVel.Common0708.eModules.Voucher_Register:
+                    case cyraVel.Common.eModules.Voucher_Register:
                         RoVchrReg tSelRepOpts_VR = (RoVchrReg)mRepOptions;
                         tSelRepOpts_VR.VR_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "VR_Year", Enum.GetNames(typeof(eYear)));
                         tSelRepOpts_VR.VR_Order = WinFormsUtils.GetCheckedRadioValue<eVchrOrder>(this, "VR_Order", Enum.GetNames(typeof(eVchrOrder)));
                         break;
-                    case cyraVel.Common0708.eModules.Stmnt_Univ_Parts_Acc:
+                    case cyraVel.Common.eModules.Stmnt_Univ_Parts_Acc:
                         RoStFormingAcc tSelRepOpts_SFA = (RoStFormingAcc)mRepOptions;
                         tSelRepOpts_SFA.SFA_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "SFA_Year", Enum.GetNames(typeof(eYear)));
                         tSelRepOpts_SFA.SelFaClyAccs = GetCheckedAccountsFromLv(lvSFA_AccNames);
@@ -362,17 +362,17 @@ namespace ixdeVo.Reports.old {
         private Boolean DataEntryValid() {
             Boolean bvalid = true;
             switch(mModule) {
-                case cyraVel.Common0708.eModules.Trial_Balance:
+                case cyraVel.Common.eModules.Trial_Balance:
                     bvalid = ValidToDates(this.tbTB_DtTo_Str.Text);
                     // Focus moves to the date box whether or not it is valid. For reports with a
                     // list, an empty selection then moves focus on to the list.
                     this.tbTB_DtTo_Str.Focus();
                     break;
-                case cyraVel.Common0708.eModules.Profit_Loss_Ac:
+                case cyraVel.Common.eModules.Profit_Loss_Ac:
                     bvalid = ValidToDates(this.tbPL_DtTo_Str.Text);
                     this.tbPL_DtTo_Str.Focus();
                     break;
-                case cyraVel.Common0708.eModules.Balance_Sheet:
+                case cyraVel.Common.eModules.Balance_Sheet:
                     bvalid = ValidToDates(this.tbBS_DtTo_Str.Text);
                     this.tbBS_DtTo_Str.Focus();
                     break;

@@ -2,10 +2,10 @@ using System;
 using System.Linq;
 
 using abstraction.reporting;
-using ixdeVo.Library0708;
-using cyraVel.Common0708;
-using cyraVel.Reports0708;
-using cyraVel.Reports0708.old;
+using ixdeVo.Library;
+using cyraVel.Common;
+using cyraVel.Reports;
+using cyraVel.Reports.old;
 
 namespace ixdeVo.Reports.old
 {

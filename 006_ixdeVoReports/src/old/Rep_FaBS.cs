@@ -1,6 +1,6 @@
 using System;
-using ixdeVo.Library0708;
-using cyraVel.Reports0708.old;
+using ixdeVo.Library;
+using cyraVel.Reports.old;
 
 namespace ixdeVo.Reports.old
 {
@@ -35,7 +35,7 @@ namespace ixdeVo.Reports.old
 			if (this.mRepOptions.HasData)
 			{
 				string sHead1 = mRepOptions.FaHelper.FaClyMisc.Co_Name;
-				sHead1 = cyraVel.Common0708.UtilsString.HasContent(sHead1) ? sHead1 : mRepOptions.ClyOffInfo.FullName;
+				sHead1 = cyraVel.Common.UtilsString.HasContent(sHead1) ? sHead1 : mRepOptions.ClyOffInfo.FullName;
 				string sHead2 = "Balance Sheet As On ";
 				// Style values are 1 detailed, 2 schedule and 3 annexures. Any other value gives
 				// only the heading, and the notes block follows styles 1 and 2 only.
@@ -72,7 +72,7 @@ namespace ixdeVo.Reports.old
 			iTbl.NewRow();
 			rValues = new string[] { sGNm, "", "" };
 			rr = AddRowToTable(rValues, iTbl);
-			if (mRepOptions.OutputFormat == cyraVel.Common0708.eReportOutputFormat.Excel) { rr.Cells[0].Para.Texts[0].TextStyle = abstraction.reporting.RTextStyle.Bold; }
+			if (mRepOptions.OutputFormat == cyraVel.Common.eReportOutputFormat.Excel) { rr.Cells[0].Para.Texts[0].TextStyle = abstraction.reporting.RTextStyle.Bold; }
 			else
 			{
 				rr = iTbl.NewRow();
@@ -106,7 +106,7 @@ namespace ixdeVo.Reports.old
 				dAmtLabelPrv = (dAmtPrv < 0) ? Math.Abs(dAmtPrv) : 0.0;
 				if (dAmtLabelPrv >= 0)
 				{
-					rValues = new string[] { sANme, cyraVel.Common0708.FormatHelper.Num2Pic(Math.Abs(dAmtAdjusted), 2, 2), cyraVel.Common0708.FormatHelper.Num2Pic(Math.Abs(dAmtLabelPrv), 2, 2) };
+					rValues = new string[] { sANme, cyraVel.Common.FormatHelper.Num2Pic(Math.Abs(dAmtAdjusted), 2, 2), cyraVel.Common.FormatHelper.Num2Pic(Math.Abs(dAmtLabelPrv), 2, 2) };
 					rr = AddRowToTable(rValues, iTblLiab);
 				}
 				// A positive prior balance on a current-year liability is listed in the loss table
@@ -119,7 +119,7 @@ namespace ixdeVo.Reports.old
 					{
 						//Print only if Prev Year Details to be printed, otherwise ignore
 						if (!bCntP ) { SetHeader(ref iTblLoss, sGrp); bCntP = true; }
-						rValues = new string[] { sANme, "", cyraVel.Common0708.FormatHelper.Num2Pic(dAmtPrv, 2, 2) };
+						rValues = new string[] { sANme, "", cyraVel.Common.FormatHelper.Num2Pic(dAmtPrv, 2, 2) };
 						rr = AddRowToTable(rValues, iTblLoss);
 					}
 				}
@@ -134,13 +134,13 @@ namespace ixdeVo.Reports.old
 					if (mbPrintPrvsYrDtls)
 					{
 						if (!bCnt) { SetHeader(ref iTblLiab, sGrp); bCnt = true; }
-						rValues = new string[] { sANme, "", cyraVel.Common0708.FormatHelper.Num2Pic(Math.Abs(dAmtPrv), 2, 2) };
+						rValues = new string[] { sANme, "", cyraVel.Common.FormatHelper.Num2Pic(Math.Abs(dAmtPrv), 2, 2) };
 						rr = AddRowToTable(rValues, iTblLiab);
 					}
 				}
 				if (!bCntP ) { SetHeader(ref iTblLoss, sGrp); bCntP = true; }
 				dAmtLabelPrv = (dAmtPrv < 0) ? 0.0 : dAmtPrv;
-				rValues = new string[] { sANme, cyraVel.Common0708.FormatHelper.Num2Pic(dAmtAdjusted, 2, 2), cyraVel.Common0708.FormatHelper.Num2Pic(dAmtLabelPrv, 2, 2) };
+				rValues = new string[] { sANme, cyraVel.Common.FormatHelper.Num2Pic(dAmtAdjusted, 2, 2), cyraVel.Common.FormatHelper.Num2Pic(dAmtLabelPrv, 2, 2) };
 				rr = AddRowToTable(rValues, iTblLoss);
 				mdTotAsstC += dAmtAdjusted;
 				mdTotAsstP += dAmtLabelPrv;
@@ -171,7 +171,7 @@ namespace ixdeVo.Reports.old
 				dAmtLabelPrv = (dAmtPrv < 0) ? Math.Abs(dAmtPrv) : 0.0;
 				if (dAmtLabelPrv >= 0)
 				{
-					rValues = new string[] { sANme, cyraVel.Common0708.FormatHelper.Num2Pic(Math.Abs(dAmtAdjusted), 2, 2), cyraVel.Common0708.FormatHelper.Num2Pic(Math.Abs(dAmtLabelPrv), 2, 2) };
+					rValues = new string[] { sANme, cyraVel.Common.FormatHelper.Num2Pic(Math.Abs(dAmtAdjusted), 2, 2), cyraVel.Common.FormatHelper.Num2Pic(Math.Abs(dAmtLabelPrv), 2, 2) };
 					rr = AddRowToTable(rValues, iTblLiab);
 				}
 				if (dAmtPrv > 0)
@@ -180,7 +180,7 @@ namespace ixdeVo.Reports.old
 					{
 						//Print only if Prev Year Details to be printed, otherwise ignore
 						if (!bCntP ) { SetHeader(ref iTblLoss, "PROFIT & LOSS A/C"); bCntP = true; }
-						rValues = new string[] { sANme, "", cyraVel.Common0708.FormatHelper.Num2Pic(dAmtPrv, 2, 2) };
+						rValues = new string[] { sANme, "", cyraVel.Common.FormatHelper.Num2Pic(dAmtPrv, 2, 2) };
 						rr = AddRowToTable(rValues, iTblLoss);
 					}
 				}
@@ -195,13 +195,13 @@ namespace ixdeVo.Reports.old
 					if (mbPrintPrvsYrDtls)
 					{
 						if (!bCnt) { SetHeader(ref iTblLiab, sGrp); bCnt = true; }
-						rValues = new string[] { sANme, "", cyraVel.Common0708.FormatHelper.Num2Pic(Math.Abs(dAmtPrv), 2, 2) };
+						rValues = new string[] { sANme, "", cyraVel.Common.FormatHelper.Num2Pic(Math.Abs(dAmtPrv), 2, 2) };
 						rr = AddRowToTable(rValues, iTblLiab);
 					}
 				}
 				if (!bCntP ) { SetHeader(ref iTblLoss, "PROFIT & LOSS A/C"); bCntP = true; }
 				dAmtLabelPrv = (dAmtPrv < 0) ? 0.0 : dAmtPrv;
-				rValues = new string[] { sANme, cyraVel.Common0708.FormatHelper.Num2Pic(dAmtAdjusted, 2, 2), cyraVel.Common0708.FormatHelper.Num2Pic(dAmtLabelPrv, 2, 2) };
+				rValues = new string[] { sANme, cyraVel.Common.FormatHelper.Num2Pic(dAmtAdjusted, 2, 2), cyraVel.Common.FormatHelper.Num2Pic(dAmtLabelPrv, 2, 2) };
 				rr = AddRowToTable(rValues, iTblLoss);
 				mdTotAsstC += dAmtAdjusted;
 				mdTotAsstP += dAmtLabelPrv;
@@ -221,7 +221,7 @@ namespace ixdeVo.Reports.old
 			abstraction.reporting.RHAlignment[] hAlign = new abstraction.reporting.RHAlignment[] { abstraction.reporting.RHAlignment.Left, abstraction.reporting.RHAlignment.Right, abstraction.reporting.RHAlignment.Right };
 			bool printAcc, pAdd;
 			double dClShare = 0.0, dClSh = 0.0, dClShPrv = 0.0, dClsg, dClsgPrv;
-			ixdeVo.Library0708.FaHelper fh = mRepOptions.FaHelper;
+			ixdeVo.Library.FaHelper fh = mRepOptions.FaHelper;
 			int i1, ii1;
 			// The totals are fields shared by every layout, so they must be reset before each
 			// build.
@@ -237,14 +237,14 @@ namespace ixdeVo.Reports.old
 				ii1 = i1 + 1;
 				if ((ii1 == 1) || (ii1 == 2))
 				{
-					foreach (ixdeVo.Library0708.Fa_Cly_Group faGroup in fh.CategorisedGroups[i1])
+					foreach (ixdeVo.Library.Fa_Cly_Group faGroup in fh.CategorisedGroups[i1])
 					{
 						printAcc = false;
-						foreach (ixdeVo.Library0708.Fa_Cly_Acc faCy in faGroup.FaClyAccColl)
+						foreach (ixdeVo.Library.Fa_Cly_Acc faCy in faGroup.FaClyAccColl)
 						{
 							// An account is listed when its closing balance is nonzero, or when
 							// its previous balance is nonzero and previous-year figures are shown.
-							pAdd = !cyraVel.Common0708.UtilsDouble.CheckExactValue(faCy.ClosingBalanceAbs, 0) || mbPrintPrvsYrDtls && !cyraVel.Common0708.UtilsDouble.CheckExactValue(faCy.Prvs_Bal, 0);
+							pAdd = !cyraVel.Common.UtilsDouble.CheckExactValue(faCy.ClosingBalanceAbs, 0) || mbPrintPrvsYrDtls && !cyraVel.Common.UtilsDouble.CheckExactValue(faCy.Prvs_Bal, 0);
 							if (!mbIsCompany && faCy.Acc_Type == 1)
 							{
 								dClShare = faCy.Profit_Ratio;
@@ -253,13 +253,13 @@ namespace ixdeVo.Reports.old
 								// account in even when its balances are zero.
 								dClSh = dClShare * mRepOptions.FaHelper.CurrYrProfit / 100.0;
 								dClShPrv = dClShare * mRepOptions.FaHelper.PrevYrProfit / 100.0;
-								pAdd = !cyraVel.Common0708.UtilsDouble.CheckExactValue(dClSh, 0) || !cyraVel.Common0708.UtilsDouble.CheckExactValue(dClShPrv, 0) ? true : pAdd;
+								pAdd = !cyraVel.Common.UtilsDouble.CheckExactValue(dClSh, 0) || !cyraVel.Common.UtilsDouble.CheckExactValue(dClShPrv, 0) ? true : pAdd;
 							}
 							else if (mbIsCompany && faCy.Acc_Type == 11)
 							{
 								dClSh = mRepOptions.FaHelper.CurrYrProfit;
 								dClShPrv = mRepOptions.FaHelper.PrevYrProfit;
-								pAdd = !cyraVel.Common0708.UtilsDouble.CheckExactValue(dClSh, 0) || !cyraVel.Common0708.UtilsDouble.CheckExactValue(dClShPrv, 0) ? true : pAdd;
+								pAdd = !cyraVel.Common.UtilsDouble.CheckExactValue(dClSh, 0) || !cyraVel.Common.UtilsDouble.CheckExactValue(dClShPrv, 0) ? true : pAdd;
 							}
 							if (pAdd)
 							{
@@ -284,10 +284,10 @@ namespace ixdeVo.Reports.old
 									}
 									else
 									{
-										if (!cyraVel.Common0708.UtilsDouble.CheckExactValue(dClsg, 0) || mbPrintPrvsYrDtls && !cyraVel.Common0708.UtilsDouble.CheckExactValue(dClsgPrv, 0))
+										if (!cyraVel.Common.UtilsDouble.CheckExactValue(dClsg, 0) || mbPrintPrvsYrDtls && !cyraVel.Common.UtilsDouble.CheckExactValue(dClsgPrv, 0))
 										{
 											if (!printAcc) { SetHeader(ref iTblLiab, faGroup.Grp_Name); printAcc = true; }
-											rValues = new string[] { faCy.Acc_Name, cyraVel.Common0708.FormatHelper.Num2Pic(dClsg, 2, 2), cyraVel.Common0708.FormatHelper.Num2Pic(dClsgPrv, 2, 2) };
+											rValues = new string[] { faCy.Acc_Name, cyraVel.Common.FormatHelper.Num2Pic(dClsg, 2, 2), cyraVel.Common.FormatHelper.Num2Pic(dClsgPrv, 2, 2) };
 											rr = AddRowToTable(rValues, iTblLiab);
 											rr.Cells[0].Para.SetIndent(abstraction.reporting.RIndent.LeftOfFirst5, 2);
 											mdTotLiabC += dClsg;
@@ -299,10 +299,10 @@ namespace ixdeVo.Reports.old
 								{
 									dClsg = +faCy.ClosingBalance;
 									dClsgPrv = +faCy.Prvs_Bal;
-									if (!cyraVel.Common0708.UtilsDouble.CheckExactValue(dClsg, 0) || mbPrintPrvsYrDtls && !cyraVel.Common0708.UtilsDouble.CheckExactValue(dClsgPrv, 0))
+									if (!cyraVel.Common.UtilsDouble.CheckExactValue(dClsg, 0) || mbPrintPrvsYrDtls && !cyraVel.Common.UtilsDouble.CheckExactValue(dClsgPrv, 0))
 									{
 										if (!printAcc) { SetHeader(ref iTblAsst, faGroup.Grp_Name); printAcc = true; }
-										rValues = new string[] { faCy.Acc_Name, cyraVel.Common0708.FormatHelper.Num2Pic(dClsg, 2, 2), cyraVel.Common0708.FormatHelper.Num2Pic(dClsgPrv, 2, 2) };
+										rValues = new string[] { faCy.Acc_Name, cyraVel.Common.FormatHelper.Num2Pic(dClsg, 2, 2), cyraVel.Common.FormatHelper.Num2Pic(dClsgPrv, 2, 2) };
 										rr = AddRowToTable(rValues, iTblAsst);
 										rr.Cells[0].Para.SetIndent(abstraction.reporting.RIndent.LeftOfFirst5, 2);
 										mdTotAsstC += dClsg;
@@ -357,7 +357,7 @@ namespace ixdeVo.Reports.old
 			iTblLiab.Print = false;
 			iTblAsst.Print = false;
 			iTblLoss.Print = false;
-			rValues = new string[] { "", cyraVel.Common0708.FormatHelper.Num2Pic(mdTotLiabC, 2, 2), "", "", cyraVel.Common0708.FormatHelper.Num2Pic(mdTotAsstC, 2, 2) };
+			rValues = new string[] { "", cyraVel.Common.FormatHelper.Num2Pic(mdTotLiabC, 2, 2), "", "", cyraVel.Common.FormatHelper.Num2Pic(mdTotAsstC, 2, 2) };
 			rr = AddRowToTable(rValues, iTblBS);
 			rr.Cells[1].TotalCell = abstraction.reporting.RTotals.FieldAmount;
 			rr.Cells[4].TotalCell = abstraction.reporting.RTotals.FieldAmount;
@@ -375,12 +375,12 @@ namespace ixdeVo.Reports.old
 			{
 				sAMt = "D i f f e r e n c e"; diffNeg = Math.Abs(dDiff);
 			}
-			if (!cyraVel.Common0708.UtilsDouble.IsDiffZero(mdTotAsstC, mdTotLiabC))
+			if (!cyraVel.Common.UtilsDouble.IsDiffZero(mdTotAsstC, mdTotLiabC))
 			{
 				rValues = new string[] { sIMt, 
-					cyraVel.Common0708.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay), "", 
+					cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), "", 
 					sAMt, 
-					cyraVel.Common0708.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay) };
+					cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay) };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			iTblBS.TextSize = abstraction.reporting.RTextSize.Small;
@@ -443,10 +443,10 @@ namespace ixdeVo.Reports.old
 			iTblLiab.Print = false;
 			iTblAsst.Print = false;
 			iTblLoss.Print = false;
-			rValues = new string[] { cyraVel.Common0708.FormatHelper.Num2Pic(mdTotLiabP, 2, 2), "", 
-				cyraVel.Common0708.FormatHelper.Num2Pic(mdTotLiabC, 2, 2), 
-				cyraVel.Common0708.FormatHelper.Num2Pic(mdTotAsstP, 2, 2), "", 
-				cyraVel.Common0708.FormatHelper.Num2Pic(mdTotAsstC, 2, 2) };
+			rValues = new string[] { cyraVel.Common.FormatHelper.Num2Pic(mdTotLiabP, 2, 2), "", 
+				cyraVel.Common.FormatHelper.Num2Pic(mdTotLiabC, 2, 2), 
+				cyraVel.Common.FormatHelper.Num2Pic(mdTotAsstP, 2, 2), "", 
+				cyraVel.Common.FormatHelper.Num2Pic(mdTotAsstC, 2, 2) };
 			rr = AddRowToTable(rValues, iTblBS);
 			rr.Cells[0].TotalCell = abstraction.reporting.RTotals.FieldAmount;
 			rr.Cells[2].TotalCell = abstraction.reporting.RTotals.FieldAmount;
@@ -464,10 +464,10 @@ namespace ixdeVo.Reports.old
 				sAMt = "D i f f e r e n c e";
 				diffNeg = Math.Abs(dDiff);
 			}
-			if (!cyraVel.Common0708.UtilsDouble.CheckExactValue(dDiff, 0))
+			if (!cyraVel.Common.UtilsDouble.CheckExactValue(dDiff, 0))
 			{
-				rValues = new string[] { "", sIMt, cyraVel.Common0708.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay), 
-					"", sAMt, cyraVel.Common0708.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay) };
+				rValues = new string[] { "", sIMt, cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), 
+					"", sAMt, cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay) };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			// The previous-year difference gets its own row, with the amounts in the previous-year
@@ -483,10 +483,10 @@ namespace ixdeVo.Reports.old
 				sAMt = "Difference";
 				diffNegP = Math.Abs(dDiffP);
 			}
-			if (!cyraVel.Common0708.UtilsDouble.CheckExactValue(dDiffP, 0))
+			if (!cyraVel.Common.UtilsDouble.CheckExactValue(dDiffP, 0))
 			{
-				rValues = new string[] { cyraVel.Common0708.FormatHelper.Num2Pic(diffP, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay), 
-					sIMt, "", cyraVel.Common0708.FormatHelper.Num2Pic(diffNegP, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay), sAMt, "" };
+				rValues = new string[] { cyraVel.Common.FormatHelper.Num2Pic(diffP, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), 
+					sIMt, "", cyraVel.Common.FormatHelper.Num2Pic(diffNegP, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), sAMt, "" };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			iTblBS.TextSize = abstraction.reporting.RTextSize.Normal;
@@ -519,7 +519,7 @@ namespace ixdeVo.Reports.old
 			bool isCl, printAnnexureI = mRepOptions.BS_PrvYrDtls, printCl = false;
 			int jj1;
 			abstraction.reporting.iTable iTbl;
-			ixdeVo.Library0708.FaHelper fh = mRepOptions.FaHelper;
+			ixdeVo.Library.FaHelper fh = mRepOptions.FaHelper;
 			dTotT = dTotP = 0.0;
 			jj1 = 0;
 			iTbl = ConstructDefinedTable(report, iArrWdth, hAlign);
@@ -530,11 +530,11 @@ namespace ixdeVo.Reports.old
 				ii1 = i1 + 1;
 				if ((ii1 == 1) || (ii1 == 2))
 				{
-					foreach (ixdeVo.Library0708.Fa_Cly_Group faGroup in fh.CategorisedGroups[i1])
+					foreach (ixdeVo.Library.Fa_Cly_Group faGroup in fh.CategorisedGroups[i1])
 					{
 						dTotT = dTotP = 0.0;
 						isCl = false;
-						foreach (ixdeVo.Library0708.Fa_Cly_Acc faCy in faGroup.FaClyAccColl)
+						foreach (ixdeVo.Library.Fa_Cly_Acc faCy in faGroup.FaClyAccColl)
 						{
 							if (faCy.Acc_Type == 1)
 							{
@@ -546,7 +546,7 @@ namespace ixdeVo.Reports.old
 								dClSh = dClShare * mRepOptions.FaHelper.CurrYrProfit / 100.0;
 								dClShPrv = dClShare * mRepOptions.FaHelper.PrevYrProfit / 100.0;
 							}
-							if (!cyraVel.Common0708.UtilsDouble.CheckExactValue(faCy.ClosingBalanceAbs, 0) || mbPrintPrvsYrDtls && !cyraVel.Common0708.UtilsDouble.CheckExactValue(faCy.Prvs_Bal, 0))
+							if (!cyraVel.Common.UtilsDouble.CheckExactValue(faCy.ClosingBalanceAbs, 0) || mbPrintPrvsYrDtls && !cyraVel.Common.UtilsDouble.CheckExactValue(faCy.Prvs_Bal, 0))
 							{
 								if (!isCl)
 								{
@@ -554,7 +554,7 @@ namespace ixdeVo.Reports.old
 									// per printed group. More printed groups than letters in
 									// alphaUpper makes Substring throw
 									// ArgumentOutOfRangeException.
-									sGrp = faGroup.Grp_Name + " - '" + cyraVel.Common0708.FormatHelper.alphaUpper.Substring(jj1++, 1) + "'"; //put group letter
+									sGrp = faGroup.Grp_Name + " - '" + cyraVel.Common.FormatHelper.alphaUpper.Substring(jj1++, 1) + "'"; //put group letter
 									rValues = new string[3] { sGrp, "", "" };
 									rr = AddRowToTable(rValues, iTbl);
 									rr.Cells[0].Para.Texts[0].SetUnderlineProperties(abstraction.reporting.RUnderlineStyle.Line, '-');
@@ -566,9 +566,9 @@ namespace ixdeVo.Reports.old
 								// total.
 								dClsg = Math.Abs(faCy.ClosingBalance);
 								dClsgPrv = Math.Abs(faCy.Prvs_Bal);
-								rValues = new string[3] { sANme, cyraVel.Common0708.FormatHelper.Num2Pic(dClsg, 2), "" };
+								rValues = new string[3] { sANme, cyraVel.Common.FormatHelper.Num2Pic(dClsg, 2), "" };
 								rr = AddRowToTable(rValues, iTbl);
-								if (printAnnexureI) { rr.Cells[2].SetText(cyraVel.Common0708.FormatHelper.Num2Pic(dClsgPrv, 2)); }
+								if (printAnnexureI) { rr.Cells[2].SetText(cyraVel.Common.FormatHelper.Num2Pic(dClsgPrv, 2)); }
 								dTotT += dClsg;
 								dTotP += dClsgPrv;
 							}
@@ -578,19 +578,19 @@ namespace ixdeVo.Reports.old
 							if (printCl)
 							{
 								printCl = false;
-								rValues = new string[3] { "Profit / Loss", cyraVel.Common0708.FormatHelper.Num2Pic(dClSh, 2), "" };
+								rValues = new string[3] { "Profit / Loss", cyraVel.Common.FormatHelper.Num2Pic(dClSh, 2), "" };
 								rr = AddRowToTable(rValues, iTbl);
 								dTotT += dClSh;
 								dTotP += dClShPrv;
-								if (printAnnexureI) { rr.Cells[2].SetText(cyraVel.Common0708.FormatHelper.Num2Pic(dClShPrv, 2)); }
+								if (printAnnexureI) { rr.Cells[2].SetText(cyraVel.Common.FormatHelper.Num2Pic(dClShPrv, 2)); }
 							}
-							rValues = new string[3] { "T o t a l   - - - >", cyraVel.Common0708.FormatHelper.Num2Pic(dTotT, 2), "" };
+							rValues = new string[3] { "T o t a l   - - - >", cyraVel.Common.FormatHelper.Num2Pic(dTotT, 2), "" };
 							rr = AddRowToTable(rValues, iTbl);
 							rr.Cells[0].Para.SetIndent(abstraction.reporting.RIndent.LeftOfFirst3, 2);
 							rr.Cells[1].TotalCell = abstraction.reporting.RTotals.FieldAmount;
 							if (printAnnexureI)
 							{
-								rr.Cells[2].SetText(cyraVel.Common0708.FormatHelper.Num2Pic(dTotP, 2));
+								rr.Cells[2].SetText(cyraVel.Common.FormatHelper.Num2Pic(dTotP, 2));
 								rr.Cells[2].TotalCell = abstraction.reporting.RTotals.FieldAmount;
 							}
 						}
@@ -626,7 +626,7 @@ namespace ixdeVo.Reports.old
 			bool pAdd = false, bShare = false;
 			string sANme;
 			double dClsShPrv, dClShPrv;
-			ixdeVo.Library0708.FaHelper fh = mRepOptions.FaHelper;
+			ixdeVo.Library.FaHelper fh = mRepOptions.FaHelper;
 			int i1, ii1;
 			mdTotLiabC = 0.0; mdTotAsstC = 0.0; mdTotLiabP = 0.0; mdTotAsstP = 0.0;
 			dClSh = dClShPrv = 0.0;
@@ -639,10 +639,10 @@ namespace ixdeVo.Reports.old
 				ii1 = i1 + 1;
 				if ((ii1 == 1) || (ii1 == 2))
 				{
-					foreach (ixdeVo.Library0708.Fa_Cly_Group faGroup in fh.CategorisedGroups[i1])
+					foreach (ixdeVo.Library.Fa_Cly_Group faGroup in fh.CategorisedGroups[i1])
 					{
 						pAdd = false; sANme = ""; dClsg = 0.0; dClsgPrv = 0.0;
-						foreach (ixdeVo.Library0708.Fa_Cly_Acc faCy in faGroup.FaClyAccColl)
+						foreach (ixdeVo.Library.Fa_Cly_Acc faCy in faGroup.FaClyAccColl)
 						{
 							if (!mbIsCompany && faCy.Acc_Type == 1)
 							{
@@ -675,7 +675,7 @@ namespace ixdeVo.Reports.old
 						}
 						// The row is built with the raw sum; for liabilities the amounts are
 						// replaced after the sign change.
-						rValues = new string[4] { sANme, "", cyraVel.Common0708.FormatHelper.Num2Pic(dClsg, 2, 2), cyraVel.Common0708.FormatHelper.Num2Pic(dClsgPrv, 2, 2) };
+						rValues = new string[4] { sANme, "", cyraVel.Common.FormatHelper.Num2Pic(dClsg, 2, 2), cyraVel.Common.FormatHelper.Num2Pic(dClsgPrv, 2, 2) };
 						if (pAdd)
 						{
 							// Both branches of each ternary negate the value, so liability sums
@@ -698,8 +698,8 @@ namespace ixdeVo.Reports.old
 							}
 							mdTotLiabC += dClsg;
 							mdTotLiabP += dClsgPrv;
-							rValues[2] = cyraVel.Common0708.FormatHelper.Num2Pic(dClsg, 2, 2); rValues[3] = cyraVel.Common0708.FormatHelper.Num2Pic(dClsgPrv, 2, 2);
-							if (!cyraVel.Common0708.UtilsDouble.CheckExactValue(dClsg, 0) || mbPrintPrvsYrDtls && !cyraVel.Common0708.UtilsDouble.CheckExactValue(dClsgPrv, 0))
+							rValues[2] = cyraVel.Common.FormatHelper.Num2Pic(dClsg, 2, 2); rValues[3] = cyraVel.Common.FormatHelper.Num2Pic(dClsgPrv, 2, 2);
+							if (!cyraVel.Common.UtilsDouble.CheckExactValue(dClsg, 0) || mbPrintPrvsYrDtls && !cyraVel.Common.UtilsDouble.CheckExactValue(dClsgPrv, 0))
 							{
 								// A blank row separates each group from the one before it, except
 								// the first.
@@ -708,7 +708,7 @@ namespace ixdeVo.Reports.old
 								// so schedule letters run down the liabilities and then continue
 								// on the assets. More printed rows than letters in alphaUpper
 								// makes Substring throw ArgumentOutOfRangeException.
-								rValues[1] = cyraVel.Common0708.FormatHelper.alphaUpper.Substring(SPi++, 1);
+								rValues[1] = cyraVel.Common.FormatHelper.alphaUpper.Substring(SPi++, 1);
 								rr = AddRowToTable(rValues, iTblLiab);
 							}
 						}
@@ -716,10 +716,10 @@ namespace ixdeVo.Reports.old
 						{
 							mdTotAsstC += dClsg;
 							mdTotAsstP += dClsgPrv;
-							if (!cyraVel.Common0708.UtilsDouble.CheckExactValue(dClsg, 0) || mbPrintPrvsYrDtls && !cyraVel.Common0708.UtilsDouble.CheckExactValue(dClsgPrv, 0))
+							if (!cyraVel.Common.UtilsDouble.CheckExactValue(dClsg, 0) || mbPrintPrvsYrDtls && !cyraVel.Common.UtilsDouble.CheckExactValue(dClsgPrv, 0))
 							{
 								if (iTblAsst.Rows.Count > 0) { iTblAsst.NewRow(); }
-								rValues[1] = cyraVel.Common0708.FormatHelper.alphaUpper.Substring(SPi++, 1);
+								rValues[1] = cyraVel.Common.FormatHelper.alphaUpper.Substring(SPi++, 1);
 								rr = AddRowToTable(rValues, iTblAsst);
 							}
 						}
@@ -732,7 +732,7 @@ namespace ixdeVo.Reports.old
 			rValues = new string[4] { sANme, "", "", "" };
 			if (dClsShare > 0 || dClsShPrv > 0)
 			{
-				rValues[2] = cyraVel.Common0708.FormatHelper.Num2Pic(dClsShare, 2, 2); rValues[3] = cyraVel.Common0708.FormatHelper.Num2Pic(dClsShPrv, 2, 2);
+				rValues[2] = cyraVel.Common.FormatHelper.Num2Pic(dClsShare, 2, 2); rValues[3] = cyraVel.Common.FormatHelper.Num2Pic(dClsShPrv, 2, 2);
 				iTblAsst.NewRow();
 				rr = AddRowToTable(rValues, iTblAsst);
 			}
@@ -768,24 +768,24 @@ namespace ixdeVo.Reports.old
 			}
 			iTblLiab.Print = false;
 			iTblAsst.Print = false;
-            rValues = new string[] { "", "", cyraVel.Common0708.FormatHelper.Num2Pic(mdTotLiabC, 2, 2), "", "", cyraVel.Common0708.FormatHelper.Num2Pic(mdTotAsstC, 2, 2) };
+            rValues = new string[] { "", "", cyraVel.Common.FormatHelper.Num2Pic(mdTotLiabC, 2, 2), "", "", cyraVel.Common.FormatHelper.Num2Pic(mdTotAsstC, 2, 2) };
 			rr = AddRowToTable(rValues, iTblBS);
 			rr.Cells[2].TotalCell = abstraction.reporting.RTotals.FieldAmount;
 			rr.Cells[5].TotalCell = abstraction.reporting.RTotals.FieldAmount;
             sIMt = ""; diff = 0.0; sAMt = ""; diffNeg = 0.0;
             dDiff = mdTotAsstC - mdTotLiabC;
-            if (dDiff > 0 && !cyraVel.Common0708.UtilsDouble.CheckExactValue(dDiff, 0))
+            if (dDiff > 0 && !cyraVel.Common.UtilsDouble.CheckExactValue(dDiff, 0))
 			{
 				sIMt = "D i f f e r e n c e"; diff = dDiff;
 			}
-            else if (dDiff < 0 && !cyraVel.Common0708.UtilsDouble.CheckExactValue(dDiff, 0))
+            else if (dDiff < 0 && !cyraVel.Common.UtilsDouble.CheckExactValue(dDiff, 0))
 			{
 				sAMt = "D i f f e r e n c e"; diffNeg = Math.Abs(dDiff);
 			}
-            if (!cyraVel.Common0708.UtilsDouble.CheckExactValue(dDiff, 0)) // df != 0
+            if (!cyraVel.Common.UtilsDouble.CheckExactValue(dDiff, 0)) // df != 0
             {
-				rValues = new string[] { sIMt, "", cyraVel.Common0708.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay), 
-					sAMt, "", cyraVel.Common0708.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay) };
+				rValues = new string[] { sIMt, "", cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), 
+					sAMt, "", cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay) };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			iTblBS.TextSize = abstraction.reporting.RTextSize.Normal;
@@ -836,9 +836,9 @@ namespace ixdeVo.Reports.old
 			}
 			iTblLiab.Print = false;
 			iTblAsst.Print = false;
-			rValues = new string[] { cyraVel.Common0708.FormatHelper.Num2Pic(mdTotLiabP, 2, 2), "", "", 
-				cyraVel.Common0708.FormatHelper.Num2Pic(mdTotLiabC, 2, 2), cyraVel.Common0708.FormatHelper.Num2Pic(mdTotAsstP, 2, 2), "", "", 
-				cyraVel.Common0708.FormatHelper.Num2Pic(mdTotAsstC, 2, 2) };
+			rValues = new string[] { cyraVel.Common.FormatHelper.Num2Pic(mdTotLiabP, 2, 2), "", "", 
+				cyraVel.Common.FormatHelper.Num2Pic(mdTotLiabC, 2, 2), cyraVel.Common.FormatHelper.Num2Pic(mdTotAsstP, 2, 2), "", "", 
+				cyraVel.Common.FormatHelper.Num2Pic(mdTotAsstC, 2, 2) };
 			rr = AddRowToTable(rValues, iTblBS);
 			rr.Cells[0].TotalCell = abstraction.reporting.RTotals.FieldAmount;
 			rr.Cells[3].TotalCell = abstraction.reporting.RTotals.FieldAmount;
@@ -854,10 +854,10 @@ namespace ixdeVo.Reports.old
             {
 				sAMt = "D i f f e r e n c e"; diffNeg = Math.Abs(dDiff);
 			}
-            if (!cyraVel.Common0708.UtilsDouble.CheckExactValue(dDiff, 0)) // df != 0
+            if (!cyraVel.Common.UtilsDouble.CheckExactValue(dDiff, 0)) // df != 0
             {
-				rValues = new string[] { "", sIMt, "", cyraVel.Common0708.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay), "", 
-					sAMt, "", cyraVel.Common0708.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay) };
+				rValues = new string[] { "", sIMt, "", cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), "", 
+					sAMt, "", cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay) };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			diffNPY = mdTotAsstP - mdTotLiabP;
@@ -871,10 +871,10 @@ namespace ixdeVo.Reports.old
 				sAMt = "Difference";
 				diffNegNPY = Math.Abs(diffNPY);
 			}
-			if (!cyraVel.Common0708.UtilsDouble.CheckExactValue(diffNPY, 0)) // df != 0
+			if (!cyraVel.Common.UtilsDouble.CheckExactValue(diffNPY, 0)) // df != 0
 			{
-				rValues = new string[] { cyraVel.Common0708.FormatHelper.Num2Pic(diffP, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay), sIMt, "", "", 
-					cyraVel.Common0708.FormatHelper.Num2Pic(diffNegNPY, 2, 2, cyraVel.Common0708.eZeroStyle.NoDisplay), sAMt, "", "" };
+				rValues = new string[] { cyraVel.Common.FormatHelper.Num2Pic(diffP, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), sIMt, "", "", 
+					cyraVel.Common.FormatHelper.Num2Pic(diffNegNPY, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), sAMt, "", "" };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			iTblBS.TextSize = abstraction.reporting.RTextSize.Normal;
@@ -927,14 +927,14 @@ namespace ixdeVo.Reports.old
 			rValues = new string[2] { mRepOptions.FaHelper.FaClyMisc.Sign_Person, "" };
 			rr = AddRowToTable(rValues, iTblLiab);
 			dPt = "( " + mRepOptions.FaHelper.FaClyMisc.CA_Dsgntn + " )";
-			cPt = cyraVel.Common0708.UtilsString.HasContent(mRepOptions.FaHelper.FaClyMisc.Co_Dsgntn) ? ("( " + mRepOptions.FaHelper.FaClyMisc.Co_Dsgntn + " )") : "";
+			cPt = cyraVel.Common.UtilsString.HasContent(mRepOptions.FaHelper.FaClyMisc.Co_Dsgntn) ? ("( " + mRepOptions.FaHelper.FaClyMisc.Co_Dsgntn + " )") : "";
 			rValues = new string[2] { dPt, cPt };
 			rr = AddRowToTable(rValues, iTblLiab);
 			dPt = "MEMBERSHIP # " + mRepOptions.FaHelper.FaClyMisc.CA_MmbrShip_No;
 			rValues = new string[2] { dPt, "" };
 			rr = AddRowToTable(rValues, iTblLiab);
 			rr = AddRowToTable(iTblLiab, 2);
-			dPt = "Place : " + mRepOptions.FaHelper.FaClyMisc.Sign_Place + "   Dated : " + cyraVel.Common0708.UtilsDate.ValidStringDate(mRepOptions.FaHelper.FaClyMisc.Sign_Date_Str);
+			dPt = "Place : " + mRepOptions.FaHelper.FaClyMisc.Sign_Place + "   Dated : " + cyraVel.Common.UtilsDate.ValidStringDate(mRepOptions.FaHelper.FaClyMisc.Sign_Date_Str);
 			rValues = new string[2] { dPt, "" };
 			rr = AddRowToTable(rValues, iTblLiab);
 		}

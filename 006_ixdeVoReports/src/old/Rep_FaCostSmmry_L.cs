@@ -4,13 +4,13 @@ using System.Text;
 
 using abstraction.reporting;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Reports0708.old;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Reports.old;
 
-using ixdeVo.Library0708;
+using ixdeVo.Library;
 
-using TTUT = cyraVel.Common0708.TableTextUsageType;
+using TTUT = cyraVel.Common.TableTextUsageType;
 
 namespace ixdeVo.Reports.old
 {

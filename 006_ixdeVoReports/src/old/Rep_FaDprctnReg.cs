@@ -1,11 +1,11 @@
 using System;
 
 using abstraction.reporting;
-using cyraVel.Common0708;
-using cyraVel.Reports0708.old;
+using cyraVel.Common;
+using cyraVel.Reports.old;
 
-using ixdeVo.Library0708;
-using ixdeVo.Library0708.ReportOptions;
+using ixdeVo.Library;
+using ixdeVo.Library.ReportOptions;
 
 
 namespace ixdeVo.Reports.old

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using abstraction.reporting;
-using cyraVel.Library0708;
-using cyraVel.Common0708;
-using ixdeVo.Library0708;
+using cyraVel.Library;
+using cyraVel.Common;
+using ixdeVo.Library;
 using sellaVex.Library;
-using cyraVel.Reports0708.old;
+using cyraVel.Reports.old;
 
 namespace ixdeVo.Reports.old
 {

@@ -4,14 +4,14 @@ using System;
 
 using System.Windows.Forms;
 
-using cyraVel.Common0708;
+using cyraVel.Common;
 
-using cyraVel.Reports0708;
-using cyraVel.Reports0708.old;
+using cyraVel.Reports;
+using cyraVel.Reports.old;
 
-using cyraVel.Library0708;
+using cyraVel.Library;
 
-using ixdeVo.Library0708;
+using ixdeVo.Library;
 
 using abstraction.reporting;
 

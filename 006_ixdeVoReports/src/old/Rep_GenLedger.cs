@@ -1,13 +1,13 @@
 using System;
 using abstraction.tattva;
 using abstraction.reporting;
-using cyraVel.Common0708;
-using ixdeVo.Library0708;
-using cyraVel.Reports0708;
-using cyraVel.Reports0708.old;
+using cyraVel.Common;
+using ixdeVo.Library;
+using cyraVel.Reports;
+using cyraVel.Reports.old;
 using System.Collections.Generic;
 using ixdeVo.Reports;
-using ixdeVo.Library0708.Options;
+using ixdeVo.Library.Options;
 
 namespace ixdeVo.Reports.old {
     /// <summary>

@@ -1,11 +1,11 @@
 using System.Windows.Forms;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Reports0708;
-using cyraVel.Reports0708.old;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Reports;
+using cyraVel.Reports.old;
 
-using ixdeVo.Library0708;
+using ixdeVo.Library;
 
 using abstraction.reporting;
 
@@ -16,9 +16,9 @@ namespace ixdeVo.Reports.old
     /// Report base for this module that only forwards the options to the shared base of the same
     /// name.
     /// </summary>
-    public abstract class iTaxRLogic : cyraVel.Reports0708.old.iTaxRLogic
+    public abstract class iTaxRLogic : cyraVel.Reports.old.iTaxRLogic
     {
-        public iTaxRLogic(cyraVel.Library0708.ReportOptionsBasic pOptions)
+        public iTaxRLogic(cyraVel.Library.ReportOptionsBasic pOptions)
             : base(pOptions)
         { }
     }

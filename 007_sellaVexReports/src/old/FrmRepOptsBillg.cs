@@ -4,8 +4,8 @@ using System.Windows.Forms;
 
 using sellaVex.Library;
 
-using cyraVel.Common0708;
-using cyraVel.Library0708;
+using cyraVel.Common;
+using cyraVel.Library;
 
 using abstraction.tattva.winforms;
 

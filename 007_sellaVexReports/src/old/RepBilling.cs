@@ -1,8 +1,8 @@
 using System;
 using sellaVex.Library;
-using cyraVel.Library0708;
-using cyraVel.Common0708;
-using cyraVel.Reports0708.old;
+using cyraVel.Library;
+using cyraVel.Common;
+using cyraVel.Reports.old;
 using abstraction.reporting;
 using abstraction.tattva;
 using System.Data;

@@ -1,8 +1,8 @@
 using System.Windows.Forms;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Reports0708;
-using cyraVel.Reports0708.old;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Reports;
+using cyraVel.Reports.old;
 using sellaVex.Library;
 
 using reporting = abstraction.reporting;

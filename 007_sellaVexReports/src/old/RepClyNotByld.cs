@@ -1,9 +1,9 @@
 using abstraction.reporting;
-using cyraVel.Common0708;
+using cyraVel.Common;
 using sellaVex.Library;
 using System.Collections.Generic;
-using cyraVel.Library0708;
-using cyraVel.Reports0708.old;
+using cyraVel.Library;
+using cyraVel.Reports.old;
 
 namespace sellaVex.Reports.old
 {

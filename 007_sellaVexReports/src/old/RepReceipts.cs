@@ -1,8 +1,8 @@
 using abstraction.reporting;
 using sellaVex.Library;
-using cyraVel.Reports0708.old;
-using cyraVel.Library0708;
-using cyraVel.Common0708;
+using cyraVel.Reports.old;
+using cyraVel.Library;
+using cyraVel.Common;
 using System.Text;
 
 namespace sellaVex.Reports.old {

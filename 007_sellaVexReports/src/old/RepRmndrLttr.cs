@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 
 using abstraction.reporting;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Reports0708;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Reports;
 using sellaVex.Library;
 
 namespace sellaVex.Reports.old

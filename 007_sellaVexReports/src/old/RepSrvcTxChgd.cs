@@ -3,9 +3,9 @@ using System.Collections.Generic;
 
 using abstraction.reporting;
 
-using cyraVel.Library0708;
-using cyraVel.Reports0708.old;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Reports.old;
+using cyraVel.Common;
 
 using sellaVex.Library;
 

@@ -1,9 +1,9 @@
 using abstraction.reporting;
 using abstraction.tattva;
 using sellaVex.Library;
-using cyraVel.Common0708;
-using cyraVel.Library0708;
-using cyraVel.Reports0708.old;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Reports.old;
 
 namespace sellaVex.Reports.old
 {

@@ -8,13 +8,13 @@ using sellaVex.Library;
 
 using abstraction.reporting;
 
-using cyraVel.Library0708;
-using cyraVel.Reports0708.old;
-using cyraVel.Common0708;
+using cyraVel.Library;
+using cyraVel.Reports.old;
+using cyraVel.Common;
 
 namespace sellaVex.Reports.old
 {
-    public abstract class iTaxRLogic : cyraVel.Reports0708.old.iTaxRLogic
+    public abstract class iTaxRLogic : cyraVel.Reports.old.iTaxRLogic
     {
         public iTaxRLogic(ReportOptionsBasic pOptions)
             : base(pOptions)
