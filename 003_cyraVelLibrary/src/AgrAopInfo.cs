@@ -1,6 +1,5 @@
 using System;
 using cyraVel.Common;
-using abstraction.classes.reporting;
 
 namespace cyraVel.Library
 {

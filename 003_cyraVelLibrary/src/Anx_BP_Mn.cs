@@ -1,7 +1,6 @@
 using System;
 using abstraction.tattva;
 using abstraction.tattva.sql.mysql5;
-using abstraction.reporting.w0607.Anx_BP;
 using abstraction.tattva.sql;
 using System.Windows.Forms;
 using abstraction.tattva.winforms;

@@ -6,8 +6,6 @@ using System.IO;
 using cyraVel.Common;
 using log4net;
 using abstraction.tattva;
-using abstraction.tattva.io;
-using abstraction.tattva.io.csv;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
 using abstraction.tattva.winforms;
@@ -643,7 +641,7 @@ namespace cyraVel.Library {
             mReportFile = pFilename;
             if (mReportFile.ToLower().EndsWith(".odt"))
             {
-                mOutputFormat = eReportOutputFormat.ODFDocument;
+                mOutputFormat = eReportOutputFormat.ODT;
             }
         }
         
@@ -733,11 +731,11 @@ namespace cyraVel.Library {
         public String ExtensionByFormat()
         {
             String lExtension = ".txt";
-            if (mOutputFormat == eReportOutputFormat.CommaSeperatedValues)
+            if (mOutputFormat == eReportOutputFormat.Excel_Csv)
             {
                 lExtension = ".csv";
             }
-            else if (mOutputFormat == eReportOutputFormat.ODFDocument)
+            else if (mOutputFormat == eReportOutputFormat.ODT)
             {
                 lExtension = ".odt";
             }

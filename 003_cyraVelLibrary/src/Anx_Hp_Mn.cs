@@ -24,6 +24,9 @@ namespace cyraVel.Library
         private double mHp_MuncplTax = 0;
         private int mHp_Repairs = 1;
         private double mTds = 0;
+        private double mRent_UnRealised = 0;
+        private double mHp_Arr_25A = 0;
+        private double mHp_Arr_25B = 0;
         private Anx_Hp_Othr[] mOthersDedn = new Anx_Hp_Othr[0];
 
         [MysqlReferenceColumn(typeof(Mst_Cly_Off), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
@@ -34,6 +37,11 @@ namespace cyraVel.Library
         [MysqlPrimaryKeyColumn(NotNull = true)]
         [Data(1, NullValue = 0)]
         public int Hp_SO { get { return mHp_SO; } set { mHp_SO = value; } }
+
+        /// <summary>
+        /// The property's kind as the return forms' keys name it: 1 self-occupied, 2 other.
+        /// </summary>
+        public string ItCd_SO { get { return mHp_SO.ToString(); } }
 
         [MysqlPrimaryKeyColumn(NotNull = true)]
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
@@ -75,6 +83,34 @@ namespace cyraVel.Library
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         [Data(15, Decimals = 2, NullValue = 0d)]
         public double Tds { get { return mTds; } set { mTds = value; } }
+
+        [MysqlColumn(NotNull = false)]
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [Data(15, Decimals = 2, NullValue = 0d)]
+        public double Rent_UnRealised { get { return mRent_UnRealised; } set { mRent_UnRealised = value; } }
+
+        /// <summary>
+        /// Arrears of rent received (section 25A) and unrealised rent realised later (25B).
+        /// </summary>
+        [MysqlColumn(NotNull = false)]
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [Data(15, Decimals = 2, NullValue = 0d)]
+        public double Hp_Arr_25A { get { return mHp_Arr_25A; } set { mHp_Arr_25A = value; } }
+
+        [MysqlColumn(NotNull = false)]
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [Data(15, Decimals = 2, NullValue = 0d)]
+        public double Hp_Arr_25B { get { return mHp_Arr_25B; } set { mHp_Arr_25B = value; } }
+
+        /// <summary>
+        /// Rent receivable less rent not realised and municipal taxes.
+        /// </summary>
+        public double Annual_Val { get { return Hp_NRV - Rent_UnRealised - Hp_MuncplTax; } }
+
+        /// <summary>
+        /// The standard deduction on the annual value, at the "02SopPc2" rate.
+        /// </summary>
+        public double Annual_Val_30 { get { return Math.Max(Annual_Val, 0) * ParamSlabMaster.Instance.GetSlabTable("02")["02SopPc2"].DblValue / 100; } }
 
         public Anx_Hp_Othr[] OthersDedn { get { return mOthersDedn; } set { mOthersDedn = value; } }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using abstraction.classes.reporting;
 using abstraction.tattva;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;

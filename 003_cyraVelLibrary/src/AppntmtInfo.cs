@@ -3,7 +3,6 @@ using System;
 using abstraction.tattva;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
-using abstraction.reporting.mysql5;
 using abstraction.tattva.winforms;
 
 using cs0607 = cyraVel.Library.cs0607;

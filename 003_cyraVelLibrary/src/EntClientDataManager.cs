@@ -109,15 +109,15 @@ namespace cyraVel.Library
                 lExcInfo.Caption = "Server Not Connected !!";
                 lExcInfo.ShowDetails = true;
             }
-            else if (pExc is CyraVelBaseException)
-            {
-                lExcInfo.Caption = "CyraVel Error";
-                lExcInfo.ShowDetails = false;
-            }
             else if (pExc is ServerStatusException)
             {
                 lExcInfo.Caption = "Server is Initialising";
                 lExcInfo.Message = "Server is not ready.\nPlease try after some time";
+            }
+            else if (pExc is CyraVelBaseException)
+            {
+                lExcInfo.Caption = "CyraVel Error";
+                lExcInfo.ShowDetails = false;
             }
             else
             {
@@ -1075,19 +1075,19 @@ namespace cyraVel.Library
         public ePermission Permit(eAccessMngmnt acm)
         {
             long lPermReq = Convert.ToInt64(acm);
-            ePermission lPermit = ePermission.ALLOW;
+            ePermission lPermit = ePermission.Granted;
             // Zero when logged out, so nothing is dereferenced on a null login.
             long lPermHas = mLoginInfo != null ? mLoginInfo.Staff.Axes_Area : 0;
 
             // Not Logged In
             if (!IsLoggedIn)
             {
-                lPermit = ePermission.LOGGED_OUT;
+                lPermit = ePermission.Login;
             }
             // No Permission
             else if ((lPermReq & lPermHas) != lPermReq)
             {
-                lPermit = ePermission.DENY;
+                lPermit = ePermission.Denied;
             }
 
             return lPermit;

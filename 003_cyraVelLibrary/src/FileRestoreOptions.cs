@@ -1,7 +1,6 @@
 using System;
 using abstraction.tattva.sql;
 using abstraction.tattva;
-using abstraction.tattva.sql.msaccess;
 using cyraVel.Common;
 using System.Windows.Forms;
 

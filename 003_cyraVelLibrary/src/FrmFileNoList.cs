@@ -13,7 +13,6 @@ using abstraction.tattva;
 using abstraction.tattva.sql;
 using abstraction.tattva.winforms;
 using abstraction.tattva.sql.mysql5;
-using abstraction.reporting.mysql5;
 using cyraVel.Common;
 
 namespace cyraVel.Library {

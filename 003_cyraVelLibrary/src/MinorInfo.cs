@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using log4net;
 using cyraVel.Common;
 using System.Linq;
-using abstraction.classes.reporting;
 
 namespace cyraVel.Library
 {

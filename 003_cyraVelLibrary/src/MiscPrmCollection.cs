@@ -1,4 +1,3 @@
-using abstraction.classes.reporting;
 using System.Collections.Generic;
 
 namespace cyraVel.Library

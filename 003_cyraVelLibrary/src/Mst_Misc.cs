@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using abstraction.tattva;
 using abstraction.tattva.sql.mysql5;
-using abstraction.tattva.sql.query;
 using abstraction.tattva.winforms;
 
 using cyraVel.Common;

@@ -2,7 +2,6 @@ using System;
 
 using abstraction.tattva;
 using abstraction.tattva.sql.mysql5;
-using abstraction.tattva.sql.query;
 
 using cyraVel.Common;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using abstraction.tattva ;
-using abstraction.tattva.winforms.ctrl;
 using abstraction.tattva.sql ;
 using abstraction.tattva.sql.mysql5 ;
 using cyraVel.Common ;

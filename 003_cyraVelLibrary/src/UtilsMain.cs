@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Drawing;
 using System.Globalization;
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 
 namespace cyraVel.Library
 {

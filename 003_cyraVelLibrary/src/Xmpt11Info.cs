@@ -1,6 +1,5 @@
 using log4net;
 using cyraVel.Common;
-using abstraction.classes.reporting;
 
 namespace cyraVel.Library
 {

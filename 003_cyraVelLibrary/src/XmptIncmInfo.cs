@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using cyraVel.Common;
 
-using abstraction.classes.reporting;
 
 using log4net;
 

@@ -78,7 +78,7 @@ namespace cyraVel.Common
     }
 
     /// <summary>
-    /// Values run 1 to 113 with no gaps and LAST highest. No member is 0, so default(eModules)
+    /// Values run 1 to 113 with no gaps up to LAST; the Library's names follow it. No member is 0, so default(eModules)
     /// matches no name.
     /// </summary>
     public enum eModules
@@ -206,6 +206,14 @@ namespace cyraVel.Common
         MGR = 111, //var.clsGlobal.MISC_MGR
         ALL = 112, //var.clsGlobal.ALL
         LAST = 113,
+
+        // Names the Library gives its notes, annexures and locks; they follow LAST.
+        Salary, CorpHP, CorpBP, Anx_Spf, Anx_Urf, ANX_CG_STCG, ANX_CG_LTCG, ANX_CG_SI, ANX_CG_SPCL,
+        ITR1, ITR2, ITR5, ITR6, MISC_PARAMETERS, Reports,
+        Module_Income, Module_Documents, Module_Exemption, Module_Issues, Module_D6aNotes,
+        NAME_TEA, NAME_COF, NAME_RU, NAME_RU_HP, NAME_SB, NAME_NSC, NAME_STAX, NAME_LTAX, NAME_BELILIEV,
+        Bp_Incms_Cg_Ltcg_New, Bp_Incms_Cg_XmptIn_New, Bp_Dtls_44As_New,
+        uCHTTPM, uCWKEP, uCTTTPP, uCqr, uCDBE17,
     }
 
     /// <summary>

@@ -28,7 +28,7 @@ namespace cyraVel.Common
 		/// <summary>National Savings Certificates run six years: older ones earn nothing in this year.</summary>
 		public static DateTime NscMinDate { get { return CurrFinStart.AddYears(-6); } }
 
-		public static bool HasDate(DateTime pDate) {
+		public static bool HasDate(this DateTime pDate) {
 			return pDate != DateBad;
 		}
 

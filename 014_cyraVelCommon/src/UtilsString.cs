@@ -6,7 +6,7 @@ namespace cyraVel.Common
 	public static class UtilsString
 	{
 		/// <summary>True when the text holds something other than white space.</summary>
-		public static bool HasContent(string pText) {
+		public static bool HasContent(this string pText) {
 			return pText != null && pText.Trim().Length > 0;
 		}
 
