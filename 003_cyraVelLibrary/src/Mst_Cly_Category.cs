@@ -64,4 +64,22 @@ namespace cyraVel.Library
             return lRes;
         }
     }
+
+    /// <summary>
+    /// A list of client categories.
+    /// </summary>
+    public class ClyCatgryColl : System.Collections.Generic.List<Mst_Cly_Category>
+    {
+        public ClyCatgryColl() { }
+
+        public ClyCatgryColl(System.Collections.Generic.IEnumerable<Mst_Cly_Category> pItems) : base(pItems) { }
+
+        /// <summary>
+        /// The categories of one group, in list order.
+        /// </summary>
+        public ClyCatgryColl FilterByGroupId(long pGrpId)
+        {
+            return new ClyCatgryColl(FindAll(delegate(Mst_Cly_Category c) { return c.Grp_Id == pGrpId; }));
+        }
+    }
 }

@@ -1,0 +1,48 @@
+using abstraction.tattva.sql;
+using abstraction.tattva.sql.mysql5;
+using cyraVel.Library;
+using Xunit;
+
+namespace cyraVel.Tests.Library
+{
+	/// <summary>
+	/// The Library's tables through the stand-in mapping on MariaDB. The schema's name comes from
+	/// its class (cs0607), so the test drops that database and makes it anew.
+	/// </summary>
+	public class MappingTests
+	{
+		[Fact]
+		public void ClientAndGroupAreStoredReadUpdatedAndDeleted() {
+			using (MysqlExecutor lExe = new MysqlExecutor(DbConfig.FromSettings())) {
+				lExe.ExecuteSelect("drop database if exists cs0607");
+				MysqlIntegrity lIntegrity = new MysqlIntegrity(lExe);
+				Assert.False(lIntegrity.IsSchemaExist(typeof(cs0607)));
+				lIntegrity.CreateSchema(typeof(cs0607));
+				Assert.True(lIntegrity.IsSchemaExist(typeof(cs0607)));
+
+				Mst_Cly_Group lGroup = new Mst_Cly_Group();
+				lGroup.Grp_Code = "G1"; lGroup.Grp_Name = "First group";
+				lExe.Insert(new object[] { lGroup });
+				Mst_Cly_Off lClient = new Mst_Cly_Off();
+				lClient.Cust_Cd = "C001"; lClient.Cust_Nm = "A Client"; lClient.Grp_Id = lGroup.Grp_Id;
+				lExe.Insert(new object[] { lClient });
+				lExe.Commit();
+				Assert.True(lClient.Cust_Id > 0);
+
+				iSelect lSelect = lExe.GetSelector(typeof(Mst_Cly_Off));
+				lSelect.Conditions.Add(new Condition(lExe.GetTable(typeof(Mst_Cly_Off)).TableColumns["Grp_Id"], ConditionalOperator.EqualTo, new Literal(lGroup.Grp_Id)));
+				Mst_Cly_Off[] lFound = (Mst_Cly_Off[])lExe.ExecuteSelect(lSelect);
+				Assert.Equal("A Client", Assert.Single(lFound).Cust_Nm);
+
+				lFound[0].Cust_Nm = "Renamed";
+				lExe.Update(lFound);
+				lExe.Commit();
+				Assert.Equal("Renamed", ((Mst_Cly_Off[])lExe.ExecuteSelect(lSelect))[0].Cust_Nm);
+
+				lExe.Delete(lFound);
+				lExe.Commit();
+				Assert.Empty(lExe.ExecuteSelect(lSelect));
+			}
+		}
+	}
+}
