@@ -341,10 +341,18 @@ namespace cyraVel.Library
         
                 #region Mst_Cly_Off Ops
 
+                /// <summary>Raised after a client is made the current one.</summary>
+                public event Action<iClientDataManager> NewClient;
+
                 public Mst_Cly_Off CurrentClient
                {
                    get { return mCurrentClient; }
-                   set { mCurrentClient = value; }
+                   set
+                   {
+                       mCurrentClient = value;
+                       if (value != null && NewClient != null)
+                           NewClient(this);
+                   }
                }
 
                /// <summary>
@@ -1203,6 +1211,12 @@ namespace cyraVel.Library
             public void KillMySessions()
             {
                 RemoteServer.KillMySessions(mLoginInfo.SessionKey);
+            }
+
+            /// <summary>The pick-up of a last-year client (part 008), not yet joined.</summary>
+            public void Migrate(Mst_Cly_Off pPrevClient, bool pReplaceIfExists)
+            {
+                throw new NotSupportedException("The pick-up of last year's clients is not yet part of this build.");
             }
 
         #endregion Admin Ops

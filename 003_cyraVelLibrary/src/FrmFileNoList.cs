@@ -23,6 +23,15 @@ namespace cyraVel.Library {
 
 		bool mSetClient = true;
 
+		/// <summary>
+		/// The list for the pick-up of last year's clients (pPrevYear); the pick-up itself (part
+		/// 008) is not yet joined, so SelectedPrevClient stays unset.
+		/// </summary>
+		public FrmFileNoList(iClientInterface pClientInterface, bool pSetClient, bool pPrevYear)
+			: this(pClientInterface, pSetClient) { }
+
+		public Mst_Cly_Off SelectedPrevClient { get; set; }
+
 		public FrmFileNoList(iClientInterface pClientInterface, bool pSetClient) {
 			mSetClient = pSetClient;
 			mClientInterface = pClientInterface;

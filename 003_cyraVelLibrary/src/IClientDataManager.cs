@@ -162,6 +162,7 @@ namespace cyraVel.Library
         bool LockModule(eModules[] pModules, long pCustId);
         void UnlockModule();
         void KillMySessions();
+        void Migrate(Mst_Cly_Off pPrevClient, bool pReplaceIfExists);
         void Restore(RestoreOptions mRestoreOptions, byte[] lFileBytes);
 
         //mis report

@@ -9,11 +9,13 @@ using cyraVel.Common;
 using cyraVel.Library;
 using cyraVel.Library;
 using cyraVel.Forms0708;
+using cyraVel.Forms;
 using cyraVel.Reports;
 using cyraVel.Reports.old;
 using sellaVex.Forms;
 using ixdeVo;
 using ixdeVo.Forms0708;
+using ixdeVo.Forms;
 
 using abstraction.tattva.sql;
 
@@ -335,7 +337,7 @@ namespace cyraVel.EnterpriseClient0708
             Process myProc = null;
             // Unless the licence allows multiple instances, finding another running copy shuts
             // this one down.
-            if(!mDataMngr.LoginInfo.License.IsModuleLicensed(LicenseModule.MultipleInstance) &&
+            if(!mDataMngr.LoginInfo.License.IsModuleLicensed(LicenseModule.MultiInstance) &&
                 SingleInstanceApplication.MultiInstance(ref myProc))
             {
                 // show message to the user and shutdown application
@@ -550,7 +552,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstGroups(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstGroup, true, Common.eModules.MstGroup))
+            if (OpenForm(eAccessMngmnt.Group, true, Common.eModules.MstGroup))
             {
                 Form frm = new FrmMstGroup(this);
                 GuiManager.LoadAForm(frm);
@@ -559,7 +561,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstClients(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstCly, true, Common.eModules.MstCly))
+            if (OpenForm(eAccessMngmnt.Client, true, Common.eModules.MstCly))
             {
                 Form frm = new FrmMstCly(this);
                 GuiManager.LoadAForm(frm);
@@ -568,7 +570,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstClyGenInfo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstCly_Info, true, Common.eModules.MstCly_Info))
+            if (OpenForm(eAccessMngmnt.GenInfo, true, Common.eModules.MstCly_Info))
             {
                 Form frm = new FrmMstClyGenInfo(this);
                 GuiManager.LoadAForm(frm);
@@ -582,7 +584,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void OpenMstParticForm()
         {
-            if (OpenForm(eAccessMngmnt.MstPartic, true, Common.eModules.MstPrtc))
+            if (OpenForm(eAccessMngmnt.Partic, true, Common.eModules.MstPrtc))
             {
                 Form frm = new FrmMstPartic(this);
                 GuiManager.LoadAForm(frm);
@@ -594,7 +596,7 @@ namespace cyraVel.EnterpriseClient0708
         /// </summary>
         private void ClickMniMstAnxNotes(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstPartic, true, Common.eModules.MstAnxNotes))
+            if (OpenForm(eAccessMngmnt.Partic, true, Common.eModules.MstAnxNotes))
             {
                 Form frm = new FrmMstAnxNotes(this);
                 GuiManager.LoadAForm(frm);
@@ -603,7 +605,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstUserPara(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstStaff_Clies, true, eModules.MstStaff_Clies))
+            if (OpenForm(eAccessMngmnt.UserPara, true, eModules.MstStaff_Clies))
             {
                 Form frm = new FrmMstUserPara(this);
                 GuiManager.LoadAForm(frm);
@@ -612,7 +614,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxSalary(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Salary))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Salary))
             {
                 Form frm = new FrmAnxSalary(this);
                 GuiManager.LoadAForm(frm);
@@ -621,7 +623,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxSop(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_HpSop))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_HpSop))
             {
                 Form frm = new FrmAnxHp(this, Common.eModules.Anx_HpSop);
                 GuiManager.LoadAForm(frm);
@@ -630,7 +632,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxOhp(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_HpOhp))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_HpOhp))
             {
                 Form frm = new FrmAnxHp(this, Common.eModules.Anx_HpOhp);
                 GuiManager.LoadAForm(frm);
@@ -639,7 +641,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBp(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Bp))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Bp))
             {
                 Form frm = new FrmAnxBp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -648,7 +650,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpSpecIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpSpecI))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpSpecI))
             {
                 Form frm = new FrmAnxBpSpecI(this, 1);
                 GuiManager.LoadAForm(frm);
@@ -657,7 +659,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpPtnrBenf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpPtnrBenf))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpPtnrBenf))
             {
                 Form frm = new FrmAnxBpPtnrBenf(this);
                 GuiManager.LoadAForm(frm);
@@ -666,7 +668,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpSpf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpSpf))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpSpf))
             {
                 Form frm = new FrmAnxBpSpf(this);
                 GuiManager.LoadAForm(frm);
@@ -675,7 +677,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpUrf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpUrf))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpUrf))
             {
                 Form frm = new FrmAnxBpUrf(this);
                 GuiManager.LoadAForm(frm);
@@ -684,7 +686,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpPi(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpPi))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpPi))
             {
                 Form frm = new FrmAnxBpPi(this);
                 GuiManager.LoadAForm(frm);
@@ -693,7 +695,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgCurr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Cg_Curr))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Cg_Curr))
             {
                 // The current-year menu passes 1 here, and the next-year menu passes 2 to the same
                 // form.
@@ -704,7 +706,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgDmdIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Cg_DmdIncm))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Cg_DmdIncm))
             {
                 Form frm = new FrmAnxCgDeemdI(this);
                 GuiManager.LoadAForm(frm);
@@ -713,7 +715,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgNextYr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Cg_Next))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Cg_Next))
             {
                 Form frm = new FrmAnxCg(this, 2, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -722,7 +724,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxIfos(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Ifos))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Ifos))
             {
                 Form frm = new FrmAnxIfos(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -731,7 +733,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxDuc6A(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Duc6A))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Duc6A))
             {
                 Form frm = new FrmAnxDuc6A(this);
                 GuiManager.LoadAForm(frm);
@@ -740,7 +742,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxUnAbsLoss(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_UnAbsLoss))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_UnAbsLoss))
             {
                 Form frm = new FrmAnxUnAbsLoss(this);
                 GuiManager.LoadAForm(frm);
@@ -750,7 +752,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxTaxPd_AST(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_TaxPdAST))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_TaxPdAST))
             {
                 Form frm = new FrmAnxTaxPd_AST(this);
                 GuiManager.LoadAForm(frm);
@@ -759,7 +761,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxMinorIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Minor))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Minor))
             {
                 Form frm = new FrmAnxMinor(this);
                 GuiManager.LoadAForm(frm);
@@ -768,7 +770,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxXmptIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Xmpt))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Xmpt))
             {
                 Form frm = new FrmAnxXmptIncm(this);
                 GuiManager.LoadAForm(frm);
@@ -777,7 +779,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxXmpt_11(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Xmpt_11))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Xmpt_11))
             {
                 Form frm = new FrmAnxXmpt_11(this);
                 GuiManager.LoadAForm(frm);
@@ -786,7 +788,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxAopAgri(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_AopAgri))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_AopAgri))
             {
                 Form frm = new FrmAnxAopAgri(this);
                 GuiManager.LoadAForm(frm);
@@ -795,7 +797,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxChllnNtry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_ChllnNtry))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_ChllnNtry))
             {
                 Form frm = new FrmAnxChllnNtry(this, 2);
                 GuiManager.LoadAForm(frm);
@@ -804,7 +806,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxDocXmptList(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_DocXmptList))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_DocXmptList))
             {
                 Form frm = new FrmAnxDocsXmptList(this);
                 GuiManager.LoadAForm(frm);
@@ -813,7 +815,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxAdvTxCal(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_AdvTxCal))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_AdvTxCal))
             {
                 Form frm = new FrmAnxAdvTxCal(this);
                 GuiManager.LoadAForm(frm);
@@ -822,7 +824,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxTdsSalary(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_TdsSal))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_TdsSal))
             {
                 Form frm = new FrmAnxTdsSal(this);
                 GuiManager.LoadAForm(frm);
@@ -831,7 +833,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCoDstrbtdProf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_CoDstrbtdProfit))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_CoDstrbtdProfit))
             {
                 Form frm = new FrmAnxCoDstrbtdProfit(this);
                 GuiManager.LoadAForm(frm);
@@ -840,7 +842,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnx_ItFa(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_ItFa))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_ItFa))
             {
                 Form frm = new FrmAnxItFa( this, 1);
                 GuiManager.LoadAForm(frm);
@@ -849,7 +851,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFbtEntries(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_FringeBTax))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_FringeBTax))
             {
                 // The entries menu passes 1, and the next-year entries menu passes 2 to the same
                 // form.
@@ -866,7 +868,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe8))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe8))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe8);
                 }
@@ -875,7 +877,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFbtChllns(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Fbt_ChllnNtry))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Fbt_ChllnNtry))
             {
                 Form frm = new FrmAnxChllnNtry(this, 3);
                 GuiManager.LoadAForm(frm);
@@ -884,7 +886,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFbtNxtYrEntries(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_FringeBTax))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_FringeBTax))
             {
                 Form frm = new FrmAnxFringeBTax(this, 2);
                 GuiManager.LoadAForm(frm);
@@ -892,14 +894,14 @@ namespace cyraVel.EnterpriseClient0708
         }
         private void ClickMniFbtRetFiledReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.FBT_RetFylgReg))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.FBT_RetFylgReg))
             {
                 RepManager.FBT_RetFylgReg(1);
             }            
         }
         private void ClickMniRepSofI(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Sofi))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Sofi))
             {
                 RepManager.StmntOfIncome();
             }
@@ -907,7 +909,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniRepOtherForms(object sender, EventArgs e)
         {   // Other remaining Reports...
-            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Oth_Forms))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Oth_Forms))
             {
                 Form frm = new FrmRepOtherForm(this);
                 GuiManager.LoadAForm(frm);
@@ -916,7 +918,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniRepClyInfo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Cly_Info))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Cly_Info))
             {
                 Form frm = new FrmRepClyInfo(this);
                 GuiManager.LoadAForm(frm);
@@ -929,7 +931,7 @@ namespace cyraVel.EnterpriseClient0708
             // closes forms again, but if any form stays open nothing further happens.
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe1))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe1))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe1);
                 }
@@ -940,7 +942,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe6))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe6))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe6);
                 }
@@ -951,7 +953,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe2))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe2))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe2);
                 }
@@ -962,7 +964,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe3))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe3))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe3);
                 }
@@ -973,7 +975,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe4))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe4))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe4);
                 }
@@ -984,7 +986,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe5))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe5))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe5);
                 }
@@ -995,7 +997,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe7))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe7))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe7);
                 }
@@ -1006,7 +1008,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe8))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe8))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe8);
                 }
@@ -1017,7 +1019,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_F_Anx))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_F_Anx))
                 {
                     RepManager.RetForms_Anx(Common.eModules.Rep_F_Anx);
                 }
@@ -1026,7 +1028,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlAppntmt(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_Appntmt))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_Appntmt))
             {
                 Form frm = new FrmUtlAppntmt(this);
                 GuiManager.LoadAForm(frm);
@@ -1035,7 +1037,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlLibrry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_Library))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_Library))
             {
                 Form frm = new FrmUtlLibrary(this);
                 GuiManager.LoadAForm(frm);
@@ -1044,7 +1046,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlInOut(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_InOut))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_InOut))
             {
                 Form frm = new FrmUtlInOut(this);
                 GuiManager.LoadAForm(frm);
@@ -1053,7 +1055,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlOpMntnc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_OpMntnc))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_OpMntnc))
             {
                 Form frm = new FrmUtlOpMntnc(this);
                 GuiManager.LoadAForm(frm);
@@ -1062,7 +1064,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlMailLbl(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_MailLblEml))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_MailLblEml))
             {
                 Form frm = new FrmMlLblEml(this);
                 GuiManager.LoadAForm(frm);
@@ -1124,7 +1126,7 @@ namespace cyraVel.EnterpriseClient0708
         /// </summary>
         private void clickmniUtlPickClient(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_PickClient))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_PickClient))
             {
                 // Call the CLIENT_LIST form to display the prev list (last year) and ask for a file no
                 // and a type of migration (wheather to replace or not) . . .
@@ -1259,7 +1261,7 @@ namespace cyraVel.EnterpriseClient0708
         }
         private void ClickMniBylRepBylReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillRegistr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillRegistr))
             {
                 mBillClient.ReportMgr.BillRegister();
             }
@@ -1267,7 +1269,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepPndgBylReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_PndgBillRegstr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_PndgBillRegstr))
             {
                 mBillClient.ReportMgr.PndgBillReg();
             }
@@ -1275,7 +1277,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepRmndrLttr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_PmntRmndr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_PmntRmndr))
             {
                 mBillClient.ReportMgr.PymntReminder();
             }
@@ -1283,7 +1285,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepClyNotByld(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_ClyNotBilled))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_ClyNotBilled))
             {
                 mBillClient.ReportMgr.ClyNotBilled();
             }
@@ -1291,7 +1293,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepCatgryWise(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillCateg))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillCateg))
             {
                 mBillClient.ReportMgr.Bill4Categ();
             }
@@ -1299,7 +1301,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepSrvcTaxChrgd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillServiceTax))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillServiceTax))
             {
                 mBillClient.ReportMgr.SrvcTaxChargedReg();
             }
@@ -1307,7 +1309,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepRcptReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_RcptRegistr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_RcptRegistr))
             {
                 mBillClient.ReportMgr.RcptRegister();
             }
@@ -1315,7 +1317,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepSrvcTaxCollctd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_ShrCollected))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_ShrCollected))
             {
                 mBillClient.ReportMgr.SrvcTaxCollctdReg();
             }
@@ -1323,7 +1325,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepAdjReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillRcptAdj))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillRcptAdj))
             {
                 mBillClient.ReportMgr.AdjRegister();
             }
@@ -1335,7 +1337,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyGroup(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyGrp))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyGrp))
             {
                 Form frm = new FrmFaClyGrp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1344,7 +1346,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyAccs))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyAccs))
             {
                 Form frm = new FrmFaClyAcc(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1353,7 +1355,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyTrans(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyTrans))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyTrans))
             {
                 Form frm = new FrmFaClyTrans(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1362,7 +1364,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyDprctn(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyDprcn))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyDprcn))
             {
                 Form frm = new FrmFaClyDprn(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1371,7 +1373,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyMisc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyMisc))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyMisc))
             {
                 Form frm = new FrmFaClyMisc(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1380,12 +1382,12 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaBankReco(object sender, EventArgs e)
         {
-            OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyBnkReco);   
+            OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyBnkReco);   
         }
 
         private void ClickMniFaMstGroup(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaMstGrp))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMstGrp))
             {
                 Form frm = new FrmFaMstGrp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1394,7 +1396,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaMstAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaMstAccs))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMstAccs))
             {
                 Form frm = new FrmFaMstAccs(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1403,7 +1405,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaMstNrrtns(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaMstNarr))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMstNarr))
             {
                 Form frm = new FrmFaMstNrrtn(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1415,7 +1417,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepTrialBal(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepTrialBal))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepTrialBal))
             {
                 mFaClient.ReportMngr.TrialBal();
             }
@@ -1423,14 +1425,14 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepProfitLoss(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepPL))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepPL))
             {
                 mFaClient.ReportMngr.ProfitLoss();
             }
         }
         private void ClickMniFaRepBalSheet(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepBalSheet))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepBalSheet))
             {
                 mFaClient.ReportMngr.BalSheet();
             } 
@@ -1438,7 +1440,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepGenLedger(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepGenLedgr))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepGenLedgr))
             {
                 mFaClient.ReportMngr.GenLedger();
             }
@@ -1446,7 +1448,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepCostCntrSmmry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepCstCntrSmmry))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepCstCntrSmmry))
             {
                 mFaClient.ReportMngr.CostCntrSmmry();
             }
@@ -1454,7 +1456,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepAccSummry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepAccSmmry))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepAccSmmry))
             {
                 mFaClient.ReportMngr.AccSummry();
             }
@@ -1462,7 +1464,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepStFrmgAcc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepStFrmng))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepStFrmng))
             {
                 mFaClient.ReportMngr.StFrmgAcc();
             }
@@ -1472,7 +1474,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSTxChallan(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common.eModules.SrvcTaxChln))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.SrvcTaxChln))
             {
                 Form frm = new FrmSrvcTxChlln(this);
                 GuiManager.LoadAForm(frm);
@@ -1481,7 +1483,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSrvcTxMst(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common.eModules.SrvcTaxMst))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.SrvcTaxMst))
             {
                 Form frm = new FrmSrvcTxMst(this);
                 GuiManager.LoadAForm(frm);
@@ -1490,7 +1492,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSrvcTxReturn(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common.eModules.SrvcTaxRet))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.SrvcTaxRet))
             {
                 Form frm = new FrmSrvcTxRet(this);
                 GuiManager.LoadAForm(frm);
@@ -1561,7 +1563,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             // DOS migration goes through OpenForm with its own AdminMigr right, unlike the other
             // admin items.
-            if (OpenForm(eAccessMngmnt.AdminMigr, true, Common.eModules.AdminMigr)) {
+            if (OpenForm(eAccessMngmnt.List, true, Common.eModules.AdminMigr)) {
                 FrmDosMigration frm;
                 frm = new FrmDosMigration(this);
                 mGuiMngr.LoadAForm(frm);
@@ -1573,7 +1575,7 @@ namespace cyraVel.EnterpriseClient0708
         #region TDS's Menus
         private void ClickMni_TdsMstDdctr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Tds_DdtrMst))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Tds_DdtrMst))
             {
                 Form frm = new FrmTds_MstDdctr(this);
                 GuiManager.LoadAForm(frm);
@@ -1582,7 +1584,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMni_TdsMstPty(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Tds_PtyMst))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Tds_PtyMst))
             {
                 Form frm = new FrmTds_MstParty(this);
                 GuiManager.LoadAForm(frm);
@@ -1610,7 +1612,7 @@ namespace cyraVel.EnterpriseClient0708
                 ePermission authRes = mDataMngr.Permit(AccsMngmt);
                 switch (authRes)
                 {
-                    case ePermission.AuthPermitted:
+                    case ePermission.Granted:
                         try
                         {
                             // A false from LockModule returns false with no message. An exception
@@ -1623,7 +1625,7 @@ namespace cyraVel.EnterpriseClient0708
                             HandleException(exp);
                         }
                         break;
-                    case ePermission.AuthNotPermitted:
+                    case ePermission.Denied:
                         MessageBox.Show(
                             mDataMngr.LoginInfo.Staff.Staff_Nm +
                             " DOES NOT HAVE ADEQUATE RIGHTS FOR SELECTED MODULE " +
@@ -1632,7 +1634,7 @@ namespace cyraVel.EnterpriseClient0708
                             " INADEQUATE RIGHTS  ! ! !",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
-                    case ePermission.NotLogin:
+                    case ePermission.Login:
                         MessageBox.Show("Please LOGIN  &  Come Back   . . .",
                         " UNIDENTIFIED  USER  ! ! !",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);

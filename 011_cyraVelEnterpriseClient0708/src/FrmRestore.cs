@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Library;
-using cyraVel.Library.Utils_Gui;
+using static cyraVel.Library.Utils_Gui;
 
 namespace cyraVel.EnterpriseClient0708 {
 	public class FrmRestore : System.Windows.Forms.Form {

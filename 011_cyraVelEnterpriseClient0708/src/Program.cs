@@ -9,7 +9,7 @@ using log4net.Appender;
 using abstraction.tattva;
 using cyraVel.Common;
 using cyraVel.Library;
-using cyraVel.Library.Utils_Gui;
+using static cyraVel.Library.Utils_Gui;
 
 
 namespace cyraVel.EnterpriseClient0708 {

@@ -207,6 +207,23 @@ namespace cyraVel.Common
         ALL = 112, //var.clsGlobal.ALL
         LAST = 113,
 
+        // The modules the enterprise client locks as it opens each menu's screen or report.
+        MstGroup, MstCly, MstCly_Info, MstPrtc, MstAnxNotes, MstStaff_Clies,
+        Anx_Salary, Anx_Bp, Anx_BpSpecI, Anx_BpPtnrBenf, Anx_BpSpf, Anx_BpUrf, Anx_BpPi,
+        Anx_Cg_Curr, Anx_Cg_DmdIncm, Anx_Cg_Next, Anx_Ifos, Anx_Duc6A, Anx_UnAbsLoss, Anx_TaxPdAST,
+        Anx_Minor, Anx_Xmpt, Anx_Xmpt_11, Anx_AopAgri, Anx_ChllnNtry, Anx_DocXmptList, Anx_AdvTxCal,
+        Anx_TdsSal, Anx_CoDstrbtdProfit, Anx_ItFa, Anx_FringeBTax, Fbt_ChllnNtry, FBT_RetFylgReg,
+        Rep_Sofi, Rep_Oth_Forms, Rep_Cly_Info, Rep_Fe1, Rep_Fe2, Rep_Fe3, Rep_Fe4, Rep_Fe5, Rep_Fe6,
+        Rep_Fe7, Rep_Fe8, Rep_F_Anx,
+        Utl_Appntmt, Utl_Library, Utl_InOut, Utl_OpMntnc, Utl_MailLblEml, Utl_PickClient,
+        Bil_Bill, Bil_Rcpt, Bil_BillRcptAdj, Bil_MstParticulars, Bil_MstCategory, Bil_MstCompany,
+        Bil_BillRegistr, Bil_PndgBillRegstr, Bil_PmntRmndr, Bil_ClyNotBilled, Bil_BillCateg,
+        Bil_BillServiceTax, Bil_RcptRegistr, Bil_ShrCollected,
+        FaClyGrp, FaClyAccs, FaClyTrans, FaClyDprcn, FaClyMisc, FaClyBnkReco, FaMstGrp, FaMstAccs,
+        FaMstNarr, FaRepTrialBal, FaRepPL, FaRepBalSheet, FaRepGenLedgr, FaRepCstCntrSmmry,
+        FaRepAccSmmry, FaRepStFrmng,
+        SrvcTaxChln, SrvcTaxMst, SrvcTaxRet, AdminMigr, Tds_DdtrMst, Tds_PtyMst,
+
         // Names the Library gives its notes, annexures and locks; they follow LAST.
         Salary, CorpHP, CorpBP, Anx_Spf, Anx_Urf, ANX_CG_STCG, ANX_CG_LTCG, ANX_CG_SI, ANX_CG_SPCL,
         ITR1, ITR2, ITR5, ITR6, MISC_PARAMETERS, Reports,

@@ -10,6 +10,7 @@ namespace cyraVel.Common
     {
         Initialising = 0,
         DatabaseDown = 1,
-        Up = 2
+        Up = 2,
+        Stopped = 3
     }
 }
