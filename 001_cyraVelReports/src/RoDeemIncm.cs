@@ -1,7 +1,5 @@
 using cyraVel.Common;
 using cyraVel.Library;
-using abstraction.util.reports;
-using DotNetAbstraction.EXT;
 using System.Windows.Forms;
 
 namespace cyraVel.Reports

@@ -1,4 +1,3 @@
-using abstraction.util.reports;
 using cyraVel.Common;
 using cyraVel.Library;
 using abstraction.tattva;

@@ -5,14 +5,21 @@ namespace cyraVel.Common
     public enum eNegativeStyle
     {
         Dash = 0,
-        Bracket = 1
+        Bracket = 1,
+        Minus = Dash
     }
 
     public enum eReportOutputFormat
     {
         Text = 0,
         ODT = 1,
-        Excel_Csv = 2
+        Excel_Csv = 2,
+        Default = 3,
+        PDF = 4,
+        // Other names: plain text, and the office document that the ITax templates fill.
+        Text_Plain = Text,
+        Text_OpenOffice = ODT,
+        ITax = ODT
     }
 
     /// <summary>
@@ -30,7 +37,11 @@ namespace cyraVel.Common
         Blank = 0,
         Zero = 1,
         Dash = 2,
-        Nil = 3
+        Nil = 3,
+        // Other names the reports use for the same styles.
+        ZsBlank = Blank, ZsBlankAll = Blank, eBlank = Blank, empty = Blank,
+        None = Zero, ZeroAsZero = Zero, ShowZero = Zero, NotZero = Zero, Trivial = Zero, Defined = Zero, DefinedIfCombined = Zero,
+        DASHED = Dash, ZeroAsDash = Dash, zsDash = Dash
     }
 
     [Flags]
@@ -78,7 +89,7 @@ namespace cyraVel.Common
     }
 
     /// <summary>
-    /// Values run 1 to 113 with no gaps and LAST highest. No member is 0, so default(eModules)
+    /// Values run 1 to 113 with no gaps up to LAST; the names the reports use follow it. No member is 0, so default(eModules)
     /// matches no name.
     /// </summary>
     public enum eModules
@@ -206,6 +217,129 @@ namespace cyraVel.Common
         MGR = 111, //var.clsGlobal.MISC_MGR
         ALL = 112, //var.clsGlobal.ALL
         LAST = 113,
+
+        // The names the reports use, after LAST. Each name that GeneralReportManager hands the
+        // options form, or an options class reports as its module, is another name of the one
+        // the options form reads.
+        ABSTRACT_OF_INCOME = 114,
+        AFS = 115,
+        AgrAop = 116,
+        Agricultural = 117,
+        AOPForms = 118,
+        AstDprn = 119,
+        BDayListMisRep = 120,
+        BNPForms = 121,
+        Bp = 122,
+        BP_PI = 123,
+        BP_Tds = 124,
+        BP_Xm11 = 125,
+        BpSi = 126,
+        BpSplFinc = 127,
+        CapitalGain = 128,
+        CapitalGains = 129,
+        catgryListRep = 130,
+        CgDeemIncm = 131,
+        CgExmptnIncm = 132,
+        CgLongTerm = 133,
+        CgLt = 134,
+        CgShortTerm = 135,
+        CgSt = 136,
+        CgXi = 137,
+        Challan = 138,
+        ChallanReg = 139,
+        DEEMED_INCOME = 140,
+        EmailAllIncomeTaxDepartment = 141,
+        FBTax = 142,
+        FbTax = 143,
+        FileNdxMisRep = 144,
+        GeneralBpPi = 145,
+        GeneralBpUrf = 146,
+        HpOth = 147,
+        HpSop = 148,
+        IfosRpt = 149,
+        IncmGain71 = 150,
+        InOut = 151,
+        InOut_Rep = 152,
+        ITR2 = 153,
+        ITR2C = 154,
+        ITR2D = 155,
+        ITR2E = 156,
+        ITR3 = 157,
+        ITR3A = 158,
+        ITR3B = 159,
+        ITR4 = 160,
+        ITRe1 = 161,
+        ITRe2 = 162,
+        ITRe3 = 163,
+        kFindMisRep = 164,
+        kNone = 165,
+        kPreDefinedReport = 166,
+        kRepIncomSum = 167,
+        Labelg = 168,
+        LabellingRep = 169,
+        MailingLblMisRep = 170,
+        Mis = 171,
+        misQtrRepRegOnly = 172,
+        Mo_Data_ClyAll = 173,
+        Mo_XPgr_BDays = 174,
+        mUnknown = 175,
+        NBHp = 176,
+        NBOth = 177,
+        OTHERREPORTS = 178,
+        OthForms = 179,
+        OutCompSheet = 180,
+        OutCompSheet_S112 = 181,
+        OutCompSheet_S9 = 182,
+        PartForms = 183,
+        RefndLstMisRep = 184,
+        RetForm_Part2B = 185,
+        RetFylgMisRep = 186,
+        Returns = 187,
+        RO_ReturnF1 = 188,
+        RO_ReturnF1E = 189,
+        RO_ReturnF2 = 190,
+        RO_ReturnF2D = 191,
+        RO_ReturnF2E = 192,
+        RO_ReturnF2e = 193,
+        RO_ReturnF2E2 = 194,
+        RO_ReturnF3 = 195,
+        RO_ReturnF3A = 196,
+        RO_ReturnF3B = 197,
+        RO_ReturnF3e = 198,
+        RO_SrvcTxRet = 199,
+        Salary = 200,
+        SelfOccupied = 201,
+        ServiceTaxChallan = 202,
+        SpeIncome = 203,
+        STaxReturn = 204,
+        STxChallan = 205,
+        SummeryPage = 206,
+        TaxationForm26D6a = 207,
+        TdsRpt = 208,
+        TeleDirectoryList = 209,
+        TeleListMisRep = 210,
+        TimeSheetRep = 211,
+        TotalIncomeSummary = 212,
+        UaLoss = 213,
+        UsageRemitForm = 214,
+        Xmpt11Rpt = 215,
+        XMPTINCM = 216,
+        XmptRpt = 217,
+        zMisFileIndx = 218,
+        zUalowLss = 219,
+        BDayList = BDayListMisRep,
+        CategoryList = catgryListRep,
+        FileIndex = FileNdxMisRep,
+        Labelling = LabellingRep,
+        Mailing = MailingLblMisRep,
+        Mo_XPgr_Misc = RetFylgMisRep,
+        PymntChlnReg = ChallanReg,
+        RefundList = RefndLstMisRep,
+        RetFlngReg = RetFylgMisRep,
+        Session = TimeSheetRep,
+        SessionsMenu = TimeSheetRep,
+        TaxationForm26QChallan = ChallanReg,
+        TelephoneDir = TeleListMisRep,
     }
 
     /// <summary>

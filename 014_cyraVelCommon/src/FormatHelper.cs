@@ -6,7 +6,7 @@ namespace cyraVel.Common
     using System.Collections;
     using System.Text.RegularExpressions;
 
-    public class FormatHelper
+    public static class FormatHelper
     {
         public static string alphaNumeric  = "0123456789abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
         public static string alphaUpper    = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
@@ -427,22 +427,22 @@ namespace cyraVel.Common
             return builder.ToString();
         }
 
-        public static string Num2Pic(object oVal, int iNoOfComa)
+        public static string Num2Pic(this object oVal, int iNoOfComa)
         {
             return Num2Pic(oVal, iNoOfComa, eZeroStyle.Zero, eNegativeStyle.Dash);
         }
 
-        public static string Num2Pic(object oVal, int iNoOfComa, eZeroStyle zs)
+        public static string Num2Pic(this object oVal, int iNoOfComa, eZeroStyle zs)
         {
             return Num2Pic(oVal, iNoOfComa, zs, eNegativeStyle.Dash);
         }
 
-        public static string Num2Pic(object oVal, int iNoOfComa, eNegativeStyle ns)
+        public static string Num2Pic(this object oVal, int iNoOfComa, eNegativeStyle ns)
         {
             return Num2Pic(oVal, iNoOfComa, eZeroStyle.Zero, ns);
         }
 
-        public static string Num2Pic(object oVal, int iNoOfComa, eZeroStyle zs, eNegativeStyle ns)
+        public static string Num2Pic(this object oVal, int iNoOfComa, eZeroStyle zs, eNegativeStyle ns)
         {
             string sRet = inIndianKrncy(FormatHelper.hasPrintContent(oVal.ToString()), iNoOfComa);
             double dVal = Convert.ToDouble(sRet);
@@ -476,22 +476,22 @@ namespace cyraVel.Common
             return sRet;
         }
 
-        public static string Num2Pic(object oVal, int iNoOfComa, int iDecimal)
+        public static string Num2Pic(this object oVal, int iNoOfComa, int iDecimal)
         {
             return Num2Pic(oVal, iNoOfComa, iDecimal, eZeroStyle.Zero, eNegativeStyle.Dash);
         }
 
-        public static string Num2Pic(object oVal, int iNoOfComa, int iDecimal, eZeroStyle zs)
+        public static string Num2Pic(this object oVal, int iNoOfComa, int iDecimal, eZeroStyle zs)
         {
             return Num2Pic(oVal, iNoOfComa, iDecimal, zs, eNegativeStyle.Dash);
         }
 
-        public static string Num2Pic(object oVal, int iNoOfComa, int iDecimal, eNegativeStyle ns)
+        public static string Num2Pic(this object oVal, int iNoOfComa, int iDecimal, eNegativeStyle ns)
         {
             return Num2Pic(oVal, iNoOfComa, iDecimal, eZeroStyle.Zero, ns);
         }
 
-        public static string Num2Pic(object oVal, int iNoOfComa, int iDecimal, eZeroStyle zs, eNegativeStyle ns)
+        public static string Num2Pic(this object oVal, int iNoOfComa, int iDecimal, eZeroStyle zs, eNegativeStyle ns)
         {
             string sRet = inIndianKrncy(FormatHelper.hasPrintContent(oVal.ToString()), iNoOfComa, iDecimal);
             double dVal = Convert.ToDouble(sRet);

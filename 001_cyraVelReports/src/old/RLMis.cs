@@ -5,6 +5,8 @@ using cyraVel.Library;
 using abstraction.reporting;
 using System.Data;
 using abstraction.tattva.sql;
+using iTable = abstraction.reporting.iTable;
+using iColumn = abstraction.tattva.sql.iColumn;
 
 namespace cyraVel.Reports.old
 {

@@ -5,11 +5,10 @@ namespace cyraVel.Reports.old
     using System.Collections.Generic;
     using System.Linq;
 
-    using SofI = cyraVel.Reports.SofIUtils;
+    using SofI = cyraVel.Reports.old.SofIUtils;
 
     using cyraVel.Common;
     using cyraVel.Library;
-    using cyraVel.Report;
     using UtilsString = cyraVel.Common.UtilsString;
 
     using iTable = abstraction.reporting.iTable;

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using cyraVel.APP;
-using cyraVel.Interface;
 using cyraVel.Library;
 using cyraVel.Common;
 using abstraction.reporting;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using abstraction.reporting;
-using iTax.reporting;
 using cyraVel.Common;
 using cyraVel.Library;
  

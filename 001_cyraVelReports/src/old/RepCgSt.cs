@@ -95,9 +95,9 @@ namespace cyraVel.Reports.old
             int[] iKSzC = { 4, 0, 8, 10, 13, 10, 13, 13 };
             RHAlignment[] lrcC = { RHAlignment.Left, RHAlignment.Left, RHAlignment.Right, RHAlignment.Center, RHAlignment.Right, RHAlignment.Center, RHAlignment.Right, RHAlignment.Right };
 
-            iTable iTblCG = base.ConstructDefinedTable(report, 120, iKSzC, lrcC);
-            iTable iTbl15pc = base.ConstructDefinedTable(report, 120, iKSzC, lrcC);
-            iTable iTblED = base.ConstructDefinedTable(report, iPgWdth, iKSzD, lrcD);
+            iTable iTblCG = ConstructDefinedTable(report, 120, iKSzC, lrcC);
+            iTable iTbl15pc = ConstructDefinedTable(report, 120, iKSzC, lrcC);
+            iTable iTblED = ConstructDefinedTable(report, iPgWdth, iKSzD, lrcD);
 
             CGainColl cgColl = new CGainColl(mCgMainColl, mRepOptions.Info.CommonExp, mRepOptions.ReportModule, mDicParamSlabs);
             dCGainTot = CG_MainTbl(iTblCG, iTbl15pc, iTblED, ref bHasIndvlExp, cgColl);
@@ -109,7 +109,7 @@ namespace cyraVel.Reports.old
 
             // From here iTblCG refers to a new five-column table for totals, common expenses and
             // minor incomes.
-            iTblCG = base.ConstructDefinedTable(report, iKSzD, lrcD);
+            iTblCG = ConstructDefinedTable(report, iKSzD, lrcD);
             // The plain Total Gains line appears only when there are no individual expenses and
             // something (common expenses or minor income) follows that needs a base figure.
             if (!bHasIndvlExp)
@@ -340,7 +340,7 @@ namespace cyraVel.Reports.old
         {
             int[] iKSzC = new int[] { 14, 14, 14, 14, 14 };
             RHAlignment[] lrcC = new RHAlignment[] { RHAlignment.Right, RHAlignment.Right, RHAlignment.Right, RHAlignment.Right, RHAlignment.Right };
-            iTable iTblCG = base.ConstructDefinedTable(report, iKSzC, lrcC);
+            iTable iTblCG = ConstructDefinedTable(report, iKSzC, lrcC);
 
             rValues = new string[] { "Quarter-wise Totals", "", "", "", "" };
             rr = AddRowToTable(rValues, iTblCG, 0, 5);

@@ -3,8 +3,6 @@ using System;
 using cyraVel.Library;
 using cyraVel.Common;
 using abstraction.reporting;
-using cyraVel.Library.Interfaces;
-using log4net;
 #endregion
 
 namespace cyraVel.Reports.old

@@ -6,7 +6,7 @@ using System.Collections;
 using cyraVel.Common;
 using cyraVel.Library;
 
-using TaxUtils = cyraVel.Library.Utility;
+using TaxUtils = cyraVel.Reports.old.TaxUtils;
 using UtilsString = cyraVel.Common.UtilsString;
 using FormatHelper = cyraVel.Common.FormatHelper;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using abstraction.util.reports;
 using cyraVel.Library;
 using cyraVel.Common;
 using System.IO;

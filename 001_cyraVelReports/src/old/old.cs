@@ -5,9 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using cyraVel.Library;
 
-using cyraVel.Attachments;
 using cyraVel.Common;
-using cyraVel.Reports.cookers;
 
 namespace cyraVel.Reports.old
 {
