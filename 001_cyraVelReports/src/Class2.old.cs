@@ -91,6 +91,14 @@ namespace cyraVel.Reports
     /// </summary>
     public class Cal_MinorIncm
     {
+        /// <summary>
+        /// The amount column of the minor-income rows that Print_MnrIncm adds.
+        /// </summary>
+        public static class Print_MnrAmt
+        {
+            public const int PRINT_MIN_INCM = 4;
+        }
+
         private MinorInfo mInfo;
         /// <summary>
         /// The prefix codes an income item must match exactly, compared case-sensitively, to be
@@ -116,7 +124,7 @@ namespace cyraVel.Reports
         /// Initialises a new instance of the Cal_MinorIncm class 
         /// sets all the values with default values.
         /// </summary>
-        public Cal_MinorIncm(MinorInfo pInfo, String[] asFixCd)
+        public Cal_MinorIncm(MinorInfo pInfo, params String[] asFixCd)
         {
             mInfo = pInfo;
             asPFixCd = asFixCd;

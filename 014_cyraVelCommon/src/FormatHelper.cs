@@ -427,6 +427,11 @@ namespace cyraVel.Common
             return builder.ToString();
         }
 
+        public static string Num2Pic(this object oVal)
+        {
+            return Num2Pic(oVal, 2);
+        }
+
         public static string Num2Pic(this object oVal, int iNoOfComa)
         {
             return Num2Pic(oVal, iNoOfComa, eZeroStyle.Zero, eNegativeStyle.Dash);

@@ -13,7 +13,7 @@ namespace cyraVel.Common
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
 	[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 	[global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-	internal class Messages {
+	public class Messages {
 		
 		private static global::System.Resources.ResourceManager resourceMan;
 		
@@ -27,7 +27,7 @@ namespace cyraVel.Common
 		///   Returns the cached ResourceManager instance used by this class.
 		/// </summary>
 		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-		internal static global::System.Resources.ResourceManager ResourceManager {
+		public static global::System.Resources.ResourceManager ResourceManager {
 			get {
 				if (object.ReferenceEquals(resourceMan, null)) {
 					global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("cyraVel.Common.Messages", typeof(Messages).Assembly);
@@ -42,7 +42,7 @@ namespace cyraVel.Common
 		///   resource lookups using this strongly typed resource class.
 		/// </summary>
 		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-		internal static global::System.Globalization.CultureInfo Culture {
+		public static global::System.Globalization.CultureInfo Culture {
 			get {
 				return resourceCulture;
 			}
@@ -54,7 +54,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Error !!!.
 		/// </summary>
-		internal static string Err_Caption_Gen {
+		public static string Err_Caption_Gen {
 			get {
 				return ResourceManager.GetString("Err_Caption_Gen", resourceCulture);
 			}
@@ -63,7 +63,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Authentication Error.
 		/// </summary>
-		internal static string Err_Exc_Authentication {
+		public static string Err_Exc_Authentication {
 			get {
 				return ResourceManager.GetString("Err_Exc_Authentication", resourceCulture);
 			}
@@ -72,7 +72,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Remote Computer error.
 		/// </summary>
-		internal static string Err_Exc_RemoteServer {
+		public static string Err_Exc_RemoteServer {
 			get {
 				return ResourceManager.GetString("Err_Exc_RemoteServer", resourceCulture);
 			}
@@ -83,7 +83,7 @@ namespace cyraVel.Common
 		///Please ensure that the program is installed properly.
 		///.
 		/// </summary>
-		internal static string Err_Exc_VersionMismatch {
+		public static string Err_Exc_VersionMismatch {
 			get {
 				return ResourceManager.GetString("Err_Exc_VersionMismatch", resourceCulture);
 			}
@@ -92,7 +92,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Error.
 		/// </summary>
-		internal static string Err_Prefix_Gen {
+		public static string Err_Prefix_Gen {
 			get {
 				return ResourceManager.GetString("Err_Prefix_Gen", resourceCulture);
 			}
@@ -101,7 +101,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Press this button to Load ajanta - accounts.mdb.
 		/// </summary>
-		internal static string FrmAnxIfos_TTipLoadFa {
+		public static string FrmAnxIfos_TTipLoadFa {
 			get {
 				return ResourceManager.GetString("FrmAnxIfos_TTipLoadFa", resourceCulture);
 			}
@@ -110,7 +110,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Enter client name.
 		/// </summary>
-		internal static string FrmMstClient_EmptyClyName {
+		public static string FrmMstClient_EmptyClyName {
 			get {
 				return ResourceManager.GetString("FrmMstClient_EmptyClyName", resourceCulture);
 			}
@@ -119,7 +119,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Enter File number.
 		/// </summary>
-		internal static string FrmMstClient_EmptyFileNo {
+		public static string FrmMstClient_EmptyFileNo {
 			get {
 				return ResourceManager.GetString("FrmMstClient_EmptyFileNo", resourceCulture);
 			}
@@ -128,7 +128,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Delete client.
 		/// </summary>
-		internal static string FrmMstClient_TTipDelete {
+		public static string FrmMstClient_TTipDelete {
 			get {
 				return ResourceManager.GetString("FrmMstClient_TTipDelete", resourceCulture);
 			}
@@ -137,7 +137,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Pick client data from toh.
 		/// </summary>
-		internal static string FrmMstClient_TTipPick {
+		public static string FrmMstClient_TTipPick {
 			get {
 				return ResourceManager.GetString("FrmMstClient_TTipPick", resourceCulture);
 			}
@@ -146,7 +146,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Sameoff.
 		/// </summary>
-		internal static string FrmMstClient_TTipSameOff {
+		public static string FrmMstClient_TTipSameOff {
 			get {
 				return ResourceManager.GetString("FrmMstClient_TTipSameOff", resourceCulture);
 			}
@@ -155,7 +155,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Group code already exists.
 		/// </summary>
-		internal static string FrmMstGroup_GroupCodeExists {
+		public static string FrmMstGroup_GroupCodeExists {
 			get {
 				return ResourceManager.GetString("FrmMstGroup_GroupCodeExists", resourceCulture);
 			}
@@ -164,7 +164,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Group name Cannot be empty.
 		/// </summary>
-		internal static string FrmMstGroup_GrpNameIsEmpty {
+		public static string FrmMstGroup_GrpNameIsEmpty {
 			get {
 				return ResourceManager.GetString("FrmMstGroup_GrpNameIsEmpty", resourceCulture);
 			}
@@ -173,7 +173,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Delete a group.
 		/// </summary>
-		internal static string FrmMstGroup_TTipDelete {
+		public static string FrmMstGroup_TTipDelete {
 			get {
 				return ResourceManager.GetString("FrmMstGroup_TTipDelete", resourceCulture);
 			}
@@ -182,7 +182,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Client.
 		/// </summary>
-		internal static string Gen_Client {
+		public static string Gen_Client {
 			get {
 				return ResourceManager.GetString("Gen_Client", resourceCulture);
 			}
@@ -191,7 +191,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to The data has changed but has not been saved. Do you want to save?.
 		/// </summary>
-		internal static string Gen_DataNotSaved {
+		public static string Gen_DataNotSaved {
 			get {
 				return ResourceManager.GetString("Gen_DataNotSaved", resourceCulture);
 			}
@@ -200,7 +200,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Warning.
 		/// </summary>
-		internal static string Gen_HdgWarning {
+		public static string Gen_HdgWarning {
 			get {
 				return ResourceManager.GetString("Gen_HdgWarning", resourceCulture);
 			}
@@ -209,7 +209,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Contains invalid chars.
 		/// </summary>
-		internal static string Gen_InvalidChars {
+		public static string Gen_InvalidChars {
 			get {
 				return ResourceManager.GetString("Gen_InvalidChars", resourceCulture);
 			}
@@ -218,7 +218,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to  {0} is an invalid date.
 		/// </summary>
-		internal static string Gen_InvalidDate {
+		public static string Gen_InvalidDate {
 			get {
 				return ResourceManager.GetString("Gen_InvalidDate", resourceCulture);
 			}
@@ -227,7 +227,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to {0} is not an valid Number.
 		/// </summary>
-		internal static string Gen_InvalidNumber {
+		public static string Gen_InvalidNumber {
 			get {
 				return ResourceManager.GetString("Gen_InvalidNumber", resourceCulture);
 			}
@@ -236,7 +236,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Server.
 		/// </summary>
-		internal static string Gen_Server {
+		public static string Gen_Server {
 			get {
 				return ResourceManager.GetString("Gen_Server", resourceCulture);
 			}
@@ -245,7 +245,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Control Validation Error.
 		/// </summary>
-		internal static string Gui_HdgValidationError {
+		public static string Gui_HdgValidationError {
 			get {
 				return ResourceManager.GetString("Gui_HdgValidationError", resourceCulture);
 			}
@@ -254,7 +254,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Click to Clear the Form.
 		/// </summary>
-		internal static string Gui_ToolTip_BtnClear {
+		public static string Gui_ToolTip_BtnClear {
 			get {
 				return ResourceManager.GetString("Gui_ToolTip_BtnClear", resourceCulture);
 			}
@@ -263,7 +263,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Click to Delete.
 		/// </summary>
-		internal static string Gui_ToolTip_BtnDel {
+		public static string Gui_ToolTip_BtnDel {
 			get {
 				return ResourceManager.GetString("Gui_ToolTip_BtnDel", resourceCulture);
 			}
@@ -272,7 +272,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Click to Clear Form and Add new data.
 		/// </summary>
-		internal static string Gui_ToolTip_BtnNew {
+		public static string Gui_ToolTip_BtnNew {
 			get {
 				return ResourceManager.GetString("Gui_ToolTip_BtnNew", resourceCulture);
 			}
@@ -281,7 +281,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Click to Pick Annexure Notes from Client.
 		/// </summary>
-		internal static string Gui_ToolTip_BtnPickAnxNotes {
+		public static string Gui_ToolTip_BtnPickAnxNotes {
 			get {
 				return ResourceManager.GetString("Gui_ToolTip_BtnPickAnxNotes", resourceCulture);
 			}
@@ -290,7 +290,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Click to Report.
 		/// </summary>
-		internal static string Gui_ToolTip_BtnReport {
+		public static string Gui_ToolTip_BtnReport {
 			get {
 				return ResourceManager.GetString("Gui_ToolTip_BtnReport", resourceCulture);
 			}
@@ -299,7 +299,7 @@ namespace cyraVel.Common
 		/// <summary>
 		///   Looks up a localized string similar to Click to Save.
 		/// </summary>
-		internal static string Gui_ToolTip_BtnSave {
+		public static string Gui_ToolTip_BtnSave {
 			get {
 				return ResourceManager.GetString("Gui_ToolTip_BtnSave", resourceCulture);
 			}

@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using abstraction.tattva.sql;
+using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Library;
 

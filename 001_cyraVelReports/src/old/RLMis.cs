@@ -4,6 +4,7 @@ using cyraVel.Common;
 using cyraVel.Library;
 using abstraction.reporting;
 using System.Data;
+using abstraction.tattva;
 using abstraction.tattva.sql;
 using iTable = abstraction.reporting.iTable;
 using iColumn = abstraction.tattva.sql.iColumn;

@@ -325,7 +325,7 @@ namespace cyraVel.Reports.old
 		
 			// Refetched after FnlCal_D6A and SI_TotIncmAf6A are saved, so MyTaxes below reads the
 			// current set.
-			htCurFnlVals = CurrentFinalValues(null);
+			htCurFnlVals = CurrentFinalValues((Dictionary<string, Anx_Fnl_Vals>)null);
 			dBalForLt = dGTIV;
 			dTotIncm288A = dGTIV;
 			SaveAsFinalValue("SI_TotIncmAf6A", dBalForLt, false);

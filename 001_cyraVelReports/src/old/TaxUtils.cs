@@ -192,7 +192,7 @@ namespace cyraVel.Reports.old
         /// <summary>
         /// Missing keys add 0; an empty key array gives 0.
         /// </summary>
-        public static double PickAllStoredFnlValue(Dictionary<string, Anx_Fnl_Vals> htStoredFnlValues, string[] sKys)
+        public static double PickAllStoredFnlValue(Dictionary<string, Anx_Fnl_Vals> htStoredFnlValues, params string[] sKys)
         {
             double dRt = 0;
             foreach (string sKy in sKys)

@@ -86,6 +86,11 @@ namespace cyraVel.Reports.old
         {
         }
 
+        /// <summary>
+        /// The width a table takes when none is given: the report's.
+        /// </summary>
+        protected int TblDefaultWidth { get { return report.TblDefaultWidth; } }
+
         internal protected static iTable ConstructDefaultTable(iPage pg, int columnCount)
         {
             iTable tbl = pg.AddTable();
@@ -360,7 +365,7 @@ namespace cyraVel.Reports.old
             rw[0].Text = pLicense.Phone;
             rw.Borders = RBorders.FULL;
         }
-        protected void ConstructCommonHeader(string sCoNm, string[] sRepHd)
+        protected void ConstructCommonHeader(string sCoNm, params string[] sRepHd)
         {
             iRow rowTbl;
             bool bPryntDt = false;

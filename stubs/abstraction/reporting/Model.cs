@@ -168,6 +168,14 @@ namespace abstraction.reporting
 
         public iPara AddPara() { return Add(new iPara()); }
 
+        /// <summary>A paragraph with one text a line.</summary>
+        public iPara AddPara(string[] lines)
+        {
+            iPara para = AddPara();
+            foreach (string line in lines) para.Texts.Add(line);
+            return para;
+        }
+
         public iText AddText(string text) { return AddText(text, RTextStyle.normal, RTextSize.normal, RHAlignment.left, Width); }
 
         public iText AddText(string text, RTextStyle style, RTextSize size, RHAlignment align, int width)

@@ -11,6 +11,8 @@ namespace abstraction.tattva.winforms
 	{
 		private readonly IntPtr mOwner;
 		private readonly List<string> mTo = new List<string>();
+		private readonly List<string> mCc = new List<string>();
+		private readonly List<string> mFiles = new List<string>();
 
 		public MapiCompose(IntPtr pOwner) {
 			mOwner = pOwner;
@@ -23,10 +25,21 @@ namespace abstraction.tattva.winforms
 			mTo.Add(pAddress);
 		}
 
+		public void AddCc(string pName, string pAddress) {
+			mCc.Add(pAddress);
+		}
+
+		/// <summary>A file to attach; a mailto: address carries none, so the files are named in the body.</summary>
+		public void Add(string pName, string pPath) {
+			mFiles.Add(pPath);
+		}
+
 		public string MailtoUri {
 			get {
+				string lBody = Body ?? "";
+				if (mFiles.Count > 0) lBody += "\n\nAttach: " + String.Join(", ", mFiles.ToArray());
 				return "mailto:" + String.Join(",", mTo.ToArray()) + "?subject=" + Uri.EscapeDataString(Subject ?? "")
-					+ "&body=" + Uri.EscapeDataString(Body ?? "");
+					+ (mCc.Count > 0 ? "&cc=" + String.Join(",", mCc.ToArray()) : "") + "&body=" + Uri.EscapeDataString(lBody);
 			}
 		}
 
