@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using abstraction.tattva;
 using abstraction.tattva.sql;
@@ -89,5 +90,26 @@ namespace cyraVel.Library
         /// An alias of SCtr.
         /// </summary>
         public int P_Ctr { get { return SCtr; } set { SCtr = value; } }
+    }
+    public class BpOthrColl : List<Anx_BP_Othr>
+    {
+        public BpOthrColl(IEnumerable<Anx_BP_Othr> pItems) : base(pItems) { }
+
+        /// <summary>
+        /// The lines with the P_Fix_Cd.
+        /// </summary>
+        public BpOthrColl this[string pFixCd]
+        {
+            get { return new BpOthrColl(FindAll(delegate(Anx_BP_Othr o) { return o.P_Fix_Cd == pFixCd; })); }
+        }
+
+        public void SortByPfixcdSubCtr()
+        {
+            Sort(delegate(Anx_BP_Othr a, Anx_BP_Othr b)
+            {
+                int lOrder = string.Compare(a.P_Fix_Cd, b.P_Fix_Cd, StringComparison.Ordinal);
+                return lOrder != 0 ? lOrder : a.SCtr.CompareTo(b.SCtr);
+            });
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using abstraction.tattva;
 using abstraction.tattva.sql;
@@ -58,5 +59,17 @@ namespace cyraVel.Library
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         [Data(15, Decimals = 2, NullValue = 0d)]
         public double O_Amt2 { get { return mO_Amt2; } set { mO_Amt2 = value; } }
+    }
+    public class HpOthrCol : List<Anx_Hp_Othr>
+    {
+        public HpOthrCol(IEnumerable<Anx_Hp_Othr> pItems) : base(pItems) { }
+
+        /// <summary>
+        /// The lines with the P_Fix_Cd.
+        /// </summary>
+        public HpOthrCol this[string pFixCd]
+        {
+            get { return new HpOthrCol(FindAll(delegate(Anx_Hp_Othr o) { return o.P_Fix_Cd == pFixCd; })); }
+        }
     }
 }

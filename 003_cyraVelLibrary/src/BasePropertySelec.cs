@@ -6,7 +6,9 @@ namespace cyraVel.Library{
         SumryAnex,
         Detail,
         SumryDetail,
-        OnlyAnex}
+        OnlyAnex,
+        // Other names the statement of income uses.
+        Simplified = Sumry, SummaryOnly = Sumry, SummaryWAnx = SumryAnex, Detailed = SumryDetail, OnlyAnxe = OnlyAnex}
     public static class iPrsmIncmSubModule {
         public const int 
             IndivAddn = 1,

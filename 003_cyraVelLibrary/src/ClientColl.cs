@@ -14,6 +14,11 @@ namespace cyraVel.Library
         public ClientColl() { }
         public ClientColl(IEnumerable<Mst_Cly_Off> pClients) : base(pClients) { }
 
+        /// <summary>
+        /// The client with the Cust_Id; null when none has it.
+        /// </summary>
+        public Mst_Cly_Off this[long pCustId] { get { return Find(delegate(Mst_Cly_Off c) { return c.Cust_Id == pCustId; }); } }
+
         private ClientColl Where(Predicate<Mst_Cly_Off> pMatch)
         {
             return new ClientColl(FindAll(pMatch));

@@ -6,44 +6,56 @@ namespace cyraVel.Library
 
     public enum eMisMainOrder
     {
-        FileNo, Group, Ward, AoCode, Status
+        FileNo, Group, Ward, AoCode, Status,
+        // Other names the reports use.
+        ClyCd = FileNo, ClientId = FileNo, GroupCd = Group, ClyWard = Ward, AOCode = AoCode
     }
 
     public enum eMisRetDate {
-        All, D31_7, D31_10
+        All, D31_7, D31_10,
+        Before_31July = D31_7, After_31Oct = D31_10
     }
 
     public enum eMisRetDateField
     {
-        Pan, Gir
+        Pan, Gir,
+        PAN = Pan
     }
 
     public enum eMisBDayOptn
     {
-        All, Month, Date
+        All, Month, Date,
+        // The birthday list: every client, or the employees born in the month.
+        Client = All, Employee = Month
     }
 
     public enum eFileUsrOrder { 
-        FileNo,Staff
+        FileNo,Staff,
+        FileUser = FileNo, UserFile = Staff
     }
 
     public enum eMisAllPartic { 
-        All, Partic
+        All, Partic,
+        Particular = Partic
     }
 
     public enum eMisRefundEntries { 
-        All,Pending
+        All,Pending,
+        AllReports = All, NotPaid = Pending
     }
 
     public enum eRepPage { 
-        LetterPad,PlainPaper
+        LetterPad,PlainPaper,
+        FirstPageOnly = LetterPad
     }
 
     public enum eMisRetEntries {
-        All,Pending,Filed
+        All,Pending,Filed,
+        NotFiled = Pending, Completed = Filed
     }
 
     public enum eMisFileNdxOrder {
-        FileNo, FileNm, Group
+        FileNo, FileNm, Group,
+        FileCodeWise = FileNo, FileNameWise = FileNm, FileName = FileNm, GroupWise = Group, GroupCd = Group
     }
 }

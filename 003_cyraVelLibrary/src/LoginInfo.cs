@@ -202,6 +202,29 @@ namespace cyraVel.Library
             }
         }
 
+        /// <summary>
+        /// The clients and the staff the sessions are of, each once.
+        /// </summary>
+        public long[] AllFiles
+        {
+            get
+            {
+                List<long> lKeys = new List<long>();
+                foreach (Session s in this) if (!lKeys.Contains(s.Cust_Id)) lKeys.Add(s.Cust_Id);
+                return lKeys.ToArray();
+            }
+        }
+
+        public long[] AllUsers
+        {
+            get
+            {
+                List<long> lKeys = new List<long>();
+                foreach (Session s in this) if (!lKeys.Contains(s.Staff_Id)) lKeys.Add(s.Staff_Id);
+                return lKeys.ToArray();
+            }
+        }
+
         public string[] AllModules
         {
             get

@@ -137,6 +137,15 @@ namespace cyraVel.Library
         public const int Loss = 3;
     }
 
+    /// <summary>
+    /// The depreciation choice of a business (Dpr_Blok_Choys): 2 works it out block by block.
+    /// </summary>
+    public enum BlocknonBlocK
+    {
+        NonBlock = 1,
+        BlockChoice = 2
+    }
+
     public class DprctnCateg
     {
         /// <summary>

@@ -60,7 +60,7 @@ namespace cyraVel.Library
 		/// </summary>
 		/// <param name="pData"></param>
 		/// <param name="dicRepl"></param>
-        public static void CreateReplFromObject(Dictionary<string, string> dicRepl, object pData)
+        public static void CreateReplFromObject(this Dictionary<string, string> dicRepl, object pData)
 		{
 			// A null source adds nothing to the dictionary.
 			if(pData != null)
@@ -381,7 +381,7 @@ namespace cyraVel.Library
 		/// </summary>
 		/// <param name="dicReplacements"></param>
 		/// <param name="pItems"></param>
-        public static void CreateReplFromArray(Dictionary<string, string> dicReplacements, Array pItems)
+        public static void CreateReplFromArray(this Dictionary<string, string> dicReplacements, Array pItems)
 		{			
             CreateReplFromArray(dicReplacements, pItems, string.Empty);			
 		}
@@ -394,7 +394,7 @@ namespace cyraVel.Library
         /// <param name="dicReplacements"></param>
         /// <param name="pItems"></param>
         /// <param name="pSuffix"></param>
-        public static void CreateReplFromArray(Dictionary<string, string> dicReplacements, Array pItems, string pSuffix)
+        public static void CreateReplFromArray(this Dictionary<string, string> dicReplacements, Array pItems, string pSuffix)
 		{			
 			// A suffix with content gets a trailing dot, giving Type.Prop.suffix.index. Otherwise
 			// the key is Type.Prop.index.
@@ -418,7 +418,7 @@ namespace cyraVel.Library
 			}			
 		}
 
-        public static void CreateReplFromArray(Dictionary<string, string> dicReplacements, SrvcTax_Ret_Othr[] pItems, string pSuffix, bool bNilPrynt)
+        public static void CreateReplFromArray(this Dictionary<string, string> dicReplacements, SrvcTax_Ret_Othr[] pItems, string pSuffix, bool bNilPrynt)
         {
             pSuffix = FormatHelper.hasContent(pSuffix) ? pSuffix + "." : string.Empty;
             Type lArrType = pItems.GetType().GetElementType();
