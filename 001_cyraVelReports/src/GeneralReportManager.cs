@@ -650,6 +650,7 @@ namespace cyraVel.Reports
                     lReportOptions.FnlVals = mDataMgr.FnlValsRetrieve(mDataMgr.CurrentClient.Cust_Id);
                     lReportOptions.PtnrBnfInfo = mDataMgr.PtnrBRetrieve();
                     lReportOptions.GenInfos = mDataMgr.GenInfoRetrieve();
+                    lReportOptions.UserParams.AddRange(mDataMgr.UserParamRetrieve().UserPrm);
 
                     RepSofI lLogic = new RepSofI(lReportOptions, mClientInterface);
 

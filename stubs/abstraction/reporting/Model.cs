@@ -78,7 +78,7 @@ namespace abstraction.reporting
 
         public void SetIndent(RIndent indent, int size, int other)
         {
-            SetIndent(indent, size);
+            base.SetIndent(indent, size);
             switch (indent)
             {
                 case RIndent.first: FirstIndent = size; break;
@@ -243,6 +243,8 @@ namespace abstraction.reporting
         public int Width;
         /// <summary>How many columns the cell spans (MergeMany).</summary>
         public int Span = 1;
+        /// <summary>Joined into a cell before it: not rendered.</summary>
+        public bool Covered;
         public RTotals TotalCell;
         public RBorders Borders;
         /// <summary>A merged cell's text runs on into the empty cells after it.</summary>
@@ -338,17 +340,18 @@ namespace abstraction.reporting
             }
         }
 
-        /// <summary>Joins count cells from start into one cell as wide as they were with their gaps.</summary>
+        /// <summary>Joins count cells from start into one cell as wide as they were with their gaps.
+        /// The cells joined stay in the row, covered, so the cells after them keep their column's index.</summary>
         public void MergeMany(int start, int count)
         {
             iCell first = Cells[start];
-            for (int i = 1; i < count && start + 1 < Cells.Count; i++)
+            for (int i = 1; i < count && start + i < Cells.Count; i++)
             {
-                iCell next = Cells[start + 1];
+                iCell next = Cells[start + i];
                 first.Width += next.Width + 1;
                 first.Span += next.Span;
                 if (first.Para.Texts.Count == 0 || first.Text.Length == 0) first.Para = next.Para;
-                Cells.RemoveAt(start + 1);
+                next.Covered = true;
             }
         }
 

@@ -188,7 +188,7 @@ namespace abstraction.reporting.engines
                 foreach (iRow row in table.Rows)
                 {
                     List<string> cells = new List<string>();
-                    foreach (iCell cell in row.Cells) cells.Add(Quote(cell.Text));
+                    foreach (iCell cell in row.Cells) if (!cell.Covered) cells.Add(Quote(cell.Text));
                     sb.AppendLine(string.Join(mSeparator, cells.ToArray()));
                 }
                 return;
@@ -206,10 +206,11 @@ namespace abstraction.reporting.engines
                 for (int c = 0; c < row.Cells.Count; c++)
                 {
                     iCell cell = row.Cells[c];
+                    if (cell.Covered) continue;
                     int cellWidth = cell.Width;
-                    while (cell.Merged && c + 1 < row.Cells.Count && row.Cells[c + 1].Text.Length == 0 && row.Cells[c + 1].LineSepChar == '\0')
+                    while (cell.Merged && c + 1 < row.Cells.Count && (row.Cells[c + 1].Covered || (row.Cells[c + 1].Text.Length == 0 && row.Cells[c + 1].LineSepChar == '\0')))
                     {
-                        cellWidth += row.Cells[++c].Width + 1;
+                        if (!row.Cells[++c].Covered) cellWidth += row.Cells[c].Width + 1;
                     }
                     List<string> lines;
                     if (cell.LineSepChar != '\0')
@@ -249,6 +250,7 @@ namespace abstraction.reporting.engines
             bool any = false;
             foreach (iCell cell in row.Cells)
             {
+                if (cell.Covered) continue;
                 bool on = (cell.TotalCell & flag) != 0;
                 any |= on;
                 line.Append(' ').Append(on ? c : ' ', cell.Width);
