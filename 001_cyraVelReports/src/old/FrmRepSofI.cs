@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -21,6 +22,8 @@ namespace cyraVel.Reports.old
         BindingForm mBindingForm = new BindingForm(typeof(RoSofI));
 
         static readonly string[] OutputFormats = { "Text", "ODT", "Excel_Csv" };
+        /// <summary>One name per layout, though a layout may have several.</summary>
+        static readonly string[] Styles = Array.ConvertAll((eSofIMode[])Enum.GetValues(typeof(eSofIMode)), m => m.ToString()).Distinct().ToArray();
 
         public FrmRepSofI(iClientInterface pClientInterface)
         {
@@ -29,8 +32,7 @@ namespace cyraVel.Reports.old
 
             Text = "Statement of Income";
             // Each radio group in its own box, so choosing a layout leaves the format checked.
-            GroupBox lStyles = AddGroup("Layout", 10, Enum.GetNames(typeof(eSofIMode)), "rbSofI_Style");
-            WinFormsUtils.AssignRadioTags(this, "SofI_Style", Enum.GetNames(typeof(eSofIMode)), Enum.GetValues(typeof(eSofIMode)));
+            GroupBox lStyles = AddGroup("Layout", 10, Styles, "rbSofI_Style");
             GroupBox lFormats = AddGroup("Output Format", lStyles.Bottom + 10, OutputFormats, "rbOutputFormat");
             int lTop = lFormats.Bottom;
 
@@ -95,7 +97,7 @@ namespace cyraVel.Reports.old
         private void ClickBtnOk(object sender, EventArgs e)
         {
             mBindingForm.WriteValue(this, mSofIOptions);
-            mSofIOptions.SofI_Style = WinFormsUtils.GetCheckedRadioValue<eSofIMode>(this, "SofI_Style", Enum.GetNames(typeof(eSofIMode)));
+            mSofIOptions.SofI_Style = WinFormsUtils.GetCheckedRadioValue<eSofIMode>(this, "SofI_Style", Styles);
             mSofIOptions.OutputFormat = WinFormsUtils.GetCheckedRadioValue<eReportOutputFormat>(this, "OutputFormat", OutputFormats);
             DialogResult = DialogResult.OK;
             Close();
