@@ -50,8 +50,7 @@ namespace cyraVel.EnterpriseClient0708
             mDataMngr.NewClient += SetMenuOnStatus;
             mRepMngr = new GeneralReportManager(
                 new DirectoryInfo( Constants.PathRepoTemp ),
-                new DirectoryInfo( Constants.PathRepoCommon ),
-                new DirectoryInfo(Constants.PathRepoXml), this);
+                new DirectoryInfo( Constants.PathRepoCommon ), this);
             // The billing client is built before the FA client because the FA client takes it as a
             // constructor argument.
             mBillClient = new sellaVex.Forms.BillingClientInterface(mSrvrConn, this);
@@ -896,7 +895,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.FBT_RetFylgReg))
             {
-                RepManager.FBT_RetFylgReg(1);
+                RepManager.RetFylgReg();
             }            
         }
         private void ClickMniRepSofI(object sender, EventArgs e)
@@ -1021,7 +1020,7 @@ namespace cyraVel.EnterpriseClient0708
             {
                 if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_F_Anx))
                 {
-                    RepManager.RetForms_Anx(Common.eModules.Rep_F_Anx);
+                    RepManager.RetForms(Common.eModules.Rep_F_Anx);
                 }
             }            
         }
