@@ -1194,6 +1194,20 @@ namespace cyraVel.Library
         #endregion Returns
       
         #endregion SalesTax related
+
+        #region eTds Deductor Master
+
+        public Tds_MstDdctrInfo TdsMstDdctrRetrieve()
+        {
+            return RemoteServer.TdsMstDdctrRetrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id);
+        }
+
+        public void TdsMstDdctrSave(Tds_MstDdctrInfo pInfo)
+        {
+            RemoteServer.TdsMstDdctrSave(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pInfo);
+        }
+
+        #endregion eTds Deductor Master
         #region SessionInfo Ops
 
         #region Admin Ops

@@ -152,6 +152,8 @@ namespace cyraVel.Library {
 
         void SrvcTaxRetSave(long pSessionKey, long pCustId, SrvcTaxRetInfo pInfo);
         SrvcTaxRetInfo SrvcTaxRetRetrieve(long pSessionKey, long pCustId);
+        void TdsMstDdctrSave(long pSessionKey, long pCustId, Tds_MstDdctrInfo pInfo);
+        Tds_MstDdctrInfo TdsMstDdctrRetrieve(long pSessionKey, long pCustId);
 
         void LockModule(long pSessionKey, long pCustId, eModules[] pModules);
         void UnlockModules(long pSessionKey);

@@ -321,5 +321,11 @@ namespace cyraVel.Library
         {
             get { return mSrvcTax_Ret_Othr; }
         }
+
+		 private Tds_MstDdctr mTdsMstDdctr;
+		 public Tds_MstDdctr TdsMstDdctr
+		 {
+			 get { return mTdsMstDdctr; }
+		 }
 	 }
 }
