@@ -1,6 +1,5 @@
 using abstraction.tattva;
 using abstraction.tattva.sql.mysql5;
-using cyraVel.Common.Text;
 using System;
 using System.Collections.Generic;
 using System.Linq;

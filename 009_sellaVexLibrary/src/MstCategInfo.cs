@@ -1,7 +1,6 @@
 using abstraction.tattva;
 using abstraction.tattva.sql.mysql5;
 
-using cyraVel.Common.Text;
 
 using System;
 using System.Collections.Generic;

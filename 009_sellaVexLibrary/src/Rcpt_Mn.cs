@@ -2,7 +2,6 @@ using abstraction.tattva;
 using abstraction.tattva.sql.mysql5;
 
 using cyraVel.Common;
-using cyraVel.Common.Text;
 using cyraVel.Library;
 
 using System;
