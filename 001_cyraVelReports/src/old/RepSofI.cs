@@ -6,7 +6,7 @@ using System.Collections;
 using cyraVel.Common;
 using cyraVel.Library;
 
-using TaxUtils = cyraVel.Library.Utility;
+using TaxUtils = cyraVel.Reports.old.TaxUtils;
 using UtilsString = cyraVel.Common.UtilsString;
 using FormatHelper = cyraVel.Common.FormatHelper;
 
@@ -325,7 +325,7 @@ namespace cyraVel.Reports.old
 		
 			// Refetched after FnlCal_D6A and SI_TotIncmAf6A are saved, so MyTaxes below reads the
 			// current set.
-			htCurFnlVals = CurrentFinalValues(null);
+			htCurFnlVals = CurrentFinalValues((Dictionary<string, Anx_Fnl_Vals>)null);
 			dBalForLt = dGTIV;
 			dTotIncm288A = dGTIV;
 			SaveAsFinalValue("SI_TotIncmAf6A", dBalForLt, false);
