@@ -189,7 +189,7 @@ namespace abstraction.tattva.sql.mysql5
 			return new SqlException(lRefused ? ErrorCode.QUERY_REFUSED : ErrorCode.YOU_GOT_ME, pExc.Message + "\r\n" + pSql, pExc);
 		}
 
-		internal DataTable Query(string pSql, IList<object> pArgs) {
+		public DataTable Query(string pSql, IList<object> pArgs) {
 			using (MySqlCommand lCommand = Command(pSql, pArgs)) {
 				try {
 					DataTable lData = new DataTable();

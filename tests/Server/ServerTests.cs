@@ -1,0 +1,165 @@
+using System;
+using System.Data;
+using System.Net;
+using System.Net.Sockets;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Server;
+using Xunit;
+
+namespace cyraVel.Tests.Server
+{
+	/// <summary>The server stand-in, started once in this process on a free loopback port.</summary>
+	public class ServerFixture
+	{
+		public readonly string Uri;
+
+		public ServerFixture() {
+			TcpListener lFree = new TcpListener(IPAddress.Loopback, 0);
+			lFree.Start();
+			int lPort = ((IPEndPoint)lFree.LocalEndpoint).Port;
+			lFree.Stop();
+			Program.Start(lPort);
+			Uri = "tcp://127.0.0.1:" + lPort + "/" + Program.cUri;
+		}
+	}
+
+	[CollectionDefinition("server")]
+	public class ServerCollection : ICollectionFixture<ServerFixture> { }
+
+	/// <summary>The client as the data manager sees it: a remoting proxy to the stand-in.</summary>
+	public class Client : iClientInterface, iServerConnectivity
+	{
+		private readonly string mUri;
+		public Client(string pUri) {
+			mUri = pUri;
+			Data = new EntClientDataManager(this, this);
+		}
+		public readonly EntClientDataManager Data;
+		public iClientDataManager DataManager { get { return Data; } }
+		public iClientGuiManager GuiManager { get { return null; } }
+		public iClientReportManager RepManager { get { return null; } }
+		public ClientProps ClientProps { get { return null; } }
+		public iServerConnectivity ServerConn { get { return this; } }
+		public Mst_Cly_Off CurrentClient { get { return Data.CurrentClient; } set { Data.CurrentClient = value; } }
+		public void HandleException(Exception pExc) { throw pExc; }
+		public void LoginSuccess() { }
+		public void Logout() { }
+		public iEnterpriseRemoteServer RemoteServer { get; private set; }
+		public void ConnectToServer() {
+			RemoteServer = (iEnterpriseRemoteServer)Activator.GetObject(typeof(iEnterpriseRemoteServer), mUri);
+			RemoteServer.RegisterEnterpriseClient(UtilsGeneral.AssemblyVersion);
+		}
+		public void DisconnectFromServer() { RemoteServer = null; }
+		public bool ServerIsConnected { get { return RemoteServer != null; } }
+		public string IpAddress { get; set; }
+	}
+
+	[Collection("server")]
+	public class ServerTests
+	{
+		private readonly ServerFixture mServer;
+
+		public ServerTests(ServerFixture pServer) {
+			mServer = pServer;
+		}
+
+		private Client LoggedIn() {
+			Client lClient = new Client(mServer.Uri);
+			lClient.Data.ResetAdminPwd();
+			lClient.Data.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+			return lClient;
+		}
+
+		private static Mst_Cly_Off NewClient(Client pClient) {
+			Mst_Cly_Off lClient = new Mst_Cly_Off();
+			lClient.Cust_Cd = "T" + DateTime.Now.Ticks % 100000;
+			lClient.Cust_Nm = "Test client";
+			lClient.Grp_Id = pClient.Data.GroupsRetrieve().Groups[0].Grp_Id;
+			lClient.Cust_Id = pClient.Data.ClientSave(lClient);
+			return lClient;
+		}
+
+		[Fact]
+		public void LoginTakesTheRightPasswordOnlyAndLicensesNoModule() {
+			Client lClient = new Client(mServer.Uri);
+			lClient.Data.ResetAdminPwd();
+			Assert.Throws<AuthenticationException>(() => lClient.Data.Login(EnterpriseServer.cAdminCd, "wrong"));
+			Assert.False(lClient.Data.IsLoggedIn);
+			lClient.Data.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+			Assert.True(lClient.Data.LoginInfo.SessionKey > 0);
+			Assert.Empty(lClient.Data.LoginInfo.License.Keys);
+			Assert.Contains(lClient.Data.GetUserSessions(), s => s.SessionKey == lClient.Data.LoginInfo.SessionKey);
+			lClient.Data.Logout();
+		}
+
+		[Fact]
+		public void UpdatePasswordNeedsTheOldOneAndResetGivesTheAdminItsOwnBack() {
+			Client lClient = new Client(mServer.Uri);
+			lClient.Data.ResetAdminPwd();
+			Assert.False(lClient.Data.UpdatePassword(EnterpriseServer.cAdminCd, "wrong", "new"));
+			Assert.True(lClient.Data.UpdatePassword(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd, "new"));
+			Assert.Throws<AuthenticationException>(() => lClient.Data.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd));
+			lClient.Data.ResetAdminPwd();
+			lClient.Data.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+			Assert.True(lClient.Data.IsLoggedIn);
+		}
+
+		[Fact]
+		public void AnUnknownSessionIsRefused() {
+			Client lClient = LoggedIn();
+			Assert.Throws<InvalidSessionException>(() => lClient.RemoteServer.ClientsRetrieve(lClient.Data.LoginInfo.SessionKey + 1));
+		}
+
+		[Fact]
+		public void ClientAndSalaryAreSavedAndRetrieved() {
+			Client lClient = LoggedIn();
+			Mst_Cly_Off lNew = NewClient(lClient);
+			Assert.True(lNew.Cust_Id > 0);
+			lClient.CurrentClient = lClient.Data.ClientRetrieve(lNew.Cust_Id);
+			Assert.Equal(lNew.Cust_Cd, lClient.CurrentClient.Cust_Cd);
+
+			SalaryInfo lSalary = new SalaryInfo();
+			Anx_Sal_Mn lEmployer = new Anx_Sal_Mn(0, 0, "Employer", 1, 0, 2400, 5000, 12, "Address", 300000);
+			Anx_Sal_Othr lPerk = new Anx_Sal_Othr();
+			lPerk.P_Fix_Cd = "01PrkRent"; lPerk.O_Desc = "Rent-free flat"; lPerk.Amt1 = 1200;
+			lEmployer.OthersPrqs = new Anx_Sal_Othr[] { lPerk };
+			lSalary.SalariesMn = new Anx_Sal_Mn[] { lEmployer };
+			lSalary.AnxNotes.Anx_Note = new abstraction.tattva.sql.Text("salary note");
+			lSalary.SetNumbering(lNew.Cust_Id);
+			lClient.Data.SalarySave(lSalary);
+			lClient.Data.SalarySave(lSalary);
+
+			SalaryInfo lBack = lClient.Data.SalaryRetrieve();
+			Anx_Sal_Mn lSaved = Assert.Single(lBack.SalariesMn);
+			Assert.Equal("Employer", lSaved.Co_Name);
+			Assert.Equal(5000, lSaved.TDS);
+			Assert.Equal(1200, Assert.Single(lSaved.OthersPrqs).Amt1);
+			Assert.Equal("salary note", lBack.AnxNotes.Anx_Note.TextValue);
+
+			lSalary.SalariesMn = new Anx_Sal_Mn[0];
+			lClient.Data.SalarySave(lSalary);
+			Assert.Empty(lClient.Data.SalaryRetrieve().SalariesMn);
+		}
+
+		[Fact]
+		public void QueryRunsOnTheServer() {
+			Client lClient = LoggedIn();
+			Mst_Cly_Off lNew = NewClient(lClient);
+			DataTable lRows = lClient.Data.Query("select Cust_Nm from cs0607.mst_cly_off where Cust_Id = " + lNew.Cust_Id);
+			Assert.Equal(1, lRows.Rows.Count);
+			Assert.Equal("Test client", lRows.Rows[0]["Cust_Nm"]);
+		}
+
+		[Fact]
+		public void AModuleOfAClientIsLockedForOtherSessions() {
+			Client lFirst = LoggedIn(), lSecond = LoggedIn();
+			Mst_Cly_Off lNew = NewClient(lFirst);
+			lFirst.Data.LockModule(new eModules[] { eModules.Salary }, lNew.Cust_Id);
+			Assert.Throws<ModuleLockedException>(() => lSecond.Data.LockModule(new eModules[] { eModules.Salary }, lNew.Cust_Id));
+			lFirst.Data.UnlockModule();
+			Assert.True(lSecond.Data.LockModule(new eModules[] { eModules.Salary }, lNew.Cust_Id));
+			lSecond.Data.UnlockModule();
+		}
+	}
+}
