@@ -5,14 +5,21 @@ namespace cyraVel.Common
     public enum eNegativeStyle
     {
         Dash = 0,
-        Bracket = 1
+        Bracket = 1,
+        Minus = Dash
     }
 
     public enum eReportOutputFormat
     {
         Text = 0,
         ODT = 1,
-        Excel_Csv = 2
+        Excel_Csv = 2,
+        Default = 3,
+        PDF = 4,
+        // Other names: plain text, and the office document that the ITax templates fill.
+        Text_Plain = Text,
+        Text_OpenOffice = ODT,
+        ITax = ODT
     }
 
     /// <summary>
@@ -30,7 +37,11 @@ namespace cyraVel.Common
         Blank = 0,
         Zero = 1,
         Dash = 2,
-        Nil = 3
+        Nil = 3,
+        // Other names the reports use for the same styles.
+        ZsBlank = Blank, ZsBlankAll = Blank, eBlank = Blank, empty = Blank,
+        None = Zero, ZeroAsZero = Zero, ShowZero = Zero, NotZero = Zero, Trivial = Zero, Defined = Zero, DefinedIfCombined = Zero,
+        DASHED = Dash, ZeroAsDash = Dash, zsDash = Dash
     }
 
     [Flags]
@@ -78,7 +89,7 @@ namespace cyraVel.Common
     }
 
     /// <summary>
-    /// Values run 1 to 113 with no gaps up to LAST; the Library's names follow it. No member is 0, so default(eModules)
+    /// Values run 1 to 113 with no gaps up to LAST; the Library's names and then the reports' follow it. No member is 0, so default(eModules)
     /// matches no name.
     /// </summary>
     public enum eModules
@@ -214,6 +225,127 @@ namespace cyraVel.Common
         NAME_TEA, NAME_COF, NAME_RU, NAME_RU_HP, NAME_SB, NAME_NSC, NAME_STAX, NAME_LTAX, NAME_BELILIEV,
         Bp_Incms_Cg_Ltcg_New, Bp_Incms_Cg_XmptIn_New, Bp_Dtls_44As_New,
         uCHTTPM, uCWKEP, uCTTTPP, uCqr, uCDBE17,
+
+        // The names the reports use, after LAST. Each name that GeneralReportManager hands the
+        // options form, or an options class reports as its module, is another name of the one
+        // the options form reads.
+        ABSTRACT_OF_INCOME,
+        AFS,
+        AgrAop,
+        Agricultural,
+        AOPForms,
+        AstDprn,
+        BDayListMisRep,
+        BNPForms,
+        Bp,
+        BP_PI,
+        BP_Tds,
+        BP_Xm11,
+        BpSi,
+        BpSplFinc,
+        CapitalGain,
+        CapitalGains,
+        catgryListRep,
+        CgDeemIncm,
+        CgExmptnIncm,
+        CgLongTerm,
+        CgLt,
+        CgShortTerm,
+        CgSt,
+        CgXi,
+        Challan,
+        ChallanReg,
+        DEEMED_INCOME,
+        EmailAllIncomeTaxDepartment,
+        FBTax,
+        FbTax,
+        FileNdxMisRep,
+        GeneralBpPi,
+        GeneralBpUrf,
+        HpOth,
+        HpSop,
+        IfosRpt,
+        IncmGain71,
+        InOut,
+        InOut_Rep,
+        ITR2C,
+        ITR2D,
+        ITR2E,
+        ITR3,
+        ITR3A,
+        ITR3B,
+        ITR4,
+        ITRe1,
+        ITRe2,
+        ITRe3,
+        kFindMisRep,
+        kNone,
+        kPreDefinedReport,
+        kRepIncomSum,
+        Labelg,
+        LabellingRep,
+        MailingLblMisRep,
+        Mis,
+        misQtrRepRegOnly,
+        Mo_Data_ClyAll,
+        Mo_XPgr_BDays,
+        mUnknown,
+        NBHp,
+        NBOth,
+        OTHERREPORTS,
+        OthForms,
+        OutCompSheet,
+        OutCompSheet_S112,
+        OutCompSheet_S9,
+        PartForms,
+        RefndLstMisRep,
+        RetForm_Part2B,
+        RetFylgMisRep,
+        Returns,
+        RO_ReturnF1,
+        RO_ReturnF1E,
+        RO_ReturnF2,
+        RO_ReturnF2D,
+        RO_ReturnF2E,
+        RO_ReturnF2e,
+        RO_ReturnF2E2,
+        RO_ReturnF3,
+        RO_ReturnF3A,
+        RO_ReturnF3B,
+        RO_ReturnF3e,
+        RO_SrvcTxRet,
+        SelfOccupied,
+        ServiceTaxChallan,
+        SpeIncome,
+        STaxReturn,
+        STxChallan,
+        SummeryPage,
+        TaxationForm26D6a,
+        TdsRpt,
+        TeleDirectoryList,
+        TeleListMisRep,
+        TimeSheetRep,
+        TotalIncomeSummary,
+        UaLoss,
+        UsageRemitForm,
+        Xmpt11Rpt,
+        XMPTINCM,
+        XmptRpt,
+        zMisFileIndx,
+        zUalowLss,
+        BDayList = BDayListMisRep,
+        CategoryList = catgryListRep,
+        FileIndex = FileNdxMisRep,
+        Labelling = LabellingRep,
+        Mailing = MailingLblMisRep,
+        Mo_XPgr_Misc = RetFylgMisRep,
+        PymntChlnReg = ChallanReg,
+        RefundList = RefndLstMisRep,
+        RetFlngReg = RetFylgMisRep,
+        Session = TimeSheetRep,
+        SessionsMenu = TimeSheetRep,
+        TaxationForm26QChallan = ChallanReg,
+        TelephoneDir = TeleListMisRep,
     }
 
     /// <summary>
