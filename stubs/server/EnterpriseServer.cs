@@ -38,7 +38,7 @@ namespace cyraVel.Server
 		}
 
 		/// <summary>The schemas the server stores in, from their MysqlSchema classes.</summary>
-		protected virtual Type[] Schemas { get { return new Type[] { typeof(cs0607) }; } }
+		private static readonly Type[] Schemas = { typeof(cs0607), typeof(sellaVex.Library.csBilling), typeof(ixdeVo.Library.cs0607) };
 
 		/// <summary>Creates each schema that is missing, with its tables' initial data, and the admin
 		/// user when there is none.</summary>
@@ -145,8 +145,8 @@ namespace cyraVel.Server
 		}
 
 		/// <summary>Whether a restore with pOptions takes back pSchema's tables.</summary>
-		protected virtual bool Restores(Type pSchema, RestoreOptions pOptions) {
-			return pSchema != typeof(cs0607) || pOptions.RestoreTax;
+		private static bool Restores(Type pSchema, RestoreOptions pOptions) {
+			return pSchema == typeof(sellaVex.Library.csBilling) ? pOptions.RestoreBilling : pSchema != typeof(cs0607) || pOptions.RestoreTax;
 		}
 
 		/// <summary>Every table of every schema, as its rows.</summary>

@@ -5,6 +5,8 @@ using System.Net.Sockets;
 using cyraVel.Common;
 using cyraVel.Library;
 using cyraVel.Server;
+using ixdeVo.Library;
+using sellaVex.Library;
 using Xunit;
 
 namespace cyraVel.Tests.Server
@@ -71,9 +73,11 @@ namespace cyraVel.Tests.Server
 			return lClient;
 		}
 
+		private static readonly Random sFileNos = new Random();
+
 		private static Mst_Cly_Off NewClient(Client pClient) {
 			Mst_Cly_Off lClient = new Mst_Cly_Off();
-			lClient.Cust_Cd = "T" + DateTime.Now.Ticks % 100000;
+			lClient.Cust_Cd = "T" + sFileNos.Next(100000, 1000000);
 			lClient.Cust_Nm = "Test client";
 			lClient.Grp_Id = pClient.Data.GroupsRetrieve().Groups[0].Grp_Id;
 			lClient.Cust_Id = pClient.Data.ClientSave(lClient);
@@ -160,6 +164,56 @@ namespace cyraVel.Tests.Server
 			lFirst.Data.UnlockModule();
 			Assert.True(lSecond.Data.LockModule(new eModules[] { eModules.Salary }, lNew.Cust_Id));
 			lSecond.Data.UnlockModule();
+		}
+	
+		[Fact]
+		public void BillIsSavedWithItsItemsAndNumbered() {
+			Client lClient = LoggedIn();
+			Mst_Cly_Off lCust = NewClient(lClient);
+			EntBillingDataMgr lBilling = new EntBillingDataMgr(lClient, lClient.Data);
+			Mst_Byl_Co lCo = new Mst_Byl_Co();
+			lCo.Co_Name = "Firm " + lCust.Cust_Cd;
+			lBilling.MstBylCoSave(new MstBylCoInfo { MstCo = new Mst_Byl_Co[] { lCo } });
+			long lCoCtr = Array.Find(lBilling.MstBylCoRetrieve().MstCo, c => c.Co_Name == lCo.Co_Name).Co_Ctr;
+			MaxBillNoOpts lNext = new MaxBillNoOpts(lCoCtr, 2007, "A");
+			Assert.Equal(0, lBilling.BillMaxBillNo(lNext));
+
+			Bill_Mn lBill = new Bill_Mn { Co_Ctr = lCoCtr, Bl_Fin_Yr = 2007, Bl_Srl = "A", Bl_No = 1, Cust_Id = lCust.Cust_Id, Bl_Dt = DateTime.Today, Tot_Bl = 1000 };
+			lBill.OtherItems = new Bill_Othr[] { new Bill_Othr { Bl_Ctr = 1, Bl_Desc = "Fees", Bl_Amt = 1000 } };
+			BillInfo lInfo = new BillInfo { BylMn = new Bill_Mn[] { lBill } };
+			lInfo.SetDefaults();
+			lBilling.BillSave(lInfo);
+
+			Bill_Mn lSaved = Assert.Single(lBilling.BillRetrieve(lCoCtr, 2007).BylMn);
+			Assert.Equal(1000, Assert.Single(lSaved.OtherItems).Bl_Amt);
+			Assert.Equal(1, lBilling.BillMaxBillNo(lNext));
+			lBilling.BillDelete(lSaved);
+			Assert.Empty(lBilling.BillRetrieve(lCoCtr, 2007).BylMn);
+		}
+
+		[Fact]
+		public void VouchersAreSavedWithTheirItemsAndRenumberedByDate() {
+			Client lClient = LoggedIn();
+			lClient.CurrentClient = NewClient(lClient);
+			EntFaDataMngr lFa = new EntFaDataMngr(lClient, lClient.Data);
+			TranInfo lInfo = new TranInfo { TranMns = new Fa_Cly_Tran_Mn[] { Voucher(7, 2), Voucher(3, 5) } };
+			lInfo.SetDefaults(lClient.CurrentClient.Cust_Id, 1);
+			lFa.FaTranSave(lInfo);
+
+			TranInfo lBack = lFa.FaTranRetrieve(1);
+			Assert.Equal(2, lBack.TranMns.Length);
+			Assert.Equal(500, Assert.Single(Array.Find(lBack.TranMns, v => v.Vchr_No == 7).OtherItems).Amount);
+
+			lFa.FaTranRenumber(1);
+			lBack = lFa.FaTranRetrieve(1);
+			Assert.Equal(new DateTime(2007, 4, 2), Array.Find(lBack.TranMns, v => v.Vchr_No == 1).Vchr_Date);
+			Assert.Equal(2, Assert.Single(Array.Find(lBack.TranMns, v => v.Vchr_No == 2).OtherItems).Vchr_No);
+		}
+
+		private static Fa_Cly_Tran_Mn Voucher(int pNo, int pDay) {
+			Fa_Cly_Tran_Mn lVoucher = new Fa_Cly_Tran_Mn { Vchr_No = pNo, Vchr_Date = new DateTime(2007, 4, pDay), Vchr_Total = 500, Vchr_Nrrtn = "Cash" };
+			lVoucher.OtherItems = new Fa_Cly_Tran_Othr[] { new Fa_Cly_Tran_Othr { Acc_Code = 1, Dr_Cr = 1, Amount = 500 } };
+			return lVoucher;
 		}
 	}
 }
