@@ -149,11 +149,14 @@ namespace cyraVel.Server
 			return pSchema == typeof(sellaVex.Library.csBilling) ? pOptions.RestoreBilling : pSchema != typeof(cs0607) || pOptions.RestoreTax;
 		}
 
-		/// <summary>Every table of every schema, as its rows.</summary>
+		/// <summary>Every table of every schema, as its rows; the licence's table (no serializable
+		/// class) is not the server's to back up.</summary>
 		public byte[] Backup(BackupOptions pOptions) {
 			return Run(e => {
 				Dictionary<Type, Array> lAll = new Dictionary<Type, Array>();
-				foreach (Type lSchema in Schemas) foreach (MysqlTable lTable in MysqlIntegrity.SchemaTables(lSchema)) lAll[lTable.Type] = e.ExecuteSelect(lTable.Type);
+				foreach (Type lSchema in Schemas) {
+					foreach (MysqlTable lTable in MysqlIntegrity.SchemaTables(lSchema)) if (lTable.Type.IsSerializable) lAll[lTable.Type] = e.ExecuteSelect(lTable.Type);
+				}
 				return Serialize(lAll);
 			});
 		}

@@ -79,7 +79,12 @@ namespace cyraVel.Tests.Server
 			Mst_Cly_Off lClient = new Mst_Cly_Off();
 			lClient.Cust_Cd = "T" + sFileNos.Next(100000, 1000000);
 			lClient.Cust_Nm = "Test client";
-			lClient.Grp_Id = pClient.Data.GroupsRetrieve().Groups[0].Grp_Id;
+			GroupInfo lGroups = pClient.Data.GroupsRetrieve();
+			if (lGroups.Groups.Length == 0) {
+				pClient.Data.GroupSave(new GroupInfo { Groups = new Mst_Cly_Group[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
+				lGroups = pClient.Data.GroupsRetrieve();
+			}
+			lClient.Grp_Id = lGroups.Groups[0].Grp_Id;
 			lClient.Cust_Id = pClient.Data.ClientSave(lClient);
 			return lClient;
 		}
@@ -144,6 +149,39 @@ namespace cyraVel.Tests.Server
 			lSalary.SalariesMn = new Anx_Sal_Mn[0];
 			lClient.Data.SalarySave(lSalary);
 			Assert.Empty(lClient.Data.SalaryRetrieve().SalariesMn);
+		}
+
+		private static SalaryInfo OneEmployer(long pCustId) {
+			SalaryInfo lSalary = new SalaryInfo();
+			lSalary.SalariesMn = new Anx_Sal_Mn[] { new Anx_Sal_Mn(0, 0, "Employer", 1, 0, 2400, 5000, 12, "Address", 300000) };
+			lSalary.SetNumbering(pCustId);
+			return lSalary;
+		}
+
+		[Fact]
+		public void AFileBackupRestoresAsANewFileWithItsSchedules() {
+			Client lClient = LoggedIn();
+			lClient.CurrentClient = NewClient(lClient);
+			lClient.Data.SalarySave(OneEmployer(lClient.CurrentClient.Cust_Id));
+
+			FileRestoreOptions lOptions = new FileRestoreOptions { Data = lClient.Data.FileBackup(lClient.CurrentClient.Cust_Id), CustCd = "R" + sFileNos.Next(100000, 1000000) };
+			lClient.Data.FileRestore(lOptions);
+			Mst_Cly_Off lRestored = Array.Find(lClient.Data.ClientsRetrieve(), c => c.Cust_Cd == lOptions.CustCd);
+			Assert.NotEqual(lClient.CurrentClient.Cust_Id, lRestored.Cust_Id);
+			lClient.CurrentClient = lRestored;
+			Assert.Equal("Employer", Assert.Single(lClient.Data.SalaryRetrieve().SalariesMn).Co_Name);
+		}
+
+		[Fact]
+		public void ABackupRestoresADeletedClient() {
+			Client lClient = LoggedIn();
+			Mst_Cly_Off lNew = NewClient(lClient);
+			string lFile = System.IO.Path.GetTempFileName();
+			lClient.Data.Backup(lFile);
+			lClient.Data.ClientDelete(lNew);
+			Assert.Null(lClient.Data.ClientRetrieve(lNew.Cust_Id));
+			lClient.Data.Restore(new RestoreOptions(), System.IO.File.ReadAllBytes(lFile));
+			Assert.Equal(lNew.Cust_Cd, lClient.Data.ClientRetrieve(lNew.Cust_Id).Cust_Cd);
 		}
 
 		[Fact]
