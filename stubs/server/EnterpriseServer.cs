@@ -416,9 +416,15 @@ namespace cyraVel.Server
 		public PiInfo PiRetrieve(long pSessionKey, long pCustId) {
 			return Run(pSessionKey, e => {
 				PiInfo lInfo = Store.Fill(e, new PiInfo(), cCust, pCustId, "Module", eModules.BpPI.ToString());
-				lInfo.MnItems_44AD = Store.Select<Anx_Bp_Pi_Mn>(e, cCust, pCustId, "PI_Modu", iPrsmIncmModule.AD_44);
-				lInfo.MnItems_44AE = Store.Select<Anx_Bp_Pi_Mn>(e, cCust, pCustId, "PI_Modu", iPrsmIncmModule.AE_44);
-				lInfo.MnItems_44AF = Store.Select<Anx_Bp_Pi_Mn>(e, cCust, pCustId, "PI_Modu", iPrsmIncmModule.AF_44);
+				Anx_Bp_Pi_Othr[] lOthrs = Store.Select<Anx_Bp_Pi_Othr>(e, cCust, pCustId);
+				Func<int, Anx_Bp_Pi_Mn[]> lSection = m => Array.ConvertAll(Store.Select<Anx_Bp_Pi_Mn>(e, cCust, pCustId, "PI_Modu", m), lMn => {
+					lMn.IndividualAddns = Array.FindAll(lOthrs, o => o.PI_Modu == lMn.PI_Modu && o.PI_Ctr == lMn.PI_Ctr && o.PI_IE == iPrsmIncmSubModule.IndivAddn);
+					lMn.IndividualDedns = Array.FindAll(lOthrs, o => o.PI_Modu == lMn.PI_Modu && o.PI_Ctr == lMn.PI_Ctr && o.PI_IE == iPrsmIncmSubModule.IndivDedn);
+					return lMn;
+				});
+				lInfo.MnItems_44AD = lSection(iPrsmIncmModule.AD_44);
+				lInfo.MnItems_44AE = lSection(iPrsmIncmModule.AE_44);
+				lInfo.MnItems_44AF = lSection(iPrsmIncmModule.AF_44);
 				return lInfo;
 			});
 		}
@@ -546,9 +552,25 @@ namespace cyraVel.Server
 			return Run(pSessionKey, e => { MinorInfo lInfo = new MinorInfo(); lInfo.AddMinorData(Store.Select<Anx_Misc_Prm>(e, cCust, pCustId, "Module", sMinorModules)); return lInfo; });
 		}
 
-		public void FbtSave(long pSessionKey, long pCustId, FbtInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "P_Fix_Cd", "Fbt%")); }
+		/// <summary>The FBT challans the Info carries are the challan schedule's rows, saved there.</summary>
+		/// <summary>All the client's FBT rows and its return details (the tax-paid row "FbtRetDtls");
+		/// the FBT challans the Info carries are the challan schedule's rows, saved there.</summary>
+		public void FbtSave(long pSessionKey, long pCustId, FbtInfo pInfo) {
+			Run(pSessionKey, e => {
+				Delete(e, typeof(Anx_Fbt), cCust, pCustId);
+				pInfo.FbtChln_AdvCur = pInfo.FbtChln_Sa = new Anx_Tax_Pd_Ast[0];
+				Store.Save(e, pInfo, cCust, pCustId, "P_Fix_Cd", "FbtRetDtls");
+			});
+		}
 		public FbtInfo FbtRetrieve(long pSessionKey, long pCustId) {
-			return Run(pSessionKey, e => { FbtInfo lInfo = new FbtInfo(); lInfo.SplitFbtModules(Store.Select<Anx_Fbt>(e, cCust, pCustId)); return lInfo; });
+			return Run(pSessionKey, e => {
+				FbtInfo lInfo = new FbtInfo();
+				lInfo.SplitFbtModules(Store.Select<Anx_Fbt>(e, cCust, pCustId));
+				lInfo.FbtChln_AdvCur = Store.Select<Anx_Tax_Pd_Ast>(e, cCust, pCustId, "P_Fix_Cd", "%Chln_FbtCur");
+				lInfo.FbtChln_Sa = Store.Select<Anx_Tax_Pd_Ast>(e, cCust, pCustId, "P_Fix_Cd", "%Chln_FbtSa");
+				foreach (Anx_Tax_Pd_Ast lDetails in Store.Select<Anx_Tax_Pd_Ast>(e, cCust, pCustId, "P_Fix_Cd", "FbtRetDtls")) lInfo.FbtReturnDtls = lDetails;
+				return lInfo;
+			});
 		}
 
 		public void STaxMstSave(long pSessionKey, long pCustId, STaxMstInfo pInfo) {
