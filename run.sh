@@ -33,12 +33,13 @@ case "${1:-}" in
   test)
     dotnet build cyraVel.slnx -nologo -v q
     start_db
+    log=$(mktemp /tmp/cyravel-tests.XXXX.log)
     runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
     set +e
-    x mono "$runner" tests/bin/Debug/cyraVel.Tests.dll -noshadow -parallel none 2>&1 | tee /tmp/cyravel-tests.log
+    x mono "$runner" tests/bin/Debug/cyraVel.Tests.dll -noshadow -parallel none 2>&1 | tee "$log"
     rc=${PIPESTATUS[0]}
     set -e
-    line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" /tmp/cyravel-tests.log | tail -1 || true)
+    line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -1 || true)
     total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); errs=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
     failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
     if [ -z "$line" ]; then echo "0 passed, 1 failed"; exit 1; fi
