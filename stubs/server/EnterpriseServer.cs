@@ -589,6 +589,8 @@ namespace cyraVel.Server
 				return lInfo;
 			});
 		}
+		public void TdsMstDdctrSave(long pSessionKey, long pCustId, Tds_MstDdctrInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId)); }
+		public Tds_MstDdctrInfo TdsMstDdctrRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new Tds_MstDdctrInfo(), cCust, pCustId)); }
 
 		#endregion
 
