@@ -24,7 +24,7 @@ namespace cyraVel.Forms0708
         private BindingList<Anx_Bp_Pi_Mn> mblPiMn_AD;
         private BindingList<Anx_Bp_Pi_Mn> mblPiMn_AE;
         private BindingList<Anx_Bp_Pi_Mn> mblPiMn_AF;
-        Dictionary<string, ParamSlab> mDicParamSlabs = new Dictionary<string, ParamSlab>();
+        Dictionary<string, toParamSlab> mDicParamSlabs = new Dictionary<string, toParamSlab>();
         
         List<Anx_Bp_Pi_Mn> mPiMn_AD = new List<Anx_Bp_Pi_Mn>();
         List<Anx_Bp_Pi_Mn> mPiMn_AE = new List<Anx_Bp_Pi_Mn>();

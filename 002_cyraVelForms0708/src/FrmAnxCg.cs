@@ -25,7 +25,7 @@ namespace cyraVel.Forms0708
         private int mYear_CN = 1;
         private bool mCloseThisForm;
         private bool mControlsChanged = false;
-        private CgMainColl mCgMain = new CgMainColl();
+        private CgMainCol mCgMain = new CgMainCol();
         private List<Anx_Cg_Othr> mCgCmnExps = new List<Anx_Cg_Othr>();
         private List<Anx_Cg_Othr> mStDmdGn = new List<Anx_Cg_Othr>();
         private List<Anx_Cg_Othr> mLtDmdGn = new List<Anx_Cg_Othr>();

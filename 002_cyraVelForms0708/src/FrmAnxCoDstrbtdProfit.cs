@@ -5,10 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using log4net;
 
-using ixdeVo.Library.DataAccess;
-using ixdeVo.Library.Exceptions;
-using ixdeVo.Library.Presentation;
-using ixdeVo.Library.Utilities;
 
 using cyraVel.Common;
 using cyraVel.Library;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using abstraction.elveza.winforms;
+using abstraction.tattva.winforms;
 
 using cyraVel.Library;
 using cyraVel.Common;

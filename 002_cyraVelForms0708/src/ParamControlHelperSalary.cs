@@ -11,7 +11,7 @@ namespace cyraVel.Forms0708
     {
         private log4net.ILog sLogger = log4net.LogManager.GetLogger(typeof(ParamControlHelperSalary).FullName);
 
-        public ParamControlHelperSalary(ParamControl lCtrl) : base(lCtrl)
+        public ParamControlHelperSalary(NewPrmCtrl lCtrl) : base(lCtrl)
         {
         }
 

@@ -4,7 +4,7 @@ using cyraVel.Library;
 namespace cyraVel.Forms0708
 {
     /// <summary>
-    /// The sender is passed explicitly as the raising ParamControl.
+    /// The sender is passed explicitly as the raising NewPrmCtrl.
     /// </summary>
-    delegate void ParamRowChangedEventHandler(ParamControl pPrmControl, ParamRowChangedEventArgs pEvent);
+    delegate void ParamRowChangedEventHandler(NewPrmCtrl pPrmControl, ParamRowChangedEventArgs pEvent);
 }

@@ -11,6 +11,7 @@ using ixdeVo.Library;
 
 using cyraVel.Common;
 using cyraVel.Library;
+using cyraVel.Forms0708;
 
 
 namespace cyraVel.Forms
