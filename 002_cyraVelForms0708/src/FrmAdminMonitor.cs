@@ -6,6 +6,7 @@ using System.Drawing;
 using System.ComponentModel;
 
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 using cyraVel.Library;
 
 namespace cyraVel.Forms0708

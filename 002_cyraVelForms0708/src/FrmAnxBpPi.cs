@@ -58,7 +58,7 @@ namespace cyraVel.Forms0708
             dgv44AF.AutoGenerateColumns = false;
             
             //Style The Form . . .
-            mGuiMngr.SetFormProperties(this, Constants.KlrForm);
+            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
 
             //Style & Tool-Tip-Text all Buttons . . .
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
@@ -67,7 +67,7 @@ namespace cyraVel.Forms0708
             mGuiMngr.SetButtonProperties(btnReport, Messages.Gui_ToolTip_BtnReport, false, ConstBttn.KlrReport, "btnReport", Cursors.Hand);
 
             //Tab Pages Styling . . .
-            mGuiMngr.SetTabPgKlr(new TabPage[] { tp44AD, tp44AE, tp44AF, tpAnxNote }, Constants.KlrScrn_DE);
+            mGuiMngr.SetTabPgKlr(new TabPage[] { tp44AD, tp44AE, tp44AF, tpAnxNote }, Constants.KlrScrn_DE, "");
 
             //Check when controls in the form are Changed . . .
             mFormAnxNotes.AddControlsChangedEvent(this, ControlsChangedHandler);

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using cyraVel.Library;
 using cyraVel.Reports;
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 
 namespace cyraVel.Forms0708
 {
@@ -67,7 +68,7 @@ namespace cyraVel.Forms0708
             // assigned.
             dgvPDetails.AutoGenerateColumns = false;
 
-            mGuiMngr.SetFormProperties(this, Constants.KlrForm);
+            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave,
                 false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
 

@@ -82,7 +82,7 @@ namespace cyraVel.Forms0708
 
             //  F o r m
 
-            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null);
+            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
 
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false,
                 ConstBttn.KlrSave, "btnSave", System.Windows.Forms.Cursors.Hand);
@@ -107,7 +107,7 @@ namespace cyraVel.Forms0708
 
             //  All t a b P a g e s
 
-            mGuiMngr.SetTabPgKlr(new TabPage[] { tpCgMain, tpComnExp, tpAnxNote }, Constants.KlrScrn_DE);
+            mGuiMngr.SetTabPgKlr(new TabPage[] { tpCgMain, tpComnExp, tpAnxNote }, Constants.KlrScrn_DE, "");
 
             //  Manual Overides
 

@@ -7,6 +7,7 @@ using log4net;
 
 
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 using cyraVel.Library;
 
 namespace cyraVel.Forms0708
@@ -288,7 +289,7 @@ namespace cyraVel.Forms0708
         {
             this.SuspendLayout();
 
-            mGuiMngr.SetFormProperties(this, Constants.KlrForm);
+            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
 
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
             mGuiMngr.SetButtonProperties(btnClear, Messages.Gui_ToolTip_BtnClear, false, ConstBttn.KlrClear, "btnClear", Cursors.Hand);
@@ -296,7 +297,7 @@ namespace cyraVel.Forms0708
             // The dividend type is stored in Dedctr_State as 1 for Interim and 2 for Final.
             ListControlItem.AssignListToDgvcCombo(dgvcDpDedctr_State, UtilsMain.StringPairs(new String[] { "Interim", "Final" }, new Int32[] { 1, 2 }, true));
 
-            mGuiMngr.SetTabPgKlr(new TabPage[] { tpDstrbtdP }, Constants.KlrScrn_DE);
+            mGuiMngr.SetTabPgKlr(new TabPage[] { tpDstrbtdP }, Constants.KlrScrn_DE, "");
 
             // Only the designer columns are shown, matched to properties through DataPropertyName.
             dgvDP.AutoGenerateColumns = false;

@@ -87,7 +87,7 @@ namespace cyraVel.Forms0708
                                    , "btnLoad", Cursors.Hand);
       mGuiMngr.SetTabPgKlr(new TabPage[] { tpFbt, tpMisc }, ctrl.KlrScrn_DE, "");
 
-      comm.ListControlItem.AssignListToListControl(
+      ListControlItem.AssignListToListControl(
         cmbFRet_Sectn, library.UtilsMain.StringPairs(
           library.RetFilingSec_FBT.sDesc, library.RetFilingSec_FBT.sValue, false
           ));

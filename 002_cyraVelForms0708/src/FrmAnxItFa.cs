@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using abstraction.tattva.csv;
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 using cyraVel.Library;
 
 namespace cyraVel.Forms0708 {

@@ -14,6 +14,7 @@ namespace cyraVel.Forms0708 {
 	using cyraVel.Reports;
 
 	using abstraction.tattva.csv;
+	using abstraction.tattva.winforms;
 	using log4net;
 
 	/// <summary>

@@ -46,7 +46,7 @@ namespace cyraVel.Forms0708
         {
             this.SuspendLayout();
 
-            this.mGuiMngr.SetFormProperties(this, Constants.KlrForm);
+            this.mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
             
             ToolTip lTip = new ToolTip();
             lTip.SetToolTip(this.btnMail, "Generate Letters addressing the Selected Clients . . .");

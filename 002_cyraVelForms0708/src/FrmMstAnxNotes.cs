@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 using cyraVel.Library;
 
 namespace cyraVel.Forms0708

@@ -62,7 +62,7 @@ namespace cyraVel.Forms0708
 		
 		private 	void CustomInitialize()
 		{
-			mGuiMngr.SetFormProperties(this, Cts.KlrForm);
+			mGuiMngr.SetFormProperties(this, Cts.KlrForm, null, null);
 			
 			mGuiMngr.SetButtonProperties(	btnNew, 
 											Messages.Gui_ToolTip_BtnNew, 
@@ -178,7 +178,7 @@ namespace cyraVel.Forms0708
 		{
 			bool result = true;
 			
-			if(!tbGrp_Code.hasContent())
+			if(!FormatHelper.hasContent(tbGrp_Code))
 			{
 				result = false;
 				MessageBox.Show(	Messages.Gen_Msg_CodeIsEmpty, 
@@ -189,7 +189,7 @@ namespace cyraVel.Forms0708
 			
 			// The name is checked only when the code passed, so at most one message is shown and
 			// one box gets focus.
-			if(result && !tbGrp_Name.hasContent())
+			if(result && !FormatHelper.hasContent(tbGrp_Name))
 			{
 				result = false;
 				MessageBox.Show(	Messages.Gen_Msg_NameIsEmpty, 

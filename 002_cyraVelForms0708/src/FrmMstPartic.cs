@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 using cyraVel.Library;
 
 namespace cyraVel.Forms0708

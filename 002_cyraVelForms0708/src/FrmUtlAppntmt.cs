@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using log4net;
 
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 using cyraVel.Library;
 using cyraVel.Reports;
 
@@ -301,7 +302,7 @@ namespace cyraVel.Forms0708
 			{
 				// Only the designer columns show, matched by DataPropertyName.
 				this.dgvAppntmnt.AutoGenerateColumns = false;
-				this.mGuiMngr.SetFormProperties(this, Constants.KlrForm );
+				this.mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
 				this.mGuiMngr.SetButtonProperties(this.btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", System.Windows.Forms.Cursors.Hand );
 				
 			}

@@ -353,9 +353,9 @@ namespace cyraVel.Forms0708
             // again changes nothing. Example: ShowDetails true and SendEmail false gives OK |
             // ShowDetails.
             MessageFormButtons lBtns =
-                MessageFormButtons.OK |
-                (pInfo.ShowDetails ? MessageFormButtons.ShowDetails : MessageFormButtons.OK) |
-                (pInfo.SendEmail ? MessageFormButtons.SendEmail : MessageFormButtons.OK);
+                MessageFormButtons.Ok |
+                (pInfo.ShowDetails ? MessageFormButtons.Details : MessageFormButtons.Ok) |
+                (pInfo.SendEmail ? MessageFormButtons.EMail : MessageFormButtons.Ok);
                 MessageForm.Show(pInfo.Message, pInfo.Caption, lBtns, pInfo.Details);
         }
     }

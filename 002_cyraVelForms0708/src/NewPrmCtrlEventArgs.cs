@@ -27,7 +27,6 @@ namespace cyraVel.Forms0708
         }
 
         public List<T> CurrData<T>()
-            where T : Parameter
         {
             // Reads live from the control, unlike CurrFinal.
             return mNpc.CurrData<T>();

@@ -8,14 +8,15 @@ using cyraVel.Library;
 namespace cyraVel.Forms0708
 {
     /// <summary>
-    /// The detail rows NewPrmCtrl holds for all its parameters; the indexer gives the rows of one
-    /// parameter code, as a copy, so the caller may remove them from this list while it walks them.
+    /// The detail rows (iParameterObjects) NewPrmCtrl holds for all its parameters; the indexer
+    /// gives the rows of one parameter code, as a copy, so the caller may remove them from this
+    /// list while it walks them.
     /// </summary>
-    internal class LstPrmObjs : List<iParameterObject>
+    internal class LstPrmObjs : List<object>
     {
         public List<iParameterObject> this[string pFixCd]
         {
-            get { return FindAll(lItem => lItem.P_Fix_Cd == pFixCd); }
+            get { return FindAll(lItem => ((iParameterObject)lItem).P_Fix_Cd == pFixCd).ConvertAll(lItem => (iParameterObject)lItem); }
         }
     }
 

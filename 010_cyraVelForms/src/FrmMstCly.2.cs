@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using cyraVel.Library;
+using cyraVel.Forms0708;
 using cyraVel.Common;
 using System.Reflection;
 using cyraVel.Forms;

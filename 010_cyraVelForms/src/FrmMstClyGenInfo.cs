@@ -6,6 +6,7 @@ using System.Collections.Generic;
 
 using abstraction.tattva.winforms;
 using cyraVel.Library;
+using cyraVel.Forms0708;
 using cyraVel.Common;
 
 namespace cyraVel.Forms
