@@ -7,6 +7,7 @@ using abstraction.tattva.sql;
 using abstraction.tattva.winforms;
 
 using cyraVel.Library;
+using cyraVel.Forms;
 using cyraVel.Common;
 
 namespace cyraVel.Forms0708

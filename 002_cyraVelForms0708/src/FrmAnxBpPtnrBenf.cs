@@ -329,7 +329,7 @@ namespace cyraVel.Forms0708
                 if (mFrmFileNoList.SelectedClient != null)
                 {
                     xAp.PCust_Cd 	= mFrmFileNoList.SelectedClient.Cust_Cd;
-                    xAp.PName 	 	= mFrmFileNoList.SelectedClient.FullName;
+                    xAp.PName 	 	= mFrmFileNoList.SelectedClient.Cust_Nm;
                     xAp.Ptnr_Pan 	= mFrmFileNoList.SelectedClient.Pan_No;
 
                     int xCrAdd 		= mFrmFileNoList.SelectedClient.ClyPersonal.Corr_Addrs;

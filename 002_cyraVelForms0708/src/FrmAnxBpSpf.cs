@@ -250,7 +250,7 @@ namespace cyraVel.Forms0708
 					lSpfMn = new Anx_Spf_Urf_Mn();
 					// mFNoList is set up in RetrieveData and indexed by Cust_Id, so Load depends
 					// on that retrieval having succeeded.
-					lSpfMn.Descrptn = mFNoList[lPb.Cust_Id].FullName;
+					lSpfMn.Descrptn = mFNoList[lPb.Cust_Id].Cust_Nm;
 					lSpfMn.Prof_Amt = lPb.Prof_Amt;
 					lSpfMn.Int_Amt = lPb.Int_Amt;
 					lSpfMn.Sal_Rem_Amt = lPb.Sal_Rem_Amt;

@@ -853,7 +853,7 @@ namespace cyraVel.Forms0708
 	    	if (UtilsString.HasContent(tbMinorCustCd.Text) && mFrmFileNoList.SelectedClient != null && mFrmFileNoList.SelectedClient.Cust_Cd.Equals(tbMinorCustCd.Text))
 	    	{
 				if (!UtilsString.HasContent(tbM_Desc.Text))
-					tbM_Desc.Text = mFrmFileNoList.SelectedClient.FullName;				
+					tbM_Desc.Text = mFrmFileNoList.SelectedClient.Cust_Nm;				
 				try
 		    	{
 			    	long chiCustIdFilNo = mFrmFileNoList.SelectedClient.Cust_Id;

@@ -173,12 +173,12 @@ namespace cyraVel.Forms0708
                     {
                         // Email1 goes in To and Email2 in Cc. A client with only Email2 is still
                         // reached, as Cc.
-                        lMapi.AddTo(lTemp.FullName, lTemp.Email1);
+                        lMapi.AddTo(lTemp.Cust_Nm, lTemp.Email1);
                         lRecipients++;
                     }
                     if (UtilsString.HasContent(lTemp.Email2))
                     {
-                        lMapi.AddCc(lTemp.FullName, lTemp.Email2);
+                        lMapi.AddCc(lTemp.Cust_Nm, lTemp.Email2);
                         lRecipients++;
                     }
                 }

@@ -514,7 +514,7 @@ namespace cyraVel.Forms0708
 					{
 						lAppntmnt.Cust_Id = this.mFrmFileNoList.SelectedClient.Cust_Id;
 						lAppntmnt.Cust_Cd = this.mFrmFileNoList.SelectedClient.Cust_Cd;
-						lAppntmnt.Cust_Nm = this.mFrmFileNoList.SelectedClient.FullName;
+						lAppntmnt.Cust_Nm = this.mFrmFileNoList.SelectedClient.Cust_Nm;
 					}
 					this.mblAppData.ResetBindings();
 				}

@@ -255,7 +255,7 @@ namespace cyraVel.Forms0708
             SetMenuItemsRequiringClient(pClient != null);
             if (mMgrData.FileStatus != null)
                 if (pClient != null)
-                    mMgrData.FileStatus.Text = "File: " + pClient.Cust_Cd + " : " + pClient.FullName;
+                    mMgrData.FileStatus.Text = "File: " + pClient.Cust_Cd + " : " + pClient.Cust_Nm;
                 else
                     mMgrData.FileStatus.Text = "File:";
         }

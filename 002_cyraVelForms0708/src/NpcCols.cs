@@ -61,4 +61,11 @@ namespace cyraVel.Forms0708
             return lRet;
         }
     }
+
+    /// <summary>The particulars category a NewPrmCtrl offers (its ParticConfig).</summary>
+    internal static class PrmConfigFlag
+    {
+        /// <summary>The common particulars alone.</summary>
+        public const int ParticOnly = CategPartic.Common;
+    }
 }

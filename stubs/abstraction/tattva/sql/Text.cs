@@ -15,7 +15,7 @@ namespace abstraction.tattva.sql
 
 		public string TextValue { get; set; }
 
-		public static explicit operator Text(string pValue) {
+		public static implicit operator Text(string pValue) {
 			return new Text(pValue);
 		}
 

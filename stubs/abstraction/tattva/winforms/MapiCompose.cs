@@ -11,6 +11,8 @@ namespace abstraction.tattva.winforms
 	{
 		private readonly IntPtr mOwner;
 		private readonly List<string> mTo = new List<string>();
+		private readonly List<string> mCc = new List<string>();
+		private readonly List<string> mFiles = new List<string>();
 
 		public MapiCompose(IntPtr pOwner) {
 			mOwner = pOwner;
@@ -23,10 +25,29 @@ namespace abstraction.tattva.winforms
 			mTo.Add(pAddress);
 		}
 
+		public void AddCc(string pName, string pAddress) {
+			mCc.Add(pAddress);
+		}
+
+		/// <summary>An attachment: a mailto: address carries none, so its path goes into the body.</summary>
+		public void Add(string pName, string pPath) {
+			mFiles.Add(pPath);
+		}
+
+		private string FullBody {
+			get {
+				string lBody = Body ?? "";
+				foreach (string lFile in mFiles)
+					lBody += "\nAttach: " + lFile;
+				return lBody;
+			}
+		}
+
 		public string MailtoUri {
 			get {
 				return "mailto:" + String.Join(",", mTo.ToArray()) + "?subject=" + Uri.EscapeDataString(Subject ?? "")
-					+ "&body=" + Uri.EscapeDataString(Body ?? "");
+					+ (mCc.Count > 0 ? "&cc=" + String.Join(",", mCc.ToArray()) : "")
+					+ "&body=" + Uri.EscapeDataString(FullBody);
 			}
 		}
 
@@ -35,7 +56,7 @@ namespace abstraction.tattva.winforms
 				Process.Start(MailtoUri);
 			} catch (Exception lEx) {
 				MessageBox.Show("No mail program could be started (" + lEx.Message + ").\n\nSend this to "
-					+ String.Join(", ", mTo.ToArray()) + ":\n\n" + Body, Subject);
+					+ String.Join(", ", mTo.ToArray()) + ":\n\n" + FullBody, Subject);
 			}
 		}
 	}
