@@ -8,13 +8,14 @@ using abstraction.tattva.sql;
 using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Library;
+using cyraVel.Forms0708;
 using ixdeVo.Library;
 using log4net;
 
 namespace cyraVel.Forms {
     public partial class FrmAnxCg : Form {
 
-        private static ILog sLogger = LogManager.GetLogger(typeof(FrmAnxSalary).FullName);
+        private static ILog sLogger = LogManager.GetLogger(typeof(FrmAnxCg).FullName);
         
         private int mYear_CN = 1;
         
@@ -90,12 +91,12 @@ namespace cyraVel.Forms {
             this.mGuiMngr.SetTabPgKlr(new TabPage[] { tpCgMain, tpComnExp, tpAnxNote }, Constants.KlrScrn_DE, "");
             
             //***Assign Value Lists
-            Common.ListControlItem.AssignListToDgvcCombo(this.dgvcCg_Module, Library.UtilsMain.StringPairs(iCGMode.sCgModes, iCGMode.iCgModes, false));
-            Common.ListControlItem.AssignListToDgvcCombo(this.dgvcComn_CgModule, Library.UtilsMain.StringPairs(iCGMode.sCgModes, iCGMode.iCgModes, false));
-            Common.ListControlItem.AssignListToDgvcCombo(this.dgvcLstd_Yn, Library.UtilsMain.YesNoList(false));
-            Common.ListControlItem.AssignListToDgvcCombo(this.dgvcStt_Pd_Yn, Library.UtilsMain.YesNoList(false));
-            Common.ListControlItem.AssignListToDgvcCombo(this.dgvcCg_Spd, Library.UtilsMain.StringPairs(iCgSpdType.sCgSpdTypes, iCgSpdType.iCgSpdTypes, false));
-            Common.ListControlItem.AssignListToListControl(this.cmbAnxNoteModule, Library.UtilsMain.StringPairs(iCGMode.sCgModes, iCGMode.iCgModes, false));
+            ListControlItem.AssignListToDgvcCombo(this.dgvcCg_Module, Library.UtilsMain.StringPairs(iCGMode.sCgModes, iCGMode.iCgModes, false));
+            ListControlItem.AssignListToDgvcCombo(this.dgvcComn_CgModule, Library.UtilsMain.StringPairs(iCGMode.sCgModes, iCGMode.iCgModes, false));
+            ListControlItem.AssignListToDgvcCombo(this.dgvcLstd_Yn, Library.UtilsMain.YesNoList(false));
+            ListControlItem.AssignListToDgvcCombo(this.dgvcStt_Pd_Yn, Library.UtilsMain.YesNoList(false));
+            ListControlItem.AssignListToDgvcCombo(this.dgvcCg_Spd, Library.UtilsMain.StringPairs(iCgSpdType.sCgSpdTypes, iCgSpdType.iCgSpdTypes, false));
+            ListControlItem.AssignListToListControl(this.cmbAnxNoteModule, Library.UtilsMain.StringPairs(iCGMode.sCgModes, iCGMode.iCgModes, false));
             
             mFormAnxNotes.AddControlsChangedEvent(this, this.ControlsChangedHandler);
             this.ResumeLayout(false);
@@ -136,10 +137,10 @@ namespace cyraVel.Forms {
                 if (mAnxNotesLt == null) mAnxNotesLt = new Anx_Notes();
                 if (mAnxNotesXi == null) mAnxNotesXi = new Anx_Notes();
 
-                List<Common.ListControlItem> lList = new List<Common.ListControlItem>();
-                lList.Add(new Common.ListControlItem("Short Term", (object)this.mAnxNotesSt.Anx_Note));
-                lList.Add(new Common.ListControlItem("Long Term", (object)this.mAnxNotesLt.Anx_Note));
-                lList.Add(new Common.ListControlItem("Exempt Income", (object)this.mAnxNotesXi.Anx_Note));
+                List<ListControlItem> lList = new List<ListControlItem>();
+                lList.Add(new ListControlItem("Short Term", (object)this.mAnxNotesSt.Anx_Note));
+                lList.Add(new ListControlItem("Long Term", (object)this.mAnxNotesLt.Anx_Note));
+                lList.Add(new ListControlItem("Exempt Income", (object)this.mAnxNotesXi.Anx_Note));
 
                 this.cmbAnxNoteModule.DataSource = lList;
                 this.cmbAnxNoteModule.DisplayMember = "ListDisplay";
@@ -206,7 +207,7 @@ namespace cyraVel.Forms {
                     // Pushes the note text into the selected combo item before reading. Without
                     // it, text still being typed would be left out of the save.
                     tbAnx_Note.DataBindings["Text"].WriteValue();
-                    List<Common.ListControlItem> lList = (List<Common.ListControlItem>) cmbAnxNoteModule.DataSource;
+                    List<ListControlItem> lList = (List<ListControlItem>) cmbAnxNoteModule.DataSource;
                 
                     dgvCgMain.DataSource = null;
 

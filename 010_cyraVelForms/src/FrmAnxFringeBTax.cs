@@ -7,6 +7,7 @@ using abstraction.tattva.csv;
 using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Library;
+using cyraVel.Forms0708;
 
 namespace cyraVel.Forms
 {
@@ -48,7 +49,7 @@ namespace cyraVel.Forms
                 mGuiMngr.SetTabPgKlr(new[] {tpFbt}, Constants.KlrScrn_DE, "");
 
                 // COMBO BOXES
-                cmbRetSectn.AssignListToListControl(
+                ListControlItem.AssignListToListControl(cmbRetSectn,
                     UtilsMain.StringPairs(RetFilingSec_FBT.sDesc, RetFilingSec_FBT.sValue, true));
 
                 ResumeLayout(false);

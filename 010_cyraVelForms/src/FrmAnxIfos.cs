@@ -13,6 +13,7 @@ using ixdeVo.Library;
 
 using cyraVel.Common;
 using cyraVel.Library;
+using cyraVel.Forms0708;
 
 using ListString = System.Collections.Generic.List<string>;
 using ListIfosMn = System.Collections.Generic.List<cyraVel.Library.Anx_Ifos_Mn>;
@@ -693,7 +694,7 @@ namespace cyraVel.Forms
 			this.btnFaImport = new System.Windows.Forms.Button();
 			this.tabControl = new System.Windows.Forms.TabControl();
 			this.tpIfosMn = new System.Windows.Forms.TabPage();
-			this.npcIfos = new cyraVel.Forms.NewPrmCtrl();
+			this.npcIfos = new cyraVel.Forms0708.NewPrmCtrl();
 			this.btnSave = new System.Windows.Forms.Button();
 			this.tpIfosIntPd.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.dgvIntPd)).BeginInit();
@@ -949,7 +950,7 @@ namespace cyraVel.Forms
 			this.npcIfos.SectionsColumnVisible = false;
 			this.npcIfos.Size = new System.Drawing.Size(499, 342);
 			this.npcIfos.TabIndex = 1;
-			this.npcIfos.ValidateData += new cyraVel.Forms.NewPrmCtrlEventHandler(this.npcOs_ValidateData);
+			this.npcIfos.ValidateData += new cyraVel.Forms0708.NewPrmCtrlEventHandler(this.npcOs_ValidateData);
 			// 
 			// btnSave
 			// 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Library;
+using cyraVel.Forms0708;
 namespace cyraVel.Forms {
 	/// <summary>
 	/// Form for Serivce Tax Return Module.
@@ -1480,21 +1481,9 @@ namespace cyraVel.Forms {
 			mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
 
 			/// The tab control's Button Save / Print / Delete properties and event handling
-			mGuiMngr.SetButtonProperties(btnSave,
-				TooltipTxt:	Messages.Gui_ToolTip_BtnSave,
-				ForeColor:	ConstBttn.KlrSave,
-				Name:		"btnSave",
-				ACursor:	Cursors.Hand);
-			mGuiMngr.SetButtonProperties(btnDelete,
-				TooltipTxt:	"Delete the Return For Selected Premises . . .",
-				ForeColor:	ConstBttn.KlrDelete,
-				Name:		"btnDelete",
-				ACursor:	Cursors.Hand);
-			mGuiMngr.SetButtonProperties(btnReport,
-				TooltipTxt:	Messages.Gui_ToolTip_BtnReport,
-				ForeColor:	ConstBttn.KlrReport,
-				Name:		"btnReport",
-				ACursor:	Cursors.Hand);
+			mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
+			mGuiMngr.SetButtonProperties(btnDelete, "Delete the Return For Selected Premises . . .", false, ConstBttn.KlrDelete, "btnDelete", Cursors.Hand);
+			mGuiMngr.SetButtonProperties(btnReport, Messages.Gui_ToolTip_BtnReport, false, ConstBttn.KlrReport, "btnReport", Cursors.Hand);
 
 			/// Tool tip for main  tab ctrls.
 			ToolTip lToolTip = new ToolTip();

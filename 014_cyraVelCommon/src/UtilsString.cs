@@ -11,7 +11,7 @@ namespace cyraVel.Common
 		}
 
 		/// <summary>True when the text is a date in the program's dd/MM/yyyy form.</summary>
-		public static bool HasDate(string pText) {
+		public static bool HasDate(this string pText) {
 			return UtilsDate.HasDate(UtilsDate.StringToDate(pText));
 		}
 
