@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using cyraVel.Common;
 using cyraVel.Library;
+using cyraVel.Forms0708;
 
 namespace cyraVel.Forms
 {

@@ -1,3 +1,5 @@
+using cyraVel.Forms0708;
+
 namespace cyraVel.Forms
 {
    partial class FrmAnxDuc6A

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using cyraVel.Library;
+using cyraVel.Forms0708;
 using cyraVel.Common;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -50,12 +51,12 @@ namespace cyraVel.Forms
          npc6a.ParamDescCol.Width = 330;
          npc6a.Splitter.SplitterDistance = 210;
 
-         mGuiMngr.SetFormProperties( this, Constants.KlrForm );
-         mGuiMngr.SetButtonProperties( btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave" );
-         mGuiMngr.SetButtonProperties( btnClear, Messages.Gui_ToolTip_BtnClear, false, ConstBttn.KlrClear, "btnClear" );
-         mGuiMngr.SetButtonProperties( btnAnnexList, Messages.Gui_ToolTip_BtnPickAnxNotes, false, ConstBttn.KlrAnxNList, "btnAxNotes" );
-         mGuiMngr.SetButtonProperties( btnReport, Messages.Gui_ToolTip_BtnReport, false, ConstBttn.KlrReport, "btnReport" );
-         mGuiMngr.SetButtonProperties( btnFaImport, Messages.FrmAnxIfos_TTipLoadFa, false, ConstBttn.KlrLoadFa, "btnLoad" );
+         mGuiMngr.SetFormProperties( this, Constants.KlrForm, null, null );
+         mGuiMngr.SetButtonProperties( btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand );
+         mGuiMngr.SetButtonProperties( btnClear, Messages.Gui_ToolTip_BtnClear, false, ConstBttn.KlrClear, "btnClear", Cursors.Hand );
+         mGuiMngr.SetButtonProperties( btnAnnexList, Messages.Gui_ToolTip_BtnPickAnxNotes, false, ConstBttn.KlrAnxNList, "btnAxNotes", Cursors.Hand );
+         mGuiMngr.SetButtonProperties( btnReport, Messages.Gui_ToolTip_BtnReport, false, ConstBttn.KlrReport, "btnReport", Cursors.Hand );
+         mGuiMngr.SetButtonProperties( btnFaImport, Messages.FrmAnxIfos_TTipLoadFa, false, ConstBttn.KlrLoadFa, "btnLoad", Cursors.Hand );
          mGuiMngr.SetTabPgKlr( new TabPage[] { tp80C, tpNewParam, tpSec89, tp6aAnxNote }, Constants.KlrScrn_DE, "" );
 
          // The VIII A notes page is taken out of the tab control, so users never see it. It is

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using abstraction.tattva.winforms;
 
 using cyraVel.Library;
+using cyraVel.Forms0708;
 using cyraVel.Common;
 
 namespace cyraVel.Forms {
