@@ -38,7 +38,7 @@ namespace cyraVel.Forms0708
 		private System.Windows.Forms.DataGridViewTextBoxColumn dgvcRemarks;
 		private System.Windows.Forms.DataGridViewTextBoxColumn dgvcCust_Nm;
 		
-		private static ILog sLogger = LogManager.GetLogger(typeof(cyraVel.Forms0708.FrmAnxIfos).FullName);
+		private static ILog sLogger = LogManager.GetLogger(typeof(FrmUtlAppntmt).FullName);
 
 		private bool mCloseThisForm = false;
 		private bool mControlsChanged;

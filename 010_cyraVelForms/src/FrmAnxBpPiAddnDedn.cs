@@ -140,7 +140,7 @@ namespace cyraVel.Forms
                 e,
                 dgvcO_Name,
                 mParticList,
-                Particulars.Anx_Bp_Pi_Addn);
+                CategPartic.BProf);
         }
     }
 

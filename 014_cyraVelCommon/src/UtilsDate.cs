@@ -33,7 +33,7 @@ namespace cyraVel.Common
 		}
 
 		/// <summary>The text as a date, DateBad when it is empty or no date.</summary>
-		public static DateTime StringToDate(string pText) {
+		public static DateTime StringToDate(this string pText) {
 			DateTime lDate;
 			if (pText != null && DateTime.TryParseExact(pText.Trim(), sFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out lDate))
 				return lDate;
