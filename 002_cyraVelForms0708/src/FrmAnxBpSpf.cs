@@ -157,7 +157,7 @@ namespace cyraVel.Forms0708
 			if(ControlsChanged) {
 				try {
 					mAnxNotes.Anx_Note = tbAnx_Note.Text;
-					SpfInfo lSpfInfo = new SpfInfo(eModules.BpSpf.ToString());
+					SpfInfo lSpfInfo = new SpfInfo(eModules.BpSPF.ToString());
 					lSpfInfo.AnxNotes = mAnxNotes;
 					// Filtering removes rows from mSpfData itself, so dropped rows leave the
 					// screen even if the save then fails.

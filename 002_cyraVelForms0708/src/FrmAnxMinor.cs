@@ -740,8 +740,8 @@ namespace cyraVel.Forms0708
 						                MessageBoxIcon.Warning);
 						
 						// Dependent income computations are refreshed after the module is stored.
-						mClientInterface.RepManager.Hp(false, eModules.enumOwnHp);
-						mClientInterface.RepManager.Hp(false, eModules.enumSelfOcHp);
+						mClientInterface.RepManager.Hp(false, eModules.HpO);
+						mClientInterface.RepManager.Hp(false, eModules.HpS);
 						mClientInterface.RepManager.Bp(false);
 						mClientInterface.RepManager.BpSpf(false);
 						mClientInterface.RepManager.SpecIncm(false,1);
