@@ -291,11 +291,11 @@ namespace cyraVel.Forms0708
                 foreach (ToolStripMenuItem item in mMgrData.MenusRequireLicenseBasic)
                     item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.Valid;
                 foreach (ToolStripMenuItem item in mMgrData.MenusRequireLicenseFa)
-                    item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.FaxStar_X);
+                    item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.FA);
                 foreach (ToolStripMenuItem item in mMgrData.MenusRequireLicenseBillg)
                     item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.Billing);
                 foreach (ToolStripMenuItem item in mMgrData.MenusRequireLicenseSrvTx)
-                    item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.Service_Tax);
+                    item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.ServiceTax);
             }            
         }
         // Enable admin menus based on if admin is logged in
@@ -317,9 +317,9 @@ namespace cyraVel.Forms0708
                 }
                 else if ((item.Owner != null) && (item.Owner.Items.Contains(item))) { item.Owner.Items.Remove(item); }   // Top menu items
             }
-            // When OfficeX is not licensed, multi-client menus are removed from their owners
+            // When MultiLicnse is not licensed, multi-client menus are removed from their owners
             // rather than disabled. They do not return for the rest of the session.
-            if (!mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.OfficeX)) // remove the multi clients menus when not licensed
+            if (!mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.MultiLicnse)) // remove the multi clients menus when not licensed
             {
                 foreach (ToolStripMenuItem item in mMgrData.MultiClyMenus)
                 {

@@ -14,7 +14,7 @@ namespace cyraVel.Library
     /// </summary>
     [Serializable]
     [MysqlTable(typeof(cs0607), DatabaseEngine.InnoDB)]
-    public class Anx_BP_Othr : iParameterObject
+    public class Anx_BP_Othr : iParameterObject, ICloneable
     {
         private long mCust_Id = -1;
         private int mCo_Ctr = 0;
@@ -89,5 +89,11 @@ namespace cyraVel.Library
         /// An alias of SCtr.
         /// </summary>
         public int P_Ctr { get { return SCtr; } set { SCtr = value; } }
+
+        /// <summary>A copy to edit: every field is a value or a string.</summary>
+        public object Clone()
+        {
+            return this.MemberwiseClone();
+        }
     }
 }
