@@ -3,23 +3,22 @@ using System.Drawing;
 namespace cyraVel.Common
 {
 	/// <summary>
-	/// The back colours of the screens' buttons, one for each kind of action, handed to
-	/// iClientGuiManager.SetButtonProperties.
+	/// The back colours the GUI manager gives the forms' buttons, one per kind of button.
 	/// </summary>
 	public static class ConstBttn
 	{
-		public static readonly Color KlrSave = Color.FromArgb(198, 239, 206);
-		public static readonly Color KlrSaveCtr = Color.FromArgb(198, 239, 206);
-		public static readonly Color KlrOk = Color.FromArgb(198, 239, 206);
-		public static readonly Color KlrDelete = Color.FromArgb(255, 199, 206);
-		public static readonly Color KlrCancel = Color.FromArgb(255, 199, 206);
-		public static readonly Color KlrClear = Color.FromArgb(255, 235, 156);
-		public static readonly Color KlrReport = Color.FromArgb(189, 215, 238);
-		public static readonly Color KlrPrint = Color.FromArgb(189, 215, 238);
-		public static readonly Color KlrEmail = Color.FromArgb(189, 215, 238);
-		public static readonly Color KlrFind = Color.FromArgb(221, 235, 247);
-		public static readonly Color KlrLoad = Color.FromArgb(221, 235, 247);
-		public static readonly Color KlrLoadFa = Color.FromArgb(221, 235, 247);
-		public static readonly Color KlrAnxNList = Color.FromArgb(226, 239, 218);
+		public static readonly Color KlrOk = Color.FromArgb(200, 230, 200);
+		public static readonly Color KlrCancel = Color.FromArgb(240, 210, 210);
+		public static readonly Color KlrSave = KlrOk;
+		public static readonly Color KlrSaveCtr = KlrOk;
+		public static readonly Color KlrLoad = Color.FromArgb(210, 225, 245);
+		public static readonly Color KlrLoadFa = KlrLoad;
+		public static readonly Color KlrAnxNList = KlrLoad;
+		public static readonly Color KlrFind = KlrLoad;
+		public static readonly Color KlrClear = Color.FromArgb(235, 235, 210);
+		public static readonly Color KlrDelete = KlrCancel;
+		public static readonly Color KlrReport = Color.FromArgb(225, 215, 240);
+		public static readonly Color KlrPrint = KlrReport;
+		public static readonly Color KlrEmail = KlrReport;
 	}
 }

@@ -29,25 +29,17 @@ namespace abstraction.tattva.winforms
 			mCc.Add(pAddress);
 		}
 
-		/// <summary>An attachment: a mailto: address carries none, so its path goes into the body.</summary>
+		/// <summary>A file to attach; a mailto: address carries none, so the files are named in the body.</summary>
 		public void Add(string pName, string pPath) {
 			mFiles.Add(pPath);
 		}
 
-		private string FullBody {
-			get {
-				string lBody = Body ?? "";
-				foreach (string lFile in mFiles)
-					lBody += "\nAttach: " + lFile;
-				return lBody;
-			}
-		}
-
 		public string MailtoUri {
 			get {
+				string lBody = Body ?? "";
+				if (mFiles.Count > 0) lBody += "\n\nAttach: " + String.Join(", ", mFiles.ToArray());
 				return "mailto:" + String.Join(",", mTo.ToArray()) + "?subject=" + Uri.EscapeDataString(Subject ?? "")
-					+ (mCc.Count > 0 ? "&cc=" + String.Join(",", mCc.ToArray()) : "")
-					+ "&body=" + Uri.EscapeDataString(FullBody);
+					+ (mCc.Count > 0 ? "&cc=" + String.Join(",", mCc.ToArray()) : "") + "&body=" + Uri.EscapeDataString(lBody);
 			}
 		}
 
@@ -56,7 +48,7 @@ namespace abstraction.tattva.winforms
 				Process.Start(MailtoUri);
 			} catch (Exception lEx) {
 				MessageBox.Show("No mail program could be started (" + lEx.Message + ").\n\nSend this to "
-					+ String.Join(", ", mTo.ToArray()) + ":\n\n" + FullBody, Subject);
+					+ String.Join(", ", mTo.ToArray()) + ":\n\n" + Body, Subject);
 			}
 		}
 	}
