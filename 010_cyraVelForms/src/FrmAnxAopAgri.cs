@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using cyraVel.Common;
 using cyraVel.Library;
 using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
 
 namespace cyraVel.Forms
 {

@@ -12,6 +12,7 @@ using ixdeVo.Library;
 using cyraVel.Common;
 using cyraVel.Library;
 using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
 
 
 namespace cyraVel.Forms

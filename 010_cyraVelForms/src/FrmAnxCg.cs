@@ -9,6 +9,7 @@ using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Library;
 using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
 using ixdeVo.Library;
 using log4net;
 

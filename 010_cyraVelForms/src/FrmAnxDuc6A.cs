@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using cyraVel.Library;
 using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
 using cyraVel.Common;
 using System.ComponentModel;
 using System.Windows.Forms;

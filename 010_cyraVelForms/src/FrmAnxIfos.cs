@@ -14,6 +14,7 @@ using ixdeVo.Library;
 using cyraVel.Common;
 using cyraVel.Library;
 using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
 
 using ListString = System.Collections.Generic.List<string>;
 using ListIfosMn = System.Collections.Generic.List<cyraVel.Library.Anx_Ifos_Mn>;

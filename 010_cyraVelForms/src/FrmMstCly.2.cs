@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using cyraVel.Library;
 using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
 using cyraVel.Common;
 using System.Reflection;
 using cyraVel.Forms;

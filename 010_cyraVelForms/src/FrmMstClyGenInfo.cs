@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using abstraction.tattva.winforms;
 using cyraVel.Library;
 using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
 using cyraVel.Common;
 
 namespace cyraVel.Forms

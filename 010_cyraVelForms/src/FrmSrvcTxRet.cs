@@ -8,6 +8,7 @@ using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Library;
 using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
 namespace cyraVel.Forms {
 	/// <summary>
 	/// Form for Serivce Tax Return Module.
