@@ -19,5 +19,8 @@ namespace cyraVel.Library
 
         public double CP_Rcvd { get { return mRowData.Amt1; } }
         public double Deduction { get { return mRowData.Amt2; } }
+
+        /// <summary>The deduction claimed is given.</summary>
+        public bool IsValid { get { return Deduction > 0; } }
     }
 }

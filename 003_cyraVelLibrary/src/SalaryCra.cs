@@ -23,5 +23,10 @@ namespace cyraVel.Library
         public double RentRcvrd { get { return mRowData.Amt3; } }
 
         public string CityDesc { get { return City == 1 ? "Metro City" : "Other City"; } }
+
+        /// <summary>Nothing is entered.</summary>
+        public bool IsEmpty { get { return City == 0 && RentalValue == 0 && AnnualSalary == 0 && RentRcvrd == 0; } }
+        /// <summary>The city, the rental value and the annual salary are given.</summary>
+        public bool IsValid { get { return City != 0 && RentalValue > 0 && AnnualSalary > 0; } }
     }
 }

@@ -20,5 +20,10 @@ namespace cyraVel.Library
         public int NoOfChildrn { get { return mRowData.Int_1; } }
         public int ByEmployer { get { return mRowData.Int_2; } }
         public double NetAmt { get { return mRowData.Amt1; } }
+
+        /// <summary>Nothing is entered.</summary>
+        public bool IsEmpty { get { return NoOfChildrn == 0 && ByEmployer == 0 && NetAmt == 0; } }
+        /// <summary>The children and the employer question are given.</summary>
+        public bool IsValid { get { return NoOfChildrn > 0 && ByEmployer != 0; } }
     }
 }

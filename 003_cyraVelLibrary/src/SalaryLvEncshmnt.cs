@@ -21,5 +21,8 @@ namespace cyraVel.Library
         public int AftrBfrRtrmnt { get { return mRowData.Int_1; } }
         public double AvgMthlySal { get { return mRowData.Amt2; } }
         public int NoCmpltdYrs { get { return mRowData.Int_2; } }
+
+        /// <summary>Every question the working needs is answered.</summary>
+        public bool IsValid { get { return AftrBfrRtrmnt != 0 && AvgMthlySal > 0 && NoCmpltdYrs > 0; } }
     }
 }

@@ -20,5 +20,10 @@ namespace cyraVel.Library
         public int ByEmployer { get { return mRowData.Int_1; } }
         public int Hp_16 { get { return mRowData.Int_2; } }
         public int ByChauffr { get { return mRowData.Int_3; } }
+
+        /// <summary>Nothing is entered.</summary>
+        public bool IsEmpty { get { return ByEmployer == 0 && Hp_16 == 0 && ByChauffr == 0; } }
+        /// <summary>All three questions are answered.</summary>
+        public bool IsValid { get { return ByEmployer != 0 && Hp_16 != 0 && ByChauffr != 0; } }
     }
 }

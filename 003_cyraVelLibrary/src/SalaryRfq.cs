@@ -25,5 +25,10 @@ namespace cyraVel.Library
         public double RentPd_Emplyee { get { return mRowData.Amt4; } }
 
         public string CityDesc { get { return City == 1 ? "Metro City" : "Other City"; } }
+
+        /// <summary>Nothing is entered.</summary>
+        public bool IsEmpty { get { return City == 0 && RentalValue == 0 && AnnualSalary == 0 && Furniture == 0 && RentPd_Emplyee == 0; } }
+        /// <summary>The city and the annual salary are given.</summary>
+        public bool IsValid { get { return City != 0 && AnnualSalary > 0; } }
     }
 }

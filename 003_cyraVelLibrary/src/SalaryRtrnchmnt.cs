@@ -19,5 +19,8 @@ namespace cyraVel.Library
 
         public double RtrncmntRcvd { get { return mRowData.Amt1; } }
         public int CGovtApproved { get { return mRowData.Int_1; } }
+
+        /// <summary>The approval question is answered.</summary>
+        public bool IsValid { get { return CGovtApproved != 0; } }
     }
 }

@@ -20,5 +20,8 @@ namespace cyraVel.Library
         public double VR_Rcvd { get { return mRowData.Amt1; } }
         public int CmmsnrApproved { get { return mRowData.Int_1; } }
         public double PrvYrVR { get { return mRowData.Amt2; } }
+
+        /// <summary>The approval question is answered.</summary>
+        public bool IsValid { get { return CmmsnrApproved != 0; } }
     }
 }
