@@ -320,7 +320,7 @@ namespace cyraVel.Forms0708
 						case ".TXT":
                      // The viewer receives the full path of the file returned by
                      // GetFileFromServer.
-                     rOptions = new ReportOptionsBasic(null, eModules.REPO_OP_MAINTENANCE, true, fileInfo.FullName);
+                     rOptions = new ReportOptionsBasic(null, eModules.OP, true, fileInfo.FullName);
                      cyraVel.Reports.old.FrmRepoDisplay frmReport = new cyraVel.Reports.old.FrmRepoDisplay(rOptions, fileName, mClientInterface);
                      frmReport.ShowDialog();
                      break;

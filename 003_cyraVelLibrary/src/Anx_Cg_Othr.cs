@@ -194,6 +194,8 @@ namespace cyraVel.Library {
         private double mInt_Amt;
         private double mSal_Rem_Amt;
         private string mDescrptn = "";
+        private double mProf_Pc;
+        private string mPAN = "";
       
         
         [MysqlReferenceColumn(typeof(Mst_Cly_Off), ReferenceRule.CASCADE, ReferenceRule.CASCADE, PrimaryKey = true)]
@@ -263,6 +265,25 @@ namespace cyraVel.Library {
         {
             get { return mSal_Rem_Amt; }
             set { mSal_Rem_Amt = value; }
+        }
+
+        /// <summary>The partner's share of profit in per cent.</summary>
+        [MysqlColumn(NotNull = false)]
+        [Data(6, Decimals = 2, NullValue = 0d)]
+        [TextBox(DataSourceUpdateMode = System.Windows.Forms.DataSourceUpdateMode.Never)]
+        public double Prof_Pc
+        {
+            get { return mProf_Pc; }
+            set { mProf_Pc = value; }
+        }
+
+        [MysqlColumn(NotNull = false)]
+        [Data(10, NullValue = "")]
+        [TextBox(DataSourceUpdateMode = System.Windows.Forms.DataSourceUpdateMode.Never)]
+        public string PAN
+        {
+            get { return mPAN; }
+            set { mPAN = value; }
         }
     }
     
