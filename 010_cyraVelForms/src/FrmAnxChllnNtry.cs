@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Library;
+using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
 
 namespace cyraVel.Forms
 {

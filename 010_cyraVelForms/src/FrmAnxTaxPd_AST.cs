@@ -5,6 +5,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using cyraVel.Common;
 using cyraVel.Library;
+using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
+using abstraction.tattva.winforms;
 using log4net;
 namespace cyraVel.Forms
 {
@@ -929,17 +932,17 @@ namespace cyraVel.Forms
             SuspendLayout();
 
             // Form Setup
-            mGuiMngr.SetFormProperties(this, Constants.KlrForm);
+            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
 
             // Buttons, Controls Center
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave,
-                "btnSave");
+                "btnSave", Cursors.Hand);
             mGuiMngr.SetButtonProperties(btnClear, Messages.Gui_ToolTip_BtnClear, false, ConstBttn.KlrClear,
-                "btnClear");
+                "btnClear", Cursors.Hand);
             mGuiMngr.SetButtonProperties(btnReloadTds, Messages.FrmAnxTaxPdAst_TTipReloadTds, false, ConstBttn.KlrLoad,
-                "btnLoad");
+                "btnLoad", Cursors.Hand);
             mGuiMngr.SetButtonProperties(btnPrint, Messages.FrmAnxTaxPdAst_TTipPrint, false, ConstBttn.KlrReport,
-                "btnReport");
+                "btnReport", Cursors.Hand);
 
             var vToolTips = new ToolTip();
             vToolTips.SetToolTip(tbChq_Dt_Str, Messages.FrmAnxTaxPdAst_TTip234A);
@@ -956,7 +959,7 @@ namespace cyraVel.Forms
             vToolTips.SetToolTip(tbRs_SurC, "Feed your own calculated 234C Interest, if required . . .");
             vToolTips.SetToolTip(tbRs_Int, "Feed your own calculated 234C Interest, if required . . .");
 
-            mGuiMngr.SetTabPgKlr(new[] { tpTds, tpAdvTax, tpSa }, Constants.KlrScrn_DE);
+            mGuiMngr.SetTabPgKlr(new[] { tpTds, tpAdvTax, tpSa }, Constants.KlrScrn_DE, "");
 
             // Must be off before BindAst assigns the data sources, or the grids would add columns
             // for the other public properties.
@@ -1066,12 +1069,12 @@ namespace cyraVel.Forms
             if (tabControl.SelectedTab == tpAdvTax)
             {
                 // add complete items for particulars
-                Utils_Gui.SetAutoCompleteItemsInTextBox(dgvcAtDrawn_On, e, mParticList.ToArray());
+                Utils_Gui.SetAutoCompleteItemsInTextBox(dgvcAtDrawn_On, e, mParticList.ToArray(), true);
             }
             else if (tabControl.SelectedTab == tpSa)
             {
                 // add complete items for particulars
-                Utils_Gui.SetAutoCompleteItemsInTextBox(dgvcSaDrawn_On, e, mParticList.ToArray());
+                Utils_Gui.SetAutoCompleteItemsInTextBox(dgvcSaDrawn_On, e, mParticList.ToArray(), true);
             }
         }
 
@@ -1081,11 +1084,11 @@ namespace cyraVel.Forms
             // autocomplete.
             if (tabControl.SelectedTab == tpAdvTax)
             {
-                Utils_Gui.AddAutoCompleteItem(mDataMngr, dgvAdvTax, e, dgvcAtDrawn_On, mParticList);
+                Utils_Gui.AddAutoCompleteItem(mDataMngr, dgvAdvTax, e, dgvcAtDrawn_On, mParticList, CategPartic.Challans);
             }
             else if (tabControl.SelectedTab == tpSa)
             {
-                Utils_Gui.AddAutoCompleteItem(mDataMngr, dgvSaTax, e, dgvcSaDrawn_On, mParticList);
+                Utils_Gui.AddAutoCompleteItem(mDataMngr, dgvSaTax, e, dgvcSaDrawn_On, mParticList, CategPartic.Challans);
             }
         }
 
@@ -1374,7 +1377,7 @@ namespace cyraVel.Forms
                 {
                     continue;
                 }
-                Anx_Ifos_Mn vRetMn = vIfCol[vParam.P_Fix_Cd];
+                IfosCollection vRetMn = vIfCol[vParam.P_Fix_Cd];
                 AddTdsRow(vParam, vRetMn.TotalTds);
             }
             // END ofos
