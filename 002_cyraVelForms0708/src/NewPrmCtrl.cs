@@ -30,6 +30,7 @@ namespace cyraVel.Forms0708
         private System.Windows.Forms.DataGridViewColumn mParticColumn;
         private List<string> mParticItems = new List<string>();
         private int mParticConfig = 1;
+        private Parameter mEnteredParam;
 
         #endregion fields
 
@@ -84,6 +85,7 @@ namespace cyraVel.Forms0708
         {
             // Clearing the source first makes the grid rebind even when the same array instance is
             // passed again.
+            this.mEnteredParam = null;
             this.dgvParam.DataSource = null;
             this.dgvParam.DataSource = pParams;
         }
@@ -160,6 +162,7 @@ namespace cyraVel.Forms0708
         public void Unbind()
         {
             this.dgvParam.DataSource = null;
+            this.mEnteredParam = null;
             this.dgvData.DataSource = null;
             this.lstData.Clear();
             mNpcCols = null;
@@ -188,12 +191,13 @@ namespace cyraVel.Forms0708
             if (Utils_Gui.IsValidDgvRowIndex(this.dgvParam, e.RowIndex))
             {
                 Parameter lNewParam = (Parameter) this.dgvParam.Rows[e.RowIndex].DataBoundItem;
-                Parameter lCurrParam = this.CurrentParam;
-                // During RowEnter, CurrentRow is still the row being left. Comparing it with the
-                // entered row's item skips the rebuild when the selection does not actually
-                // change.
+                Parameter lCurrParam = this.mEnteredParam;
+                // The row entered last, not CurrentRow: Mono's grid moves CurrentRow before it
+                // raises RowEnter. Comparing it with the entered row's item skips the rebuild when
+                // the selection does not actually change.
                 if (!ReferenceEquals(lCurrParam, lNewParam))
                 {
+                    this.mEnteredParam = lNewParam;
                     // The grid is detached before the lists are cleared, so it does not track each
                     // removal.
                     this.dgvData.DataSource = null;
