@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 using cyraVel.Library;
@@ -243,6 +244,107 @@ namespace cyraVel.Forms
 		private System.Windows.Forms.Label lblFA_DueDt_Str;
 		private System.Windows.Forms.TextBox tbProprtr_Of;
 		private System.Windows.Forms.Label lblProprtr_Of;		
+
+		/// <summary>
+		/// Makes every control this form declares, named as its field. Each input box (tb, cmb, cbx
+		/// and the name of the property it shows) goes, under its label (lbl and the same name), on
+		/// the tab page of the client record part that holds the property; the notes and the groups
+		/// fill their own pages, and the buttons stand below the tabs.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			System.Reflection.FieldInfo[] lFields = typeof(FrmMstCly).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+			foreach (System.Reflection.FieldInfo lField in lFields)
+			{
+				if (typeof(System.ComponentModel.Component).IsAssignableFrom(lField.FieldType) && lField.GetValue(this) == null)
+				{
+					System.ComponentModel.Component lNew = (System.ComponentModel.Component)System.Activator.CreateInstance(lField.FieldType);
+					if (lNew is Control) ((Control)lNew).Name = lField.Name;
+					lField.SetValue(this, lNew);
+				}
+			}
+			this.SuspendLayout();
+			TabPage[] lPages = { tpClientOffice, tpClientReturn, tpClientPersonal, tpClientMisc, tpGroups, tpClientAO, tpClientAON, tpAnxNote };
+			string[] lTitles = { "Office", "Return", "Personal", "Misc.", "Groups", "A.O.", "A.O. Notes", "Notes" };
+			System.Type[] lParts = { typeof(Mst_Cly_Off), typeof(Mst_Cly_Ret), typeof(Mst_Cly_Prsnl), typeof(Mst_Cly_Misc), null, typeof(Mst_Cly_AO), typeof(Mst_Cly_AoN), null };
+			int[] lRows = new int[lPages.Length];
+			for (int i = 0; i < lPages.Length; i++)
+			{
+				lPages[i].Text = lTitles[i];
+				lPages[i].AutoScroll = true;
+				this.tabControl.TabPages.Add(lPages[i]);
+			}
+			foreach (System.Reflection.FieldInfo lField in lFields)
+			{
+				Control lBox = lField.GetValue(this) as Control;
+				string lName = lField.Name;
+				string lProp = lName.StartsWith("tb") ? lName.Substring(2) : lName.StartsWith("cmb") || lName.StartsWith("cbx") ? lName.Substring(3) : null;
+				if (lBox == null || lProp == null || lBox == tbAnx_Note) continue;
+				int lPage = 0;
+				for (int i = 0; i < lParts.Length; i++)
+					if (lParts[i] != null && lParts[i].GetProperty(lProp) != null) { lPage = i; break; }
+				int lRow = lRows[lPage]++;
+				Point lAt = new Point(10 + (lRow % 2) * 380, 10 + (lRow / 2) * 26);
+				System.Reflection.FieldInfo lLabelField = typeof(FrmMstCly).GetField("lbl" + lProp, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				Label lLabel = lLabelField == null ? null : (Label)lLabelField.GetValue(this);
+				if (lLabel != null)
+				{
+					lLabel.Text = lProp.Replace("_Str", "").Replace('_', ' ');
+					lLabel.Location = lAt;
+					lLabel.Size = new Size(150, 20);
+					lPages[lPage].Controls.Add(lLabel);
+				}
+				lBox.Location = new Point(lAt.X + 155, lAt.Y);
+				lBox.Size = new Size(200, 20);
+				if (lBox is ComboBox) ((ComboBox)lBox).DropDownStyle = ComboBoxStyle.DropDownList;
+				if (lProp.EndsWith("Dt_Str") && lBox is TextBox)
+				{
+					lBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidatingDate);
+					lBox.Enter += new System.EventHandler(this.EnterDate);
+					lBox.Leave += new System.EventHandler(this.LeaveDate);
+				}
+				lPages[lPage].Controls.Add(lBox);
+			}
+			this.cmbR_DueDt_Str.DropDownStyle = this.cmbA_DueDt_Str.DropDownStyle = this.cmbFA_DueDt_Str.DropDownStyle = ComboBoxStyle.DropDown;
+			this.tbCust_Cd.Validating += new System.ComponentModel.CancelEventHandler(this.ValidatingCustCode);
+			this.tbCust_Cd.Leave += new System.EventHandler(this.LeaveCustCode);
+			this.tbAnx_Note.Multiline = true;
+			this.tbAnx_Note.Dock = DockStyle.Fill;
+			this.tpAnxNote.Controls.Add(this.tbAnx_Note);
+			this.clbxCategories.Dock = DockStyle.Fill;
+			this.clbxCategories.CheckOnClick = true;
+			this.tpGroups.Controls.Add(this.clbxCategories);
+			this.btnSameAsOff.Text = "Same as Office";
+			this.btnSameAsOff.Location = new Point(10 + (lRows[2] % 2) * 380, 10 + (lRows[2] / 2 + 1) * 26);
+			this.btnSameAsOff.Size = new Size(150, 24);
+			this.btnSameAsOff.Click += new System.EventHandler(this.ClickBtnSameAsOffice);
+			this.tpClientPersonal.Controls.Add(this.btnSameAsOff);
+
+			this.tabControl.Location = new Point(0, 0);
+			this.tabControl.Size = new Size(780, 500);
+			this.tabControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			Button[] lButtons = { btnFileNoPick, btnSave, btnDelete };
+			string[] lTexts = { "Pick File", "Save", "Delete" };
+			for (int i = 0; i < lButtons.Length; i++)
+			{
+				lButtons[i].Text = lTexts[i];
+				lButtons[i].Location = new Point(440 + i * 110, 510);
+				lButtons[i].Size = new Size(100, 26);
+				lButtons[i].Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+				this.Controls.Add(lButtons[i]);
+			}
+			this.btnFileNoPick.Click += new System.EventHandler(this.ClickBtnFileNoPick);
+			this.btnSave.Click += new System.EventHandler(this.ClickBtnSave);
+			this.btnDelete.Click += new System.EventHandler(this.ClickBtnDelete);
+			this.Controls.Add(this.tabControl);
+			this.ClientSize = new Size(780, 545);
+			this.Name = "FrmMstCly";
+			this.Text = "Client  Master";
+			this.Shown += new System.EventHandler(this.ShownFrmMstCly);
+			this.FormClosing += new FormClosingEventHandler(this.FrmClosing);
+			this.ResumeLayout(false);
+		}
 		#endregion
 
 		/// <summary>

@@ -15,6 +15,8 @@ namespace abstraction.tattva.winforms
 		private object mData;
 		/// <summary>Controls already hooked to write their value into mData by themselves.</summary>
 		private readonly HashSet<Control> mAutoWrite = new HashSet<Control>();
+		/// <summary>The forms of the contained objects, when Bind was asked to take them.</summary>
+		private List<KeyValuePair<PropertyInfo, BindingForm>> mContained;
 
 		public BindingForm(Type pType) {
 			mType = pType;
@@ -36,6 +38,28 @@ namespace abstraction.tattva.winforms
 			}
 		}
 
+		/// <summary>
+		/// As Bind; with pContained the objects of pData's [Contains] properties are bound too, each
+		/// to the controls of its own properties, and read, written and watched with pData from then on.
+		/// </summary>
+		public void Bind(Control pForm, object pData, bool pContained) {
+			mContained = pContained ? new List<KeyValuePair<PropertyInfo, BindingForm>>() : null;
+			if (pContained)
+				foreach (PropertyInfo lProp in mType.GetProperties(BindingFlags.Instance | BindingFlags.Public))
+					if (Attribute.IsDefined(lProp, typeof(ContainsAttribute)) && !lProp.PropertyType.IsArray)
+						mContained.Add(new KeyValuePair<PropertyInfo, BindingForm>(lProp, new BindingForm(lProp.PropertyType)));
+			Bind(pForm, pData);
+			ForContained(pData, (lChild, lValue) => lChild.Bind(pForm, lValue));
+		}
+
+		private void ForContained(object pData, Action<BindingForm, object> pAction) {
+			if (mContained == null) return;
+			foreach (KeyValuePair<PropertyInfo, BindingForm> lPair in mContained) {
+				object lValue = pData == null ? null : lPair.Key.GetValue(pData, null);
+				if (pData == null || lValue != null) pAction(lPair.Value, lValue);
+			}
+		}
+
 		/// <summary>Leaves the bound object; pClear empties the controls.</summary>
 		public void UnBind(Control pForm, bool pClear = true) {
 			mData = null;
@@ -53,12 +77,14 @@ namespace abstraction.tattva.winforms
 		public void ReadValue(Control pForm, object pData) {
 			foreach (KeyValuePair<PropertyInfo, ControlAttribute> lPair in Properties())
 				ReadProperty(pForm, lPair.Key, lPair.Value, pData);
+			ForContained(pData, (lChild, lValue) => lChild.ReadValue(pForm, lValue));
 		}
 
 		/// <summary>Writes the values of the controls of pForm into pData.</summary>
 		public void WriteValue(Control pForm, object pData) {
 			foreach (KeyValuePair<PropertyInfo, ControlAttribute> lPair in Properties())
 				WriteProperty(pForm, lPair.Key, lPair.Value, pData);
+			ForContained(pData, (lChild, lValue) => lChild.WriteValue(pForm, lValue));
 		}
 
 		/// <summary>Gives each bound text box the width of its property's DataAttribute; numbers align right.</summary>
@@ -79,12 +105,14 @@ namespace abstraction.tattva.winforms
 				if (lPair.Value.AddControlChangedEventHandler)
 					foreach (Control lControl in ControlsOf(pForm, lPair.Key, lPair.Value))
 						ChangedEvent(lControl, pHandler, true);
+			ForContained(null, (lChild, lValue) => lChild.AddControlsChangedEvent(pForm, pHandler));
 		}
 
 		public void RemoveControlsChangedEvent(Control pForm, EventHandler pHandler) {
 			foreach (KeyValuePair<PropertyInfo, ControlAttribute> lPair in Properties())
 				foreach (Control lControl in ControlsOf(pForm, lPair.Key, lPair.Value))
 					ChangedEvent(lControl, pHandler, false);
+			ForContained(null, (lChild, lValue) => lChild.RemoveControlsChangedEvent(pForm, pHandler));
 		}
 
 		private IEnumerable<KeyValuePair<PropertyInfo, ControlAttribute>> Properties() {
