@@ -1,0 +1,160 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using cyraVel.Common;
+using cyraVel.Forms;
+using cyraVel.Forms0708;
+using cyraVel.Library;
+using cyraVel.Server;
+using cyraVel.Tests.Server;
+using Xunit;
+
+namespace cyraVel.Tests.Forms
+{
+	/// <summary>
+	/// The client as the screens see it: the data manager talking to the server stand-in, and the
+	/// program's MdiGuiManager over an MDI window, which opens the screens.
+	/// </summary>
+	internal class ScreenClient : iClientInterface, IDisposable
+	{
+		private readonly Client mServerClient;
+		private readonly Form mMdi = new Form();
+		private readonly MdiGuiManager mGuiMngr;
+		public Exception Handled;
+
+		public ScreenClient(string pUri) {
+			mServerClient = new Client(pUri);
+			mServerClient.Data.ResetAdminPwd();
+			mMdi.IsMdiContainer = true;
+			MdiGuiManagerData lData = new MdiGuiManagerData(mMdi);
+			lData.LoginMenuItem = new ToolStripMenuItem();
+			lData.UserStatus = new ToolStripStatusLabel();
+			lData.FileStatus = new ToolStripStatusLabel();
+			lData.GenStatus = new ToolStripStatusLabel();
+			lData.SplashScreen = new Panel();
+			mMdi.Controls.Add(lData.SplashScreen);
+			mGuiMngr = new MdiGuiManager(this, lData);
+			LoginMenuItem = lData.LoginMenuItem;
+			mMdi.Show();
+		}
+
+		public readonly ToolStripMenuItem LoginMenuItem;
+		public iClientDataManager DataManager { get { return mServerClient.Data; } }
+		public iClientGuiManager GuiManager { get { return mGuiMngr; } }
+		public iClientReportManager RepManager { get { return null; } }
+		public ClientProps ClientProps { get { return null; } }
+		public iServerConnectivity ServerConn { get { return mServerClient; } }
+		public Mst_Cly_Off CurrentClient { get { return mServerClient.CurrentClient; } set { mServerClient.CurrentClient = value; } }
+		public void HandleException(Exception pExc) { Handled = pExc; }
+		public void LoginSuccess() { }
+		public void Logout() { }
+
+		/// <summary>Opens the screen as the program does and lets it come up.</summary>
+		public T Open<T>(T pForm) where T : Form {
+			mGuiMngr.LoadAForm(pForm);
+			Application.DoEvents();
+			return pForm;
+		}
+
+		/// <summary>Clicks the screen's button; a message box it shows is answered OK.</summary>
+		public static void Click(Form pForm, string pButton) {
+			Timer lCloser = new Timer { Interval = 200 };
+			lCloser.Tick += (s, e) => {
+				foreach (Form lOpen in Application.OpenForms.Cast<Form>().ToArray())
+					if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close();
+			};
+			lCloser.Start();
+			try {
+				((Button)pForm.Controls.Find(pButton, true)[0]).PerformClick();
+			} finally {
+				lCloser.Stop();
+				lCloser.Dispose();
+			}
+		}
+
+		public void Dispose() {
+			mMdi.Dispose();
+		}
+	}
+
+	[Collection("server")]
+	public class ScreenTests
+	{
+		private readonly ServerFixture mServer;
+
+		public ScreenTests(ServerFixture pServer) {
+			mServer = pServer;
+		}
+
+		private static void Type(Form pForm, string pBox, string pText) {
+			pForm.Controls.Find(pBox, true)[0].Text = pText;
+		}
+
+		[Fact]
+		public void LoginTakesTheRightPasswordAndRefusesAWrongOne() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				FrmLogin lLogin = lClient.Open(new FrmLogin(lClient));
+				Type(lLogin, "tbUser", EnterpriseServer.cAdminCd);
+				Type(lLogin, "tbPassword", "wrong");
+				Assert.False(lLogin.DoLogin());
+				Assert.IsType<AuthenticationException>(lClient.Handled);
+				Assert.Equal("Login", lClient.LoginMenuItem.Text);
+
+				lLogin = lClient.Open(new FrmLogin(lClient));
+				Type(lLogin, "tbUser", EnterpriseServer.cAdminCd);
+				Type(lLogin, "tbPassword", EnterpriseServer.cAdminPwd);
+				Assert.True(lLogin.DoLogin(), "" + lClient.Handled);
+				Assert.True(lClient.DataManager.IsLoggedIn);
+				Assert.Equal("Logout", lClient.LoginMenuItem.Text);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void AParticularTypedDuringEntryIsSavedToTheMasterFromItsScreen() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				string lName = "Bank " + Guid.NewGuid().ToString("N").Substring(0, 8);
+				Assert.True(lClient.DataManager.AddNewParticItem(lName, CategPartic.Challans, new string[0]));
+
+				FrmMstPartic lScreen = lClient.Open(new FrmMstPartic(lClient));
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Assert.True(lScreen.IsDisposed);
+				Assert.Empty(lClient.DataManager.NewParticItemsList);
+				Mst_Partic lSaved = Assert.Single(lClient.DataManager.MstParticRetrieve(), p => p.Partic_Desc == lName);
+				Assert.Equal(CategPartic.Challans, lSaved.Modul_Categ);
+				lClient.DataManager.Logout();
+			}
+		}
+	
+		[Fact]
+		public void ANewClientFileTypedInTheMasterIsSavedWithItsParts() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				if (lClient.DataManager.GroupsRetrieve().Groups.Length == 0)
+					lClient.DataManager.GroupSave(new GroupInfo { Groups = new Mst_Cly_Group[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
+				string lCode = "F" + new Random().Next(100000, 1000000);
+
+				FrmMstCly lScreen = lClient.Open(new FrmMstCly(lClient));
+				Type(lScreen, "tbCust_Cd", lCode);
+				Type(lScreen, "tbCust_Nm", "Meera Iyer");
+				Type(lScreen, "tbRes_Addrs", "12 Lake Road");
+				((ComboBox)lScreen.Controls.Find("cmbGrp_Id", true)[0]).SelectedIndex = 1;
+				((CheckedListBox)lScreen.Controls.Find("clbxCategories", true)[0]).SetItemChecked(0, true);
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Mst_Cly_Off lListed = Assert.Single(lClient.DataManager.ClientsRetrieve(), c => c.Cust_Cd == lCode);
+				Mst_Cly_Off lSaved = lClient.DataManager.ClientRetrieve(lListed.Cust_Id);
+				Assert.Equal("Meera Iyer", lSaved.Cust_Nm);
+				Assert.Equal("12 Lake Road", lSaved.ClyPersonal.Res_Addrs);
+				Assert.Equal(lClient.DataManager.GroupsRetrieve().Groups[0].Grp_Id, lSaved.Grp_Id);
+				Assert.Single(lSaved.ClyCatgry);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+	}
+}
