@@ -86,6 +86,18 @@ namespace cyraVel.Tests.Forms
 			mServer = pServer;
 		}
 
+		/// <summary>A new client file on the server, made the client being worked on.</summary>
+		private static void NewClient(ScreenClient pClient) {
+			if (pClient.DataManager.GroupsRetrieve().Groups.Length == 0)
+				pClient.DataManager.GroupSave(new GroupInfo { Groups = new Mst_Cly_Group[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
+			Mst_Cly_Off lFile = new Mst_Cly_Off();
+			lFile.Cust_Cd = "U" + new Random().Next(100000, 1000000);
+			lFile.Cust_Nm = "Loss test";
+			lFile.Grp_Id = pClient.DataManager.GroupsRetrieve().Groups[0].Grp_Id;
+			lFile.Cust_Id = pClient.DataManager.ClientSave(lFile);
+			pClient.CurrentClient = pClient.DataManager.ClientRetrieve(lFile.Cust_Id);
+		}
+
 		private static void Type(Form pForm, string pBox, string pText) {
 			pForm.Controls.Find(pBox, true)[0].Text = pText;
 		}
@@ -133,8 +145,7 @@ namespace cyraVel.Tests.Forms
 		public void ANewClientFileTypedInTheMasterIsSavedWithItsParts() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
-				if (lClient.DataManager.GroupsRetrieve().Groups.Length == 0)
-					lClient.DataManager.GroupSave(new GroupInfo { Groups = new Mst_Cly_Group[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
+				NewClient(lClient);
 				string lCode = "F" + new Random().Next(100000, 1000000);
 
 				FrmMstCly lScreen = lClient.Open(new FrmMstCly(lClient));
@@ -152,6 +163,32 @@ namespace cyraVel.Tests.Forms
 				Assert.Equal("12 Lake Road", lSaved.ClyPersonal.Res_Addrs);
 				Assert.Equal(lClient.DataManager.GroupsRetrieve().Groups[0].Grp_Id, lSaved.Grp_Id);
 				Assert.Single(lSaved.ClyCatgry);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+	
+		[Fact]
+		public void UnabsorbedLossesTypedForAYearAreThereWhenTheScreenOpensAgain() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+
+				FrmAnxUnAbsLoss lScreen = lClient.Open(new FrmAnxUnAbsLoss(lClient));
+				DataGridView lGrid = (DataGridView)lScreen.Controls.Find("dgvUal", true)[0];
+				lGrid.Rows[2].Cells["dgvcHp_L"].Value = 45000d;
+				lGrid.Rows[2].Cells["dgvcBusns_L"].Value = 12500d;
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				Assert.True(lScreen.IsDisposed);
+
+				lScreen = lClient.Open(new FrmAnxUnAbsLoss(lClient));
+				lGrid = (DataGridView)lScreen.Controls.Find("dgvUal", true)[0];
+				Anx_UAL_Mn lYear = (Anx_UAL_Mn)lGrid.Rows[2].DataBoundItem;
+				Assert.Equal(Constants.SYr - 8 + 2, lYear.Ass_Yr);
+				Assert.Equal(45000, lYear.Hp_L);
+				Assert.Equal(12500, lYear.Busns_L);
+				Assert.Single(lClient.DataManager.UnaLossRetrieve().UalMn);
 				lScreen.Close();
 				lClient.DataManager.Logout();
 			}
