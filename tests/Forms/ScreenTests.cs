@@ -193,5 +193,29 @@ namespace cyraVel.Tests.Forms
 				lClient.DataManager.Logout();
 			}
 		}
+	
+		[Fact]
+		public void AFileBackedUpToAFileIsRestoredFromItAsANewFile() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				string lFile = System.IO.Path.GetTempFileName();
+
+				FrmFileBackup lBackup = lClient.Open(new FrmFileBackup(lClient));
+				Type(lBackup, "tbFile", lFile);
+				Assert.True(lBackup.DoBackup(), "" + lClient.Handled);
+				Assert.True(new System.IO.FileInfo(lFile).Length > 0);
+
+				FrmFileRestore lRestore = lClient.Open(new FrmFileRestore(lClient));
+				string lCode = "R" + new Random().Next(100000, 1000000);
+				Type(lRestore, "tbFile", lFile);
+				Type(lRestore, "tbCustCd", lCode);
+				Assert.True(lRestore.DoRestore(), "" + lClient.Handled);
+				Mst_Cly_Off lRestored = Assert.Single(lClient.DataManager.ClientsRetrieve(), c => c.Cust_Cd == lCode);
+				Assert.Equal(lClient.CurrentClient.Cust_Nm, lRestored.Cust_Nm);
+				Assert.NotEqual(lClient.CurrentClient.Cust_Id, lRestored.Cust_Id);
+				lClient.DataManager.Logout();
+			}
+		}
 	}
 }
