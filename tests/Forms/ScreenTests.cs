@@ -217,5 +217,25 @@ namespace cyraVel.Tests.Forms
 				lClient.DataManager.Logout();
 			}
 		}
+	
+		[Fact]
+		public void SettingsShowTheClientsOwnPropertiesLessTheHiddenOnes() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				ClientProps lProps = new ClientProps { IpAddresses = new[] { "127.0.0.1" } };
+				FrmSettings lScreen = new FrmSettings(lProps, lClient);
+				lScreen.Show();
+				PropertyGrid lGrid = (PropertyGrid)lScreen.Controls.Find("pgSettings", true)[0];
+				Assert.Same(lProps, lGrid.SelectedObject);
+				GridItem lRoot = lGrid.SelectedGridItem;
+				while (lRoot.Parent != null) lRoot = lRoot.Parent;
+				System.Collections.Generic.List<string> lShown = new System.Collections.Generic.List<string>();
+				foreach (GridItem lCategory in lRoot.GridItems)
+					foreach (GridItem lItem in lCategory.GridItems) lShown.Add(lItem.Label);
+				Assert.Contains("IpAddresses", lShown);
+				Assert.Contains("OpenOfficePath", lShown);
+				Assert.DoesNotContain("LastFormSize", lShown);
+				lScreen.Close();
+			}
+		}
 	}
 }
