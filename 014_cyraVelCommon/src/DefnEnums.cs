@@ -226,6 +226,9 @@ namespace cyraVel.Common
         Bp_Incms_Cg_Ltcg_New, Bp_Incms_Cg_XmptIn_New, Bp_Dtls_44As_New,
         uCHTTPM, uCWKEP, uCTTTPP, uCqr, uCDBE17,
 
+        // The house property screens the client opens (FrmAnxHp): self-occupied and other.
+        Anx_HpSop, Anx_HpOhp,
+
         // The names the reports use, after LAST. Each name that GeneralReportManager hands the
         // options form, or an options class reports as its module, is another name of the one
         // the options form reads.

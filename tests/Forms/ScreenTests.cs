@@ -237,5 +237,38 @@ namespace cyraVel.Tests.Forms
 				lScreen.Close();
 			}
 		}
+	
+		[Fact]
+		public void ASelfOccupiedPropertysInterestEditedIsThereWhenTheScreenOpensAgain() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				HpInfo lStored = new HpInfo(1);
+				lStored.HpsMn = new[] { new Anx_Hp_Mn { Hp_Name = "Flat", OthersDedn = new[] { new Anx_Hp_Othr { P_Fix_Cd = Parameter.pfcSopDedIntBC, O_Amt1 = 1000 } } } };
+				lStored.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.SopSave(lStored);
+
+				FrmAnxHp lScreen = lClient.Open(new FrmAnxHp(lClient, eModules.Anx_HpSop));
+				DataGridView lProperties = (DataGridView)lScreen.Controls.Find("dgvHp", true)[0];
+				lProperties.Rows[0].Cells["dgvcHp_Name"].Value = "Flat 4B";
+				DataGridView lDeductions = (DataGridView)lScreen.Controls.Find("dgvDedn", true)[0];
+				lDeductions.Rows[0].Cells["dgvcO_Amt1"].Value = 150000d;
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				Assert.True(lScreen.IsDisposed);
+
+				lScreen = lClient.Open(new FrmAnxHp(lClient, eModules.Anx_HpSop));
+				lProperties = (DataGridView)lScreen.Controls.Find("dgvHp", true)[0];
+				Anx_Hp_Mn lSaved = (Anx_Hp_Mn)lProperties.Rows[0].DataBoundItem;
+				Assert.Equal("Flat 4B", lSaved.Hp_Name);
+				lDeductions = (DataGridView)lScreen.Controls.Find("dgvDedn", true)[0];
+				Anx_Hp_Othr lInterest = (Anx_Hp_Othr)lDeductions.Rows[0].DataBoundItem;
+				Assert.Equal(Parameter.pfcSopDedIntBC, lInterest.P_Fix_Cd);
+				Assert.Equal(150000, lInterest.O_Amt1);
+				Assert.Empty(lClient.DataManager.OhpRetrieve().HpsMn);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
 	}
 }
