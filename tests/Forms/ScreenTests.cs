@@ -270,5 +270,32 @@ namespace cyraVel.Tests.Forms
 				lClient.DataManager.Logout();
 			}
 		}
+	
+		[Fact]
+		public void AnEmployersSalaryEditedIsSavedWithItsAllowances() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				SalaryInfo lStored = new SalaryInfo();
+				lStored.SalariesMn = new[] { new Anx_Sal_Mn { Co_Ctr = 1, Co_Name = "Acme Ltd", Sal_Amt = 300000 } };
+				lStored.AddSalariesOthr(new[] { new Anx_Sal_Othr { Co_Ctr = 1, P_Fix_Cd = "01_Mn_DrnsAllwc", Amt1 = 20000 } });
+				lStored.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.SalarySave(lStored);
+
+				FrmAnxSalary lScreen = lClient.Open(new FrmAnxSalary(lClient));
+				Parameter lDa = MasterParams.Instance.GetByPFixCd("01_Mn_DrnsAllwc");
+				Assert.Equal(20000, lDa.P_Amount);
+				DataGridView lEmployers = (DataGridView)lScreen.Controls.Find("dgvSal", true)[0];
+				lEmployers.Rows[0].Cells["dgvcSal_Amt"].Value = 350000d;
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				Assert.True(lScreen.IsDisposed);
+
+				Anx_Sal_Mn lSaved = Assert.Single(lClient.DataManager.SalaryRetrieve().SalariesMn);
+				Assert.Equal(350000, lSaved.Sal_Amt);
+				Assert.Equal(20000, Assert.Single(lSaved.OthersAllc).Amt1);
+				lClient.DataManager.Logout();
+			}
+		}
 	}
 }
