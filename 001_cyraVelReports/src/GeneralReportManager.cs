@@ -957,6 +957,27 @@ namespace cyraVel.Reports
 
         #endregion
 
+        #region Advance tax calculation
+
+        /// <summary>
+        /// Generate the advance tax calculation of the current client
+        /// </summary>
+        /// <param name="pDisplayReport">true if we want to display rather than print</param>
+        public void AdvTaxCal(bool pDisplayReport)
+        {
+            try
+            {
+                ReportOptionsBasic lReportOptions = new ReportOptionsBasic(mClientInterface.CurrentClient, eModules.ADV, pDisplayReport);
+                RunReport(lReportOptions, new RepAdvTaxCal(lReportOptions, mDataMgr.AdvTxCalRetrieve(), mClientInterface));
+            }
+            catch (Exception exc)
+            {
+                mClientInterface.HandleException(exc);
+            }
+        }
+
+        #endregion
+
         #region Income tax challan
 
         /// <summary>

@@ -78,6 +78,8 @@ namespace cyraVel.Library
 
         void FBTax(bool pDisplayReport);
 
+        void AdvTaxCal(bool pDisplayReport);
+
         void STxChallan(SrvcTax_Chlln pPrintItem);
 
         void STxRet();

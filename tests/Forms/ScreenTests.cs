@@ -297,5 +297,26 @@ namespace cyraVel.Tests.Forms
 				lClient.DataManager.Logout();
 			}
 		}
+	
+		[Fact]
+		public void AnAdvanceTaxInstalmentTypedIsThereWhenTheScreenOpensAgain() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+
+				FrmAnxAdvTxCal lScreen = lClient.Open(new FrmAnxAdvTxCal(lClient));
+				DataGridView lGrid = (DataGridView)lScreen.Controls.Find("dgvAdvTxCal", true)[0];
+				lGrid.Rows[0].Cells["dgvcC_Q2Amt"].Value = 75000d;
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				lScreen.Close();
+
+				lScreen = lClient.Open(new FrmAnxAdvTxCal(lClient));
+				lGrid = (DataGridView)lScreen.Controls.Find("dgvAdvTxCal", true)[0];
+				Assert.Equal(75000, ((Anx_AdvTax_Cal)lGrid.Rows[0].DataBoundItem).C_Q2Amt);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
 	}
 }
