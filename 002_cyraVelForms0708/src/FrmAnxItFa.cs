@@ -160,7 +160,7 @@ namespace cyraVel.Forms0708 {
             // 07 dgvQdFg
             this.dgvQdFg.AutoGenerateColumns = false;
             // 08
-            this.mGuiMngr.SetFormProperties(this, Constants.KlrForm);
+            this.mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
             this.mGuiMngr.SetButtonProperties(
                 this.btnSave,
                 Messages.Gui_ToolTip_BtnSave,
