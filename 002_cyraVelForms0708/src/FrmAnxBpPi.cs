@@ -7,6 +7,7 @@ using abstraction.tattva.sql;
 using abstraction.tattva.winforms;
 
 using cyraVel.Library;
+using cyraVel.Forms;
 using cyraVel.Common;
 
 namespace cyraVel.Forms0708
@@ -24,7 +25,7 @@ namespace cyraVel.Forms0708
         private BindingList<Anx_Bp_Pi_Mn> mblPiMn_AD;
         private BindingList<Anx_Bp_Pi_Mn> mblPiMn_AE;
         private BindingList<Anx_Bp_Pi_Mn> mblPiMn_AF;
-        Dictionary<string, ParamSlab> mDicParamSlabs = new Dictionary<string, ParamSlab>();
+        Dictionary<string, toParamSlab> mDicParamSlabs = new Dictionary<string, toParamSlab>();
         
         List<Anx_Bp_Pi_Mn> mPiMn_AD = new List<Anx_Bp_Pi_Mn>();
         List<Anx_Bp_Pi_Mn> mPiMn_AE = new List<Anx_Bp_Pi_Mn>();
@@ -58,7 +59,7 @@ namespace cyraVel.Forms0708
             dgv44AF.AutoGenerateColumns = false;
             
             //Style The Form . . .
-            mGuiMngr.SetFormProperties(this, Constants.KlrForm);
+            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
 
             //Style & Tool-Tip-Text all Buttons . . .
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
@@ -67,7 +68,7 @@ namespace cyraVel.Forms0708
             mGuiMngr.SetButtonProperties(btnReport, Messages.Gui_ToolTip_BtnReport, false, ConstBttn.KlrReport, "btnReport", Cursors.Hand);
 
             //Tab Pages Styling . . .
-            mGuiMngr.SetTabPgKlr(new TabPage[] { tp44AD, tp44AE, tp44AF, tpAnxNote }, Constants.KlrScrn_DE);
+            mGuiMngr.SetTabPgKlr(new TabPage[] { tp44AD, tp44AE, tp44AF, tpAnxNote }, Constants.KlrScrn_DE, "");
 
             //Check when controls in the form are Changed . . .
             mFormAnxNotes.AddControlsChangedEvent(this, ControlsChangedHandler);

@@ -46,7 +46,7 @@ namespace cyraVel.Forms0708
         {
             this.SuspendLayout();
 
-            this.mGuiMngr.SetFormProperties(this, Constants.KlrForm);
+            this.mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
             
             ToolTip lTip = new ToolTip();
             lTip.SetToolTip(this.btnMail, "Generate Letters addressing the Selected Clients . . .");
@@ -173,12 +173,12 @@ namespace cyraVel.Forms0708
                     {
                         // Email1 goes in To and Email2 in Cc. A client with only Email2 is still
                         // reached, as Cc.
-                        lMapi.AddTo(lTemp.FullName, lTemp.Email1);
+                        lMapi.AddTo(lTemp.Cust_Nm, lTemp.Email1);
                         lRecipients++;
                     }
                     if (UtilsString.HasContent(lTemp.Email2))
                     {
-                        lMapi.AddCc(lTemp.FullName, lTemp.Email2);
+                        lMapi.AddCc(lTemp.Cust_Nm, lTemp.Email2);
                         lRecipients++;
                     }
                 }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using log4net;
 
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 using cyraVel.Library;
 using cyraVel.Reports;
 
@@ -37,7 +38,7 @@ namespace cyraVel.Forms0708
 		private System.Windows.Forms.DataGridViewTextBoxColumn dgvcRemarks;
 		private System.Windows.Forms.DataGridViewTextBoxColumn dgvcCust_Nm;
 		
-		private static ILog sLogger = LogManager.GetLogger(typeof(cyraVel.Forms0708.FrmAnxIfos).FullName);
+		private static ILog sLogger = LogManager.GetLogger(typeof(FrmUtlAppntmt).FullName);
 
 		private bool mCloseThisForm = false;
 		private bool mControlsChanged;
@@ -301,7 +302,7 @@ namespace cyraVel.Forms0708
 			{
 				// Only the designer columns show, matched by DataPropertyName.
 				this.dgvAppntmnt.AutoGenerateColumns = false;
-				this.mGuiMngr.SetFormProperties(this, Constants.KlrForm );
+				this.mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
 				this.mGuiMngr.SetButtonProperties(this.btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", System.Windows.Forms.Cursors.Hand );
 				
 			}
@@ -513,7 +514,7 @@ namespace cyraVel.Forms0708
 					{
 						lAppntmnt.Cust_Id = this.mFrmFileNoList.SelectedClient.Cust_Id;
 						lAppntmnt.Cust_Cd = this.mFrmFileNoList.SelectedClient.Cust_Cd;
-						lAppntmnt.Cust_Nm = this.mFrmFileNoList.SelectedClient.FullName;
+						lAppntmnt.Cust_Nm = this.mFrmFileNoList.SelectedClient.Cust_Nm;
 					}
 					this.mblAppData.ResetBindings();
 				}
