@@ -25,4 +25,15 @@ namespace cyraVel.Library
         void SetClientMenus(Mst_Cly_Off pClient);
         void SetStaffInfo(Mst_Staff pStaff);
     }
+
+    public static class ClientGuiManagerExtensions
+    {
+        /// <summary>
+        /// The form's colours with no font or image, as the screens call it with two arguments.
+        /// </summary>
+        public static void SetFormProperties(this iClientGuiManager pMngr, Form pForm, Color pFormBackKlr)
+        {
+            pMngr.SetFormProperties(pForm, pFormBackKlr, null, null);
+        }
+    }
 }

@@ -533,6 +533,17 @@ namespace cyraVel.Library
 			get{ return mRes_Pin; }
 			set{ mRes_Pin = value; }
 		}
+        [MysqlColumn(NotNull = false, Alias="Res.City")]
+        [DataAttribute(30, NullValue = "")]
+		public string Res_City { get; set; } = "";
+
+        /// <summary>
+        /// A code of States.state; 0 is none.
+        /// </summary>
+        [MysqlColumn(NotNull = false, Alias="Res.State")]
+        [DataAttribute(2, NullValue = 0)]
+		public int Res_State { get; set; }
+
         [Csv]
         [MysqlColumn(NotNull = false, Alias="R-Tel 1")]        
         [DataAttribute(15, NullValue = "")]

@@ -6,6 +6,7 @@ using System.Data;
 
 using cyraVel.Library;
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 
 namespace sellaVex.Forms
 {

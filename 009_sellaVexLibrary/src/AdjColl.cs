@@ -151,6 +151,14 @@ namespace sellaVex.Library
             }
         }
 
+        /// <summary>
+        /// The amounts adjusted and the TDS deducted, summed over these adjustments.
+        /// </summary>
+        public double AdjstdTds_Total
+        {
+            get { return this.Sum(lV => lV.Adjstd_Amt + lV.Tds_Dedctd); }
+        }
+
         public RcptsColl GetRcptsForAdjs(RcptsColl mRcptsColl)
         {
             RcptsColl lRet_RcptsColl = new RcptsColl();

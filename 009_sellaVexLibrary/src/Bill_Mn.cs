@@ -58,6 +58,14 @@ namespace sellaVex.Library
             set { mBl_Fin_Yr = (value == 0) ? Constants.SYr : value; }
         }
 
+        /// <summary>
+        /// Year 2023 gives "23-24", the width of the registers' year column.
+        /// </summary>
+        public string Bl_ShortFinYr
+        {
+            get { return Bl_Fin_Yr_Str.Substring(2); }
+        }
+
         public string Bl_Fin_Yr_Str
         {
             // Year 2023 gives "2023-24". Substring needs year + 1 to have at least four digits,
@@ -221,6 +229,14 @@ namespace sellaVex.Library
         public double EducCess
         {
             get { return FormatHelper.Rounding(Tot_EduCs * EduCs_Pc / 100, 0); }
+        }
+
+        /// <summary>
+        /// The higher education cess, the same pattern on Tot_EduCs2 and EduCs_Pc2.
+        /// </summary>
+        public double EducCessHghr
+        {
+            get { return FormatHelper.Rounding(Tot_EduCs2 * EduCs_Pc2 / 100, 0); }
         }
 
         public double STax_EdCss

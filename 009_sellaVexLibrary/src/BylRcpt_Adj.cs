@@ -216,6 +216,14 @@ namespace sellaVex.Library
         }
 
         /// <summary>
+        /// The receipt side with the TDS deducted: RcptTotal 1123 and TDS 50 give 1173.
+        /// </summary>
+        public double RcptTotalWithTds
+        {
+            get { return RcptTotal + Tds_Dedctd; }
+        }
+
+        /// <summary>
         /// Not stored; -1 marks the adjustment as not editable.
         /// </summary>
         private double mAllowedBillsTotal = 0;

@@ -227,6 +227,16 @@ namespace sellaVex.Library
         {
             MstCo = pModul;
         }
+
+        /// <summary>
+        /// The company of pCos with Co_Ctr pCoCtr, null when there is none.
+        /// </summary>
+        public Mst_Byl_Co GiveRqrdCo(Mst_Byl_Co[] pCos, long pCoCtr)
+        {
+            MstBylCoCol lCos = new MstBylCoCol();
+            lCos.AddRange(pCos);
+            return lCos[pCoCtr];
+        }
     }
     [Serializable]
     public class AllBillingInfo

@@ -3,7 +3,7 @@ using System;
 namespace cyraVel.Common
 {
     /// <summary>
-    /// Bits are sparse, with 4 to 7, 9 to 11 and 14 unused, and members combine with bitwise OR.
+    /// Bits are sparse, with 7, 9 to 11 and 14 unused, and members combine with bitwise OR.
     /// </summary>
     [Flags()]
     public enum LicenseModule : long
@@ -12,6 +12,11 @@ namespace cyraVel.Common
         OtherForms = 1 << 1,
         Challan = 1 << 2,
         ItReturn = 1 << 3,
+        // The billing screens' options: new bill companies, file numbers and accounting style
+        // on the company master, and the bank on receipts.
+        short_term = 1 << 4,
+        behera = 1 << 5,
+        Protected = 1 << 6,
         FA = 1 << 8,
         Billing = 1 << 12,
         Bill2Fa = 1 << 13,

@@ -304,5 +304,167 @@ namespace cyraVel.Common
 				return ResourceManager.GetString("Gui_ToolTip_BtnSave", resourceCulture);
 			}
 		}
+	
+		/// <summary>
+		///   Looks up a localized string similar to Enter the client's File Number.
+		/// </summary>
+		public static string Byl_EmptyFileNo {
+			get {
+				return ResourceManager.GetString("Byl_EmptyFileNo", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to BILL Year should be >= 2000.
+		/// </summary>
+		public static string Byl_FYr_2000 {
+			get {
+				return ResourceManager.GetString("Byl_FYr_2000", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Enter a valid Bill Date.
+		/// </summary>
+		public static string Byl_InvalidBylDate {
+			get {
+				return ResourceManager.GetString("Byl_InvalidBylDate", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Bill Number should be 1 or more.
+		/// </summary>
+		public static string Byl_InvalidBylNo {
+			get {
+				return ResourceManager.GetString("Byl_InvalidBylNo", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Delete this Bill ?.
+		/// </summary>
+		public static string Byl_MsgDelete {
+			get {
+				return ResourceManager.GetString("Byl_MsgDelete", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to The Bill total is zero.
+		/// </summary>
+		public static string Byl_ZeroBylg {
+			get {
+				return ResourceManager.GetString("Byl_ZeroBylg", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Delete Company.
+		/// </summary>
+		public static string FrmMstBylCo_HdgCoDelete {
+			get {
+				return ResourceManager.GetString("FrmMstBylCo_HdgCoDelete", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Enter the firm's address.
+		/// </summary>
+		public static string FrmMstBylCo_HdgEmptyAddrs {
+			get {
+				return ResourceManager.GetString("FrmMstBylCo_HdgEmptyAddrs", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Enter the profession and the bill heading.
+		/// </summary>
+		public static string FrmMstBylCo_HdgEmptyProf {
+			get {
+				return ResourceManager.GetString("FrmMstBylCo_HdgEmptyProf", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Enter the reminder subject.
+		/// </summary>
+		public static string FrmMstBylCo_HdgEmptyRemSub {
+			get {
+				return ResourceManager.GetString("FrmMstBylCo_HdgEmptyRemSub", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Enter the firm's telephone.
+		/// </summary>
+		public static string FrmMstBylCo_HdgEmptyTel {
+			get {
+				return ResourceManager.GetString("FrmMstBylCo_HdgEmptyTel", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Delete this Billing Company ?.
+		/// </summary>
+		public static string FrmMstBylCo_MsgCoDelete {
+			get {
+				return ResourceManager.GetString("FrmMstBylCo_MsgCoDelete", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Module Saved.
+		/// </summary>
+		public static string Gen_HdgModuleSaved {
+			get {
+				return ResourceManager.GetString("Gen_HdgModuleSaved", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Warning - Data not Saved.
+		/// </summary>
+		public static string Gen_HdgWarningUnSaved {
+			get {
+				return ResourceManager.GetString("Gen_HdgWarningUnSaved", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Name cannot be empty.
+		/// </summary>
+		public static string Gen_Msg_NameIsEmpty {
+			get {
+				return ResourceManager.GetString("Gen_Msg_NameIsEmpty", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Invalid Selection.
+		/// </summary>
+		public static string Gui_HdgInValidSelection {
+			get {
+				return ResourceManager.GetString("Gui_HdgInValidSelection", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Save Changes.
+		/// </summary>
+		public static string Gui_HdgSaveChanges {
+			get {
+				return ResourceManager.GetString("Gui_HdgSaveChanges", resourceCulture);
+			}
+		}
+		
+		/// <summary>
+		///   Looks up a localized string similar to Do you want to save the changes?.
+		/// </summary>
+		public static string Gui_MsgSaveChanges {
+			get {
+				return ResourceManager.GetString("Gui_MsgSaveChanges", resourceCulture);
+			}
+		}
 	}
 }

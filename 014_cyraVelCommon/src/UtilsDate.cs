@@ -33,7 +33,7 @@ namespace cyraVel.Common
 		}
 
 		/// <summary>The text as a date, DateBad when it is empty or no date.</summary>
-		public static DateTime StringToDate(string pText) {
+		public static DateTime StringToDate(this string pText) {
 			DateTime lDate;
 			if (pText != null && DateTime.TryParseExact(pText.Trim(), sFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out lDate))
 				return lDate;
@@ -41,7 +41,7 @@ namespace cyraVel.Common
 		}
 
 		/// <summary>The date as dd/MM/yyyy, an empty string for DateBad.</summary>
-		public static string DateToString(DateTime pDate) {
+		public static string DateToString(this DateTime pDate) {
 			return HasDate(pDate) ? pDate.ToString(DateFormat, CultureInfo.InvariantCulture) : String.Empty;
 		}
 

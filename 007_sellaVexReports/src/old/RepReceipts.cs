@@ -116,7 +116,7 @@ namespace sellaVex.Reports.old {
 
                 // Adjustments that link this receipt to bills. With none, the whole amount is
                 // described as advance.
-                BylRcpt_AdjColl brac = adjMn[rcpt];
+                AdjColl brac = adjMn[rcpt];
                 
                 if (brac.Count == 0) {
                     rcpttext.Append(" as Advance.");
