@@ -46,7 +46,9 @@ namespace cyraVel.Library
 
     public enum eRepPage { 
         LetterPad,PlainPaper,
-        FirstPageOnly = LetterPad
+        FirstPageOnly = LetterPad,
+        // The reminder letter prints the firm's letterhead on plain paper, its default.
+        FIRM_LTR = PlainPaper, Last = PlainPaper
     }
 
     public enum eMisRetEntries {

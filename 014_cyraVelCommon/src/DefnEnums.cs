@@ -41,7 +41,8 @@ namespace cyraVel.Common
         // Other names the reports use for the same styles.
         ZsBlank = Blank, ZsBlankAll = Blank, eBlank = Blank, empty = Blank,
         None = Zero, ZeroAsZero = Zero, ShowZero = Zero, NotZero = Zero, Trivial = Zero, Defined = Zero, DefinedIfCombined = Zero,
-        DASHED = Dash, ZeroAsDash = Dash, zsDash = Dash
+        DASHED = Dash, ZeroAsDash = Dash, zsDash = Dash,
+        blank = Blank
     }
 
     [Flags]
@@ -346,6 +347,19 @@ namespace cyraVel.Common
         SessionsMenu = TimeSheetRep,
         TaxationForm26QChallan = ChallanReg,
         TelephoneDir = TeleListMisRep,
+        // The billing reports: the names the billing report manager hands the options form and
+        // the options classes report as their module, each another name of the form's own.
+        ReportsBillg_Bill = BlByl, BILLING_01 = BlByl, BillgModule = BlByl,
+        ReportsBillg_ProvForms = BlRct,
+        ReportsBillg_BillReg = BlBR, BILL_REGISTER = BlBR, Bilg_Byl = BlBR,
+        ReportsBillg_PndgReg = BlPR, PENDING_BILLS_REG = BlPR, BILLING_11 = BlPR,
+        ReportsBillg_RmndrLttr = BlFRL, PYMNT_REMINDER = BlFRL,
+        ReportsBillg_ClyNotByld = BlNBL, CLIENT_NOT_BILLED = BlNBL, BilgGrps = BlNBL,
+        ReportsBillg_ByldCategory = BlB4C, BILL_4_CATEG = BlB4C,
+        ReportsBillg_RcptReg = BlRR, RCPT_REGISTER = BlRR, RegRcpt = BlRR,
+        ReportsBillg_RctAdj = BlAdj, BYLRCPT_ADJUST = BlAdj,
+        ReportsBillg_SrvcChgd = BlSTB, SRVC_TX_CHARGE = BlSTB, BILLING_21 = BlSTB,
+        ReportsBillg_SrvcChgdRqd = BlSTR, SRVC_TX_COLLCtd = BlSTR, STRep = BlSTR,
     }
 
     /// <summary>

@@ -293,7 +293,7 @@ namespace cyraVel.Common
         /// </summary>
         /// <param name="oVal">Object to be formatted</param>
         /// <returns>formatted double value of the given object</returns>
-        public static double GiveDbl(object oVal)
+        public static double GiveDbl(this object oVal)
         {
             string snewVal = oVal.ToString().Trim().Equals(String.Empty) ? "0" : oVal.ToString();
             return double.Parse(snewVal);
@@ -742,7 +742,7 @@ namespace cyraVel.Common
         /// </summary>
         /// <param name="obj">Provides the object to be converted for sql</param>
         /// <returns>returns the string converted for sql querying</returns>
-        public static string convertForQuerySql(object obj)
+        public static string convertForQuerySql(this object obj)
         {
             string val = "";
             if (obj.GetType().Equals(typeof(System.DateTime)))
