@@ -533,15 +533,11 @@ namespace cyraVel.Library
 			get{ return mRes_Pin; }
 			set{ mRes_Pin = value; }
 		}
-        [MysqlColumn(NotNull = false, Alias="Res.City")]
-        [DataAttribute(30, NullValue = "")]
-		public string Res_City { get; set; } = "";
-
         /// <summary>
-        /// A code of States.state; 0 is none.
+        /// The city and the state (a code of States.state, 0 for none) the bill adds to the
+        /// residence address; no screen enters them and no table column holds them.
         /// </summary>
-        [MysqlColumn(NotNull = false, Alias="Res.State")]
-        [DataAttribute(2, NullValue = 0)]
+		public string Res_City { get; set; } = "";
 		public int Res_State { get; set; }
 
         [Csv]

@@ -28,12 +28,18 @@ namespace cyraVel.Server
 		}
 		public void MstBylParticSave(long pSessionKey, MstBParticInfo pInfo) { Run(pSessionKey, e => { e.ExecuteInsUpdDel(e.GetDeletor(typeof(Mst_Byl_Partic))); e.Insert(pInfo.MstParticMn); }); }
 
+		/// <summary>Company -1 is every company, as the reports ask for all bills and receipts.</summary>
+		private static string Co(long pCoCtr) { return pCoCtr == -1 ? null : cCo; }
+
+		/// <summary>Year 0 is every year: the billing screens list every bill with no year chosen.</summary>
+		private static object[] Year(string pColumn, Int32 pYear) { return pYear == 0 ? new object[0] : new object[] { pColumn, pYear }; }
+
 		/// <summary>The company's bills of the year with their items, and the masters.</summary>
 		public BillInfo BillRetrieve(long pSessionKey, long pCoCtr, Int32 pYear) {
 			return Run(pSessionKey, e => {
 				BillInfo lInfo = new BillInfo();
-				lInfo.BylMn = Store.Select<Bill_Mn>(e, cCo, pCoCtr, "Bl_Fin_Yr", pYear);
-				lInfo.SetBylItems(Store.Select<Bill_Othr>(e, cCo, pCoCtr, "Bl_Fin_Yr", pYear));
+				lInfo.BylMn = Store.Select<Bill_Mn>(e, Co(pCoCtr), pCoCtr, Year("Bl_Fin_Yr", pYear));
+				lInfo.SetBylItems(Store.Select<Bill_Othr>(e, Co(pCoCtr), pCoCtr, Year("Bl_Fin_Yr", pYear)));
 				lInfo.MasterBillCo = (Mst_Byl_Co[])e.ExecuteSelect(typeof(Mst_Byl_Co));
 				lInfo.MasterBillPartic = (Mst_Byl_Partic[])e.ExecuteSelect(typeof(Mst_Byl_Partic));
 				return lInfo;
@@ -70,7 +76,7 @@ namespace cyraVel.Server
 		}
 
 		public RcptInfo RcptRetrieve(long pSessionKey, long pCoCtr, Int32 pYear) {
-			return Run(pSessionKey, e => new RcptInfo { RcptMn = Store.Select<Rcpt_Mn>(e, cCo, pCoCtr, "RFin_Yr", pYear), MasterBillCo = (Mst_Byl_Co[])e.ExecuteSelect(typeof(Mst_Byl_Co)) });
+			return Run(pSessionKey, e => new RcptInfo { RcptMn = Store.Select<Rcpt_Mn>(e, Co(pCoCtr), pCoCtr, Year("RFin_Yr", pYear)), MasterBillCo = (Mst_Byl_Co[])e.ExecuteSelect(typeof(Mst_Byl_Co)) });
 		}
 		public void RcptSave(long pSessionKey, RcptInfo pInfo) { Run(pSessionKey, e => e.SmartInsert(pInfo.RcptMn)); }
 		public Int32 MaxRcptNo(long pSsnKey, MaxRcptNoOpts pOptions) { return Run(pSsnKey, e => MaxOf(e, typeof(Rcpt_Mn), "Rcpt_No", pOptions.mCoCtr, "RFin_Yr", pOptions.mFinYr)); }
@@ -97,7 +103,7 @@ namespace cyraVel.Server
 					if (pGroupWise) foreach (Mst_Cly_Off lOne in Store.Select<Mst_Cly_Off>(e, "Grp_Id", lClient.Grp_Id)) lCustIds.Add(lOne.Cust_Id);
 					lScope = new object[] { "Cust_Id", lCustIds };
 				}
-				return new AdjInfo { Bills = Store.Select<Bill_Mn>(e, cCo, pCoCtr, lScope), Rcpts = Store.Select<Rcpt_Mn>(e, cCo, pCoCtr, lScope), AdjMn = Store.Select<BylRcpt_Adj>(e, cCo, pCoCtr) };
+				return new AdjInfo { Bills = Store.Select<Bill_Mn>(e, Co(pCoCtr), pCoCtr, lScope), Rcpts = Store.Select<Rcpt_Mn>(e, Co(pCoCtr), pCoCtr, lScope), AdjMn = Store.Select<BylRcpt_Adj>(e, Co(pCoCtr), pCoCtr) };
 			});
 		}
 
