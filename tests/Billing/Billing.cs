@@ -51,13 +51,14 @@ namespace cyraVel.Tests.Billing
 			return lBill;
 		}
 
-		/// <summary>The company's next receipt, set off in full against pBill.</summary>
-		public Rcpt_Mn ReceiveAgainst(Bill_Mn pBill, double pAmount) {
+		/// <summary>The company's next receipt, set off in full against pBill, pSrvcTax of it as
+		/// the service tax collected.</summary>
+		public Rcpt_Mn ReceiveAgainst(Bill_Mn pBill, double pAmount, double pSrvcTax = 0) {
 			Rcpt_Mn lRcpt = new Rcpt_Mn { Co_Ctr = Company.Co_Ctr, RFin_Yr = Constants.SYr, Cust_Id = Customer.Cust_Id,
 				Rcpt_Dt = new DateTime(Constants.SYr, 7, 1), Rcpt_Amt = pAmount, Pay_Mode = RcptPayMode.Cash };
 			lRcpt.Rcpt_No = Module.DataMgr.MaxRcptNo(new MaxRcptNoOpts(Company.Co_Ctr, Constants.SYr)) + 1;
 			Module.DataMgr.RcptSave(new RcptInfo { RcptMn = new Rcpt_Mn[] { lRcpt } });
-			BylRcpt_Adj lAdj = new BylRcpt_Adj { Setoff_Amt = pAmount };
+			BylRcpt_Adj lAdj = new BylRcpt_Adj { Setoff_Amt = pAmount - pSrvcTax, S_Tx_Collctd = pSrvcTax };
 			lAdj.SetValues(pBill);
 			lAdj.SetValues(lRcpt);
 			Module.DataMgr.AdjSave(new AdjInfo { AdjMn = new BylRcpt_Adj[] { lAdj } });

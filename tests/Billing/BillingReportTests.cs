@@ -55,5 +55,24 @@ namespace cyraVel.Tests.Billing
 			Assert.Matches(@"Rupees One Thousand Only +1,000\r?\n", lText);
 			Assert.Matches(@"Rupees Five Hundred Sixty Only +560\r?\n", lText);
 		}
+
+		[Fact]
+		public void TheServiceTaxCollectedRegisterListsTheTaxSetOffInThePeriod() {
+			Billing lBilling = new Billing(mServer);
+			iBillingDataMgr lData = lBilling.Module.DataMgr;
+			iClientDataManager lClientData = lBilling.Client.DataManager;
+			lBilling.RaiseBill(1000, 0);
+			lBilling.ReceiveAgainst(lBilling.RaiseBill(500, 500), 560, 60);
+
+			RoSrvcTxColld lRegister = new RoSrvcTxColld(lBilling.Module, null, false, lData.RcptRetrieve(-1, 0));
+			lRegister.BlSTR_CoCtr = lBilling.Company.Co_Ctr;
+			lRegister.Adjustments = lData.AdjRetrieve(lRegister.BlSTR_CoCtr);
+			lRegister.ClientGroupHelper = new ClientGroupHelper(lClientData.ClientsRetrieve(), lClientData.GroupsRetrieve().Groups);
+			new RepSrvcTxColld(lRegister).GenerateReport();
+			string lText = File.ReadAllText(lRegister.ReportFile);
+			Assert.Contains("[ From 01/04/2006 To ]31/03/2007", lText);
+			Assert.Matches(@"1 +A-2 +Kiran Traders +560 +60 +1 +60", lText);
+			Assert.Matches(@"T o t a l --> +60 +60", lText);
+		}
 	}
 }
