@@ -19,7 +19,8 @@ namespace cyraVel.Library
 
         /// <summary>
         /// One row per "UP" master parameter. A parameter with a fixed list of values (layout such
-        /// as S;F;Y|N) starts at the first value of its list; a free value starts empty.
+        /// as S;F;Y|N) starts at the first value of its list; a free number (N;V;) starts at 0, as
+        /// the billing screen reads its tax rates as numbers; any other free value starts empty.
         /// </summary>
         static UserParam()
         {
@@ -31,6 +32,8 @@ namespace cyraVel.Library
                 string[] lLayout = (lParam.P_Option_Desc ?? "").Split(Parameter.SubParamConfigSeparatorArray);
                 if (lLayout.Length > 2 && lLayout[1] == Parameter.SubParamFixedValues)
                     lRow.U_Value = lLayout[2].Split(Parameter.SubParamValuesSeparatorArray)[0];
+                else if (lLayout[0] == "N")
+                    lRow.U_Value = "0";
                 lRows.Add(lRow);
             }
             sMstInitialData = lRows.ToArray();

@@ -64,3 +64,20 @@ namespace cyraVel.Tests.Billing
 		}
 	}
 }
+
+namespace cyraVel.Tests.Billing
+{
+	public class BillingParameterTests
+	{
+		/// <summary>The billing screen reads these as numbers when it opens: a new database must
+		/// give it numbers.</summary>
+		[Fact]
+		public void ANewDatabaseGivesTheBillingScreenItsTaxRatesAsNumbers() {
+			cyraVel.Library.UserParams lParams = new cyraVel.Library.UserParams();
+			lParams.AddRange(cyraVel.Library.UserParam.InitialMstData);
+			Assert.Equal(0, Convert.ToDouble(lParams.GetValueByPFixCd("UpMc_EduCessPc")));
+			Assert.Equal(0, Convert.ToDouble(lParams.GetValueByPFixCd("UpMc_SrvcTaxPc")));
+			Assert.Equal("F", lParams.GetValueByPFixCd("UpBl_Pg_FH"));
+		}
+	}
+}
