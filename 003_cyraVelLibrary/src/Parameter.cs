@@ -401,6 +401,7 @@ namespace cyraVel.Library
 
         public const string UpBl_Pg_FH = "UpBl_Pg_FH";
         public const string UpBl_FileNo = "UpBl_FileNo";
+        public const string UpBl_FinYrOnBill = "UpBl_FinYrOnBill";
 
         public const string UpFi_Profession = "UpFi_Profession";
         public const string UpFi_SigngBy = "UpFi_SigngBy";
@@ -414,6 +415,7 @@ namespace cyraVel.Library
         public const string UpMc_IndexCost = "UpMc_IndexCost";
         public const string UpMc_SrvcTaxPc = "UpMc_SrvcTaxPc";
         public const string UpMc_EduCessPc = "UpMc_EduCessPc";
+        public const string UpMc_HghrEC_Pc = "UpMc_HghrEC_Pc";
 
 #endregion
 
@@ -1714,6 +1716,9 @@ namespace cyraVel.Library
             // UP0402-UP0402 : 'BILL - Bl.F_No. Print'
             p = new Parameter("UP0402", "Print FILE No. in BILL Printing ?                    .. Y/N", "Billing", null, UpBl_FileNo, EditAmountNo, "Y", "N", "S;F;Y|N", null);
                 oDataList.Add(p);
+            // UP0403-UP0403 : 'BILL - Fin.Yr. after Bill #', read by the bill print options
+            p = new Parameter("UP0403", "Print FINANCIAL YEAR after BILL # ?                  .. Y/N", "Billing", null, UpBl_FinYrOnBill, EditAmountNo, "Y", "N", "S;F;Y|N", null);
+                oDataList.Add(p);
 
 
             // UP0601-UP0601 : Bl._FirmsProfession
@@ -1748,6 +1753,9 @@ namespace cyraVel.Library
                 oDataList.Add(p);
             // UP1004-UP1004 : 'Ed.Cess' Prt.EdCss.1 & EdCss.2
             p = new Parameter("UP1004", "Education Cess % ?", "Miscellaneous", null, UpMc_EduCessPc, EditAmountNo, "Y", "N", "N;V;", null);
+                oDataList.Add(p);
+            // UP1005-UP1005 : 'Hghr.Ed.Cess', read by the billing screen
+            p = new Parameter("UP1005", "Higher Education Cess % ?", "Miscellaneous", null, UpMc_HghrEC_Pc, EditAmountNo, "Y", "N", "N;V;", null);
                 oDataList.Add(p);
 
 #endregion

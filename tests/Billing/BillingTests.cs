@@ -77,7 +77,18 @@ namespace cyraVel.Tests.Billing
 			lParams.AddRange(cyraVel.Library.UserParam.InitialMstData);
 			Assert.Equal(0, Convert.ToDouble(lParams.GetValueByPFixCd("UpMc_EduCessPc")));
 			Assert.Equal(0, Convert.ToDouble(lParams.GetValueByPFixCd("UpMc_SrvcTaxPc")));
-			Assert.Equal("F", lParams.GetValueByPFixCd("UpBl_Pg_FH"));
+			Assert.Equal(0, Convert.ToDouble(lParams.GetValueByPFixCd("UpMc_HghrEC_Pc")));
+		}
+
+		/// <summary>The options dialog of the bill print reads the page and the year setting from
+		/// the user parameters.</summary>
+		[Fact]
+		public void TheBillPrintOptionsOpenOnANewDatabasesParameters() {
+			sellaVex.Reports.RoBill lOptions = new sellaVex.Reports.RoBill(null, null, true, new Bill_Mn[0], new MstBylCoInfo());
+			lOptions.UserParams.AddRange(cyraVel.Library.UserParam.InitialMstData);
+			new sellaVex.Reports.old.FrmRepOptsBillg(lOptions.ReportModule, lOptions).Dispose();
+			Assert.False(lOptions.HalfPage);
+			Assert.True(lOptions.BillYrPrint);
 		}
 	}
 }
