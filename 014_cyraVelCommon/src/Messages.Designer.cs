@@ -304,7 +304,7 @@ namespace cyraVel.Common
 				return ResourceManager.GetString("Gui_ToolTip_BtnSave", resourceCulture);
 			}
 		}
-	
+		
 		/// <summary>
 		///   Looks up a localized string similar to Enter the client's File Number.
 		/// </summary>
