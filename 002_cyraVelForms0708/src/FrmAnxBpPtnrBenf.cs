@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using cyraVel.Library;
 using cyraVel.Reports;
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 
 namespace cyraVel.Forms0708
 {
@@ -67,7 +68,7 @@ namespace cyraVel.Forms0708
             // assigned.
             dgvPDetails.AutoGenerateColumns = false;
 
-            mGuiMngr.SetFormProperties(this, Constants.KlrForm);
+            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave,
                 false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
 
@@ -328,7 +329,7 @@ namespace cyraVel.Forms0708
                 if (mFrmFileNoList.SelectedClient != null)
                 {
                     xAp.PCust_Cd 	= mFrmFileNoList.SelectedClient.Cust_Cd;
-                    xAp.PName 	 	= mFrmFileNoList.SelectedClient.FullName;
+                    xAp.PName 	 	= mFrmFileNoList.SelectedClient.Cust_Nm;
                     xAp.Ptnr_Pan 	= mFrmFileNoList.SelectedClient.Pan_No;
 
                     int xCrAdd 		= mFrmFileNoList.SelectedClient.ClyPersonal.Corr_Addrs;

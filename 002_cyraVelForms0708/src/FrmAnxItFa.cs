@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using abstraction.tattva.csv;
 using cyraVel.Common;
+using abstraction.tattva.winforms;
 using cyraVel.Library;
 
 namespace cyraVel.Forms0708 {
@@ -159,7 +160,7 @@ namespace cyraVel.Forms0708 {
             // 07 dgvQdFg
             this.dgvQdFg.AutoGenerateColumns = false;
             // 08
-            this.mGuiMngr.SetFormProperties(this, Constants.KlrForm);
+            this.mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
             this.mGuiMngr.SetButtonProperties(
                 this.btnSave,
                 Messages.Gui_ToolTip_BtnSave,
