@@ -214,6 +214,8 @@ namespace cyraVel.Common
         NAME_TEA, NAME_COF, NAME_RU, NAME_RU_HP, NAME_SB, NAME_NSC, NAME_STAX, NAME_LTAX, NAME_BELILIEV,
         Bp_Incms_Cg_Ltcg_New, Bp_Incms_Cg_XmptIn_New, Bp_Dtls_44As_New,
         uCHTTPM, uCWKEP, uCTTTPP, uCqr, uCDBE17,
+        // The two house property annexures the client opens FrmAnxHp with.
+        Anx_HpSop, Anx_HpOhp,
     }
 
     /// <summary>
