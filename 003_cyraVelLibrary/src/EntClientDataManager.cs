@@ -1186,6 +1186,20 @@ namespace cyraVel.Library
         #endregion Returns
       
         #endregion SalesTax related
+
+        #region eTds Party Master
+
+        public Tds_MstPartyInfo TdsMstPartyRetrieve()
+        {
+            return RemoteServer.TdsMstPartyRetrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id);
+        }
+
+        public void TdsMstPartySave(Tds_MstPartyInfo pInfo)
+        {
+            RemoteServer.TdsMstPartySave(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pInfo);
+        }
+
+        #endregion eTds Party Master
         #region SessionInfo Ops
 
         #region Admin Ops

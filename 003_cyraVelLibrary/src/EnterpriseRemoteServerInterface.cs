@@ -152,6 +152,8 @@ namespace cyraVel.Library {
 
         void SrvcTaxRetSave(long pSessionKey, long pCustId, SrvcTaxRetInfo pInfo);
         SrvcTaxRetInfo SrvcTaxRetRetrieve(long pSessionKey, long pCustId);
+        void TdsMstPartySave(long pSessionKey, long pCustId, Tds_MstPartyInfo pInfo);
+        Tds_MstPartyInfo TdsMstPartyRetrieve(long pSessionKey, long pCustId);
 
         void LockModule(long pSessionKey, long pCustId, eModules[] pModules);
         void UnlockModules(long pSessionKey);

@@ -152,6 +152,9 @@ namespace cyraVel.Library
         void SrvcTaxRetSave(SrvcTaxRetInfo pInfo);
         SrvcTaxRetInfo SrvcTaxRetRetrieve();
 
+        void TdsMstPartySave(Tds_MstPartyInfo pInfo);
+        Tds_MstPartyInfo TdsMstPartyRetrieve();
+
         //RemoteInterface methods to manipulate files
         void SaveFileWithServer(string pFilename, string pLocalFilePath, bool pOverwrite);
         void DeleteOpFileFromServer(string sFileNm);
