@@ -205,8 +205,6 @@ namespace cyraVel.Forms0708
             {
                 try
                 {
-                    // Validating the controls writes the edit in hand into their data.
-                    ValidateChildren();
                     dgvSalMn.EndEdit();
                     StoreOthers();
                     mAnxNotes.Anx_Note = (Text)tbAnx_Note.Text;

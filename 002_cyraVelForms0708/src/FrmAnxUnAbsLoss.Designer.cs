@@ -37,7 +37,6 @@ namespace cyraVel.Forms0708
 
         private void InitializeComponent()
         {
-            DataGridViewCellStyle amountCellStyle = new DataGridViewCellStyle();
             this.tabControl = new TabControl();
             this.tpUal = new TabPage();
             this.dgvUal = new DataGridView();
@@ -80,9 +79,6 @@ namespace cyraVel.Forms0708
             this.dgvUal.AllowUserToAddRows = false;
             this.dgvUal.AllowUserToDeleteRows = false;
             this.dgvUal.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            amountCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            amountCellStyle.Format = "N2";
-            this.dgvUal.DefaultCellStyle = amountCellStyle;
             this.dgvUal.Columns.AddRange(new DataGridViewColumn[] {
                 this.dgvcAss_Yr3,
                 this.dgvcHp_L,
