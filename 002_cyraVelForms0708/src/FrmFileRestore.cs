@@ -51,6 +51,10 @@ namespace cyraVel.Forms0708
                 lOptions.Data = File.ReadAllBytes(tbFileName.Text);
                 lOptions.CustCd = tbCustCd.Text;
                 lOptions.Overwrite = cbxOverwrite.Checked;
+                // A FILE # that is already held is restored into that client; any other makes a
+                // new one.
+                foreach (Mst_Cly_Off lClient in mDataMngr.ClientsRetrieve())
+                    if (lClient.Cust_Cd == lOptions.CustCd) lOptions.CustId = lClient.Cust_Id;
                 mDataMngr.FileRestore(lOptions);
                 MessageBox.Show("FILE # Restored from '" + tbFileName.Text + "' . . .", "Restore Done !!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
