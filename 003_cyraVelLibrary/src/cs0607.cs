@@ -272,6 +272,12 @@ namespace cyraVel.Library
 			 get { return mUnAbLoss; }
 		 }
 
+		 private Tds_MstParty mTdsMstParty;
+		 public Tds_MstParty TdsMstParty
+		 {
+			 get { return mTdsMstParty; }
+		 }
+
 		 public Misc_Appntmnt Appntmnt
 		 {
 			 get { return mAppntmnt; }
