@@ -177,6 +177,15 @@ namespace cyraVel.Tests.Screens
 				lForm.Show();
 				PropertyGrid lGrid = ScreenClient.Field<PropertyGrid>(lForm, "pgClientProps");
 				Assert.Same(lProps, lGrid.SelectedObject);
+				// The server addresses and the office path are offered; the window size is not.
+				GridItem lRoot = lGrid.SelectedGridItem;
+				while (lRoot.Parent != null) lRoot = lRoot.Parent;
+				System.Collections.Generic.Dictionary<string, GridItem> lItems = new System.Collections.Generic.Dictionary<string, GridItem>();
+				foreach (GridItem lItem in lRoot.GridItems) lItems[lItem.Label] = lItem;
+				Assert.True(lItems.ContainsKey("IpAddresses"));
+				Assert.False(lItems.ContainsKey("LastFormSize"));
+				lItems["OpenOfficePath"].PropertyDescriptor.SetValue(lGrid.SelectedObject, "/opt/office");
+				Assert.Equal("/opt/office", lProps.OpenOfficePath);
 				lForm.Dispose();
 			}
 		}
