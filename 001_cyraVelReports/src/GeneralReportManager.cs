@@ -570,6 +570,25 @@ namespace cyraVel.Reports
         /// Generate Unabsorbed loss report
         /// </summary>
         /// <param name="pDisplayReport">true if we want to display rather than print</param>
+        public void AdvTaxCal(bool pDisplayReport)
+        {
+            try
+            {
+                RoAdvTaxCal lReportOptions = new RoAdvTaxCal(mClientInterface.CurrentClient, mDataMgr.AdvTxCalRetrieve(), pDisplayReport);
+
+                //Show the options form
+                FrmRepOptsMis lOptionsForm = new FrmRepOptsMis(eModules.ATC, lReportOptions, mClientInterface);
+                if (!pDisplayReport || lOptionsForm.ShowDialog() == DialogResult.OK)
+                {
+                    RunReport(lReportOptions, new RepAdvTaxCal(lReportOptions));
+                }
+            }
+            catch (Exception exc)
+            {
+                mClientInterface.HandleException(exc);
+            }
+        }
+
         public void UaLoss(bool pDisplayReport)
         {
             try

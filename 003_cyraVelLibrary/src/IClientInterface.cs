@@ -54,6 +54,8 @@ namespace cyraVel.Library
 
         void UaLoss(bool pDisplayReport);
 
+        void AdvTaxCal(bool pDisplayReport);
+
         void AgrIncm(bool pDisplayReport);
 
         void StmntOfIncome();
