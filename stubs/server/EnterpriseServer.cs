@@ -589,6 +589,8 @@ namespace cyraVel.Server
 				return lInfo;
 			});
 		}
+		public void TdsMstPartySave(long pSessionKey, long pCustId, Tds_MstPartyInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId)); }
+		public Tds_MstPartyInfo TdsMstPartyRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new Tds_MstPartyInfo(), cCust, pCustId)); }
 
 		#endregion
 
