@@ -10,14 +10,12 @@ namespace cyraVel.Tests.Screens
 {
 	/// <summary>
 	/// The client as the program joins it for its screens: the real data manager on a remoting
-	/// proxy of the server stand-in (served in this process) and the real MdiGuiManager on an MDI
-	/// window. A timer closes each modal message box as it opens.
+	/// proxy of the server stand-in (served in this process by the server tests' fixture) and the
+	/// real MdiGuiManager on an MDI window. A timer closes each modal message box as it opens.
 	/// </summary>
 	public sealed class ScreenClient : iClientInterface, iServerConnectivity, IDisposable
 	{
-		private static readonly int sPort = Constants.PORTNO_REMOTING + 7;
-		private static EnterpriseServer sServer;
-
+		private readonly string mUri;
 		private readonly Form mMdi = new Form { IsMdiContainer = true };
 		private readonly Timer mModalCloser = new Timer { Interval = 100 };
 		private readonly EntClientDataManager mDataMngr;
@@ -25,12 +23,10 @@ namespace cyraVel.Tests.Screens
 		public readonly ToolStripMenuItem LoginMenu = new ToolStripMenuItem("Login");
 		public int ModalsClosed;
 
-		public ScreenClient() {
-			lock (typeof(ScreenClient)) {
-				if (sServer == null) sServer = Program.Start(sPort);
-			}
+		public ScreenClient(string pUri) {
+			mUri = pUri;
 			// Another test may have dropped the schema the server made.
-			sServer.CreateSchemas();
+			new EnterpriseServer().CreateSchemas();
 			mDataMngr = new EntClientDataManager(this, this);
 			MdiGuiManagerData lData = new MdiGuiManagerData(mMdi);
 			lData.SplashScreen = new Panel();
@@ -127,8 +123,7 @@ namespace cyraVel.Tests.Screens
 
 		public iEnterpriseRemoteServer RemoteServer { get; private set; }
 		public void ConnectToServer() {
-			RemoteServer = (iEnterpriseRemoteServer)Activator.GetObject(typeof(iEnterpriseRemoteServer),
-				"tcp://localhost:" + sPort + "/" + Program.cUri);
+			RemoteServer = (iEnterpriseRemoteServer)Activator.GetObject(typeof(iEnterpriseRemoteServer), mUri);
 		}
 		public void DisconnectFromServer() { RemoteServer = null; }
 		public bool ServerIsConnected { get { return RemoteServer != null; } }

@@ -13,11 +13,18 @@ namespace cyraVel.Tests.Screens
 	/// The screens the client opens and no part held: each is driven through its own controls
 	/// against the real data manager and the server stand-in, saved, and opened again.
 	/// </summary>
+	[Collection("server")]
 	public class ScreensTests
 	{
+		private readonly string mUri;
+
+		public ScreensTests(cyraVel.Tests.Server.ServerFixture pServer) {
+			mUri = pServer.Uri;
+		}
+
 		[Fact]
 		public void LoginRefusesAWrongPasswordAndLetsTheAdministratorIn() {
-			using (ScreenClient lClient = new ScreenClient()) {
+			using (ScreenClient lClient = new ScreenClient(mUri)) {
 				lClient.GuiManager.Login();
 				ScreenClient.Pump();
 				FrmLogin lLogin = ScreenClient.Screen<FrmLogin>();
@@ -44,7 +51,7 @@ namespace cyraVel.Tests.Screens
 
 		[Fact]
 		public void UnabsorbedLossesKeepTheYearsThatHoldALoss() {
-			using (ScreenClient lClient = new ScreenClient().WithNewClient()) {
+			using (ScreenClient lClient = new ScreenClient(mUri).WithNewClient()) {
 				FrmAnxUnAbsLoss lForm = lClient.Open(new FrmAnxUnAbsLoss(lClient));
 				DataGridView lGrid = ScreenClient.Field<DataGridView>(lForm, "dgvUal");
 				Assert.Equal(8, lGrid.Rows.Count);
@@ -60,7 +67,7 @@ namespace cyraVel.Tests.Screens
 
 		[Fact]
 		public void OtherHousePropertyIsSavedWithItsDeductions() {
-			using (ScreenClient lClient = new ScreenClient().WithNewClient()) {
+			using (ScreenClient lClient = new ScreenClient(mUri).WithNewClient()) {
 				FrmAnxHp lForm = lClient.Open(new FrmAnxHp(lClient, eModules.Anx_HpOhp));
 				DataGridView lHp = ScreenClient.Field<DataGridView>(lForm, "dgvHp");
 				ScreenClient.NewRow(lHp);
@@ -89,7 +96,7 @@ namespace cyraVel.Tests.Screens
 
 		[Fact]
 		public void SalaryKeepsEachEmployersAllowancesWithIt() {
-			using (ScreenClient lClient = new ScreenClient().WithNewClient()) {
+			using (ScreenClient lClient = new ScreenClient(mUri).WithNewClient()) {
 				FrmAnxSalary lForm = lClient.Open(new FrmAnxSalary(lClient));
 				DataGridView lGrid = ScreenClient.Field<DataGridView>(lForm, "dgvSalMn");
 				ScreenClient.NewRow(lGrid);
@@ -124,7 +131,7 @@ namespace cyraVel.Tests.Screens
 
 		[Fact]
 		public void TdsPartyMasterKeepsItsParties() {
-			using (ScreenClient lClient = new ScreenClient().WithNewClient()) {
+			using (ScreenClient lClient = new ScreenClient(mUri).WithNewClient()) {
 				FrmTds_MstParty lForm = lClient.Open(new FrmTds_MstParty(lClient));
 				DataGridView lGrid = ScreenClient.Field<DataGridView>(lForm, "dgvMstParty");
 				ScreenClient.NewRow(lGrid);
@@ -142,7 +149,7 @@ namespace cyraVel.Tests.Screens
 
 		[Fact]
 		public void ASingleFileIsBackedUpAndRestoredUnderAnotherFileNumber() {
-			using (ScreenClient lClient = new ScreenClient().WithNewClient()) {
+			using (ScreenClient lClient = new ScreenClient(mUri).WithNewClient()) {
 				UalInfo lLoss = new UalInfo();
 				lLoss.UalMn = new Anx_UAL_Mn[] { new Anx_UAL_Mn { Ass_Yr = Constants.SYr - 1, Hp_L = 500 } };
 				lLoss.SetCustId_AssYr(lClient.CurrentClient.Cust_Id);
@@ -155,7 +162,10 @@ namespace cyraVel.Tests.Screens
 				ScreenClient.Click(lBackup, "btnBackup");
 				Assert.True(new FileInfo(lFile).Length > 0);
 
-				string lNewCode = "R" + lClient.CurrentClient.Cust_Cd.Substring(1);
+				Mst_Cly_Off[] lHeld = lClient.DataManager.ClientsRetrieve();
+				int lNo = 0;
+				string lNewCode;
+				do lNewCode = "R" + (++lNo); while (Array.Exists(lHeld, c => c.Cust_Cd == lNewCode));
 				FrmFileRestore lRestore = lClient.Open(new FrmFileRestore(lClient));
 				ScreenClient.Field<TextBox>(lRestore, "tbFileName").Text = lFile;
 				ScreenClient.Field<TextBox>(lRestore, "tbCustCd").Text = lNewCode;
@@ -171,7 +181,7 @@ namespace cyraVel.Tests.Screens
 
 		[Fact]
 		public void SettingsEditTheClientPropsTheyAreHanded() {
-			using (ScreenClient lClient = new ScreenClient()) {
+			using (ScreenClient lClient = new ScreenClient(mUri)) {
 				ClientProps lProps = new ClientProps();
 				FrmSettings lForm = new FrmSettings(lProps, lClient);
 				lForm.Show();
