@@ -570,25 +570,6 @@ namespace cyraVel.Reports
         /// Generate Unabsorbed loss report
         /// </summary>
         /// <param name="pDisplayReport">true if we want to display rather than print</param>
-        public void AdvTaxCal(bool pDisplayReport)
-        {
-            try
-            {
-                RoAdvTaxCal lReportOptions = new RoAdvTaxCal(mClientInterface.CurrentClient, mDataMgr.AdvTxCalRetrieve(), pDisplayReport);
-
-                //Show the options form
-                FrmRepOptsMis lOptionsForm = new FrmRepOptsMis(eModules.ATC, lReportOptions, mClientInterface);
-                if (!pDisplayReport || lOptionsForm.ShowDialog() == DialogResult.OK)
-                {
-                    RunReport(lReportOptions, new RepAdvTaxCal(lReportOptions));
-                }
-            }
-            catch (Exception exc)
-            {
-                mClientInterface.HandleException(exc);
-            }
-        }
-
         public void UaLoss(bool pDisplayReport)
         {
             try
@@ -967,6 +948,27 @@ namespace cyraVel.Reports
                     //Generate the report
                     RunReport(lReportOptions, lLogic);
                 }
+            }
+            catch (Exception exc)
+            {
+                mClientInterface.HandleException(exc);
+            }
+        }
+
+        #endregion
+
+        #region Advance tax calculation
+
+        /// <summary>
+        /// Generate the advance tax calculation of the current client
+        /// </summary>
+        /// <param name="pDisplayReport">true if we want to display rather than print</param>
+        public void AdvTaxCal(bool pDisplayReport)
+        {
+            try
+            {
+                ReportOptionsBasic lReportOptions = new ReportOptionsBasic(mClientInterface.CurrentClient, eModules.ADV, pDisplayReport);
+                RunReport(lReportOptions, new RepAdvTaxCal(lReportOptions, mDataMgr.AdvTxCalRetrieve(), mClientInterface));
             }
             catch (Exception exc)
             {

@@ -1,37 +1,45 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
+
 using cyraVel.Common;
 using cyraVel.Library;
-using abstraction.tattva.sql;
-using abstraction.tattva.winforms;
 
 namespace cyraVel.Forms0708
 {
     /// <summary>
-    /// Salary annexure: the employers, and for the employer in hand its allowances, perquisites
-    /// and deductions (Anx_Sal_Othr rows kept by ParamControlHelperSalary's rules), with the
-    /// annexure notes.
+    /// Screen for the salary annexure of the current client: one grid row per employer; below it
+    /// the salary parameters (allowances, perquisites, deductions) of the employer chosen, in a
+    /// NewPrmCtrl whose rows NpcSalaryHelper judges; and the annexure notes. Loaded and saved
+    /// through SalaryRetrieve/SalarySave.
     /// </summary>
-    public partial class FrmAnxSalary : Form
+    public class FrmAnxSalary : Form
     {
-        private bool mControlsChanged;
-        private bool mCloseThisForm;
         private iClientInterface mClientInterface;
         private iClientGuiManager mGuiMngr;
         private iClientDataManager mDataMngr;
-        private BindingList<Anx_Sal_Mn> mblSal;
-        private List<Anx_Sal_Mn> mSalData = new List<Anx_Sal_Mn>();
-        /// <summary>
-        /// The employer whose allowances, perquisites and deductions the parameter controls hold.
-        /// </summary>
-        private Anx_Sal_Mn mCurrSal;
-        private Parameter[] mPrmAllc = MasterParams.Instance[Parameter.pcSalAllcPrefix, 6];
-        private Parameter[] mPrmPrqs = MasterParams.Instance[Parameter.pcSalPrqPrefix, 6];
-        private Parameter[] mPrmDedn = MasterParams.Instance["01Dn", 6];
-        private Anx_Notes mAnxNotes;
-        private BindingForm mFormAnxNotes = new BindingForm(typeof(Anx_Notes));
+
+        private bool mCloseThisForm;
+        private bool mControlsChanged;
+        private BindingList<Anx_Sal_Mn> mblEmployers;
+        private Anx_Sal_Mn mShownEmployer;
+        private Dictionary<Anx_Sal_Mn, List<Anx_Sal_Othr>> mOthers = new Dictionary<Anx_Sal_Mn, List<Anx_Sal_Othr>>();
+        private NpcSalaryHelper mSalaryHelper = new NpcSalaryHelper();
+
+        private TabControl tabControl;
+        private TabPage tpSalary;
+        private TabPage tpAnxNote;
+        private DataGridView dgvSal;
+        private NewPrmCtrl npcSal;
+        private TextBox tbAnx_Note;
+        private Button btnSave;
+
+        private static readonly string[,] sColumns = {
+            { "Co_Name", "Employer" }, { "Co_Addrs", "Address" }, { "Sal_Amt", "Salary" },
+            { "Prof_Tax", "Prof. Tax" }, { "TDS", "T D S" }, { "Mnths_Wrkd", "Months" }
+        };
 
         public FrmAnxSalary(iClientInterface pClientInterface)
         {
@@ -39,35 +47,87 @@ namespace cyraVel.Forms0708
             mDataMngr = mClientInterface.DataManager;
             mGuiMngr = mClientInterface.GuiManager;
             InitializeComponent();
-            CustomInitialize();
+            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
+            mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
+            mGuiMngr.SetTabPgKlr(new TabPage[] { tpSalary, tpAnxNote }, Constants.KlrScrn_DE, "");
+            npcSal.ParticConfig = CategPartic.Salary;
+            npcSal.ValidateData += new NewPrmCtrlEventHandler(mSalaryHelper.HandleValidateDataEvent);
+            npcSal.NpcChanged += new EventHandler(ControlsChangedHandler);
         }
 
-        private void CustomInitialize()
+        private void InitializeComponent()
         {
-            this.SuspendLayout();
-            dgvSalMn.AutoGenerateColumns = false;
-            ListControlItem.AssignListToDgvcCombo(dgvcCatgory, new ListControlItem[] {
-                new ListControlItem("Government", iSalCoCategory.Govt),
-                new ListControlItem("Public Sector", iSalCoCategory.Public),
-                new ListControlItem("Private", iSalCoCategory.Private),
-                new ListControlItem("Non-Company", iSalCoCategory.Non_Co) });
-            ListControlItem.AssignListToDgvcCombo(dgvcDrctor_YN, new ListControlItem[] {
-                new ListControlItem("No", 1), new ListControlItem("Yes", 2) });
-            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
-            mGuiMngr.SetButtonProperties(btnSave, Messages.FrmAnxSal_TTipSaveCtr, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
-            mGuiMngr.SetButtonProperties(btnReport, Messages.Gui_ToolTip_BtnReport, false, ConstBttn.KlrReport, "btnReport", Cursors.Hand);
-            mGuiMngr.SetButtonProperties(btnAnnexList, Messages.Gui_ToolTip_BtnPickAnxNotes, false, ConstBttn.KlrAnxNList, "btnAxNotes", Cursors.Hand);
-            mGuiMngr.SetTabPgKlr(new TabPage[] { tpSalMn, tpAllc, tpPrqs, tpDedn, tpAnxNote }, Constants.KlrScrn_DE, "");
-            mFormAnxNotes.AddControlsChangedEvent(this, new EventHandler(ControlsChangedHandler));
-            this.ResumeLayout(false);
+            tabControl = new TabControl();
+            tpSalary = new TabPage();
+            tpAnxNote = new TabPage();
+            dgvSal = new DataGridView();
+            npcSal = new NewPrmCtrl();
+            tbAnx_Note = new TextBox();
+            btnSave = new Button();
+            SuspendLayout();
+
+            dgvSal.Name = "dgvSal";
+            dgvSal.AutoGenerateColumns = false;
+            dgvSal.Location = new Point(5, 5);
+            dgvSal.Size = new Size(770, 140);
+            dgvSal.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            for (int i = 0; i < sColumns.GetLength(0); i++)
+            {
+                DataGridViewTextBoxColumn lColumn = new DataGridViewTextBoxColumn();
+                lColumn.Name = "dgvc" + sColumns[i, 0];
+                lColumn.DataPropertyName = sColumns[i, 0];
+                lColumn.HeaderText = sColumns[i, 1];
+                lColumn.Width = i < 2 ? 200 : 80;
+                if (i >= 2 && i < 5)
+                {
+                    lColumn.DefaultCellStyle.Format = "N2";
+                    lColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                }
+                dgvSal.Columns.Add(lColumn);
+            }
+            dgvSal.RowEnter += new DataGridViewCellEventHandler(RowEnterDgvSal);
+            dgvSal.DataError += new DataGridViewDataErrorEventHandler(DataErrDgv);
+
+            npcSal.Name = "npcSal";
+            npcSal.Location = new Point(5, 150);
+            npcSal.Size = new Size(770, 300);
+            npcSal.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+
+            tpSalary.Text = "S a l a r y";
+            tpSalary.Controls.Add(dgvSal);
+            tpSalary.Controls.Add(npcSal);
+            tbAnx_Note.Name = "tbAnx_Note";
+            tbAnx_Note.Multiline = true;
+            tbAnx_Note.Dock = DockStyle.Fill;
+            tpAnxNote.Text = "Annexure  Notes";
+            tpAnxNote.Controls.Add(tbAnx_Note);
+            tabControl.Controls.Add(tpSalary);
+            tabControl.Controls.Add(tpAnxNote);
+            tabControl.Location = new Point(0, 0);
+            tabControl.Size = new Size(790, 485);
+            tabControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+
+            btnSave.Name = "btnSave";
+            btnSave.Text = "&Save";
+            btnSave.Location = new Point(690, 492);
+            btnSave.Size = new Size(90, 26);
+            btnSave.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnSave.Click += new EventHandler(ClickBtnSave);
+
+            Controls.Add(tabControl);
+            Controls.Add(btnSave);
+            ClientSize = new Size(790, 525);
+            Name = "FrmAnxSalary";
+            Text = "Salary";
+            Shown += new EventHandler(ShownFrmAnxSalary);
+            FormClosing += new FormClosingEventHandler(FrmClosing);
+            ResumeLayout(false);
         }
 
         private void ShownFrmAnxSalary(object sender, EventArgs e)
         {
-            Utils_Gui.CycleThroughTabPages(tabControl);
             RetrieveData();
-            if (mCloseThisForm) { Close(); }
-            ControlsChanged = false;
+            if (mCloseThisForm) Close();
         }
 
         private void RetrieveData()
@@ -75,185 +135,63 @@ namespace cyraVel.Forms0708
             try
             {
                 SalaryInfo lInfo = mDataMngr.SalaryRetrieve();
-                string[] lParticList = Mst_Partic.GetStringArray(lInfo.MasterParticNotes);
-                foreach (NewPrmCtrl lNpc in new NewPrmCtrl[] { npcAllc, npcPrqs, npcDedn })
+                foreach (Anx_Sal_Mn lEmployer in lInfo.SalariesMn)
                 {
-                    lNpc.ParticItems.AddRange(lParticList);
-                    lNpc.NpcChanged += new EventHandler(ControlsChangedHandler);
+                    List<Anx_Sal_Othr> lOthers = new List<Anx_Sal_Othr>(lEmployer.OthersAllc);
+                    lOthers.AddRange(lEmployer.OthersPrqs);
+                    lOthers.AddRange(lEmployer.OthersDedn);
+                    mOthers[lEmployer] = lOthers;
                 }
-                lbxAnnexList.DataSource = lInfo.MasterAnxNotes;
-                lbxAnnexList.DisplayMember = "Anx_Note";
-                lbxAnnexList.ValueMember = "Anx_Note";
-                mSalData.AddRange(lInfo.SalariesMn);
-                mblSal = new BindingList<Anx_Sal_Mn>(mSalData);
-                dgvSalMn.DataSource = mblSal;
-                if (mSalData.Count > 0) BindOthers(mSalData[0]);
-                mAnxNotes = lInfo.AnxNotes;
-                if (mAnxNotes == null) { mAnxNotes = new Anx_Notes(); }
-                mFormAnxNotes.Bind(this, mAnxNotes);
-                tabControl.SelectedTab = tpSalMn;
-                // Hooked after binding, so loading the grid does not count as an edit.
-                dgvSalMn.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
-                ControlsChanged = false;
-                btnSave.Enabled = false;
+                npcSal.ParticItems.AddRange(Mst_Partic.GetStringArray(lInfo.MasterParticNotes));
+                tbAnx_Note.Text = lInfo.AnxNotes.Anx_Note.TextValue;
+                mblEmployers = new BindingList<Anx_Sal_Mn>(new List<Anx_Sal_Mn>(lInfo.SalariesMn));
+                dgvSal.DataSource = mblEmployers;
+                ShowOthers(mblEmployers.Count > 0 ? mblEmployers[0] : null);
+                dgvSal.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
+                dgvSal.UserDeletedRow += new DataGridViewRowEventHandler(ControlsChangedHandler);
+                tbAnx_Note.TextChanged += new EventHandler(ControlsChangedHandler);
+                mControlsChanged = false;
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
-                mClientInterface.HandleException(exc);
+                mClientInterface.HandleException(ex);
                 mCloseThisForm = true;
             }
         }
 
-        /// <summary>
-        /// Entering an employer's row keeps what the parameter controls hold with the employer
-        /// left, and shows the entered employer's rows in them.
-        /// </summary>
-        private void RowEnterDgvSalMn(object sender, DataGridViewCellEventArgs e)
+        /// <summary>Keeps the rows of the employer shown, then shows pEmployer's in the parameter grid.</summary>
+        private void ShowOthers(Anx_Sal_Mn pEmployer)
         {
-            if (!Utils_Gui.IsValidDgvRowIndex(dgvSalMn, e.RowIndex)) return;
-            Anx_Sal_Mn lSal = dgvSalMn.Rows[e.RowIndex].DataBoundItem as Anx_Sal_Mn;
-            if (lSal != null && !ReferenceEquals(lSal, mCurrSal))
-            {
-                StoreOthers();
-                BindOthers(lSal);
-            }
+            if (ReferenceEquals(pEmployer, mShownEmployer) && pEmployer != null) return;
+            KeepShownOthers();
+            mShownEmployer = pEmployer;
+            npcSal.Unbind();
+            npcSal.Enabled = pEmployer != null;
+            if (pEmployer == null) return;
+            List<Anx_Sal_Othr> lOthers;
+            if (!mOthers.TryGetValue(pEmployer, out lOthers))
+                mOthers[pEmployer] = lOthers = new List<Anx_Sal_Othr>();
+            npcSal.Bind<Anx_Sal_Othr>(mClientInterface, lOthers, MasterParams.Instance["01", 6]);
         }
 
-        private void BindOthers(Anx_Sal_Mn pSal)
+        /// <summary>Takes the parameter grid's rows (its current item validated first) as the shown employer's.</summary>
+        private void KeepShownOthers()
         {
-            mCurrSal = pSal;
-            npcAllc.Bind<Anx_Sal_Othr>(mClientInterface, pSal.OthersAllc, mPrmAllc);
-            npcPrqs.Bind<Anx_Sal_Othr>(mClientInterface, pSal.OthersPrqs, mPrmPrqs);
-            npcDedn.Bind<Anx_Sal_Othr>(mClientInterface, pSal.OthersDedn, mPrmDedn);
-            lblSalCo.Text = "Employer :  " + pSal.Co_Name;
+            if (mShownEmployer == null) return;
+            ValidateChildren();
+            mOthers[mShownEmployer] = npcSal.Data<Anx_Sal_Othr>();
         }
 
-        private void StoreOthers()
+        /// <summary>The employer row entered, not CurrentRow, which Mono moves before RowEnter.</summary>
+        private void RowEnterDgvSal(object sender, DataGridViewCellEventArgs e)
         {
-            if (mCurrSal == null) return;
-            mCurrSal.OthersAllc = npcAllc.Data<Anx_Sal_Othr>().ToArray();
-            mCurrSal.OthersPrqs = npcPrqs.Data<Anx_Sal_Othr>().ToArray();
-            mCurrSal.OthersDedn = npcDedn.Data<Anx_Sal_Othr>().ToArray();
+            if (e.RowIndex >= 0 && e.RowIndex < dgvSal.Rows.Count)
+                ShowOthers(dgvSal.Rows[e.RowIndex].DataBoundItem as Anx_Sal_Mn);
         }
 
-        /// <summary>
-        /// The rows of the edited parameter are checked and kept by the salary rules: an
-        /// incomplete row cancels the edit with the rule's message.
-        /// </summary>
-        private void ValidateDataNpc(NewPrmCtrlEventArgs pEvent)
+        private void ControlsChangedHandler(object sender, EventArgs e)
         {
-            List<Anx_Sal_Othr> lFinal = new List<Anx_Sal_Othr>();
-            ParamRowChangedEventArgs lArgs = new ParamRowChangedEventArgs(pEvent.Param, pEvent.Npc.CurrData());
-            new ParamControlHelperSalary(pEvent.Npc).SaveData(lFinal, lArgs, 1);
-            pEvent.Cancel = lArgs.Cancel;
-            pEvent.CancelMessage = lArgs.CancelMessage;
-            pEvent.CurrFinal = lFinal;
-        }
-
-        private void CellVldtgDgvSalMn(object sender, DataGridViewCellValidatingEventArgs e)
-        {
-            int lMonths;
-            if (e.ColumnIndex == dgvcMnths_Wrkd.Index &&
-                int.TryParse(Convert.ToString(e.FormattedValue), out lMonths) && lMonths > 12)
-            {
-                e.Cancel = true;
-                MessageBox.Show(Messages.Err_SalMnthsWrkd, Messages.Gui_HdgValidationError, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void ClickBtnAnnexList(object sender, EventArgs e)
-        {
-            lbxAnnexList.Visible = !lbxAnnexList.Visible;
-            lblAnnexList.Visible = !lblAnnexList.Visible;
-        }
-
-        private void EnterTbAnnexNotes(object sender, EventArgs e)
-        {
-            lbxAnnexList.Visible = false;
-            lblAnnexList.Visible = false;
-        }
-
-        private void DblClickLbxAnnexList(object sender, EventArgs e)
-        {
-            tbAnx_Note.Text = Utils_Gui.AddAnexNotes(tbAnx_Note, lbxAnnexList);
-        }
-
-        private bool ControlsChanged
-        {
-            get { return mControlsChanged; }
-            set
-            {
-                mControlsChanged = value;
-                if (value) btnSave.Enabled = true;
-            }
-        }
-
-        private void ControlsChangedHandler(object pSender, EventArgs pEvent)
-        {
-            ControlsChanged = true;
-        }
-
-        private void ClickBtnSave(object sender, EventArgs e)
-        {
-            DoSave();
-        }
-
-        private bool DoSave()
-        {
-            bool lAllOk = true;
-            if (ControlsChanged)
-            {
-                try
-                {
-                    dgvSalMn.EndEdit();
-                    StoreOthers();
-                    mAnxNotes.Anx_Note = (Text)tbAnx_Note.Text;
-                    SalaryInfo lInfo = new SalaryInfo();
-                    lInfo.SalariesMn = FilterBadDataBeforeSave();
-                    lInfo.AnxNotes = mAnxNotes;
-                    lInfo.SetNumbering(mClientInterface.CurrentClient.Cust_Id);
-                    mDataMngr.SalarySave(lInfo);
-                    MessageBox.Show("SALARY Module for Client  '" + mClientInterface.CurrentClient.Cust_Cd + "'  Saved . . .", Messages.Gen_HdgModuleSaved, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    ControlsChanged = false;
-                }
-                catch (Exception exc)
-                {
-                    lAllOk = false;
-                    mClientInterface.HandleException(exc);
-                }
-            }
-            return lAllOk;
-        }
-
-        /// <summary>
-        /// An employer without a name is not saved.
-        /// </summary>
-        private Anx_Sal_Mn[] FilterBadDataBeforeSave()
-        {
-            List<Anx_Sal_Mn> lRet = new List<Anx_Sal_Mn>();
-            foreach (Anx_Sal_Mn lSal in mSalData)
-            {
-                if (UtilsString.HasContent(lSal.Co_Name)) lRet.Add(lSal);
-            }
-            return lRet.ToArray();
-        }
-
-        private void FrmClosing(object sender, FormClosingEventArgs e)
-        {
-            if (ControlsChanged)
-            {
-                DialogResult lResult = MessageBox.Show(Messages.Gui_MsgSaveChanges, Messages.Gui_HdgSaveChanges,
-                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-                if (lResult.Equals(DialogResult.Yes))
-                {
-                    e.Cancel = !DoSave();
-                }
-            }
-        }
-
-        private void ClickBtnReport(object sender, EventArgs e)
-        {
-            mClientInterface.RepManager.Salary(true);
+            mControlsChanged = true;
         }
 
         private void DataErrDgv(object sender, DataGridViewDataErrorEventArgs e)
@@ -261,19 +199,61 @@ namespace cyraVel.Forms0708
             UtilsErrors.DgvDataErrorEvent((DataGridView)sender, e);
         }
 
-        /// <summary>
-        /// Deleting a row raises no CellValueChanged event, so the edit is flagged here. The
-        /// parameter controls let go of a deleted employer.
-        /// </summary>
-        private void UsrDeletgRowDgv(object sender, DataGridViewRowCancelEventArgs e)
+        private void ClickBtnSave(object sender, EventArgs e)
         {
-            ControlsChanged = true;
-            if (ReferenceEquals(e.Row.DataBoundItem, mCurrSal))
+            if (DoSave()) Close();
+        }
+
+        /// <summary>
+        /// Saves the named employers, each with its parameter rows, and the notes; false when the
+        /// save throws.
+        /// </summary>
+        private bool DoSave()
+        {
+            if (!mControlsChanged) return true;
+            try
             {
-                mCurrSal = null;
-                foreach (NewPrmCtrl lNpc in new NewPrmCtrl[] { npcAllc, npcPrqs, npcDedn }) lNpc.Unbind();
-                lblSalCo.Text = string.Empty;
+                dgvSal.EndEdit();
+                KeepShownOthers();
+                List<Anx_Sal_Mn> lEmployers = new List<Anx_Sal_Mn>();
+                List<Anx_Sal_Othr> lOthers = new List<Anx_Sal_Othr>();
+                foreach (Anx_Sal_Mn lEmployer in mblEmployers)
+                {
+                    if (!lEmployer.Co_Name.HasContent()) continue;
+                    lEmployers.Add(lEmployer);
+                    lEmployer.Co_Ctr = lEmployers.Count;
+                    List<Anx_Sal_Othr> lRows;
+                    if (!mOthers.TryGetValue(lEmployer, out lRows)) continue;
+                    foreach (Anx_Sal_Othr lRow in lRows)
+                    {
+                        lRow.Co_Ctr = lEmployer.Co_Ctr;
+                        lOthers.Add(lRow);
+                    }
+                }
+                SalaryInfo lInfo = new SalaryInfo();
+                lInfo.SalariesMn = lEmployers.ToArray();
+                lInfo.AddSalariesOthr(lOthers.ToArray());
+                lInfo.AnxNotes.Anx_Note = tbAnx_Note.Text;
+                lInfo.SetNumbering(mClientInterface.CurrentClient.Cust_Id);
+                mDataMngr.SalarySave(lInfo);
+                MessageBox.Show("SALARY Module Saved . . .", Messages.Gen_HdgModuleSaved,
+                                MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                mControlsChanged = false;
+                return true;
             }
+            catch (Exception ex)
+            {
+                mClientInterface.HandleException(ex);
+                return false;
+            }
+        }
+
+        private void FrmClosing(object sender, FormClosingEventArgs e)
+        {
+            if (mControlsChanged &&
+                MessageBox.Show(Messages.Gui_MsgSaveChanges, Messages.Gui_HdgSaveChanges, MessageBoxButtons.YesNo,
+                                MessageBoxIcon.Question) == DialogResult.Yes)
+                e.Cancel = !DoSave();
         }
     }
 }

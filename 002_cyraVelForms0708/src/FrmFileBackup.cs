@@ -1,84 +1,130 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+
+using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Library;
 
 namespace cyraVel.Forms0708
 {
     /// <summary>
-    /// Backs up one FILE # (client) through the data manager into a file the user picks.
+    /// Backs up one client file (Utilities > Backup single file): the server's FileBackup of the
+    /// chosen file is written to the file the user picks.
     /// </summary>
-    public partial class FrmFileBackup : Form
+    public class FrmFileBackup : Form
     {
         private iClientInterface mClientInterface;
-        private iClientGuiManager mGuiMngr;
         private iClientDataManager mDataMngr;
+
+        private Label lblClient;
+        private ComboBox cmbClient;
+        private Label lblFile;
+        private TextBox tbFile;
+        private Button btnBrowse;
+        private Button btnBackup;
 
         public FrmFileBackup(iClientInterface pClientInterface)
         {
             mClientInterface = pClientInterface;
             mDataMngr = mClientInterface.DataManager;
-            mGuiMngr = mClientInterface.GuiManager;
             InitializeComponent();
-            CustomInitialize();
+            mClientInterface.GuiManager.SetFormProperties(this, Constants.KlrForm, null, null);
+            mClientInterface.GuiManager.SetButtonProperties(btnBackup, "Back up the file . . .", false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
         }
 
-        private void CustomInitialize()
+        private void InitializeComponent()
         {
-            this.SuspendLayout();
-            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
-            mGuiMngr.SetButtonProperties(btnBackup, "Backup the Selected FILE # into the Backup File . . .", false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
-            this.ResumeLayout(false);
+            lblClient = new Label();
+            cmbClient = new ComboBox();
+            lblFile = new Label();
+            tbFile = new TextBox();
+            btnBrowse = new Button();
+            btnBackup = new Button();
+            SuspendLayout();
+            lblClient.Text = "File #";
+            lblClient.Location = new Point(15, 20);
+            lblClient.Size = new Size(80, 20);
+            cmbClient.Name = "cmbClient";
+            cmbClient.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbClient.Location = new Point(100, 17);
+            cmbClient.Size = new Size(330, 21);
+            lblFile.Text = "Backup to";
+            lblFile.Location = new Point(15, 52);
+            lblFile.Size = new Size(80, 20);
+            tbFile.Name = "tbFile";
+            tbFile.Location = new Point(100, 49);
+            tbFile.Size = new Size(300, 20);
+            btnBrowse.Name = "btnBrowse";
+            btnBrowse.Text = "...";
+            btnBrowse.Location = new Point(405, 48);
+            btnBrowse.Size = new Size(25, 22);
+            btnBrowse.Click += new EventHandler(ClickBtnBrowse);
+            btnBackup.Name = "btnBackup";
+            btnBackup.Text = "&Backup";
+            btnBackup.Location = new Point(340, 85);
+            btnBackup.Size = new Size(90, 26);
+            btnBackup.Click += new EventHandler(ClickBtnBackup);
+            Controls.AddRange(new Control[] { lblClient, cmbClient, lblFile, tbFile, btnBrowse, btnBackup });
+            ClientSize = new Size(450, 125);
+            Name = "FrmFileBackup";
+            Text = "Backup  Single  File";
+            Shown += new EventHandler(ShownFrmFileBackup);
+            ResumeLayout(false);
         }
 
+        /// <summary>Lists the client files, the one being worked on chosen.</summary>
         private void ShownFrmFileBackup(object sender, EventArgs e)
         {
             try
             {
-                cmbCustCd.DisplayMember = "Cust_Cd";
-                cmbCustCd.DataSource = mDataMngr.ClientsRetrieve();
-                // The client in hand, if any, is the one offered first.
+                Mst_Cly_Off[] lClients = mDataMngr.ClientsRetrieve();
+                System.Collections.Generic.List<ListControlItem> lItems = new System.Collections.Generic.List<ListControlItem>();
+                foreach (Mst_Cly_Off lClient in lClients)
+                    lItems.Add(new ListControlItem(lClient.CodeName, lClient.Cust_Id));
+                ListControlItem.AssignListToListControl(cmbClient, lItems);
                 if (mClientInterface.CurrentClient != null)
-                    cmbCustCd.SelectedIndex = cmbCustCd.FindStringExact(mClientInterface.CurrentClient.Cust_Cd);
+                    cmbClient.SelectedValue = mClientInterface.CurrentClient.Cust_Id;
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
-                mClientInterface.HandleException(exc);
+                mClientInterface.HandleException(ex);
                 Close();
             }
         }
 
         private void ClickBtnBrowse(object sender, EventArgs e)
         {
-            Mst_Cly_Off lClient = cmbCustCd.SelectedItem as Mst_Cly_Off;
-            sfdBackup.FileName = lClient != null ? lClient.Cust_Cd + ".bak" : string.Empty;
-            if (sfdBackup.ShowDialog() == DialogResult.OK)
-                tbFileName.Text = sfdBackup.FileName;
+            using (SaveFileDialog lDialog = new SaveFileDialog())
+            {
+                lDialog.Filter = "File backup (*.bak)|*.bak|All files (*.*)|*.*";
+                if (lDialog.ShowDialog(this) == DialogResult.OK) tbFile.Text = lDialog.FileName;
+            }
         }
 
         private void ClickBtnBackup(object sender, EventArgs e)
         {
-            Mst_Cly_Off lClient = cmbCustCd.SelectedItem as Mst_Cly_Off;
-            if (lClient == null)
+            if (DoBackup()) Close();
+        }
+
+        /// <summary>Writes the chosen file's backup; false when no file is chosen or named, or it fails.</summary>
+        public bool DoBackup()
+        {
+            if (cmbClient.SelectedValue == null || !tbFile.Text.HasContent())
             {
-                MessageBox.Show("No FILE # Selected for Backup . . .", "Empty FILE #  ??", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Choose the FILE # and the file to back up to . . .", "Backup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
             }
-            else if (!UtilsString.HasContent(tbFileName.Text))
+            try
             {
-                MessageBox.Show("Pick the File to Backup into . . .", "Empty File Name  ??", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                File.WriteAllBytes(tbFile.Text.Trim(), mDataMngr.FileBackup((long)cmbClient.SelectedValue));
+                return true;
             }
-            else
+            catch (Exception ex)
             {
-                try
-                {
-                    File.WriteAllBytes(tbFileName.Text, mDataMngr.FileBackup(lClient.Cust_Id));
-                    MessageBox.Show("FILE # '" + lClient.Cust_Cd + "' Backed up to '" + tbFileName.Text + "' . . .", "Backup Done !!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                }
-                catch (Exception exc)
-                {
-                    mClientInterface.HandleException(exc);
-                }
+                mClientInterface.HandleException(ex);
+                return false;
             }
         }
     }

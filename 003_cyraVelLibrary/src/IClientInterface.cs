@@ -54,8 +54,6 @@ namespace cyraVel.Library
 
         void UaLoss(bool pDisplayReport);
 
-        void AdvTaxCal(bool pDisplayReport);
-
         void AgrIncm(bool pDisplayReport);
 
         void StmntOfIncome();
@@ -79,6 +77,8 @@ namespace cyraVel.Library
         void FormOthers(string pFileName);
 
         void FBTax(bool pDisplayReport);
+
+        void AdvTaxCal(bool pDisplayReport);
 
         void STxChallan(SrvcTax_Chlln pPrintItem);
 

@@ -11,6 +11,8 @@ using ixdeVo.Library;
 
 using cyraVel.Common;
 using cyraVel.Library;
+using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
 
 
 namespace cyraVel.Forms

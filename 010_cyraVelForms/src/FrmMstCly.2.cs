@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using cyraVel.Library;
+using cyraVel.Forms0708;
+using Messages = cyraVel.Forms0708.Messages;
 using cyraVel.Common;
 using System.Reflection;
 using cyraVel.Forms;
@@ -393,7 +395,7 @@ namespace cyraVel.Forms {
                         // Form values are written into the object before notes and categories are
                         // rebuilt, so all three come from the screen.
                         mBindingForm.WriteValue(this, CurrentClyOff);
-                        CurrentClyOff.AnxNotes = new Anx_Notes((long)CurrentClyOff.Cust_Id, eModules.eoffice.ToString(), tbAnx_Note.Text);
+                        CurrentClyOff.AnxNotes = new Anx_Notes((long)CurrentClyOff.Cust_Id, eModules.MCly.ToString(), tbAnx_Note.Text);
                         SetClyCategories();
 
                         if (CurrentClyOff.Cust_Id == -1) {

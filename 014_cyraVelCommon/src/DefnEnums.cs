@@ -226,6 +226,9 @@ namespace cyraVel.Common
         Bp_Incms_Cg_Ltcg_New, Bp_Incms_Cg_XmptIn_New, Bp_Dtls_44As_New,
         uCHTTPM, uCWKEP, uCTTTPP, uCqr, uCDBE17,
 
+        // The house property screens the client opens (FrmAnxHp): self-occupied and other.
+        Anx_HpSop, Anx_HpOhp,
+
         // The names the reports use, after LAST. Each name that GeneralReportManager hands the
         // options form, or an options class reports as its module, is another name of the one
         // the options form reads.
@@ -346,10 +349,6 @@ namespace cyraVel.Common
         SessionsMenu = TimeSheetRep,
         TaxationForm26QChallan = ChallanReg,
         TelephoneDir = TeleListMisRep,
-        // The house property annexures the client opens FrmAnxHp with, which hands them on to the
-        // report manager.
-        Anx_HpSop = SelfOccupied,
-        Anx_HpOhp = NBOth,
     }
 
     /// <summary>

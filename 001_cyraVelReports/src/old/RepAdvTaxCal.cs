@@ -1,65 +1,43 @@
-using cyraVel.Library;
-using cyraVel.Common;
+using System;
 using abstraction.reporting;
+using cyraVel.Common;
+using cyraVel.Library;
 
 namespace cyraVel.Reports.old
 {
     /// <summary>
-    /// The advance tax calculation: each item of the FrmAnxAdvTxCal grid that holds an amount,
-    /// with its four instalment amounts and the current year's income, and the column totals.
+    /// The advance tax calculation of the client (FrmAnxAdvTxCal's report): each item with an
+    /// amount, by instalment, and the current year's income.
     /// </summary>
     internal class RepAdvTaxCal : iTaxRLogic
     {
-        private RoAdvTaxCal mRepOptions;
+        private AdvTxCalInfo mInfo;
+        private iClientInterface mClient;
 
-        internal RepAdvTaxCal(RoAdvTaxCal pOptions)
+        internal RepAdvTaxCal(ReportOptionsBasic pOptions, AdvTxCalInfo pInfo, iClientInterface pClient)
             : base(pOptions)
         {
-            mRepOptions = pOptions;
+            mInfo = pInfo;
+            mClient = pClient;
         }
 
         public override void DefineLogic()
         {
-            if (mRepOptions.Info.HasData)
+            Mst_Cly_Off lClient = mClient.CurrentClient;
+            ConstructCommonHeader(mClient.DataManager.LoginInfo.License.FirmName,
+                "ADVANCE  TAX  CALCULATION  [" + Constants.YearAssNext + "]", lClient.Cust_Cd + " - " + lClient.Cust_Nm);
+            iTable lTable = ConstructDefinedTable(report, 120, new int[] { 40, 13, 13, 13, 13, 13 },
+                new RHAlignment[] { RHAlignment.Left, RHAlignment.Right, RHAlignment.Right, RHAlignment.Right, RHAlignment.Right, RHAlignment.Right });
+            iRow lHeader = AddRowToTable(new string[] { "Particulars", "Upto 15 Jun", "Upto 15 Sep", "Upto 15 Dec", "Upto 15 Mar", "Curr. Year" }, lTable);
+            lHeader.Borders = RBorders.All;
+            foreach (Anx_AdvTax_Cal lItem in mInfo.AtcMn)
             {
-                ConstructAnxHeader(mRepOptions.ClyOffInfo);
-                constructPageTitle("ADVANCE  TAX  CALCULATION");
-                constructContent();
+                if (!lItem.RowHasValue) continue;
+                AddRowToTable(new string[] { lItem.C_Desc,
+                    FormatHelper.Num2Pic(lItem.C_Q1Amt, 1, eZeroStyle.ZeroAsDash), FormatHelper.Num2Pic(lItem.C_Q2Amt, 1, eZeroStyle.ZeroAsDash),
+                    FormatHelper.Num2Pic(lItem.C_Q3Amt, 1, eZeroStyle.ZeroAsDash), FormatHelper.Num2Pic(lItem.C_Q4Amt, 1, eZeroStyle.ZeroAsDash),
+                    FormatHelper.Num2Pic(lItem.CurrIncm, 1, eZeroStyle.ZeroAsDash) }, lTable);
             }
-        }
-
-        private void constructContent()
-        {
-            int[] iKSz = { 40, 12, 12, 12, 12, 12 };
-            RHAlignment[] lrc = {
-                RHAlignment.left, RHAlignment.right, RHAlignment.right,
-                RHAlignment.right, RHAlignment.right, RHAlignment.right };
-            iTable iTbl = ConstructDefinedTable(report, 110, iKSz, lrc);
-            iRow rr = AddRowToTable(new string[] {
-                "Particulars", "Upto 15-Jun", "Upto 15-Sep", "Upto 15-Dec", "Upto 15-Mar", "Current Year" }, iTbl);
-            rr.Borders = RBorders.all;
-
-            double[] lTot = new double[5];
-            foreach (Anx_AdvTax_Cal lAtc in Anx_AdvTax_Cal.ConstructGridDisplayData(mRepOptions.Info.AtcMn, mRepOptions.Info.FnlVals))
-            {
-                if (!lAtc.RowHasValue) continue;
-                double[] lAmts = { lAtc.C_Q1Amt, lAtc.C_Q2Amt, lAtc.C_Q3Amt, lAtc.C_Q4Amt, lAtc.CurrIncm };
-                string[] rValues = new string[6];
-                rValues[0] = lAtc.C_Desc;
-                for (int i = 0; i < lAmts.Length; i++)
-                {
-                    lTot[i] += lAmts[i];
-                    rValues[i + 1] = FormatHelper.Num2Pic(lAmts[i], 1, eZeroStyle.ZeroAsDash);
-                }
-                rr = AddRowToTable(rValues, iTbl);
-            }
-
-            rr.Borders = RBorders.top;
-            rr = AddRowToTable(new string[] { "",
-                FormatHelper.Num2Pic(lTot[0], 1, eZeroStyle.ZeroAsZero), FormatHelper.Num2Pic(lTot[1], 1, eZeroStyle.ZeroAsZero),
-                FormatHelper.Num2Pic(lTot[2], 1, eZeroStyle.ZeroAsZero), FormatHelper.Num2Pic(lTot[3], 1, eZeroStyle.ZeroAsZero),
-                FormatHelper.Num2Pic(lTot[4], 1, eZeroStyle.ZeroAsZero) }, iTbl);
-            rr.TotalCell(RTotals.underline, 1, 5);
         }
     }
 }

@@ -1,0 +1,322 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using cyraVel.Common;
+using cyraVel.Forms;
+using cyraVel.Forms0708;
+using cyraVel.Library;
+using cyraVel.Server;
+using cyraVel.Tests.Server;
+using Xunit;
+
+namespace cyraVel.Tests.Forms
+{
+	/// <summary>
+	/// The client as the screens see it: the data manager talking to the server stand-in, and the
+	/// program's MdiGuiManager over an MDI window, which opens the screens.
+	/// </summary>
+	internal class ScreenClient : iClientInterface, IDisposable
+	{
+		private readonly Client mServerClient;
+		private readonly Form mMdi = new Form();
+		private readonly MdiGuiManager mGuiMngr;
+		public Exception Handled;
+
+		public ScreenClient(string pUri) {
+			mServerClient = new Client(pUri);
+			mServerClient.Data.ResetAdminPwd();
+			mMdi.IsMdiContainer = true;
+			MdiGuiManagerData lData = new MdiGuiManagerData(mMdi);
+			lData.LoginMenuItem = new ToolStripMenuItem();
+			lData.UserStatus = new ToolStripStatusLabel();
+			lData.FileStatus = new ToolStripStatusLabel();
+			lData.GenStatus = new ToolStripStatusLabel();
+			lData.SplashScreen = new Panel();
+			mMdi.Controls.Add(lData.SplashScreen);
+			mGuiMngr = new MdiGuiManager(this, lData);
+			LoginMenuItem = lData.LoginMenuItem;
+			mMdi.Show();
+		}
+
+		public readonly ToolStripMenuItem LoginMenuItem;
+		public iClientDataManager DataManager { get { return mServerClient.Data; } }
+		public iClientGuiManager GuiManager { get { return mGuiMngr; } }
+		public iClientReportManager RepManager { get { return null; } }
+		public ClientProps ClientProps { get { return null; } }
+		public iServerConnectivity ServerConn { get { return mServerClient; } }
+		public Mst_Cly_Off CurrentClient { get { return mServerClient.CurrentClient; } set { mServerClient.CurrentClient = value; } }
+		public void HandleException(Exception pExc) { Handled = pExc; }
+		public void LoginSuccess() { }
+		public void Logout() { }
+
+		/// <summary>Opens the screen as the program does and lets it come up.</summary>
+		public T Open<T>(T pForm) where T : Form {
+			mGuiMngr.LoadAForm(pForm);
+			Application.DoEvents();
+			return pForm;
+		}
+
+		/// <summary>Clicks the screen's button; a message box it shows is answered OK.</summary>
+		public static void Click(Form pForm, string pButton) {
+			Timer lCloser = new Timer { Interval = 200 };
+			lCloser.Tick += (s, e) => {
+				foreach (Form lOpen in Application.OpenForms.Cast<Form>().ToArray())
+					if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close();
+			};
+			lCloser.Start();
+			try {
+				((Button)pForm.Controls.Find(pButton, true)[0]).PerformClick();
+			} finally {
+				lCloser.Stop();
+				lCloser.Dispose();
+			}
+		}
+
+		public void Dispose() {
+			mMdi.Dispose();
+		}
+	}
+
+	[Collection("server")]
+	public class ScreenTests
+	{
+		private readonly ServerFixture mServer;
+
+		public ScreenTests(ServerFixture pServer) {
+			mServer = pServer;
+		}
+
+		/// <summary>A new client file on the server, made the client being worked on.</summary>
+		private static void NewClient(ScreenClient pClient) {
+			if (pClient.DataManager.GroupsRetrieve().Groups.Length == 0)
+				pClient.DataManager.GroupSave(new GroupInfo { Groups = new Mst_Cly_Group[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
+			Mst_Cly_Off lFile = new Mst_Cly_Off();
+			lFile.Cust_Cd = "U" + new Random().Next(100000, 1000000);
+			lFile.Cust_Nm = "Loss test";
+			lFile.Grp_Id = pClient.DataManager.GroupsRetrieve().Groups[0].Grp_Id;
+			lFile.Cust_Id = pClient.DataManager.ClientSave(lFile);
+			pClient.CurrentClient = pClient.DataManager.ClientRetrieve(lFile.Cust_Id);
+		}
+
+		private static void Type(Form pForm, string pBox, string pText) {
+			pForm.Controls.Find(pBox, true)[0].Text = pText;
+		}
+
+		[Fact]
+		public void LoginTakesTheRightPasswordAndRefusesAWrongOne() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				FrmLogin lLogin = lClient.Open(new FrmLogin(lClient));
+				Type(lLogin, "tbUser", EnterpriseServer.cAdminCd);
+				Type(lLogin, "tbPassword", "wrong");
+				Assert.False(lLogin.DoLogin());
+				Assert.IsType<AuthenticationException>(lClient.Handled);
+				Assert.Equal("Login", lClient.LoginMenuItem.Text);
+
+				lLogin = lClient.Open(new FrmLogin(lClient));
+				Type(lLogin, "tbUser", EnterpriseServer.cAdminCd);
+				Type(lLogin, "tbPassword", EnterpriseServer.cAdminPwd);
+				Assert.True(lLogin.DoLogin(), "" + lClient.Handled);
+				Assert.True(lClient.DataManager.IsLoggedIn);
+				Assert.Equal("Logout", lClient.LoginMenuItem.Text);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void AParticularTypedDuringEntryIsSavedToTheMasterFromItsScreen() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				string lName = "Bank " + Guid.NewGuid().ToString("N").Substring(0, 8);
+				Assert.True(lClient.DataManager.AddNewParticItem(lName, CategPartic.Challans, new string[0]));
+
+				FrmMstPartic lScreen = lClient.Open(new FrmMstPartic(lClient));
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Assert.True(lScreen.IsDisposed);
+				Assert.Empty(lClient.DataManager.NewParticItemsList);
+				Mst_Partic lSaved = Assert.Single(lClient.DataManager.MstParticRetrieve(), p => p.Partic_Desc == lName);
+				Assert.Equal(CategPartic.Challans, lSaved.Modul_Categ);
+				lClient.DataManager.Logout();
+			}
+		}
+	
+		[Fact]
+		public void ANewClientFileTypedInTheMasterIsSavedWithItsParts() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				string lCode = "F" + new Random().Next(100000, 1000000);
+
+				FrmMstCly lScreen = lClient.Open(new FrmMstCly(lClient));
+				Type(lScreen, "tbCust_Cd", lCode);
+				Type(lScreen, "tbCust_Nm", "Meera Iyer");
+				Type(lScreen, "tbRes_Addrs", "12 Lake Road");
+				((ComboBox)lScreen.Controls.Find("cmbGrp_Id", true)[0]).SelectedIndex = 1;
+				((CheckedListBox)lScreen.Controls.Find("clbxCategories", true)[0]).SetItemChecked(0, true);
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Mst_Cly_Off lListed = Assert.Single(lClient.DataManager.ClientsRetrieve(), c => c.Cust_Cd == lCode);
+				Mst_Cly_Off lSaved = lClient.DataManager.ClientRetrieve(lListed.Cust_Id);
+				Assert.Equal("Meera Iyer", lSaved.Cust_Nm);
+				Assert.Equal("12 Lake Road", lSaved.ClyPersonal.Res_Addrs);
+				Assert.Equal(lClient.DataManager.GroupsRetrieve().Groups[0].Grp_Id, lSaved.Grp_Id);
+				Assert.Single(lSaved.ClyCatgry);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+	
+		[Fact]
+		public void UnabsorbedLossesTypedForAYearAreThereWhenTheScreenOpensAgain() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+
+				FrmAnxUnAbsLoss lScreen = lClient.Open(new FrmAnxUnAbsLoss(lClient));
+				DataGridView lGrid = (DataGridView)lScreen.Controls.Find("dgvUal", true)[0];
+				lGrid.Rows[2].Cells["dgvcHp_L"].Value = 45000d;
+				lGrid.Rows[2].Cells["dgvcBusns_L"].Value = 12500d;
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				Assert.True(lScreen.IsDisposed);
+
+				lScreen = lClient.Open(new FrmAnxUnAbsLoss(lClient));
+				lGrid = (DataGridView)lScreen.Controls.Find("dgvUal", true)[0];
+				Anx_UAL_Mn lYear = (Anx_UAL_Mn)lGrid.Rows[2].DataBoundItem;
+				Assert.Equal(Constants.SYr - 8 + 2, lYear.Ass_Yr);
+				Assert.Equal(45000, lYear.Hp_L);
+				Assert.Equal(12500, lYear.Busns_L);
+				Assert.Single(lClient.DataManager.UnaLossRetrieve().UalMn);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+	
+		[Fact]
+		public void AFileBackedUpToAFileIsRestoredFromItAsANewFile() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				string lFile = System.IO.Path.GetTempFileName();
+
+				FrmFileBackup lBackup = lClient.Open(new FrmFileBackup(lClient));
+				Type(lBackup, "tbFile", lFile);
+				Assert.True(lBackup.DoBackup(), "" + lClient.Handled);
+				Assert.True(new System.IO.FileInfo(lFile).Length > 0);
+
+				FrmFileRestore lRestore = lClient.Open(new FrmFileRestore(lClient));
+				string lCode = "R" + new Random().Next(100000, 1000000);
+				Type(lRestore, "tbFile", lFile);
+				Type(lRestore, "tbCustCd", lCode);
+				Assert.True(lRestore.DoRestore(), "" + lClient.Handled);
+				Mst_Cly_Off lRestored = Assert.Single(lClient.DataManager.ClientsRetrieve(), c => c.Cust_Cd == lCode);
+				Assert.Equal(lClient.CurrentClient.Cust_Nm, lRestored.Cust_Nm);
+				Assert.NotEqual(lClient.CurrentClient.Cust_Id, lRestored.Cust_Id);
+				lClient.DataManager.Logout();
+			}
+		}
+	
+		[Fact]
+		public void SettingsShowTheClientsOwnPropertiesLessTheHiddenOnes() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				ClientProps lProps = new ClientProps { IpAddresses = new[] { "127.0.0.1" } };
+				FrmSettings lScreen = new FrmSettings(lProps, lClient);
+				lScreen.Show();
+				PropertyGrid lGrid = (PropertyGrid)lScreen.Controls.Find("pgSettings", true)[0];
+				Assert.Same(lProps, lGrid.SelectedObject);
+				GridItem lRoot = lGrid.SelectedGridItem;
+				while (lRoot.Parent != null) lRoot = lRoot.Parent;
+				System.Collections.Generic.List<string> lShown = new System.Collections.Generic.List<string>();
+				foreach (GridItem lCategory in lRoot.GridItems)
+					foreach (GridItem lItem in lCategory.GridItems) lShown.Add(lItem.Label);
+				Assert.Contains("IpAddresses", lShown);
+				Assert.Contains("OpenOfficePath", lShown);
+				Assert.DoesNotContain("LastFormSize", lShown);
+				lScreen.Close();
+			}
+		}
+	
+		[Fact]
+		public void ASelfOccupiedPropertysInterestEditedIsThereWhenTheScreenOpensAgain() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				HpInfo lStored = new HpInfo(1);
+				lStored.HpsMn = new[] { new Anx_Hp_Mn { Hp_Name = "Flat", OthersDedn = new[] { new Anx_Hp_Othr { P_Fix_Cd = Parameter.pfcSopDedIntBC, O_Amt1 = 1000 } } } };
+				lStored.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.SopSave(lStored);
+
+				FrmAnxHp lScreen = lClient.Open(new FrmAnxHp(lClient, eModules.Anx_HpSop));
+				DataGridView lProperties = (DataGridView)lScreen.Controls.Find("dgvHp", true)[0];
+				lProperties.Rows[0].Cells["dgvcHp_Name"].Value = "Flat 4B";
+				DataGridView lDeductions = (DataGridView)lScreen.Controls.Find("dgvDedn", true)[0];
+				lDeductions.Rows[0].Cells["dgvcO_Amt1"].Value = 150000d;
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				Assert.True(lScreen.IsDisposed);
+
+				lScreen = lClient.Open(new FrmAnxHp(lClient, eModules.Anx_HpSop));
+				lProperties = (DataGridView)lScreen.Controls.Find("dgvHp", true)[0];
+				Anx_Hp_Mn lSaved = (Anx_Hp_Mn)lProperties.Rows[0].DataBoundItem;
+				Assert.Equal("Flat 4B", lSaved.Hp_Name);
+				lDeductions = (DataGridView)lScreen.Controls.Find("dgvDedn", true)[0];
+				Anx_Hp_Othr lInterest = (Anx_Hp_Othr)lDeductions.Rows[0].DataBoundItem;
+				Assert.Equal(Parameter.pfcSopDedIntBC, lInterest.P_Fix_Cd);
+				Assert.Equal(150000, lInterest.O_Amt1);
+				Assert.Empty(lClient.DataManager.OhpRetrieve().HpsMn);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+	
+		[Fact]
+		public void AnEmployersSalaryEditedIsSavedWithItsAllowances() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				SalaryInfo lStored = new SalaryInfo();
+				lStored.SalariesMn = new[] { new Anx_Sal_Mn { Co_Ctr = 1, Co_Name = "Acme Ltd", Sal_Amt = 300000 } };
+				lStored.AddSalariesOthr(new[] { new Anx_Sal_Othr { Co_Ctr = 1, P_Fix_Cd = "01_Mn_DrnsAllwc", Amt1 = 20000 } });
+				lStored.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.SalarySave(lStored);
+
+				FrmAnxSalary lScreen = lClient.Open(new FrmAnxSalary(lClient));
+				Parameter lDa = MasterParams.Instance.GetByPFixCd("01_Mn_DrnsAllwc");
+				Assert.Equal(20000, lDa.P_Amount);
+				DataGridView lEmployers = (DataGridView)lScreen.Controls.Find("dgvSal", true)[0];
+				lEmployers.Rows[0].Cells["dgvcSal_Amt"].Value = 350000d;
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				Assert.True(lScreen.IsDisposed);
+
+				Anx_Sal_Mn lSaved = Assert.Single(lClient.DataManager.SalaryRetrieve().SalariesMn);
+				Assert.Equal(350000, lSaved.Sal_Amt);
+				Assert.Equal(20000, Assert.Single(lSaved.OthersAllc).Amt1);
+				lClient.DataManager.Logout();
+			}
+		}
+	
+		[Fact]
+		public void AnAdvanceTaxInstalmentTypedIsThereWhenTheScreenOpensAgain() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+
+				FrmAnxAdvTxCal lScreen = lClient.Open(new FrmAnxAdvTxCal(lClient));
+				DataGridView lGrid = (DataGridView)lScreen.Controls.Find("dgvAdvTxCal", true)[0];
+				lGrid.Rows[0].Cells["dgvcC_Q2Amt"].Value = 75000d;
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				lScreen.Close();
+
+				lScreen = lClient.Open(new FrmAnxAdvTxCal(lClient));
+				lGrid = (DataGridView)lScreen.Controls.Find("dgvAdvTxCal", true)[0];
+				Assert.Equal(75000, ((Anx_AdvTax_Cal)lGrid.Rows[0].DataBoundItem).C_Q2Amt);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+	}
+}
