@@ -109,7 +109,9 @@ namespace cyraVel.Forms0708
                     mDataMngr.TdsMstPartySave(lInfo);
                     MessageBox.Show("Party Master for Client  '" + mClientInterface.CurrentClient.Cust_Cd + "'  Saved . . .",
                         Messages.Gen_HdgModuleSaved, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    // Cleared before Close, so the closing handler does not ask again.
                     ControlsChanged = false;
+                    this.Close();
                 }
                 catch (Exception pException)
                 {
