@@ -1208,6 +1208,19 @@ namespace cyraVel.Library
         }
 
         #endregion eTds Deductor Master
+        #region eTds Party Master
+
+        public Tds_MstPartyInfo TdsMstPartyRetrieve()
+        {
+            return RemoteServer.TdsMstPartyRetrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id);
+        }
+
+        public void TdsMstPartySave(Tds_MstPartyInfo pInfo)
+        {
+            RemoteServer.TdsMstPartySave(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pInfo);
+        }
+
+        #endregion eTds Party Master
         #region SessionInfo Ops
 
         #region Admin Ops

@@ -154,6 +154,8 @@ namespace cyraVel.Library {
         SrvcTaxRetInfo SrvcTaxRetRetrieve(long pSessionKey, long pCustId);
         void TdsMstDdctrSave(long pSessionKey, long pCustId, Tds_MstDdctrInfo pInfo);
         Tds_MstDdctrInfo TdsMstDdctrRetrieve(long pSessionKey, long pCustId);
+        void TdsMstPartySave(long pSessionKey, long pCustId, Tds_MstPartyInfo pInfo);
+        Tds_MstPartyInfo TdsMstPartyRetrieve(long pSessionKey, long pCustId);
 
         void LockModule(long pSessionKey, long pCustId, eModules[] pModules);
         void UnlockModules(long pSessionKey);

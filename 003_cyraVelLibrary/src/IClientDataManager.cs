@@ -154,6 +154,8 @@ namespace cyraVel.Library
 
         void TdsMstDdctrSave(Tds_MstDdctrInfo pInfo);
         Tds_MstDdctrInfo TdsMstDdctrRetrieve();
+        void TdsMstPartySave(Tds_MstPartyInfo pInfo);
+        Tds_MstPartyInfo TdsMstPartyRetrieve();
 
         //RemoteInterface methods to manipulate files
         void SaveFileWithServer(string pFilename, string pLocalFilePath, bool pOverwrite);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using abstraction.tattva.winforms;
 
@@ -28,6 +29,19 @@ namespace cyraVel.Common
 			for (int i = 0; i < state.GetLength(0); i++)
 				lRet.Add(new ListControlItem(state[i, 1], short.Parse(state[i, 0])));
 			return lRet;
+		}
+
+		/// <summary>
+		/// The name of the state with the code; for a code that is none of them, an empty string
+		/// when pBlankWhenNone, else the code itself.
+		/// </summary>
+		public static string GetName(int pCode, bool pBlankWhenNone)
+		{
+			for (int i = 0; i < state.GetLength(0); i++)
+			{
+				if (Convert.ToInt32(state[i, 0]) == pCode) return state[i, 1];
+			}
+			return pBlankWhenNone ? string.Empty : pCode.ToString();
 		}
 	}
 }

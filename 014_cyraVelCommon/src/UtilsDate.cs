@@ -41,7 +41,7 @@ namespace cyraVel.Common
 		}
 
 		/// <summary>The date as dd/MM/yyyy, an empty string for DateBad.</summary>
-		public static string DateToString(DateTime pDate) {
+		public static string DateToString(this DateTime pDate) {
 			return HasDate(pDate) ? pDate.ToString(DateFormat, CultureInfo.InvariantCulture) : String.Empty;
 		}
 

@@ -591,6 +591,8 @@ namespace cyraVel.Server
 		}
 		public void TdsMstDdctrSave(long pSessionKey, long pCustId, Tds_MstDdctrInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId)); }
 		public Tds_MstDdctrInfo TdsMstDdctrRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new Tds_MstDdctrInfo(), cCust, pCustId)); }
+		public void TdsMstPartySave(long pSessionKey, long pCustId, Tds_MstPartyInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId)); }
+		public Tds_MstPartyInfo TdsMstPartyRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new Tds_MstPartyInfo(), cCust, pCustId)); }
 
 		#endregion
 
