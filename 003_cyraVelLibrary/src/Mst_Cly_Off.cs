@@ -139,6 +139,19 @@ namespace cyraVel.Library
 			get { return mOff_Fax; }
 			set { mOff_Fax = value; }}
 
+	[MysqlColumn(NotNull = false)]
+	[Data(TheDataType.Text, 15, NullValue = "")]
+	public string 	Off_City 		{
+			get { return mOff_City; }
+			set { mOff_City = value; }}
+
+	/// <summary>The office's state: a code of Common's States.</summary>
+	[MysqlColumn(NotNull = false)]
+	[Data(TheDataType.Number, 2, NullValue = 0)]
+	public int 	Off_State 		{
+			get { return mOff_State; }
+			set { mOff_State = value; }}
+
 	[MysqlColumn(NotNull = false, Alias = "Billing Address")]
 	[Data(TheDataType.Text, 140, NullValue = "")]
 	[Csv]
@@ -486,6 +499,8 @@ namespace cyraVel.Library
 	private string mOff_Tel2 	="";
 	private string mOff_Tel3 	="";
 	private string mOff_Fax 	="";
+	private string mOff_City 	="";
+	private int mOff_State 	=0;
 	private string mBill_Addrs 	="";
 	private string mBill_Pin 	="";
 	private int mRes_Status 	=1	;
