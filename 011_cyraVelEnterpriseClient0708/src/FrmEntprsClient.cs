@@ -798,7 +798,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_ChllnNtry))
             {
-                Form frm = new FrmAnxChllnNtry(this, 2);
+                Form frm = new FrmAnxChllnNtry(this);
                 GuiManager.LoadAForm(frm);
             }
         }
@@ -852,9 +852,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_FringeBTax))
             {
-                // The entries menu passes 1, and the next-year entries menu passes 2 to the same
-                // form.
-                Form frm = new FrmAnxFringeBTax(this, 1);
+                Form frm = new FrmAnxFringeBTax(this);
                 GuiManager.LoadAForm(frm);
             }                        
         }
@@ -878,7 +876,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Fbt_ChllnNtry))
             {
-                Form frm = new FrmAnxChllnNtry(this, 3);
+                Form frm = new FrmAnxChllnNtry(this);
                 GuiManager.LoadAForm(frm);
             }            
         }
@@ -887,7 +885,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_FringeBTax))
             {
-                Form frm = new FrmAnxFringeBTax(this, 2);
+                Form frm = new FrmAnxFringeBTax(this);
                 GuiManager.LoadAForm(frm);
             }            
         }

@@ -1,9 +1,12 @@
+using System;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
 
 namespace cyraVel.Common
 {
-	/// <summary>The input checks the screens run on their amount and code boxes.</summary>
+	/// <summary>The input checks the screens run on their amount and code boxes, and the program's
+	/// folders and desktop links.</summary>
 	public static class CommonLib
 	{
 		/// <summary>True when the text is empty or a number.</summary>
@@ -23,6 +26,29 @@ namespace cyraVel.Common
 					return;
 				}
 			}
+		}
+
+		/// <summary>Makes the program's report folders (each path creates its folder when read).</summary>
+		public static void CreatePaths() {
+			foreach (string lPath in new string[] { Constants.PathRepo, Constants.PathRepoTemp,
+				Constants.PathRepoCommon, Constants.PathRepoXml, Constants.PathRepoTmplte })
+				Directory.CreateDirectory(lPath);
+		}
+
+		/// <summary>
+		/// Puts a link named pName to pTarget on the user's desktop: a .desktop entry where the
+		/// desktop is a Unix one, an internet shortcut (.url) on Windows.
+		/// </summary>
+		public static void CreateDesktopLink(string pTarget, string pName) {
+			string lDesktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+			if (!UtilsString.HasContent(lDesktop))
+				lDesktop = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Desktop");
+			Directory.CreateDirectory(lDesktop);
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				File.WriteAllText(Path.Combine(lDesktop, pName + ".desktop"), "[Desktop Entry]\nType=Application\nName=" + pName +
+					"\nExec=" + (pTarget.EndsWith(".exe") ? "mono \"" + pTarget + "\"" : "xdg-open \"" + pTarget + "\"") + "\n");
+			else
+				File.WriteAllText(Path.Combine(lDesktop, pName + ".url"), "[InternetShortcut]\r\nURL=file:///" + pTarget.Replace('\\', '/') + "\r\n");
 		}
 	}
 }
