@@ -1,35 +1,57 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Runtime.Serialization.Formatters;
 using System.Windows.Forms;
 using cyraVel.Common;
 using cyraVel.EnterpriseClient0708;
 using cyraVel.Library;
 using cyraVel.Server;
+using cyraVel.Tests.Server;
 using Xunit;
 
 namespace cyraVel.Tests.Client
 {
 	/// <summary>
 	/// The program's main window as Program.Main starts it, against the server stand-in served in
-	/// this process at the port the client connects to: login from its menu, a client picked by
-	/// File #, and each annexure screen opened from its menu item. A timer closes each modal
-	/// message box as it opens and keeps its caption.
+	/// this process, here also at the port the client connects to: login from its menu, a client
+	/// picked by File #, and each annexure screen opened from its menu item. A timer closes each
+	/// modal message box as it opens and keeps its caption.
 	/// </summary>
+	[Collection("server")]
 	public class EnterpriseClientTests
 	{
-		private static EnterpriseServer sServer;
-
+		private static bool sClientPort;
+		private readonly ServerFixture mServer;
 		private readonly List<string> mModals = new List<string>();
+
+		public EnterpriseClientTests(ServerFixture pServer) {
+			mServer = pServer;
+			lock (typeof(EnterpriseClientTests)) {
+				if (sClientPort) return;
+				IDictionary lProps = new Hashtable();
+				lProps["port"] = Constants.PORTNO_REMOTING;
+				lProps["name"] = "cyraVel.Tests.ClientPort";
+				BinaryServerFormatterSinkProvider lSink = new BinaryServerFormatterSinkProvider();
+				lSink.TypeFilterLevel = TypeFilterLevel.Full;
+				ChannelServices.RegisterChannel(new TcpChannel(lProps, new BinaryClientFormatterSinkProvider(), lSink), false);
+				sClientPort = true;
+			}
+		}
 
 		private static void Pump() {
 			DateTime lEnd = DateTime.Now.AddMilliseconds(400);
 			while (DateTime.Now < lEnd) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
 		}
 
-		private static T Field<T>(Form pForm, string pName) {
-			return (T)pForm.GetType().GetField(pName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pForm);
+		private static IEnumerable<TextBox> Boxes(Control pParent) {
+			foreach (Control lChild in pParent.Controls) {
+				if (lChild is TextBox) yield return (TextBox)lChild;
+				foreach (TextBox lBox in Boxes(lChild)) yield return lBox;
+			}
 		}
 
 		private static IEnumerable<ToolStripMenuItem> Items(ToolStripItemCollection pItems) {
@@ -47,18 +69,16 @@ namespace cyraVel.Tests.Client
 			Menu(pClient, "mniLogin").PerformClick();
 			Pump();
 			Form lLogin = pClient.MdiChildren.Single();
-			Field<TextBox>(lLogin, "tbUserName").Text = EnterpriseServer.cAdminCd;
-			Field<TextBox>(lLogin, "tbPassword").Text = pPassword;
-			Field<Button>(lLogin, "btnLogin").PerformClick();
+			List<TextBox> lBoxes = Boxes(lLogin).ToList();
+			lBoxes.Single(b => b.PasswordChar == '\0' && !b.UseSystemPasswordChar).Text = EnterpriseServer.cAdminCd;
+			lBoxes.Single(b => b.PasswordChar != '\0' || b.UseSystemPasswordChar).Text = pPassword;
+			lLogin.AcceptButton.PerformClick();
 			Pump();
 		}
 
 		[Fact]
 		public void TheClientLogsInPicksAFileAndOpensEachAnnexureScreen() {
-			lock (typeof(EnterpriseClientTests)) {
-				if (sServer == null) sServer = Program.Start(Constants.PORTNO_REMOTING);
-			}
-			sServer.CreateSchemas();
+			new Tests.Server.Client(mServer.Uri).Data.ResetAdminPwd();
 			using (Timer lModalCloser = new Timer { Interval = 100 })
 			using (FrmEntprsClient lClient = new FrmEntprsClient()) {
 				lModalCloser.Tick += delegate {
@@ -79,7 +99,7 @@ namespace cyraVel.Tests.Client
 				Assert.Equal("Logout", Menu(lClient, "mniLogin").Text);
 				Assert.False(Menu(lClient, "mniAnnexures").Enabled);
 
-				string lCode = "C" + DateTime.Now.Ticks % 1000000;
+				string lCode = "C" + DateTime.Now.Ticks % 100000;
 				GroupInfo lGroups = new GroupInfo();
 				lGroups.Groups = new Mst_Cly_Group[] { new Mst_Cly_Group { Grp_Code = lCode, Grp_Name = "Client test" } };
 				lClient.DataManager.GroupSave(lGroups);
@@ -94,10 +114,10 @@ namespace cyraVel.Tests.Client
 				Assert.True(Menu(lClient, "mniAnxTdsSal").Enabled);
 				Assert.False(Menu(lClient, "mniAnxMoCoDstrbtdProf").Enabled);
 
-				int lModals = mModals.Count;
 				foreach (ToolStripMenuItem lItem in Items(Menu(lClient, "mniAnnexures").DropDownItems)
 					.Where(i => i.Enabled && i.DropDownItems.Count == 0).ToList()) {
 					Assert.True(lClient.GuiManager.CloseForms(), lItem.Text);
+					int lModals = mModals.Count;
 					lItem.PerformClick();
 					Pump();
 					Assert.True(lClient.MdiChildren.Length == 1, lItem.Text + " opened no screen");
