@@ -49,7 +49,7 @@ namespace ixdeVo.Reports
 			try 
 			{
 				RoTrialBal roTB = new RoTrialBal(this.mFaClient, this.mDataMgr.CurrentClient,  true);
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.TrialBalance, roTB);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.FaTB, roTB);
 				// Cancelling the options dialog skips helper creation and the report. Any
 				// exception is routed to HandleException rather than thrown to the caller.
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -78,7 +78,7 @@ namespace ixdeVo.Reports
 			{
 				RoProfitLoss roPL = new RoProfitLoss(this.mFaClient, this.mDataMgr.CurrentClient, this.mDataMgr.UserParamRetrieve(), true, 
 					this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.ProfitLoss, roPL);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.FaPL, roPL);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roPL.PL_Year == eYear.Current ? 1 : 2;
@@ -100,7 +100,7 @@ namespace ixdeVo.Reports
 			try 
 			{
 				RoBalSheet roBS = new RoBalSheet(this.mFaClient, this.mDataMgr.CurrentClient,  true);
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.BalanceSheet, roBS);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.FaBS, roBS);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roBS.BS_Year == eYear.Current ? 1 : 2;
@@ -125,7 +125,7 @@ namespace ixdeVo.Reports
 				RoGenLedger roGL = new RoGenLedger(this.mFaClient, this.mDataMgr.CurrentClient, this.mDataMgr.UserParamRetrieve(),
 					true, this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
 
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.GeneralLedger, roGL);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.FaGL, roGL);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roGL.GL_Year == eYear.Current ? 1 : 2;
@@ -149,7 +149,7 @@ namespace ixdeVo.Reports
 			{
 				RoCostCntrSmry roCCS = new RoCostCntrSmry(this.mFaClient, this.mDataMgr.CurrentClient, 
 					true, this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.CostCentreSummary, roCCS);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.FaCCS, roCCS);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roCCS.CCS_Year == eYear.Current ? 1 : 2;
@@ -173,7 +173,7 @@ namespace ixdeVo.Reports
 			{
 				RoAccSmry roAS = new RoAccSmry(this.mFaClient, this.mDataMgr.CurrentClient,  true, 
 					this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.AccountSummary, roAS);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.FaAS, roAS);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roAS.AS_Year == eYear.Current ? 1 : 2;
@@ -197,7 +197,7 @@ namespace ixdeVo.Reports
             {
                 RoVchrReg roVR = new RoVchrReg(this.mFaClient, this.mDataMgr.CurrentClient,
                     true, this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
-                FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.VoucherRegister, roVR);
+                FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.FaVR, roVR);
                 if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     int year = roVR.VR_Year == eYear.Current ? 1 : 2;
@@ -224,7 +224,7 @@ namespace ixdeVo.Reports
 			{
 				RoStFormingAcc roSFA = new RoStFormingAcc(this.mFaClient, this.mDataMgr.CurrentClient, this.mDataMgr.UserParamRetrieve(),
 					true, this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2));
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.StatementForming, roSFA);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.FaSFA, roSFA);
 				if (frmRepOptsFa.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					int year = roSFA.SFA_Year == eYear.Current ? 1 : 2;
@@ -250,7 +250,7 @@ namespace ixdeVo.Reports
 					true, this.mFaDataMngr.FaClyAccRetrieve(1), this.mFaDataMngr.FaClyAccRetrieve(2),
 				    this.mFaDataMngr.FaDprnRetrieve(1));
 
-				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.FixedAssetsDepreciationRegister, roDpr);
+				FrmRepOptsFa frmRepOptsFa = new FrmRepOptsFa(cyraVel.Common.eModules.FaDPR, roDpr);
 
 				// No FaHelper or year code is set for this report; the options carry the
 				// depreciation data fetched with FaDprnRetrieve(1).
@@ -358,7 +358,7 @@ namespace ixdeVo.Reports
 		#region Constructor
 		public RoDprctnReg(ixdeVo.Library.iFaClientInterface pFaClient, cyraVel.Library.Mst_Cly_Off pClientInfo, bool pDisplayReport,
 			ixdeVo.Library.FaClyAccInfo pCurr, ixdeVo.Library.FaClyAccInfo pNext, ixdeVo.Library.DprctnInfo pDprInfo)
-			: base(pClientInfo, cyraVel.Common.eModules.VoucherRegister, pDisplayReport)
+			: base(pClientInfo, cyraVel.Common.eModules.FaVR, pDisplayReport)
 		{
 			mDprInfo = pDprInfo;
 		}
@@ -397,7 +397,7 @@ namespace ixdeVo.Reports
 		#region Constructor
 		public RoVchrReg(ixdeVo.Library.iFaClientInterface pFaClient, cyraVel.Library.Mst_Cly_Off pClientInfo, bool pDisplayReport,
 			ixdeVo.Library.FaClyAccInfo pCurr, ixdeVo.Library.FaClyAccInfo pNext)
-			: base(pClientInfo, cyraVel.Common.eModules.VoucherRegister, pDisplayReport)
+			: base(pClientInfo, cyraVel.Common.eModules.FaVR, pDisplayReport)
 		{ }
 		#endregion
 
@@ -522,7 +522,7 @@ namespace ixdeVo.Reports
 		#endregion
 		#region Constructor
 		public RoTrialBal(ixdeVo.Library.iFaClientInterface pFaClient, cyraVel.Library.Mst_Cly_Off pClientInfo, bool pDisplayReport)
-			: base(pClientInfo, cyraVel.Common.eModules.TrialBalance, pDisplayReport)
+			: base(pClientInfo, cyraVel.Common.eModules.FaTB, pDisplayReport)
 		{ }
 		#endregion
 

@@ -36,7 +36,7 @@ namespace ixdeVo.Reports
                           Mst_Cly_Off pClientInfo, 
                           Boolean pDisplayReport, 
                           FaClyAccInfo pCurr, 
-                          FaClyAccInfo pNext) : base(pClientInfo, eModules.Fa_CA_AccSummary, pDisplayReport) 
+                          FaClyAccInfo pNext) : base(pClientInfo, eModules.FaAS, pDisplayReport) 
         {
             mCurrAccInfo     = pCurr;
             mNextAccInfo     = pNext;

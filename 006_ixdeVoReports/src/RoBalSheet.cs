@@ -32,7 +32,7 @@ namespace ixdeVo.Reports
         #endregion
 
         public RoBalSheet(iFaClientInterface pFaClient, Mst_Cly_Off pClientInfo, bool pDisplayReport)
-            : base(pClientInfo, eModules.IxdeVo_Youtility, pDisplayReport)
+            : base(pClientInfo, eModules.FaBS, pDisplayReport)
         {
         }
 

@@ -41,7 +41,7 @@ namespace ixdeVo.Reports
                           Mst_Cly_Off pClientInfo, 
                           Boolean pDisplayReport, 
                           FaClyAccInfo pCurr, 
-                          FaClyAccInfo pNext) : base(pClientInfo, eModules.Fa_CA_CCSummary, pDisplayReport) 
+                          FaClyAccInfo pNext) : base(pClientInfo, eModules.FaCCS, pDisplayReport) 
         {
             mCurrAccInfo     = pCurr;
             mNextAccInfo     = pNext;

@@ -40,7 +40,7 @@ namespace ixdeVo.Reports
                             UserParamInfo upInfo, 
                             bool pDisplayReport,
                             FaClyAccInfo pCurrAccInfo,
-                            FaClyAccInfo pNextAccInfo) : base(pClientInfo, eModules.Fa_CA_GL, pDisplayReport)
+                            FaClyAccInfo pNextAccInfo) : base(pClientInfo, eModules.FaGL, pDisplayReport)
         {
             mCurrAccInfo     = pCurrAccInfo;
             mNextAccInfo     = pNextAccInfo;

@@ -34,7 +34,7 @@ namespace ixdeVo.Reports
                             UserParamInfo upInfo, 
                             bool pDisplayReport,
                             FaClyAccInfo pCurrAccInfo,
-                            FaClyAccInfo pNextAccInfo) : base(pClientInfo, eModules.Fa_CA_ProfitAndLoss, pDisplayReport)
+                            FaClyAccInfo pNextAccInfo) : base(pClientInfo, eModules.FaPL, pDisplayReport)
         {
             mCurrAccInfo     = pCurrAccInfo;
             mNextAccInfo     = pNextAccInfo;

@@ -45,7 +45,7 @@ namespace ixdeVo.Reports
         /// </summary>
         public RoStFormingAcc(iFaClientInterface pFaClient, Mst_Cly_Off pClientInfo, UserParamInfo upInfo, bool pDisplayReport, 
             FaClyAccInfo pCurrAccInfo, FaClyAccInfo pNextAccInfo)
-            : base(pClientInfo, eModules.IxdeVo_AccStForming, pDisplayReport)
+            : base(pClientInfo, eModules.FaSFA, pDisplayReport)
         {
             mCurrAccInfo = pCurrAccInfo;
             mNextAccInfo = pNextAccInfo;

@@ -4,9 +4,10 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using ixdeVo.Library;
+using ixdeVo.Forms0708;
 using cyraVel.Common;
 using cyraVel.Library;
-using IxdeVo.Reports;
+using ixdeVo.Reports;
 using sellaVex.Library ;
 
 namespace ixdeVo.Forms

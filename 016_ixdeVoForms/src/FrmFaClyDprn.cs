@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ixdeVo.Library;
+using ixdeVo.Forms0708;
 using cyraVel.Library;
 using cyraVel.Common;
 

@@ -134,10 +134,10 @@ namespace ixdeVo.Reports.old {
         #endregion
 
         /// <summary>
-        /// UNDEFINED, or any module not listed in the switches, shows tpDefault and skips both
-        /// validation and copying.
+        /// Any module not listed in the switches shows tpDefault and skips both validation and
+        /// copying.
         /// </summary>
-        private cyraVel.Common.eModules mModule = cyraVel.Common.eModules.UNDEFINED;
+        private cyraVel.Common.eModules mModule;
         public FrmRepOptsFa(cyraVel.Common.eModules pModule, cyraVel.Library.ReportOptionsBasic pOptions) {
             mModule = pModule;
             mRepOptions = pOptions;
@@ -165,27 +165,27 @@ namespace ixdeVo.Reports.old {
             TabPage tpReqd = tpDefault;
 
             switch(mModule) {
-                case cyraVel.Common.eModules.Trial_Balance:
+                case cyraVel.Common.eModules.FaTB:
                     tpReqd = tpTrialBal;
                     // The prefix here must match the one passed to GetCheckedRadioValue in
                     // ClickBtnOk, which reads the chosen year back.
                     WinFormsUtils.AssignRadioTags(this, "TB_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     break;
-                case cyraVel.Common.eModules.Profit_Loss_Ac:
+                case cyraVel.Common.eModules.FaPL:
                     tpReqd = tpPL;
                     // Only the exact value "Y" ticks the box. Any other stored value leaves it
                     // clear.
                     cbxPL_GrpHdg.Checked = mRepOptions.UserParams.GetValueByPFixCd("UpFa_PL_GrpHdg") == "Y";
                     WinFormsUtils.AssignRadioTags(this, "PL_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     break;
-                case cyraVel.Common.eModules.Balance_Sheet:
+                case cyraVel.Common.eModules.FaBS:
                     tpReqd = tpBS;
                     WinFormsUtils.AssignRadioTags(this, "BS_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     // The combo is filled only for the Balance Sheet. SicCmbBS_Style casts each
                     // selected value to int.
                     ListControlItem.AssignListToListControl(cmbBS_PryntStyle, UtilsMain.StringPairs(BalSheetStyle.sDesc, BalSheetStyle.iValue, false));
                     break;
-                case cyraVel.Common.eModules.General_Ledger:
+                case cyraVel.Common.eModules.FaGL:
                     tpReqd = tpGenLdgr;
                     WinFormsUtils.AssignRadioTags(this, "GL_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     // The list is built after the year radios are tagged. The designer ticks
@@ -193,22 +193,22 @@ namespace ixdeVo.Reports.old {
                     SetupAccountsForGenLedger();
                     cbxGL_AccOnNewPg.Checked = mRepOptions.UserParams.GetValueByPFixCd("UpFa_GL_AccNewPg") == "Y";
                     break;
-                case cyraVel.Common.eModules.Cost_Centre_Summary:
+                case cyraVel.Common.eModules.FaCCS:
                     tpReqd = tpCostCenSmmry;
                     WinFormsUtils.AssignRadioTags(this, "CCS_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     SetupAccountsForCCS();
                     break;
-                case cyraVel.Common.eModules.Account_Summary:
+                case cyraVel.Common.eModules.FaAS:
                     tpReqd = tpAccSmmry;
                     WinFormsUtils.AssignRadioTags(this, "AS_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     SetupAccountsForAS();
                     break;
-                case cyraVel.Common.eModules.Voucher_Register:
+                case cyraVel.Common.eModules.FaVR:
                     tpReqd = tpVchrReg;
                     WinFormsUtils.AssignRadioTags(this, "VR_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     WinFormsUtils.AssignRadioTags(this, "VR_Order", Enum.GetNames(typeof(eVchrOrder)), Enum.GetValues(typeof(eVchrOrder)));
                     break;
-                case cyraVel.Common.eModules.Stmnt_Univ_Parts_Acc:
+                case cyraVel.Common.eModules.FaSFA:
                     tpReqd = tpStFormingAcc;
                     WinFormsUtils.AssignRadioTags(this, "SFA_Year", Enum.GetNames(typeof(eYear)), Enum.GetValues(typeof(eYear)));
                     SetupAccountsForStFormingAcc();
@@ -285,42 +285,42 @@ namespace ixdeVo.Reports.old {
 
             if(okToProceed) {
                 switch(mModule) {
-                    case cyraVel.Common.eModules.Trial_Balance:
+                    case cyraVel.Common.eModules.FaTB:
                         RoTrialBal tSelRepOpts_TB = (RoTrialBal)mRepOptions;
                         // The year is read back by the same prefix and enum names that
                         // CustomInitialize used to tag the radios.
                         tSelRepOpts_TB.TB_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "TB_Year", Enum.GetNames(typeof(eYear)));
                         break;
-                    case cyraVel.Common.eModules.Profit_Loss_Ac:
+                    case cyraVel.Common.eModules.FaPL:
                         RoProfitLoss tSelRepOpts_PL = (RoProfitLoss)mRepOptions;
                         tSelRepOpts_PL.PL_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "PL_Year", Enum.GetNames(typeof(eYear)));
                         break;
-                    case cyraVel.Common.eModules.Balance_Sheet:
+                    case cyraVel.Common.eModules.FaBS:
                         RoBalSheet tSelRepOpts_BS = (RoBalSheet)mRepOptions;
                         tSelRepOpts_BS.BS_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "BS_Year", Enum.GetNames(typeof(eYear)));
                         break;
-                    case cyraVel.Common.eModules.General_Ledger:
+                    case cyraVel.Common.eModules.FaGL:
                         RoGenLedger tSelRepOpts_GL = (RoGenLedger)mRepOptions;
                         tSelRepOpts_GL.GL_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "GL_Year", Enum.GetNames(typeof(eYear)));
                         tSelRepOpts_GL.SelFaClyAccs = GetCheckedAccountsFromLv(lvGL_AccNames);
 
                         break;
-                    case cyraVel.Common.eModules.Cost_Centre_Summary:
+                    case cyraVel.Common.eModules.FaCCS:
                         RoCostCntrSmry tSelRepOpts_CCS = (RoCostCntrSmry)mRepOptions;
                         tSelRepOpts_CCS.CCS_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "CCS_Year", Enum.GetNames(typeof(eYear)));
                         tSelRepOpts_CCS.SelFaClyAccs = GetCheckedAccountsFromLv(lvCCS_AccNames);
                         break;
-                    case cyraVel.Common.eModules.Account_Summary:
+                    case cyraVel.Common.eModules.FaAS:
                         RoAccSmry tSelRepOpts_AS = (RoAccSmry)mRepOptions;
                         tSelRepOpts_AS.AS_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "AS_Year", Enum.GetNames(typeof(eYear)));
                         tSelRepOpts_AS.SelFaClyAccs = GetCheckedAccountsFromLv(lvAS_AccNames);
                         break;
-                    case cyraVel.Common.eModules.Voucher_Register:
+                    case cyraVel.Common.eModules.FaVR:
                         RoVchrReg tSelRepOpts_VR = (RoVchrReg)mRepOptions;
                         tSelRepOpts_VR.VR_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "VR_Year", Enum.GetNames(typeof(eYear)));
                         tSelRepOpts_VR.VR_Order = WinFormsUtils.GetCheckedRadioValue<eVchrOrder>(this, "VR_Order", Enum.GetNames(typeof(eVchrOrder)));
                         break;
-                    case cyraVel.Common.eModules.Stmnt_Univ_Parts_Acc:
+                    case cyraVel.Common.eModules.FaSFA:
                         RoStFormingAcc tSelRepOpts_SFA = (RoStFormingAcc)mRepOptions;
                         tSelRepOpts_SFA.SFA_Year = WinFormsUtils.GetCheckedRadioValue<eYear>(this, "SFA_Year", Enum.GetNames(typeof(eYear)));
                         tSelRepOpts_SFA.SelFaClyAccs = GetCheckedAccountsFromLv(lvSFA_AccNames);
@@ -362,21 +362,21 @@ namespace ixdeVo.Reports.old {
         private Boolean DataEntryValid() {
             Boolean bvalid = true;
             switch(mModule) {
-                case cyraVel.Common.eModules.Trial_Balance:
+                case cyraVel.Common.eModules.FaTB:
                     bvalid = ValidToDates(this.tbTB_DtTo_Str.Text);
                     // Focus moves to the date box whether or not it is valid. For reports with a
                     // list, an empty selection then moves focus on to the list.
                     this.tbTB_DtTo_Str.Focus();
                     break;
-                case cyraVel.Common.eModules.Profit_Loss_Ac:
+                case cyraVel.Common.eModules.FaPL:
                     bvalid = ValidToDates(this.tbPL_DtTo_Str.Text);
                     this.tbPL_DtTo_Str.Focus();
                     break;
-                case cyraVel.Common.eModules.Balance_Sheet:
+                case cyraVel.Common.eModules.FaBS:
                     bvalid = ValidToDates(this.tbBS_DtTo_Str.Text);
                     this.tbBS_DtTo_Str.Focus();
                     break;
-                case eModules.General_Ledger:
+                case eModules.FaGL:
                     bvalid = ValidFromToDates(this.tbGL_DtFrom_Str.Text, this.tbGL_DtTo_Str.Text);
                     this.tbGL_DtFrom_Str.Focus();
                     // This runs even when the dates failed, so both messages can appear in one
@@ -388,7 +388,7 @@ namespace ixdeVo.Reports.old {
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     break;
-                case eModules.Cost_Centre_Summary:
+                case eModules.FaCCS:
                     bvalid = ValidFromToDates(this.tbCCS_DtFrom_Str.Text, this.tbCCS_DtTo_Str.Text);
                     this.tbCCS_DtFrom_Str.Focus();
                     if(lvCCS_AccNames.CheckedItems.Count == 0) {
@@ -398,7 +398,7 @@ namespace ixdeVo.Reports.old {
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     break;
-                case eModules.Account_Summary:
+                case eModules.FaAS:
                     bvalid = ValidFromToDates(this.tbAS_DtFrom_Str.Text, this.tbAS_DtTo_Str.Text);
                     this.tbAS_DtFrom_Str.Focus();
                     if(lvAS_AccNames.CheckedItems.Count == 0) {
@@ -408,11 +408,11 @@ namespace ixdeVo.Reports.old {
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     break;
-                case eModules.Voucher_Register:
+                case eModules.FaVR:
                     bvalid = ValidFromToDates(this.tbVR_DtFrom_Str.Text, this.tbVR_DtTo_Str.Text);
                     this.tbVR_DtFrom_Str.Focus();
                     break;
-                case eModules.Stmnt_Univ_Parts_Acc:
+                case eModules.FaSFA:
                     bvalid = ValidFromToDates(this.tbSFA_DtFrom_Str.Text, this.tbSFA_DtTo_Str.Text);
                     this.tbSFA_DtFrom_Str.Focus();
                     if(lvSFA_AccNames.CheckedItems.Count == 0) {

@@ -10,7 +10,6 @@ using cyraVel.Reports.old;
 
 using ixdeVo.Library;
 
-using TTUT = cyraVel.Common.TableTextUsageType;
 
 namespace ixdeVo.Reports.old
 {

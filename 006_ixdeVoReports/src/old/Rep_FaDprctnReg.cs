@@ -5,7 +5,6 @@ using cyraVel.Common;
 using cyraVel.Reports.old;
 
 using ixdeVo.Library;
-using ixdeVo.Library.ReportOptions;
 
 
 namespace ixdeVo.Reports.old

@@ -7,7 +7,6 @@ using cyraVel.Reports;
 using cyraVel.Reports.old;
 using System.Collections.Generic;
 using ixdeVo.Reports;
-using ixdeVo.Library.Options;
 
 namespace ixdeVo.Reports.old {
     /// <summary>
