@@ -74,9 +74,9 @@ namespace ixdeVo.Reports
 
         public DateTime DateFrom
         {
-            // Under eYear.PY the next financial year's start overrides mDateFrom; the stored value
+            // Under eYear.Next the next financial year's start overrides mDateFrom; the stored value
             // is kept for other years.
-            get { return (AS_Year == eYear.PY) ? UtilsDate.NextFinStart : mDateFrom; }
+            get { return (AS_Year == eYear.Next) ? UtilsDate.NextFinStart : mDateFrom; }
             set { mDateFrom = value; }
         }
 
@@ -89,8 +89,8 @@ namespace ixdeVo.Reports
 
         public DateTime DateTo
         {
-            // Same rule for the end: eYear.PY gives the next financial year's end.
-            get { return (AS_Year == eYear.PY) ? UtilsDate.NextFinEnd : mDateTo; }
+            // Same rule for the end: eYear.Next gives the next financial year's end.
+            get { return (AS_Year == eYear.Next) ? UtilsDate.NextFinEnd : mDateTo; }
             set { mDateTo = value; }
         }
 

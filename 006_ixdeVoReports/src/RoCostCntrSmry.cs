@@ -95,9 +95,9 @@ namespace ixdeVo.Reports
 
         public DateTime DateFrom
         {
-            // eYear.PY overrides the stored start with the next financial year's start; setting
+            // eYear.Next overrides the stored start with the next financial year's start; setting
             // DateFrom then has no visible effect until the year changes.
-            get { return (CCS_Year == eYear.PY) ? UtilsDate.NextFinStart : mDateFrom; }
+            get { return (CCS_Year == eYear.Next) ? UtilsDate.NextFinStart : mDateFrom; }
             set { mDateFrom = value; }
         }
 
@@ -105,13 +105,13 @@ namespace ixdeVo.Reports
         public string CCS_DtFrom_Str
         {
             get        { return UtilsDate.DateToString(DateFrom); }
-            // The parsed date is stored via DateFrom, so it is kept even while eYear.PY hides it.
+            // The parsed date is stored via DateFrom, so it is kept even while eYear.Next hides it.
             set        { DateFrom = UtilsDate.StringToDate(value); }
         }
 
         public DateTime DateTo
         {
-            get { return (CCS_Year == eYear.PY) ? UtilsDate.NextFinEnd : mDateTo; }
+            get { return (CCS_Year == eYear.Next) ? UtilsDate.NextFinEnd : mDateTo; }
             set { mDateTo = value; }
         }
 

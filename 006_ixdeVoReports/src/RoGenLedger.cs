@@ -96,9 +96,9 @@ namespace ixdeVo.Reports
 
         public DateTime DateFrom
         {
-            // For eYear.PY the next financial year's start is returned and mDateFrom is ignored; a
+            // For eYear.Next the next financial year's start is returned and mDateFrom is ignored; a
             // date set meanwhile is kept and shows again when the year changes.
-            get { return (GL_Year == eYear.PY) ? UtilsDate.NextFinStart : mDateFrom; }
+            get { return (GL_Year == eYear.Next) ? UtilsDate.NextFinStart : mDateFrom; }
             set { mDateFrom = value; }
         }
 
@@ -111,7 +111,7 @@ namespace ixdeVo.Reports
 
         public DateTime DateTo
         {
-            get { return (GL_Year == eYear.PY) ? UtilsDate.NextFinEnd : mDateTo; }
+            get { return (GL_Year == eYear.Next) ? UtilsDate.NextFinEnd : mDateTo; }
             set { mDateTo = value; }
         }
 

@@ -80,23 +80,23 @@ namespace ixdeVo.Reports
 
         public DateTime DateFrom
         {
-            // eYear.PY forces the next financial year's start; mDateFrom still takes sets but is
+            // eYear.Next forces the next financial year's start; mDateFrom still takes sets but is
             // only used for other years.
-            get { return (PL_Year == eYear.PY) ? UtilsDate.NextFinStart : mDateFrom; }
+            get { return (PL_Year == eYear.Next) ? UtilsDate.NextFinStart : mDateFrom; }
             set { mDateFrom = value; }
         }
 
         public string PL_DtFrom_Str
         {
             get        { return UtilsDate.DateToString(DateFrom); }
-            // Stores through DateFrom, so under eYear.PY the text read back stays the next year's
+            // Stores through DateFrom, so under eYear.Next the text read back stays the next year's
             // start whatever was entered.
             set        { DateFrom = UtilsDate.StringToDate(value); }
         }
 
         public DateTime DateTo
         {
-            get { return (PL_Year == eYear.PY) ? UtilsDate.NextFinEnd : mDateTo; }
+            get { return (PL_Year == eYear.Next) ? UtilsDate.NextFinEnd : mDateTo; }
             set { mDateTo = value; }
         }
 
