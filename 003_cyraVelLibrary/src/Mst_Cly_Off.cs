@@ -524,6 +524,11 @@ namespace cyraVel.Library
 			get { return Cust_Cd.PadRight (7) + " - " + Cust_Nm; }
 	}
 
+	/// <summary>The form of address and the name, as the reports print the client.</summary>
+	public string FullName {
+			get { return (Respact + " " + Cust_Nm).Trim (); }
+	}
+
 	[Data(TheDataType.Text, 50)]
 	public string	StatusCdText	{get{return cyraVel.Library.Status.GetStatusCdTxt (this.Status);}}
 

@@ -316,7 +316,7 @@ namespace ixdeVo.Reports
 		/// GenerateReport runs even when DisplayReport is false; the viewer form is only created
 		/// when display is requested.
 		/// </summary>
-		private void RunReport(ReportOptionsBasic pOptions, iTaxRLogic pLogic)
+		private void RunReport(ReportOptionsBasic pOptions, ixdeVo.Reports.old.iTaxRLogic pLogic)
 		{
 			FrmRepoDisplay frmDispReport = null;
 			try 

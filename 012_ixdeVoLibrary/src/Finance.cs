@@ -552,6 +552,20 @@ namespace ixdeVo.Library
             set { mSign_Person = value; }
         }
 
+        private string mCo_Dsgntn = "";
+        /// <summary>
+        /// The capacity in which Sign_Person signs for the concern (Proprietor, Partner ...),
+        /// printed under the concern's name at the foot of the accounts.
+        /// </summary>
+        [Data(25, NullValue = "")]
+        [TextBox(DataSourceUpdateMode = System.Windows.Forms.DataSourceUpdateMode.Never)]
+        [MysqlColumn(NotNull = false)]
+        public string Co_Dsgntn
+        {
+            get { return mCo_Dsgntn; }
+            set { mCo_Dsgntn = value; }
+        }
+
         private string mAth_Cap1 = "";
         [Data(100, NullValue = "")]
         [TextBox(DataSourceUpdateMode = System.Windows.Forms.DataSourceUpdateMode.Never)]

@@ -592,7 +592,7 @@ namespace ixdeVo.Forms0708 {
             dgvTranOthr.DataSource = mblTransOthrColl;
 
             #region Window & Controls - appearance - Event wiring
-            mGuiMngr.SetFormProperties(this, Constants.KlrForm);
+            mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
            
             mGuiMngr.SetButtonProperties(btnSave, Messages.FrmClyTran_TipSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
             mGuiMngr.SetButtonProperties(btnDelete, Messages.FrmClyTran_TipDelete, false, ConstBttn.KlrDelete, "btnDelete", Cursors.Hand);
@@ -757,7 +757,7 @@ namespace ixdeVo.Forms0708 {
         #endregion Receipt Date & ChqAmt/NFChqAmt Event Methods
 
         private void VldtngNumeric(object sender, CancelEventArgs e) {
-            CommonLib.ValidatingNumeric(sender, e);
+            e.Cancel = !CommonLib.ValidatingNumeric(((Control)sender).Text);
         }
         #endregion UI Event Methods - Deal
 

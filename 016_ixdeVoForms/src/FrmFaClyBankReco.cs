@@ -4,7 +4,8 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using ixdeVo.Library;
-using ixdeVo.Forms0708;
+using Messages = ixdeVo.Forms0708.Messages;
+using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Library;
 using ixdeVo.Reports;

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ixdeVo.Library;
-using ixdeVo.Forms0708;
+using Messages = ixdeVo.Forms0708.Messages;
+using abstraction.tattva.winforms;
 using cyraVel.Library;
 using cyraVel.Common;
 
@@ -60,7 +61,7 @@ namespace ixdeVo.Forms
             // fit.
             dgvcAcc_Code.DropDownWidth = 300;
 
-            mGuiMngr.SetFormProperties(this, cyraVel.Common.Constants.KlrForm);
+            mGuiMngr.SetFormProperties(this, cyraVel.Common.Constants.KlrForm, null, null);
             mGuiMngr.SetTabPgKlr(new TabPage[] { tpFixedAsset }, Constants.KlrScrn_DE, "");
 
             mGuiMngr.SetButtonProperties(btnSave  , Messages.FrmClyAcc_TipSaveAcc, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);

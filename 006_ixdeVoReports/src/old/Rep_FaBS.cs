@@ -72,7 +72,7 @@ namespace ixdeVo.Reports.old
 			iTbl.NewRow();
 			rValues = new string[] { sGNm, "", "" };
 			rr = AddRowToTable(rValues, iTbl);
-			if (mRepOptions.OutputFormat == cyraVel.Common.eReportOutputFormat.Excel) { rr.Cells[0].Para.Texts[0].TextStyle = abstraction.reporting.RTextStyle.Bold; }
+			if (mRepOptions.OutputFormat == cyraVel.Common.eReportOutputFormat.Excel_Csv) { rr.Cells[0].Para.Texts[0].TextStyle = abstraction.reporting.RTextStyle.Bold; }
 			else
 			{
 				rr = iTbl.NewRow();
@@ -378,9 +378,9 @@ namespace ixdeVo.Reports.old
 			if (!cyraVel.Common.UtilsDouble.IsDiffZero(mdTotAsstC, mdTotLiabC))
 			{
 				rValues = new string[] { sIMt, 
-					cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), "", 
+					cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.Blank), "", 
 					sAMt, 
-					cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay) };
+					cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.Blank) };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			iTblBS.TextSize = abstraction.reporting.RTextSize.Small;
@@ -466,8 +466,8 @@ namespace ixdeVo.Reports.old
 			}
 			if (!cyraVel.Common.UtilsDouble.CheckExactValue(dDiff, 0))
 			{
-				rValues = new string[] { "", sIMt, cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), 
-					"", sAMt, cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay) };
+				rValues = new string[] { "", sIMt, cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.Blank), 
+					"", sAMt, cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.Blank) };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			// The previous-year difference gets its own row, with the amounts in the previous-year
@@ -485,8 +485,8 @@ namespace ixdeVo.Reports.old
 			}
 			if (!cyraVel.Common.UtilsDouble.CheckExactValue(dDiffP, 0))
 			{
-				rValues = new string[] { cyraVel.Common.FormatHelper.Num2Pic(diffP, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), 
-					sIMt, "", cyraVel.Common.FormatHelper.Num2Pic(diffNegP, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), sAMt, "" };
+				rValues = new string[] { cyraVel.Common.FormatHelper.Num2Pic(diffP, 2, 2, cyraVel.Common.eZeroStyle.Blank), 
+					sIMt, "", cyraVel.Common.FormatHelper.Num2Pic(diffNegP, 2, 2, cyraVel.Common.eZeroStyle.Blank), sAMt, "" };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			iTblBS.TextSize = abstraction.reporting.RTextSize.Normal;
@@ -784,8 +784,8 @@ namespace ixdeVo.Reports.old
 			}
             if (!cyraVel.Common.UtilsDouble.CheckExactValue(dDiff, 0)) // df != 0
             {
-				rValues = new string[] { sIMt, "", cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), 
-					sAMt, "", cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay) };
+				rValues = new string[] { sIMt, "", cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.Blank), 
+					sAMt, "", cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.Blank) };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			iTblBS.TextSize = abstraction.reporting.RTextSize.Normal;
@@ -856,8 +856,8 @@ namespace ixdeVo.Reports.old
 			}
             if (!cyraVel.Common.UtilsDouble.CheckExactValue(dDiff, 0)) // df != 0
             {
-				rValues = new string[] { "", sIMt, "", cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), "", 
-					sAMt, "", cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay) };
+				rValues = new string[] { "", sIMt, "", cyraVel.Common.FormatHelper.Num2Pic(diff, 2, 2, cyraVel.Common.eZeroStyle.Blank), "", 
+					sAMt, "", cyraVel.Common.FormatHelper.Num2Pic(diffNeg, 2, 2, cyraVel.Common.eZeroStyle.Blank) };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			diffNPY = mdTotAsstP - mdTotLiabP;
@@ -873,8 +873,8 @@ namespace ixdeVo.Reports.old
 			}
 			if (!cyraVel.Common.UtilsDouble.CheckExactValue(diffNPY, 0)) // df != 0
 			{
-				rValues = new string[] { cyraVel.Common.FormatHelper.Num2Pic(diffP, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), sIMt, "", "", 
-					cyraVel.Common.FormatHelper.Num2Pic(diffNegNPY, 2, 2, cyraVel.Common.eZeroStyle.NoDisplay), sAMt, "", "" };
+				rValues = new string[] { cyraVel.Common.FormatHelper.Num2Pic(diffP, 2, 2, cyraVel.Common.eZeroStyle.Blank), sIMt, "", "", 
+					cyraVel.Common.FormatHelper.Num2Pic(diffNegNPY, 2, 2, cyraVel.Common.eZeroStyle.Blank), sAMt, "", "" };
 				rr = AddRowToTable(rValues, iTblBS);
 			}
 			iTblBS.TextSize = abstraction.reporting.RTextSize.Normal;

@@ -304,7 +304,7 @@ namespace ixdeVo.Reports.old
                         lPLString = (lPLHelper > 0) ? "Share of Profit (P&L A/c) @ " + rFca.Profit_Ratio + "%" : "Share of Loss (P&L A/c) @ " + rFca.Profit_Ratio + "%";
                     }
                     // This check runs last, so the I & E wording overrides the "BP" wording.
-                    if (mRepOptions.FaHelper.FaClyMisc.PL_Headg == FaMisc.PLHeadings.Inc_Exp)
+                    if (mRepOptions.FaHelper.FaClyMisc.PL_Headg == PL_Hdg.IE)
                     {
                         lPLString = (lPLHelper > 0) ? "Net Surplus as per I & E A/c" : "Net Defecit as per I & E A/c";
                     }
@@ -426,11 +426,11 @@ namespace ixdeVo.Reports.old
         public void PutInHashtable(Fa_Cly_Tran_Mn pTransMn, long pAccCode, SummaryMode pMode)
         {
             Fa_Cly_Tran_Othr lFcto = pTransMn.GetItemWithAccCode(pAccCode);
-            Fa_Cly_Tran_Othr[] lDrItems = pTransMn.GetDrCrItems(TransTypes.Debit).ToArray(),
-                lCrItems = pTransMn.GetDrCrItems(TransTypes.Credit).ToArray();
+            Fa_Cly_Tran_Othr[] lDrItems = pTransMn.GetDrCrItems(DrCr.Dr).ToArray(),
+                lCrItems = pTransMn.GetDrCrItems(DrCr.Cr).ToArray();
 
-            Fa_Cly_Tran_Othr[] lSelfItemS = (lFcto.Dr_Cr == TransTypes.Debit) ? lDrItems : lCrItems;
-            Fa_Cly_Tran_Othr[] lOthrItemS = (lFcto.Dr_Cr == TransTypes.Debit) ? lCrItems : lDrItems;
+            Fa_Cly_Tran_Othr[] lSelfItemS = (lFcto.Dr_Cr == DrCr.Dr) ? lDrItems : lCrItems;
+            Fa_Cly_Tran_Othr[] lOthrItemS = (lFcto.Dr_Cr == DrCr.Dr) ? lCrItems : lDrItems;
             Fa_Cly_Tran_Othr[] lFcots = pTransMn.GetItemsWithAccCode(pAccCode);
             switch (pMode)
             {
@@ -449,7 +449,7 @@ namespace ixdeVo.Reports.old
             foreach (Fa_Cly_Tran_Othr lItem in rfctos)
             {
                 lSummary = GetSummary(new long[] { lItem.Smry_Code });
-                if (lItem.Dr_Cr == TransTypes.Debit) { lSummary.mDebit += lItem.Amount; }
+                if (lItem.Dr_Cr == DrCr.Dr) { lSummary.mDebit += lItem.Amount; }
                 else { lSummary.mCredit += lItem.Amount; }
             }
         }
@@ -477,7 +477,7 @@ namespace ixdeVo.Reports.old
                 long[] lCodes = lSorter.ToArray();
                 lSummary = GetSummary(lCodes);
                 // The direction comes from the first item only, so rfctos must not be empty.
-                if (rfctos[0].Dr_Cr == TransTypes.Debit) { lSummary.mDebit += lTotal; }
+                if (rfctos[0].Dr_Cr == DrCr.Dr) { lSummary.mDebit += lTotal; }
                 else { lSummary.mCredit += lTotal; }
             }
             else
@@ -485,7 +485,7 @@ namespace ixdeVo.Reports.old
                 foreach (Fa_Cly_Tran_Othr lItem in othrItems)
                 {
                     lSummary = GetSummary(new long[] { lItem.Acc_Code });
-                    if (rfctos[0].Dr_Cr == TransTypes.Debit) { lSummary.mDebit += lItem.Amount; }
+                    if (rfctos[0].Dr_Cr == DrCr.Dr) { lSummary.mDebit += lItem.Amount; }
                     else { lSummary.mCredit += lItem.Amount; }
                 }
             }

@@ -75,7 +75,7 @@ namespace ixdeVo.Reports.old
                 CurrentYearDepriciated = DeprOpng * (iMn.Dpr_Rate / 100.00);
 
 
-                rValues = new string[] { (Sl++).ToString(), Descr, iMn.Dpr_Opng.Num2Pic(2, eZeroStyle.DR_SYMBOL), LoanAdd.Num2Pic(2, default(eZeroStyle)), iMn.Dpr_Dedtns.Num2Pic(2, default(eZeroStyle)), DeprOpng.Num2Pic(2, default(eZeroStyle)),
+                rValues = new string[] { (Sl++).ToString(), Descr, iMn.Dpr_Opng.Num2Pic(2, eZeroStyle.Dash), LoanAdd.Num2Pic(2, default(eZeroStyle)), iMn.Dpr_Dedtns.Num2Pic(2, default(eZeroStyle)), DeprOpng.Num2Pic(2, default(eZeroStyle)),
                                                 iMn.Dpr_UpTo31_3.Num2Pic(2, default(eZeroStyle)), CurrentYearDepriciated.Num2Pic(2, default(eZeroStyle)), (0.0).Num2Pic(2, default(eZeroStyle)),
                                                 (0.0).Num2Pic(2, default(eZeroStyle)), (0.0).Num2Pic(2, default(eZeroStyle)), iMn.Net_PrvsYr.Num2Pic(2, default(eZeroStyle)) };
                 rr = AddRowToTable(rValues, tDepStmt);

@@ -43,11 +43,11 @@ namespace ixdeVo.Reports.old
                 // has no content.
                 sCoNm = sCoNm.HasContent() ? sCoNm : mRepOptions.ClyOffInfo.FullName;
 
-                if (mRepOptions.FaHelper.FaClyMisc.PL_Headg == (int)eFaPLRHdg.trdngNotPBC)
+                if (mRepOptions.FaHelper.FaClyMisc.PL_Headg == (int)PL_Hdg.TPL)
                 {
                     sHd = @"Trading & Profit & Loss A/c for the Year Ended ";
                 }
-                else if (mRepOptions.FaHelper.FaClyMisc.PL_Headg == (int)eFaPLRHdg.incmeExpdtrNotPBC)
+                else if (mRepOptions.FaHelper.FaClyMisc.PL_Headg == (int)PL_Hdg.IE)
                 {
                     sHd = @"Income & Expenditure A/c for the Year Ended ";
                 }
@@ -576,7 +576,7 @@ namespace ixdeVo.Reports.old
                                         iTblExp.NewRow();
                                         rValues = new string[] { grp.Grp_Name, "", "" };
                                         rr = AddRowToTable(rValues, iTblExp);
-                                        if (mRepOptions.OutputFormat == eReportOutputFormat.eTable)
+                                        if (mRepOptions.OutputFormat == eReportOutputFormat.ODT)
                                         {
                                             rr.Cells[0].Para.Texts[0].TextStyle = RTextStyle.bold;
                                         }
@@ -606,7 +606,7 @@ namespace ixdeVo.Reports.old
                                         iTblInc.NewRow();
                                         rValues = new string[] { grp.Grp_Name, "", "" };
                                         rr = AddRowToTable(rValues, iTblInc);
-                                        if (mRepOptions.OutputFormat == eReportOutputFormat.eTable)
+                                        if (mRepOptions.OutputFormat == eReportOutputFormat.ODT)
                                         {
                                             rr.Cells[0].Para.Texts[0].TextStyle = RTextStyle.bold;
                                         }

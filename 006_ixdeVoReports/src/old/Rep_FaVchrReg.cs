@@ -52,7 +52,7 @@ namespace ixdeVo.Reports.old
 
             // The range line matches the chosen order: a date period for date order, otherwise the
             // voucher number range.
-            if (mRepOptions.VR_Order == eVchrOrder.VchrDate)
+            if (mRepOptions.VR_Order == eVchrOrder.VchrDt)
                 vrRnge = "[For the Period : " + mRepOptions.DateFrom.ToString("dd/MM/yyyy") + " To " + mRepOptions.DateTo.ToString("dd/MM/yyyy") + "]";
             else
                 vrRnge = "[ Voucher # From : " + mRepOptions.VR_VNoFrom + " To " + mRepOptions.VR_VNoTo + " ]";
@@ -143,7 +143,7 @@ namespace ixdeVo.Reports.old
         {
             rValues = new String[] { "Vr.#", "Vchr. Date", "P a r t i c u l a r s", "Amount (Debit)", "Amount (Credit)" };
             rr = AddRowToTable(rValues, iTbl);
-            rr.Borders = RBorders.Top | Rbl | Rbr;
+            rr.Borders = RBorders.Top | RBorders.Left | RBorders.Right;
 
         }
 

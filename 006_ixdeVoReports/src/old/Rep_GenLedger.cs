@@ -66,7 +66,7 @@ namespace ixdeVo.Reports.old {
                 Fa_Cly_Acc rFCA = mRepOptions.FaHelper.DicAccounts[mRepOptions.SelFaClyAccs[a].Acc_Code];
 
                 {
-                    iTable table = ConstructDefinedTable(((RLogic)this).report, 86 + iKSz[0] , iKSz, lrc);
+                    iTable table = ConstructDefinedTable(this.report, 86 + iKSz[0] , iKSz, lrc);
                     bool bNoBal = false;
                    {
                         dDrTot = 0;
@@ -110,17 +110,17 @@ namespace ixdeVo.Reports.old {
                                     }
 
                                     rValues = new string[]{"", "", "By Balance c/d"
-                                                          , FormatHelper.Num2Pic(dCrBal, 2, 2, eZeroStyle.BlankIfZero)
-                                                          , FormatHelper.Num2Pic(dDebitAmt, 2, 2, eZeroStyle.BlankIfZero)};
+                                                          , FormatHelper.Num2Pic(dCrBal, 2, 2, eZeroStyle.Blank)
+                                                          , FormatHelper.Num2Pic(dDebitAmt, 2, 2, eZeroStyle.Blank)};
                                     rr = AddRowToTable(rValues, table);
                                     rValues = new string[]{"", "", ""
-                                                          , FormatHelper.Num2Pic(dMonthlyDrBal, 2, 2, eZeroStyle.BlankIfZero)
-                                                          , FormatHelper.Num2Pic(dMonthlyCrBal, 2, 2, eZeroStyle.BlankIfZero)};
+                                                          , FormatHelper.Num2Pic(dMonthlyDrBal, 2, 2, eZeroStyle.Blank)
+                                                          , FormatHelper.Num2Pic(dMonthlyCrBal, 2, 2, eZeroStyle.Blank)};
                                     rr = AddRowToTable(rValues, table);
                                     rr.Cells[3].TotalCell = RTotals.Single; rr.Cells[4].TotalCell = RTotals.Single;
                                     rValues = new string[]{"", "", "To Balance b/d"
-                                                          , FormatHelper.Num2Pic(dDebitAmt, 2, 2, eZeroStyle.BlankIfZero)
-                                                          , FormatHelper.Num2Pic(dCrBal, 2, 2, eZeroStyle.BlankIfZero)};
+                                                          , FormatHelper.Num2Pic(dDebitAmt, 2, 2, eZeroStyle.Blank)
+                                                          , FormatHelper.Num2Pic(dCrBal, 2, 2, eZeroStyle.Blank)};
                                     rr = AddRowToTable(rValues, table);
                                     iPrevMon = ftm.Vchr_Date.Month;
                                     // From here the monthly sums restart from the brought-down
@@ -164,8 +164,8 @@ namespace ixdeVo.Reports.old {
                                 // Only contra lines are listed. The ledger account's own line in
                                 // the voucher is never printed as an entry.
                                 if(fto.Acc_Code != rFCA.Acc_Code) {
-                                    List<Fa_Cly_Tran_Othr> CreditItems = ftm.GetDrCrItems((int) eDrCr.Credit);
-                                    List<Fa_Cly_Tran_Othr> DebitItems  = ftm.GetDrCrItems((int) eDrCr.Debit);
+                                    List<Fa_Cly_Tran_Othr> CreditItems = ftm.GetDrCrItems((int) DrCr.Cr);
+                                    List<Fa_Cly_Tran_Othr> DebitItems  = ftm.GetDrCrItems((int) DrCr.Dr);
                                     string tAccName = tempFa.Acc_Name;
                                     // For income and expense ledgers, a bank contra is shown under
                                     // its summary account's name when it has one (Smry_Code not
@@ -187,8 +187,8 @@ namespace ixdeVo.Reports.old {
                                             dDebitAmt = (rNonGl.Dr_Cr == 0) ? rNonGl.Amount : 0;
                                             dCreditAmt = (rNonGl.Dr_Cr == 1) ? rNonGl.Amount : 0;
                                             rValues = new string[]{tVrNo, tVrDate, "As per details below"
-                                                                  , FormatHelper.Num2Pic(dDebitAmt, 2, 2, eZeroStyle.BlankIfZero)
-                                                                  , FormatHelper.Num2Pic(dCreditAmt, 2, 2, eZeroStyle.BlankIfZero)};
+                                                                  , FormatHelper.Num2Pic(dDebitAmt, 2, 2, eZeroStyle.Blank)
+                                                                  , FormatHelper.Num2Pic(dCreditAmt, 2, 2, eZeroStyle.Blank)};
                                             rr = AddRowToTable(rValues, table);
                                             dDrTot += dDebitAmt;
                                             dCrTot += dCreditAmt;
@@ -201,8 +201,8 @@ namespace ixdeVo.Reports.old {
                                         rr.Cells[2].Text = tAccName + tAns;
                                     } else {
                                         rValues = new string[]{ tVrNo, tVrDate, tAccName
-                                                              , FormatHelper.Num2Pic(dDebitAmt, 2, 2, eZeroStyle.BlankIfZero)
-                                                              , FormatHelper.Num2Pic(dCreditAmt, 2, 2, eZeroStyle.BlankIfZero)};
+                                                              , FormatHelper.Num2Pic(dDebitAmt, 2, 2, eZeroStyle.Blank)
+                                                              , FormatHelper.Num2Pic(dCreditAmt, 2, 2, eZeroStyle.Blank)};
                                         rr = AddRowToTable(rValues, table);
                                         dDrTot += dDebitAmt;
                                         dCrTot += dCreditAmt;
@@ -269,8 +269,8 @@ namespace ixdeVo.Reports.old {
                             }
 
                             rValues = new string[]{"", mRepOptions.GL_DtTo_Str, tAns
-                                                  , FormatHelper.Num2Pic(dDebitAmt, 2, 2, eZeroStyle.ZeroShowSeperate)
-                                                  , FormatHelper.Num2Pic(dCreditAmt, 2, 2, eZeroStyle.ZeroShowSeperate)};
+                                                  , FormatHelper.Num2Pic(dDebitAmt, 2, 2, eZeroStyle.Zero)
+                                                  , FormatHelper.Num2Pic(dCreditAmt, 2, 2, eZeroStyle.Zero)};
                             rr = AddRowToTable(rValues, table);
                             rValues = new string[]{"", "", "", FormatHelper.Num2Pic(dDrTot, 2, 2), FormatHelper.Num2Pic(dCrTot, 2, 2)};
                             rr = AddRowToTable(rValues, table);
@@ -278,7 +278,7 @@ namespace ixdeVo.Reports.old {
                             // Page breaks go only between printed accounts, never after the last
                             // selected one.
                             if(bAccOnNewPg && a + 1 < mRepOptions.SelFaClyAccs.Length) {
-                                ((RLogic)this).report.AddPageBreak();
+                                this.report.AddPageBreak();
                             }
                             table.TextSize = RTextSize.decr1;
                         } // end do if
@@ -316,8 +316,8 @@ namespace ixdeVo.Reports.old {
                 dCredit = (dBalance < 0) ? Math.Abs(dBalance) : 0;
                 tTitle = (dBalance >= 0) ? "To Opening Balance" : "By Opening Balance";
                     rValues = new string[]{"" , mRepOptions.GL_DtFrom_Str, tTitle
-                                          , FormatHelper.Num2Pic(dDebit, 2, 2, eZeroStyle.ZeroShowSeperate)
-                                          , FormatHelper.Num2Pic(dCredit, 2, 2, eZeroStyle.ZeroShowSeperate)};
+                                          , FormatHelper.Num2Pic(dDebit, 2, 2, eZeroStyle.Zero)
+                                          , FormatHelper.Num2Pic(dCredit, 2, 2, eZeroStyle.Zero)};
                 rr = AddRowToTable(rValues, iTbl);
                 dDrTot = dDrTot + dDebit;
                 dCrTot = dCrTot + dCredit;
@@ -344,8 +344,8 @@ namespace ixdeVo.Reports.old {
                     }
 
                     rValues = new string[]{"", mRepOptions.GL_DtTo_Str, tProfLossMsg
-                                          , FormatHelper.Num2Pic(dDr, 2, 2, eZeroStyle.BlankIfZero)
-                                          , FormatHelper.Num2Pic(dCr, 2, 2, eZeroStyle.BlankIfZero)};
+                                          , FormatHelper.Num2Pic(dDr, 2, 2, eZeroStyle.Blank)
+                                          , FormatHelper.Num2Pic(dCr, 2, 2, eZeroStyle.Blank)};
                     rr = AddRowToTable(rValues, iTbl);
                 }
             }
@@ -389,7 +389,7 @@ namespace ixdeVo.Reports.old {
             double dTotalCr = 0;
             double dClsBal;
 
-            iTable table = ConstructDefinedTable(((RLogic)this).report, iKsz, lrc);
+            iTable table = ConstructDefinedTable(this.report, iKsz, lrc);
             TB_Hdg(table);
 
             FaHelper fh = mRepOptions.FaHelper ;
@@ -406,9 +406,9 @@ namespace ixdeVo.Reports.old {
                                 table.NewRow();
                                 rr = AddRowToTable(new string[]{"", rFcg.Grp_Name,"", ""}, table);
 
-                                // HTML output bolds the group name. Other formats underline it
+                                // Document (ODT) output bolds the group name. Other formats underline it
                                 // with dashes on a new row, no longer than the cell is wide.
-                                if(mRepOptions.OutputFormat == eReportOutputFormat.Html) {
+                                if(mRepOptions.OutputFormat == eReportOutputFormat.ODT) {
                                     rr.Cells[1].Para.Texts[0].TextStyle = RTextStyle.bl;
                                 } else {
                                     rr = table.NewRow();
@@ -423,8 +423,8 @@ namespace ixdeVo.Reports.old {
                             double dDrBal = (dClsBal >= 0) ? dClsBal : 0;
                             double dCrBal = (dClsBal < 0) ? rFca.ClosingBalanceAbs : 0;
                             rr = AddRowToTable(new string[]{(iSno).ToString(), rFca.Acc_Name,
-                                                  FormatHelper.Num2Pic(dDrBal, 2, 2, eZeroStyle.ZeroShowSeperate)
-                                                  ,FormatHelper.Num2Pic(dCrBal, 2, 2, eZeroStyle.ZeroShowSeperate)}, table);
+                                                  FormatHelper.Num2Pic(dDrBal, 2, 2, eZeroStyle.Zero)
+                                                  ,FormatHelper.Num2Pic(dCrBal, 2, 2, eZeroStyle.Zero)}, table);
                             rr.Cells[1].Para.Texts[0].SetIndent(RIndent.Regular,2);
                             // The serial counts listed accounts only and runs on across all
                             // groups.
