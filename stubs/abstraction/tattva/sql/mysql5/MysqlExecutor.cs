@@ -87,7 +87,8 @@ namespace abstraction.tattva.sql.mysql5
 		}
 
 		/// <summary>An auto-generated key that holds its "no value" is left to the server, and the
-		/// number it gives is set on the row.</summary>
+		/// number it gives is set on the row; a column that reads the key (as Smry_Code reads
+		/// Acc_Code) is then stored again with it.</summary>
 		private void Insert(object[] pRows, bool pUpdateExisting) {
 			foreach (object lRow in pRows) {
 				iTable lTable = GetTable(lRow.GetType());
@@ -108,7 +109,19 @@ namespace abstraction.tattva.sql.mysql5
 				string lSql = "insert into " + lTable.ToSql() + " (" + string.Join(", ", lNames) + ") values (" + string.Join(", ", lValues) + ")";
 				if (pUpdateExisting && lUpdates.Count > 0) lSql += " on duplicate key update " + string.Join(", ", lUpdates);
 				long lId = Run(lSql, lArgs, true);
-				if (lGenerated != null && lId > 0) lGenerated.SetDbValue(lRow, lId);
+				if (lGenerated != null && lId > 0) {
+					List<object> lBefore = new List<object>();
+					foreach (MysqlTableColumn lColumn in lTable.TableColumns) lBefore.Add(lColumn.GetDbValue(lRow));
+					lGenerated.SetDbValue(lRow, lId);
+					int lIndex = 0;
+					foreach (MysqlTableColumn lColumn in lTable.TableColumns) {
+						if (lColumn != lGenerated && !Equals(lBefore[lIndex], lColumn.GetDbValue(lRow))) {
+							Update(new object[] { lRow });
+							break;
+						}
+						lIndex++;
+					}
+				}
 			}
 		}
 
