@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using cyraVel.Common;
+using cyraVel.Library;
+using ixdeVo.Library;
+using ixdeVo.Reports;
+using ixdeVo.Reports.old;
+using Xunit;
+
+namespace cyraVel.Tests.Accounts
+{
+	public class FaReportTests
+	{
+		/// <summary>
+		/// The FA data manager as FaHelper reads it: FaMiscRetrieve and FaTranRetrieve answer with
+		/// the test's books.
+		/// </summary>
+		private class Books : RealProxy
+		{
+			private readonly FaMiscInfo mMisc;
+			private readonly TranInfo mTrans;
+			public Books(FaMiscInfo pMisc, TranInfo pTrans) : base(typeof(iFaDataMngr)) { mMisc = pMisc; mTrans = pTrans; }
+			public override IMessage Invoke(IMessage pMsg) {
+				IMethodCallMessage lCall = (IMethodCallMessage)pMsg;
+				object lValue = lCall.MethodName == "FaMiscRetrieve" ? (object)mMisc : lCall.MethodName == "FaTranRetrieve" ? mTrans : null;
+				return new ReturnMessage(lValue, null, 0, lCall.LogicalCallContext, lCall);
+			}
+		}
+
+		private static Mst_Cly_Off Client() {
+			Mst_Cly_Off lClient = new Mst_Cly_Off();
+			lClient.Cust_Id = 7;
+			lClient.Cust_Nm = "Meera Traders";
+			return lClient;
+		}
+
+		/// <summary>
+		/// Capital 10,000 and bank 10,000 brought forward; fees of 50,000 banked in May, rent of
+		/// 12,000 paid from the bank in June, and 5,000 paid into the bank after the year.
+		/// </summary>
+		private static FaHelper Helper(Mst_Cly_Off pClient, DateTime pFrom, DateTime pTo) {
+			TranInfo lTrans = new TranInfo();
+			lTrans.MstClyGrp = new[] {
+				new Fa_Cly_Group(7, 1, 1, GroupTypes.BL, "Capital", 1), new Fa_Cly_Group(7, 1, 2, GroupTypes.BA, "Bank", 1),
+				new Fa_Cly_Group(7, 1, 3, GroupTypes.PE, "Expenses", 1), new Fa_Cly_Group(7, 1, 4, GroupTypes.PI, "Receipts", 1) };
+			lTrans.MstClyAcc = new[] {
+				new Fa_Cly_Acc(7, 1, 1, 11, "Proprietor's Capital", "", "", 1, AccountTypes.CAP, -10000, 0, 100, 1, ""),
+				new Fa_Cly_Acc(7, 1, 2, 12, "State Bank", "", "", 1, AccountTypes.BNK, 10000, 0, 0, 1, ""),
+				new Fa_Cly_Acc(7, 1, 3, 13, "Office Rent", "", "", 1, AccountTypes.OTH, 0, 0, 0, 1, ""),
+				new Fa_Cly_Acc(7, 1, 4, 14, "Professional Fees", "", "", 1, AccountTypes.PRF, 0, 0, 0, 1, "") };
+			lTrans.TranMns = new[] {
+				Voucher(1, new DateTime(2005, 5, 10), 12, 14, 50000), Voucher(2, new DateTime(2005, 6, 5), 13, 12, 12000),
+				Voucher(3, new DateTime(2006, 4, 20), 12, 14, 5000) };
+			FaMiscInfo lMisc = new FaMiscInfo();
+			lMisc.FaClyMisc = new[] { new Fa_Cly_Misc() };
+			lMisc.FaClyMisc[0].Co_Name = "MEERA TRADERS";
+			iFaDataMngr lBooks = (iFaDataMngr)new Books(lMisc, lTrans).GetTransparentProxy();
+			return new FaHelper(pClient, lBooks, 1, pFrom, pTo);
+		}
+
+		private static Fa_Cly_Tran_Mn Voucher(int pNo, DateTime pDate, long pDebit, long pCredit, double pAmount) {
+			Fa_Cly_Tran_Mn lMn = new Fa_Cly_Tran_Mn(7, 1, pNo, pDate, pAmount, "", 0);
+			lMn.OtherItems = new[] {
+				new Fa_Cly_Tran_Othr(7, 1, pNo, pDebit, -1, 1, DrCr.Dr, pAmount, "", "", UtilsDate.DateBad),
+				new Fa_Cly_Tran_Othr(7, 1, pNo, pCredit, -1, 2, DrCr.Cr, pAmount, "", "", UtilsDate.DateBad) };
+			return lMn;
+		}
+
+		[Fact]
+		public void TheTrialBalanceListsTheClosingBalancesAndTheyAgree() {
+			Mst_Cly_Off lClient = Client();
+			RoTrialBal lOptions = new RoTrialBal(null, lClient, false);
+			lOptions.FaHelper = Helper(lClient, lOptions.DateFrom, lOptions.CalculatedDateTo);
+			new Rep_TrialBal(lOptions).GenerateReport();
+
+			string lText = File.ReadAllText(lOptions.ReportFile);
+			Assert.Contains("MEERA TRADERS", lText);
+			Assert.Contains("Trial Balance", lText);
+			Assert.Matches(@"State Bank\s+48,000\.00", lText);
+			Assert.Matches(@"Office Rent\s+12,000\.00", lText);
+			Assert.Matches(@"Professional Fees\s+0\.00\s+50,000\.00", lText);
+			Assert.Matches(@"T o t a l\s+60,000\.00\s+60,000\.00", lText);
+			Assert.DoesNotContain("D i f f e r e n c e", lText);
+		}
+
+		[Fact]
+		public void TheProfitAndLossShowsTheNetProfitOfThePeriod() {
+			Mst_Cly_Off lClient = Client();
+			RoProfitLoss lOptions = new RoProfitLoss(null, lClient, new UserParamInfo(), false, new FaClyAccInfo(), new FaClyAccInfo());
+			lOptions.FaHelper = Helper(lClient, lOptions.DateFrom, lOptions.CalculatedDateTo);
+			new Rep_FaPL(lOptions).GenerateReport();
+
+			string lText = File.ReadAllText(lOptions.ReportFile);
+			Assert.Equal(38000, lOptions.FaHelper.CurrYrProfit);
+			Assert.Contains("Profit & Loss A/c for the Year Ended 31/03/2006", lText);
+			Assert.Matches(@"Office Rent\s+12,000\.00", lText);
+			Assert.Matches(@"Professional Fees\s+50,000\.00", lText);
+			Assert.Matches(@"NET PROFIT TRANSFERRED\s+38,000\.00", lText);
+		}
+	}
+}
