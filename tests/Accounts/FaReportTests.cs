@@ -99,5 +99,35 @@ namespace cyraVel.Tests.Accounts
 			Assert.Matches(@"Professional Fees\s+50,000\.00", lText);
 			Assert.Matches(@"NET PROFIT TRANSFERRED\s+38,000\.00", lText);
 		}
+
+		[Fact]
+		public void TheBalanceSheetCarriesTheProfitToCapitalAndBalances() {
+			Mst_Cly_Off lClient = Client();
+			RoBalSheet lOptions = new RoBalSheet(null, lClient, false);
+			lOptions.FaHelper = Helper(lClient, lOptions.DateFrom, lOptions.CalculatedDateTo);
+			new Rep_FaBS(lOptions).GenerateReport();
+
+			string lText = File.ReadAllText(lOptions.ReportFile);
+			Assert.Contains("Balance Sheet As On 31/03/2006", lText);
+			Assert.Matches(@"Proprietor's Capital\s+48,000\.00\s+State Bank\s+48,000\.00", lText);
+			Assert.Matches(@"\s48,000\.00\s+48,000\.00\s*$", lText);
+		}
+
+		[Fact]
+		public void TheGeneralLedgerListsTheChosenAccountsEntries() {
+			Mst_Cly_Off lClient = Client();
+			RoGenLedger lOptions = new RoGenLedger(null, lClient, new UserParamInfo(), false, new FaClyAccInfo(), new FaClyAccInfo());
+			lOptions.FaHelper = Helper(lClient, lOptions.DateFrom, lOptions.CalculatedDateTo);
+			lOptions.SelFaClyAccs = new[] { lOptions.FaHelper.DicAccounts[12] };
+			new Rep_GenLedger(lOptions).GenerateReport();
+
+			string lText = File.ReadAllText(lOptions.ReportFile);
+			Assert.Contains("ACCOUNT : State Bank", lText);
+			Assert.Matches(@"To Opening Balance\s+10,000\.00", lText);
+			Assert.Matches(@"10/05/2005 Professional Fees\s+50,000\.00", lText);
+			Assert.Matches(@"05/06/2005 Office Rent\s+12,000\.00", lText);
+			Assert.Matches(@"By Closing Balance\s+0\.00\s+48,000\.00", lText);
+			Assert.DoesNotContain("20/04/2006", lText);
+		}
 	}
 }
