@@ -524,10 +524,10 @@ namespace cyraVel.Library
 			get { return Cust_Cd.PadRight (7) + " - " + Cust_Nm; }
 	}
 
-	/// <summary>The form of address and the name, as the reports print the client.</summary>
-	public string FullName {
-			get { return (Respact + " " + Cust_Nm).Trim (); }
-	}
+	/// <summary>
+	/// The client's name as printed on bills and letters, the title (Respact) aside.
+	/// </summary>
+	public string FullName { get { return Cust_Nm; } }
 
 	[Data(TheDataType.Text, 50)]
 	public string	StatusCdText	{get{return cyraVel.Library.Status.GetStatusCdTxt (this.Status);}}
