@@ -255,7 +255,7 @@ namespace cyraVel.Forms0708
             SetMenuItemsRequiringClient(pClient != null);
             if (mMgrData.FileStatus != null)
                 if (pClient != null)
-                    mMgrData.FileStatus.Text = "File: " + pClient.Cust_Cd + " : " + pClient.FullName;
+                    mMgrData.FileStatus.Text = "File: " + pClient.Cust_Cd + " : " + pClient.Cust_Nm;
                 else
                     mMgrData.FileStatus.Text = "File:";
         }
@@ -291,11 +291,11 @@ namespace cyraVel.Forms0708
                 foreach (ToolStripMenuItem item in mMgrData.MenusRequireLicenseBasic)
                     item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.Valid;
                 foreach (ToolStripMenuItem item in mMgrData.MenusRequireLicenseFa)
-                    item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.FaxStar_X);
+                    item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.FA);
                 foreach (ToolStripMenuItem item in mMgrData.MenusRequireLicenseBillg)
                     item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.Billing);
                 foreach (ToolStripMenuItem item in mMgrData.MenusRequireLicenseSrvTx)
-                    item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.Service_Tax);
+                    item.Enabled = pEnabled && mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.ServiceTax);
             }            
         }
         // Enable admin menus based on if admin is logged in
@@ -317,9 +317,9 @@ namespace cyraVel.Forms0708
                 }
                 else if ((item.Owner != null) && (item.Owner.Items.Contains(item))) { item.Owner.Items.Remove(item); }   // Top menu items
             }
-            // When OfficeX is not licensed, multi-client menus are removed from their owners
+            // When MultiLicnse is not licensed, multi-client menus are removed from their owners
             // rather than disabled. They do not return for the rest of the session.
-            if (!mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.OfficeX)) // remove the multi clients menus when not licensed
+            if (!mClientInterface.DataManager.LoginInfo.License.IsModuleLicensed(LicenseModule.MultiLicnse)) // remove the multi clients menus when not licensed
             {
                 foreach (ToolStripMenuItem item in mMgrData.MultiClyMenus)
                 {
@@ -353,9 +353,9 @@ namespace cyraVel.Forms0708
             // again changes nothing. Example: ShowDetails true and SendEmail false gives OK |
             // ShowDetails.
             MessageFormButtons lBtns =
-                MessageFormButtons.OK |
-                (pInfo.ShowDetails ? MessageFormButtons.ShowDetails : MessageFormButtons.OK) |
-                (pInfo.SendEmail ? MessageFormButtons.SendEmail : MessageFormButtons.OK);
+                MessageFormButtons.Ok |
+                (pInfo.ShowDetails ? MessageFormButtons.Details : MessageFormButtons.Ok) |
+                (pInfo.SendEmail ? MessageFormButtons.EMail : MessageFormButtons.Ok);
                 MessageForm.Show(pInfo.Message, pInfo.Caption, lBtns, pInfo.Details);
         }
     }
