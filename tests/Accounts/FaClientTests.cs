@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using cyraVel.Library;
+using cyraVel.Server;
+using cyraVel.Tests.Server;
+using ixdeVo.Forms0708;
+using ixdeVo.Library;
+using sellaVex.Library;
+using Xunit;
+
+namespace cyraVel.Tests.Accounts
+{
+	/// <summary>
+	/// The accounts screens' data path, behind the client's FA licence gate: the program's
+	/// FaClientInterface on the server stand-in.
+	/// </summary>
+	[Collection("server")]
+	public class FaClientTests
+	{
+		private readonly ServerFixture mServer;
+
+		public FaClientTests(ServerFixture pServer) {
+			mServer = pServer;
+		}
+
+		/// <summary>The billing side the FA client is handed beside it; these jobs do not use it.</summary>
+		private class NoBilling : iBillingClientInterface
+		{
+			public iBillingDataMgr DataMgr { get { return null; } }
+			public iBillingReportManager ReportMgr { get { return null; } }
+		}
+
+		private Client LoggedIn() {
+			Client lClient = new Client(mServer.Uri);
+			lClient.Data.ResetAdminPwd();
+			lClient.Data.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+			return lClient;
+		}
+
+		[Fact]
+		public void TheMasterNarrationsAreSavedAsOneNumberedList() {
+			Client lClient = LoggedIn();
+			iFaDataMngr lFa = new FaClientInterface(lClient, lClient, new NoBilling()).DataMngr;
+			FaMstNrrtnInfo lNrrtns = lFa.MstNrrtnRetrieve();
+			List<Fa_Mst_Nrrtn> lList = new List<Fa_Mst_Nrrtn>(lNrrtns.MstNrrtnMn);
+			lList.RemoveAt(0);
+			lList.Add(new Fa_Mst_Nrrtn(0, "Rent paid for " + Guid.NewGuid().ToString("N")));
+			lNrrtns.MstNrrtnMn = lList.ToArray();
+			lNrrtns.SetCtr();
+			lFa.MstNrrtnSave(lNrrtns);
+
+			Fa_Mst_Nrrtn[] lSaved = lFa.MstNrrtnRetrieve().MstNrrtnMn;
+			Array.Sort(lSaved, (a, b) => a.Ctr.CompareTo(b.Ctr));
+			Assert.Equal(Fa_Mst_Nrrtn.GetStringArray(lList.ToArray()), Fa_Mst_Nrrtn.GetStringArray(lSaved));
+			Assert.Equal(lList.Count, lSaved[lSaved.Length - 1].Ctr);
+		}
+
+		[Fact]
+		public void AVoucherSavedThroughTheFaClientMovesTheBalancesOfItsAccounts() {
+			Client lClient = LoggedIn();
+			string lTag = Guid.NewGuid().ToString("N").Substring(0, 8);
+			Mst_Cly_Off lFile = new Mst_Cly_Off();
+			lFile.Cust_Cd = "F" + lTag.Substring(0, 6);
+			lFile.Cust_Nm = "Accounts client";
+			if (lClient.Data.GroupsRetrieve().Groups.Length == 0)
+				lClient.Data.GroupSave(new GroupInfo { Groups = new[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
+			lFile.Grp_Id = lClient.Data.GroupsRetrieve().Groups[0].Grp_Id;
+			lFile.Cust_Id = lClient.Data.ClientSave(lFile);
+			lClient.CurrentClient = lFile;
+			iFaDataMngr lFa = new FaClientInterface(lClient, lClient, new NoBilling()).DataMngr;
+
+			// The client's details for the accounts (FA > Client Miscellaneous).
+			Fa_Cly_Misc lMisc = new Fa_Cly_Misc();
+			lMisc.Co_Name = "ACCOUNTS CLIENT";
+			FaMiscInfo lMiscInfo = new FaMiscInfo { FaClyMisc = new[] { lMisc } };
+			lMiscInfo.SetCustId(lFile.Cust_Id, 1);
+			lFa.FaMiscSave(lMiscInfo);
+
+			// The standard group and account (FA > Master Groups, Master Accounts).
+			Fa_Mst_Group lGroup = new Fa_Mst_Group();
+			lGroup.Grp_Name = "Banks " + lTag;
+			lGroup.Grp_Catgory = GroupTypes.BA;
+			lFa.MstGrpSave(new FaMstGrpInfo { MstGrpMn = new[] { lGroup } });
+			lGroup = Array.Find(lFa.MstGrpRetrieve().MstGrpMn, g => g.Grp_Name == "Banks " + lTag);
+			Fa_Mst_Acc lMstAcc = new Fa_Mst_Acc();
+			lMstAcc.Acc_Name = "Bank " + lTag;
+			lMstAcc.Fa_Grp_Id = lGroup.Fa_Grp_Id;
+			lMstAcc.Acc_Type = AccountTypes.BNK;
+			lFa.MstAccSave(new FaMstAccInfo { MstAccMn = new[] { lMstAcc } });
+
+			// The client's accounts: the standard ones copied for the year, as the accounts screen
+			// does for an empty master, the bank's opening balance, and a cash account of its own.
+			FaClyAccInfo lAccs = lFa.FaClyAccTemplate(1, true);
+			Fa_Cly_Acc lBank = Array.Find(lAccs.MstClyAccMn, a => a.Acc_Name == "Bank " + lTag);
+			lBank.Opng_Bal = 1000;
+			Fa_Cly_Acc lCash = new Fa_Cly_Acc();
+			lCash.Acc_Name = "Cash " + lTag;
+			lCash.Fa_Grp_Id = lBank.Fa_Grp_Id;
+			lCash.Acc_Type = AccountTypes.CSH;
+			lAccs = new FaClyAccInfo { MstClyAccMn = new[] { lBank, lCash } };
+			lAccs.SetCustIdAndYear(lFile.Cust_Id, 1);
+			lFa.FaClyAccSave(lAccs);
+			lCash = Array.Find(lFa.FaClyAccRetrieve(1).MstClyAccMn, a => a.Acc_Name == "Cash " + lTag);
+
+			// Voucher 1: 400 drawn from the bank into cash.
+			Fa_Cly_Tran_Mn lVoucher = new Fa_Cly_Tran_Mn(-1, 1, 1, new DateTime(2005, 7, 15), 400, "Cash withdrawn", 0);
+			lVoucher.OtherItems = new[] {
+				new Fa_Cly_Tran_Othr(-1, 1, 1, lCash.Acc_Code, -1, 0, DrCr.Dr, 400, "", "", cyraVel.Common.UtilsDate.DateBad),
+				new Fa_Cly_Tran_Othr(-1, 1, 1, lBank.Acc_Code, -1, 0, DrCr.Cr, 400, "", "", cyraVel.Common.UtilsDate.DateBad) };
+			TranInfo lTrans = new TranInfo { TranMns = new[] { lVoucher } };
+			lTrans.SetDefaults(lFile.Cust_Id, 1);
+			lFa.FaTranSave(lTrans);
+
+			FaHelper lBooks = new FaHelper(lFile, lFa, 1);
+			Assert.Equal(600, lBooks.DicAccounts[lBank.Acc_Code].ClosingBalance);
+			Assert.Equal(400, lBooks.DicAccounts[lCash.Acc_Code].ClosingBalance);
+			Assert.Single(lBooks.FaClyTransColl);
+			Assert.Equal("ACCOUNTS CLIENT", lBooks.FaClyMisc.Co_Name);
+		}
+	}
+}
