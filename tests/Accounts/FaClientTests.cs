@@ -43,8 +43,10 @@ namespace cyraVel.Tests.Accounts
 			iFaDataMngr lFa = new FaClientInterface(lClient, lClient, new NoBilling()).DataMngr;
 			FaMstNrrtnInfo lNrrtns = lFa.MstNrrtnRetrieve();
 			List<Fa_Mst_Nrrtn> lList = new List<Fa_Mst_Nrrtn>(lNrrtns.MstNrrtnMn);
+			string lTag = Guid.NewGuid().ToString("N");
+			lList.Add(new Fa_Mst_Nrrtn(0, "Rent paid for " + lTag));
+			lList.Add(new Fa_Mst_Nrrtn(0, "Cash deposited " + lTag));
 			lList.RemoveAt(0);
-			lList.Add(new Fa_Mst_Nrrtn(0, "Rent paid for " + Guid.NewGuid().ToString("N")));
 			lNrrtns.MstNrrtnMn = lList.ToArray();
 			lNrrtns.SetCtr();
 			lFa.MstNrrtnSave(lNrrtns);

@@ -60,11 +60,13 @@ namespace cyraVel.Tests.Accounts
 			return new FaHelper(pClient, lBooks, 1, pFrom, pTo);
 		}
 
+		/// <summary>A voucher of one debit and one credit; each line is its own cost centre, as the
+		/// voucher screen saves a line left without one.</summary>
 		private static Fa_Cly_Tran_Mn Voucher(int pNo, DateTime pDate, long pDebit, long pCredit, double pAmount) {
 			Fa_Cly_Tran_Mn lMn = new Fa_Cly_Tran_Mn(7, 1, pNo, pDate, pAmount, "", 0);
 			lMn.OtherItems = new[] {
-				new Fa_Cly_Tran_Othr(7, 1, pNo, pDebit, -1, 1, DrCr.Dr, pAmount, "", "", UtilsDate.DateBad),
-				new Fa_Cly_Tran_Othr(7, 1, pNo, pCredit, -1, 2, DrCr.Cr, pAmount, "", "", UtilsDate.DateBad) };
+				new Fa_Cly_Tran_Othr(7, 1, pNo, pDebit, pDebit, 1, DrCr.Dr, pAmount, "", "", UtilsDate.DateBad),
+				new Fa_Cly_Tran_Othr(7, 1, pNo, pCredit, pCredit, 2, DrCr.Cr, pAmount, "", "", UtilsDate.DateBad) };
 			return lMn;
 		}
 
