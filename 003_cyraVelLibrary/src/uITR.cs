@@ -533,6 +533,13 @@ namespace cyraVel.Library
 			get{ return mRes_Pin; }
 			set{ mRes_Pin = value; }
 		}
+        /// <summary>
+        /// The city and the state (a code of States.state, 0 for none) the bill adds to the
+        /// residence address; no screen enters them and no table column holds them.
+        /// </summary>
+		public string Res_City { get; set; } = "";
+		public int Res_State { get; set; }
+
         [Csv]
         [MysqlColumn(NotNull = false, Alias="R-Tel 1")]        
         [DataAttribute(15, NullValue = "")]
