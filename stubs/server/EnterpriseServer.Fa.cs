@@ -30,9 +30,13 @@ namespace cyraVel.Server
 		public void FaClyGrpDelete(long pSessionKey, FaClyGrpInfo lInfo) { Run(pSessionKey, e => e.Delete(lInfo.MstClyGrpMn)); }
 
 		/// <summary>Copies the standard groups into the client's year, and with CreateAll the
-		/// standard accounts under them too.</summary>
+		/// standard accounts under them too. The client's groups and accounts hang on its
+		/// Fa_Cly_Misc row of the year, so one is made first, under the client's name, when there
+		/// is none.</summary>
 		private void Template(long pSessionKey, FaClyAccOptions pOpts) {
 			Run(pSessionKey, e => {
+				if (Store.Select<Fa_Cly_Misc>(e, cCust, pOpts.CustId, cYear, pOpts.YearCN).Length == 0)
+					e.Insert(new object[] { new Fa_Cly_Misc { Cust_Id = pOpts.CustId, Year_CN = pOpts.YearCN, Co_Name = pOpts.CustNm } });
 				Dictionary<long, long> lGroupIds = new Dictionary<long, long>();
 				foreach (Fa_Mst_Group lMaster in (Fa_Mst_Group[])e.ExecuteSelect(typeof(Fa_Mst_Group))) {
 					Fa_Cly_Group lGroup = new Fa_Cly_Group(lMaster, pOpts);

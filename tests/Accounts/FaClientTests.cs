@@ -5,7 +5,7 @@ using cyraVel.Server;
 using cyraVel.Tests.Server;
 using ixdeVo.Forms0708;
 using ixdeVo.Library;
-using sellaVex.Library;
+using sellaVex.Forms;
 using Xunit;
 
 namespace cyraVel.Tests.Accounts
@@ -23,13 +23,6 @@ namespace cyraVel.Tests.Accounts
 			mServer = pServer;
 		}
 
-		/// <summary>The billing side the FA client is handed beside it; these jobs do not use it.</summary>
-		private class NoBilling : iBillingClientInterface
-		{
-			public iBillingDataMgr DataMgr { get { return null; } }
-			public iBillingReportManager ReportMgr { get { return null; } }
-		}
-
 		private Client LoggedIn() {
 			Client lClient = new Client(mServer.Uri);
 			lClient.Data.ResetAdminPwd();
@@ -40,7 +33,7 @@ namespace cyraVel.Tests.Accounts
 		[Fact]
 		public void TheMasterNarrationsAreSavedAsOneNumberedList() {
 			Client lClient = LoggedIn();
-			iFaDataMngr lFa = new FaClientInterface(lClient, lClient, new NoBilling()).DataMngr;
+			iFaDataMngr lFa = new FaClientInterface(lClient, lClient, new BillingClientInterface(lClient, lClient)).DataMngr;
 			FaMstNrrtnInfo lNrrtns = lFa.MstNrrtnRetrieve();
 			List<Fa_Mst_Nrrtn> lList = new List<Fa_Mst_Nrrtn>(lNrrtns.MstNrrtnMn);
 			string lTag = Guid.NewGuid().ToString("N");
@@ -69,14 +62,7 @@ namespace cyraVel.Tests.Accounts
 			lFile.Grp_Id = lClient.Data.GroupsRetrieve().Groups[0].Grp_Id;
 			lFile.Cust_Id = lClient.Data.ClientSave(lFile);
 			lClient.CurrentClient = lFile;
-			iFaDataMngr lFa = new FaClientInterface(lClient, lClient, new NoBilling()).DataMngr;
-
-			// The client's details for the accounts (FA > Client Miscellaneous).
-			Fa_Cly_Misc lMisc = new Fa_Cly_Misc();
-			lMisc.Co_Name = "ACCOUNTS CLIENT";
-			FaMiscInfo lMiscInfo = new FaMiscInfo { FaClyMisc = new[] { lMisc } };
-			lMiscInfo.SetCustId(lFile.Cust_Id, 1);
-			lFa.FaMiscSave(lMiscInfo);
+			iFaDataMngr lFa = new FaClientInterface(lClient, lClient, new BillingClientInterface(lClient, lClient)).DataMngr;
 
 			// The standard group and account (FA > Master Groups, Master Accounts).
 			Fa_Mst_Group lGroup = new Fa_Mst_Group();
@@ -104,11 +90,19 @@ namespace cyraVel.Tests.Accounts
 			lFa.FaClyAccSave(lAccs);
 			lCash = Array.Find(lFa.FaClyAccRetrieve(1).MstClyAccMn, a => a.Acc_Name == "Cash " + lTag);
 
+			// The client's details for the accounts (FA > Client Miscellaneous), over the row the
+			// copy made with the client's name.
+			Fa_Cly_Misc lMisc = new Fa_Cly_Misc();
+			lMisc.Co_Name = "ACCOUNTS CLIENT";
+			FaMiscInfo lMiscInfo = new FaMiscInfo { FaClyMisc = new[] { lMisc } };
+			lMiscInfo.SetCustId(lFile.Cust_Id, 1);
+			lFa.FaMiscSave(lMiscInfo);
+
 			// Voucher 1: 400 drawn from the bank into cash.
 			Fa_Cly_Tran_Mn lVoucher = new Fa_Cly_Tran_Mn(-1, 1, 1, new DateTime(2005, 7, 15), 400, "Cash withdrawn", 0);
 			lVoucher.OtherItems = new[] {
-				new Fa_Cly_Tran_Othr(-1, 1, 1, lCash.Acc_Code, -1, 0, DrCr.Dr, 400, "", "", cyraVel.Common.UtilsDate.DateBad),
-				new Fa_Cly_Tran_Othr(-1, 1, 1, lBank.Acc_Code, -1, 0, DrCr.Cr, 400, "", "", cyraVel.Common.UtilsDate.DateBad) };
+				new Fa_Cly_Tran_Othr(-1, 1, 1, lCash.Acc_Code, lCash.Acc_Code, 0, DrCr.Dr, 400, "", "", cyraVel.Common.UtilsDate.DateBad),
+				new Fa_Cly_Tran_Othr(-1, 1, 1, lBank.Acc_Code, lBank.Acc_Code, 0, DrCr.Cr, 400, "", "", cyraVel.Common.UtilsDate.DateBad) };
 			TranInfo lTrans = new TranInfo { TranMns = new[] { lVoucher } };
 			lTrans.SetDefaults(lFile.Cust_Id, 1);
 			lFa.FaTranSave(lTrans);
