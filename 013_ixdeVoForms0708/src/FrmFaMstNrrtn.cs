@@ -72,7 +72,10 @@ namespace ixdeVo.Forms0708
 
 				mNrrtns.Clear();
 				mNrrtns.AddRange(lNrrtnInfo.MstNrrtnMn);
-				mblNrrtns.ResetBindings();
+				// The grid takes the list anew: resetting the bindings under the grid's new-row
+				// line throws on Mono.
+				dgvNrrtn.DataSource = null;
+				dgvNrrtn.DataSource = mblNrrtns;
 
 				ControlsChanged = false;
 			}
