@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace abstraction.tattva.winforms
 {
-	public class ListControlItem
+	public class ListControlItem : System.IComparable
 	{
 		public ListControlItem(string pDisplay, object pValue) {
 			ListDisplay = pDisplay;
@@ -17,6 +17,11 @@ namespace abstraction.tattva.winforms
 
 		public override string ToString() {
 			return ListDisplay;
+		}
+
+		/// <summary>Items sort by their text, as the screens' Sort of their lists orders them.</summary>
+		public int CompareTo(object pOther) {
+			return string.Compare(ListDisplay, pOther == null ? null : ((ListControlItem)pOther).ListDisplay, System.StringComparison.CurrentCulture);
 		}
 
 		/// <summary>Shows pItems (ListControlItems) in pControl: the text is shown, the value is SelectedValue.</summary>
