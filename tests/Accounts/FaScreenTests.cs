@@ -1,0 +1,73 @@
+using System;
+using System.Windows.Forms;
+using cyraVel.Library;
+using cyraVel.Server;
+using cyraVel.Tests.Forms;
+using cyraVel.Tests.Server;
+using ixdeVo.Forms0708;
+using ixdeVo.Library;
+using sellaVex.Forms;
+using Xunit;
+
+namespace cyraVel.Tests.Accounts
+{
+	/// <summary>The accounts screens as the client opens them (behind its FA licence gate), on the
+	/// server stand-in.</summary>
+	[Collection("server")]
+	public class FaScreenTests
+	{
+		private readonly ServerFixture mServer;
+
+		public FaScreenTests(ServerFixture pServer) {
+			mServer = pServer;
+		}
+
+		/// <summary>Logged in with a new client file being worked on; the FA client as the program
+		/// makes it.</summary>
+		private static FaClientInterface FaClient(ScreenClient pClient) {
+			pClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+			if (pClient.DataManager.GroupsRetrieve().Groups.Length == 0)
+				pClient.DataManager.GroupSave(new GroupInfo { Groups = new[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
+			Mst_Cly_Off lFile = new Mst_Cly_Off();
+			lFile.Cust_Cd = "A" + new Random().Next(100000, 1000000);
+			lFile.Cust_Nm = "Asha Traders";
+			lFile.Grp_Id = pClient.DataManager.GroupsRetrieve().Groups[0].Grp_Id;
+			lFile.Cust_Id = pClient.DataManager.ClientSave(lFile);
+			pClient.CurrentClient = pClient.DataManager.ClientRetrieve(lFile.Cust_Id);
+			return new FaClientInterface(pClient.ServerConn, pClient, new BillingClientInterface(pClient.ServerConn, pClient));
+		}
+
+		[Fact]
+		public void TheClientMiscellaneousScreenSavesTheDetailsTheAccountsPrint() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				FaClientInterface lFa = FaClient(lClient);
+				Form lScreen = lClient.Open(new FrmFaClyMisc(lClient, lFa));
+				lScreen.Controls.Find("tbCo_Name", true)[0].Text = "ASHA TRADERS";
+				lScreen.Controls.Find("tbSign_Place", true)[0].Text = "Pune";
+				((ComboBox)lScreen.Controls.Find("cmbNote_Line_YN", true)[0]).SelectedValue = 2;
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Fa_Cly_Misc lSaved = lFa.DataMngr.FaMiscRetrieve(1).FaClyMisc[0];
+				Assert.Equal("ASHA TRADERS", lSaved.Co_Name);
+				Assert.Equal("Pune", lSaved.Sign_Place);
+				Assert.Equal(2, lSaved.Note_Line_YN);
+				Assert.Equal(lClient.CurrentClient.Cust_Id, lSaved.Cust_Id);
+			}
+		}
+
+		[Fact]
+		public void TheVoucherScreenOpensOnTheClientsAccounts() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				FaClientInterface lFa = FaClient(lClient);
+				lFa.DataMngr.FaClyAccTemplate(1, true);
+				Form lScreen = lClient.Open(new FrmFaClyTrans(lClient, lFa));
+
+				Assert.Null(lClient.Handled);
+				Assert.False(lScreen.IsDisposed);
+				DataGridViewComboBoxColumn lAccounts = (DataGridViewComboBoxColumn)((DataGridView)lScreen.Controls.Find("dgvTranOthr", true)[0]).Columns["dgvcAcc_Code"];
+				Assert.Equal(lFa.DataMngr.FaClyAccRetrieve(1).MstClyAccMn.Length + 1, ((System.Collections.IList)lAccounts.DataSource).Count);
+			}
+		}
+	}
+}
