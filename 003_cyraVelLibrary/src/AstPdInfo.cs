@@ -466,6 +466,109 @@ namespace cyraVel.Library
             set { mCopy_Rcvd_YN = value; }
         }
 
+        private string mDedctr_Name = "";
+
+        [TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [DataAttribute(50, NullValue = "")]
+        [MysqlColumnAttribute(NotNull = false)]
+        public string Dedctr_Name
+        {
+            get { return mDedctr_Name; }
+            set { mDedctr_Name = value; }
+        }
+
+        private string mDedctr_Addrs = "";
+
+        [TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [DataAttribute(100, NullValue = "")]
+        [MysqlColumnAttribute(NotNull = false)]
+        public string Dedctr_Addrs
+        {
+            get { return mDedctr_Addrs; }
+            set { mDedctr_Addrs = value; }
+        }
+
+        private string mDedctr_City = "";
+
+        [TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [DataAttribute(25, NullValue = "")]
+        [MysqlColumnAttribute(NotNull = false)]
+        public string Dedctr_City
+        {
+            get { return mDedctr_City; }
+            set { mDedctr_City = value; }
+        }
+
+        int mDedctr_State = 0;
+
+        /// <summary>
+        /// The deductor's state code (States); the distributed-profit rows keep the dividend type
+        /// here, 1 for interim and 2 for final.
+        /// </summary>
+        [ComboBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [DataAttribute(2, NullValue = 0)]
+        [MysqlColumnAttribute(NotNull = false)]
+        public int Dedctr_State
+        {
+            get { return mDedctr_State; }
+            set { mDedctr_State = value; }
+        }
+
+        private string mDedctr_Pin = "";
+
+        [TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [DataAttribute(6, NullValue = "")]
+        [MysqlColumnAttribute(NotNull = false)]
+        public string Dedctr_Pin
+        {
+            get { return mDedctr_Pin; }
+            set { mDedctr_Pin = value; }
+        }
+
+        private string mTds_Acc_No = "";
+
+        [TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [DataAttribute(10, NullValue = "")]
+        [MysqlColumnAttribute(NotNull = false)]
+        public string Tds_Acc_No
+        {
+            get { return mTds_Acc_No; }
+            set { mTds_Acc_No = value; }
+        }
+
+        double mTax_Rate = 0;
+
+        [TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [DataAttribute(15, NullValue = 0d, Decimals = 2)]
+        [MysqlColumnAttribute(NotNull = false)]
+        public double Tax_Rate
+        {
+            get { return mTax_Rate; }
+            set { mTax_Rate = value; }
+        }
+
+        double mAmt_Pd_Rcvd = 0;
+
+        [TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [DataAttribute(15, NullValue = 0d, Decimals = 2)]
+        [MysqlColumnAttribute(NotNull = false)]
+        public double Amt_Pd_Rcvd
+        {
+            get { return mAmt_Pd_Rcvd; }
+            set { mAmt_Pd_Rcvd = value; }
+        }
+
+        double mAmt_Allwd_Cr = 0;
+
+        [TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [DataAttribute(15, NullValue = 0d, Decimals = 2)]
+        [MysqlColumnAttribute(NotNull = false)]
+        public double Amt_Allwd_Cr
+        {
+            get { return mAmt_Allwd_Cr; }
+            set { mAmt_Allwd_Cr = value; }
+        }
+
         /// <summary>
         /// Read-only sum of the six amounts, carrying no MySQL column. Example: tax 1000, cess 30
         /// and interest 15 give 1045.

@@ -1207,6 +1207,27 @@ namespace cyraVel.Library
             RemoteServer.TdsMstDdctrSave(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pInfo);
         }
 
+        /// <summary>The client's rows of the group pBasket (a TBasket number).</summary>
+        public TdsSalInfo TdsSal_Retrieve(int pBasket)
+        {
+            return RemoteServer.TdsSal_Retrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pBasket);
+        }
+
+        public void TdsSal_Save(TdsSalInfo pInfo)
+        {
+            RemoteServer.TdsSal_Save(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pInfo);
+        }
+
+        public DstrbtProfInfo CoDstrbtdProfRetrieve(TBasket pBasket)
+        {
+            return RemoteServer.CoDstrbtdProfRetrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pBasket);
+        }
+
+        public void CoDstrbtdProfSave(DstrbtProfInfo pInfo)
+        {
+            RemoteServer.CoDstrbtdProfSave(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pInfo);
+        }
+
         #endregion eTds Deductor Master
         #region eTds Party Master
 

@@ -154,6 +154,10 @@ namespace cyraVel.Library {
         SrvcTaxRetInfo SrvcTaxRetRetrieve(long pSessionKey, long pCustId);
         void TdsMstDdctrSave(long pSessionKey, long pCustId, Tds_MstDdctrInfo pInfo);
         Tds_MstDdctrInfo TdsMstDdctrRetrieve(long pSessionKey, long pCustId);
+        void TdsSal_Save(long pSessionKey, long pCustId, TdsSalInfo pInfo);
+        TdsSalInfo TdsSal_Retrieve(long pSessionKey, long pCustId, int pBasket);
+        void CoDstrbtdProfSave(long pSessionKey, long pCustId, DstrbtProfInfo pInfo);
+        DstrbtProfInfo CoDstrbtdProfRetrieve(long pSessionKey, long pCustId, TBasket pBasket);
         void TdsMstPartySave(long pSessionKey, long pCustId, Tds_MstPartyInfo pInfo);
         Tds_MstPartyInfo TdsMstPartyRetrieve(long pSessionKey, long pCustId);
 

@@ -154,6 +154,10 @@ namespace cyraVel.Library
 
         void TdsMstDdctrSave(Tds_MstDdctrInfo pInfo);
         Tds_MstDdctrInfo TdsMstDdctrRetrieve();
+        void TdsSal_Save(TdsSalInfo pInfo);
+        TdsSalInfo TdsSal_Retrieve(int pBasket);
+        void CoDstrbtdProfSave(DstrbtProfInfo pInfo);
+        DstrbtProfInfo CoDstrbtdProfRetrieve(TBasket pBasket);
         void TdsMstPartySave(Tds_MstPartyInfo pInfo);
         Tds_MstPartyInfo TdsMstPartyRetrieve();
 

@@ -591,6 +591,12 @@ namespace cyraVel.Server
 		}
 		public void TdsMstDdctrSave(long pSessionKey, long pCustId, Tds_MstDdctrInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId)); }
 		public Tds_MstDdctrInfo TdsMstDdctrRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new Tds_MstDdctrInfo(), cCust, pCustId)); }
+		public void TdsSal_Save(long pSessionKey, long pCustId, TdsSalInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "P_Fix_Cd", Basket((int)TBasket.TdsSal))); }
+		public TdsSalInfo TdsSal_Retrieve(long pSessionKey, long pCustId, int pBasket) { return Run(pSessionKey, e => Store.Fill(e, new TdsSalInfo(), cCust, pCustId, "P_Fix_Cd", Basket(pBasket))); }
+		public void CoDstrbtdProfSave(long pSessionKey, long pCustId, DstrbtProfInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "P_Fix_Cd", Basket((int)TBasket.CompanyInfo))); }
+		public DstrbtProfInfo CoDstrbtdProfRetrieve(long pSessionKey, long pCustId, TBasket pBasket) { return Run(pSessionKey, e => Store.Fill(e, new DstrbtProfInfo(), cCust, pCustId, "P_Fix_Cd", Basket((int)pBasket))); }
+		/// <summary>The P_Fix_Cd pattern of a TBasket group's rows.</summary>
+		private static string Basket(int pBasket) { return pBasket.ToString("00") + "%"; }
 		public void TdsMstPartySave(long pSessionKey, long pCustId, Tds_MstPartyInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId)); }
 		public Tds_MstPartyInfo TdsMstPartyRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new Tds_MstPartyInfo(), cCust, pCustId)); }
 
