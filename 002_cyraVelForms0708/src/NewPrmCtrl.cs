@@ -48,6 +48,8 @@ namespace cyraVel.Forms0708
             this.dgvParam.AutoGenerateColumns = false;
             this.lblParamDesc.Text = string.Empty;
             this.dgvData.AutoGenerateColumns = false;
+            // Mono's grid never raises RowValidating: a typed amount is stored as soon as it changes.
+            this.dgvParam.CellValueChanged += (s, e) => this.dgvParam_RowVlg(s, null);
             this.SetupNpcChanged();
         }
 
@@ -364,6 +366,8 @@ namespace cyraVel.Forms0708
 
         private void dgvData_Vlg(object sender, CancelEventArgs e)
         {
+            // Mono validates the detail grid on close, also while nothing is bound.
+            if (mblLstCurrData == null) return;
             sLogger.Debug("dgv data vlg: " + mblLstCurrData.Count);
             if (mValidateDataHandler != null)
             {

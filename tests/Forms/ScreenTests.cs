@@ -299,6 +299,52 @@ namespace cyraVel.Tests.Forms
 		}
 	
 		[Fact]
+		public void AnAmountTypedInTheParameterGridIsSavedWithTheEmployer() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				SalaryInfo lStored = new SalaryInfo();
+				lStored.SalariesMn = new[] { new Anx_Sal_Mn { Co_Ctr = 1, Co_Name = "Acme Ltd", Sal_Amt = 300000 } };
+				lStored.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.SalarySave(lStored);
+
+				FrmAnxSalary lScreen = lClient.Open(new FrmAnxSalary(lClient));
+				DataGridView lParams = ((NewPrmCtrl)lScreen.Controls.Find("npcSal", true)[0]).DgvParam;
+				int lDa = lParams.Rows.Cast<DataGridViewRow>().First(r => ((Parameter)r.DataBoundItem).P_Fix_Cd == "01_Mn_DrnsAllwc").Index;
+				int lAmount = lParams.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "P_Amount").Index;
+				lParams.CurrentCell = lParams[lAmount, lDa];
+				lParams.BeginEdit(true);
+				lParams.EditingControl.Text = "25000";
+				lParams.CurrentCell = lParams[lAmount, lDa + 1];
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+
+				Anx_Sal_Othr lSaved = Assert.Single(Assert.Single(lClient.DataManager.SalaryRetrieve().SalariesMn).OthersAllc);
+				Assert.Equal("01_Mn_DrnsAllwc", lSaved.P_Fix_Cd);
+				Assert.Equal(25000, lSaved.Amt1);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void ASalaryScreenWithNoEmployerClosesWithoutAnError() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				Exception lThrown = null;
+				System.Threading.ThreadExceptionEventHandler lCatch = (s, e) => lThrown = e.Exception;
+				Application.ThreadException += lCatch;
+				try {
+					lClient.Open(new FrmAnxSalary(lClient)).Close();
+				} finally {
+					Application.ThreadException -= lCatch;
+				}
+				Assert.Null(lThrown);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
 		public void AnAdvanceTaxInstalmentTypedIsThereWhenTheScreenOpensAgain() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
