@@ -551,7 +551,7 @@ namespace cyraVel.Library
         /// </summary>
         [MysqlPrimaryKeyColumn(NotNull = true)]
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [Data(5, NullValue = "")]
+        [Data(20, NullValue = "")]
         public string Module
         {
             get { return mModule; }

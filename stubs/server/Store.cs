@@ -125,8 +125,7 @@ namespace cyraVel.Server
 		}
 
 		/// <summary>A text as a column of its Data length holds it: the server runs without strict
-		/// mode, as MySQL 5 did, and cuts what is longer (a 5-character Module keeps "Salar" of
-		/// "Salary").</summary>
+		/// mode, as MySQL 5 did, and cuts what is longer.</summary>
 		private static object Fit(iColumn pColumn, object pValue) {
 			string lText = pValue as string;
 			int lLength = pColumn.DataAttr.Length;

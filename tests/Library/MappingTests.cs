@@ -1,3 +1,4 @@
+using System.Linq;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
 using cyraVel.Library;
@@ -42,6 +43,30 @@ namespace cyraVel.Tests.Library
 				lExe.Delete(lFound);
 				lExe.Commit();
 				Assert.Empty(lExe.ExecuteSelect(lSelect));
+			}
+		}
+
+		[Fact]
+		public void CapitalGainsNotesAreKeptUnderTheirOwnModules() {
+			using (MysqlExecutor lExe = new MysqlExecutor(DbConfig.FromSettings())) {
+				lExe.ExecuteSelect("drop database if exists cs0607");
+				new MysqlIntegrity(lExe).CreateSchema(typeof(cs0607));
+				lExe.ExecuteSelect("set session sql_mode = ''");
+				Mst_Cly_Group lGroup = new Mst_Cly_Group();
+				lGroup.Grp_Code = "G1"; lGroup.Grp_Name = "First group";
+				lExe.Insert(new object[] { lGroup });
+				Mst_Cly_Off lClient = new Mst_Cly_Off();
+				lClient.Cust_Cd = "C001"; lClient.Cust_Nm = "A Client"; lClient.Grp_Id = lGroup.Grp_Id;
+				lExe.Insert(new object[] { lClient });
+				CgInfo lCg = new CgInfo(1);
+				lCg.AnxNotesSt.Anx_Note = "short term"; lCg.AnxNotesLt.Anx_Note = "long term"; lCg.AnxNotesXi.Anx_Note = "special";
+				lCg.SetNumbering(lClient.Cust_Id);
+				lExe.SmartInsert(new object[] { lCg.AnxNotesSt, lCg.AnxNotesLt, lCg.AnxNotesXi });
+				lExe.Commit();
+
+				Anx_Notes[] lNotes = (Anx_Notes[])lExe.ExecuteSelect(lExe.GetSelector(typeof(Anx_Notes)));
+				Assert.Equal(new[] { "ANX_CG_LTCG long term", "ANX_CG_SI special", "ANX_CG_STCG short term" },
+					lNotes.Select(n => n.Module + " " + n.Anx_Note.TextValue).OrderBy(n => n));
 			}
 		}
 	}
