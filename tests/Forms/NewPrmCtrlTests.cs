@@ -67,6 +67,22 @@ namespace cyraVel.Tests.Forms
 		}
 
 		[Fact]
+		public void AnAnswerPickedFromADropDownStoresItsCode() {
+			Anx_Sal_Othr lHra = Row(Parameter.PrmSalHra, 60000);
+			Validate(Parameter.PrmSalHra, lHra);
+			DataGridView lDetail = mNpc.DgvData;
+			lDetail.CurrentCell = lDetail.Rows[0].Cells["Int_1"];
+			Timer lCloser = new Timer { Interval = 200 };
+			lCloser.Tick += (s, e) => { foreach (Form lOpen in Application.OpenForms) if (lOpen.Modal) { lOpen.Close(); break; } };
+			lCloser.Start();
+			lDetail.BeginEdit(true);
+			((ComboBox)lDetail.EditingControl).SelectedIndex = 1;
+			lDetail.EndEdit();
+			lCloser.Dispose();
+			Assert.Equal(2, ((Anx_Sal_Othr)lDetail.Rows[0].DataBoundItem).Int_1);
+		}
+
+		[Fact]
 		public void OtherAllowancesKeepTheRowsWithAnAmountAndTotalThem() {
 			Anx_Sal_Othr lFirst = Row(Parameter.PrmSalOthers, 100), lZero = Row(Parameter.PrmSalOthers, 0), lSecond = Row(Parameter.PrmSalOthers, 250);
 			NewPrmCtrlEventArgs lArgs = Validate(Parameter.PrmSalOthers, lFirst, lZero, lSecond);
