@@ -387,8 +387,8 @@ namespace cyraVel.Forms0708
                     mDataErrorCatchList = null;
                 }
                 // In a property grid, the single item carries the amount from the top grid into
-                // validation.
-                if (CurrentParam.IsPropertyGrid && !CurrentParam.AmountIsReadonly)
+                // validation; an item that does not apply to the status has none.
+                if (CurrentParam.IsPropertyGrid && !CurrentParam.AmountIsReadonly && mblLstCurrData.Count > 0)
                 {
                     ((iParameterObject) mblLstCurrData[0]).P_Amount = CurrentParam.P_Amount;
                 }

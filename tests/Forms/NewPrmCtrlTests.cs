@@ -83,6 +83,26 @@ namespace cyraVel.Tests.Forms
 		}
 
 		[Fact]
+		public void ClosingOnADeductionThatDoesNotApplyToTheClientRaisesNoError() {
+			Mst_Cly_Off lClient = new Mst_Cly_Off();
+			lClient.Status = "C";
+			Parameter[] lParams = MasterParams.Instance["062", 5];
+			mNpc.Bind<Anx_D6a_Mn>(new FormsClient(lClient), new Anx_D6a_Mn[0], lParams);
+			mNpc.ValidateData += new NpcDucHelper().HandleValidateDataEvent;
+			mHost.Show();
+			mNpc.DgvParam.CurrentCell = mNpc.DgvParam[0, Array.FindIndex(lParams, p => p.P_Fix_Cd == Parameter.PrmD6a_80D)];
+			Exception lThrown = null;
+			System.Threading.ThreadExceptionEventHandler lCatch = (s, e) => lThrown = e.Exception;
+			Application.ThreadException += lCatch;
+			try {
+				mHost.Close();
+			} finally {
+				Application.ThreadException -= lCatch;
+			}
+			Assert.Null(lThrown);
+		}
+
+		[Fact]
 		public void OtherAllowancesKeepTheRowsWithAnAmountAndTotalThem() {
 			Anx_Sal_Othr lFirst = Row(Parameter.PrmSalOthers, 100), lZero = Row(Parameter.PrmSalOthers, 0), lSecond = Row(Parameter.PrmSalOthers, 250);
 			NewPrmCtrlEventArgs lArgs = Validate(Parameter.PrmSalOthers, lFirst, lZero, lSecond);
