@@ -56,7 +56,7 @@ namespace cyraVel.Library
         /// <summary>
         /// The rates and limits of assessment year 2007-08 (financial year 2006-07) that the
         /// annexures and the statement of income look up, one slab per key. Keys beginning with a
-        /// year ("2006...") are that financial year's.
+        /// year ("2007...", Constants.SYr) are that assessment year's.
         /// </summary>
         static toParamSlab()
         {
@@ -122,7 +122,7 @@ namespace cyraVel.Library
 
             // 052NSCAcc: interest accrued on Rs.100 of NSC VIII issue in each of its six years, one
             // series per rate, from the date the rate began (Tax_Code). Series i holds counters
-            // 10i-1 to 10i+4, as ParamSlabNsc.Interest counts them.
+            // 10i to 10i+5, as ParamSlabNsc.Interest counts them.
             AddNsc(lSlabs, 1, "15/01/2000", 11);
             AddNsc(lSlabs, 2, "01/03/2001", 9.5);
             AddNsc(lSlabs, 3, "01/03/2002", 9);
@@ -161,20 +161,20 @@ namespace cyraVel.Library
             // month, 234B when advance tax paid is under 90% of the tax and the tax is Rs.5,000 or
             // more; 234C on instalments of 15/45/75/100% (companies, 80% of the first two is
             // enough) or 30/60/100% (others), 1% a month for 3, 3, 3 and 1 months.
-            Add(lSlabs, "SI", "2006TxSlabTot_I", 3); Add(lSlabs, "SI", "2006TxSlab1_I", 100000); Add(lSlabs, "SI", "2006TxSlab2_I", 150000); Add(lSlabs, "SI", "2006TxSlab3_I", 250000);
-            Add(lSlabs, "SI", "2006TxPc1_I", 10); Add(lSlabs, "SI", "2006TxPc2_I", 20); Add(lSlabs, "SI", "2006TxPc3_I", 30);
-            Add(lSlabs, "SI", "2006TxSlab1Wmn", 135000); Add(lSlabs, "SI", "2006TxSlab1Snr", 185000); Add(lSlabs, "SI", "2006TxSlab2Snr", 185000);
-            Add(lSlabs, "SI", "2006TxSlabTot_C", 3); Add(lSlabs, "SI", "2006TxSlab1_C", 0); Add(lSlabs, "SI", "2006TxSlab2_C", 10000); Add(lSlabs, "SI", "2006TxSlab3_C", 20000);
-            Add(lSlabs, "SI", "2006TxPc1_C", 10); Add(lSlabs, "SI", "2006TxPc2_C", 20); Add(lSlabs, "SI", "2006TxPc3_C", 30);
-            Add(lSlabs, "SI", "2006TxSlab1_Co", 0); Add(lSlabs, "SI", "2006TxSlab1_Fm", 0);
-            Add(lSlabs, "SI", "2006TxPc1_B", 30); Add(lSlabs, "SI", "2006TxPc1_P", 30); Add(lSlabs, "SI", "2006TxPc1_L", 30); Add(lSlabs, "SI", "2006TxPc1_T", 30); Add(lSlabs, "SI", "2006TxPc1_O", 40);
-            Add(lSlabs, "SI", "2006TaxPc_Margnl", 30); Add(lSlabs, "SI", "2006TaxPc_Lotry", 30); Add(lSlabs, "SI", "2006TaxPc_BukProf", 10);
-            Add(lSlabs, "SI", "2006EduCss_Pc1", 2);
-            Add(lSlabs, "SI", "2006SurChg_Slb1Idvl", 1000000); Add(lSlabs, "SI", "2006SurChg_Pc1Idvl", 10);
-            Add(lSlabs, "SI", "2006SurChg_Slb3TaxIdvl", 250000); Add(lSlabs, "SI", "2006SurChg_Slb2MrglIdvl", 1037314);
-            Add(lSlabs, "SI", "2006SurChg_Slb3TaxWmn", 246500); Add(lSlabs, "SI", "2006SurChg_Slb2MrglWmn", 1036792);
-            Add(lSlabs, "SI", "2006SurChg_Slb3TaxSnr", 238000); Add(lSlabs, "SI", "2006SurChg_Slb2MrglSnr", 1035523);
-            Add(lSlabs, "SI", "2006SurChg_Slb1Co", 10000000); Add(lSlabs, "SI", "2006SurChg_Pc1Co", 10); Add(lSlabs, "SI", "2006SurChg_Pc2Co", 2.5);
+            Add(lSlabs, "SI", "2007TxSlabTot_I", 3); Add(lSlabs, "SI", "2007TxSlab1_I", 100000); Add(lSlabs, "SI", "2007TxSlab2_I", 150000); Add(lSlabs, "SI", "2007TxSlab3_I", 250000);
+            Add(lSlabs, "SI", "2007TxPc1_I", 10); Add(lSlabs, "SI", "2007TxPc2_I", 20); Add(lSlabs, "SI", "2007TxPc3_I", 30);
+            Add(lSlabs, "SI", "2007TxSlab1Wmn", 135000); Add(lSlabs, "SI", "2007TxSlab1Snr", 185000); Add(lSlabs, "SI", "2007TxSlab2Snr", 185000);
+            Add(lSlabs, "SI", "2007TxSlabTot_C", 3); Add(lSlabs, "SI", "2007TxSlab1_C", 0); Add(lSlabs, "SI", "2007TxSlab2_C", 10000); Add(lSlabs, "SI", "2007TxSlab3_C", 20000);
+            Add(lSlabs, "SI", "2007TxPc1_C", 10); Add(lSlabs, "SI", "2007TxPc2_C", 20); Add(lSlabs, "SI", "2007TxPc3_C", 30);
+            Add(lSlabs, "SI", "2007TxSlab1_Co", 0); Add(lSlabs, "SI", "2007TxSlab1_Fm", 0);
+            Add(lSlabs, "SI", "2007TxPc1_B", 30); Add(lSlabs, "SI", "2007TxPc1_P", 30); Add(lSlabs, "SI", "2007TxPc1_L", 30); Add(lSlabs, "SI", "2007TxPc1_T", 30); Add(lSlabs, "SI", "2007TxPc1_O", 40);
+            Add(lSlabs, "SI", "2007TaxPc_Margnl", 30); Add(lSlabs, "SI", "2007TaxPc_Lotry", 30); Add(lSlabs, "SI", "2007TaxPc_BukProf", 10);
+            Add(lSlabs, "SI", "2007EduCss_Pc1", 2);
+            Add(lSlabs, "SI", "2007SurChg_Slb1Idvl", 1000000); Add(lSlabs, "SI", "2007SurChg_Pc1Idvl", 10);
+            Add(lSlabs, "SI", "2007SurChg_Slb3TaxIdvl", 250000); Add(lSlabs, "SI", "2007SurChg_Slb2MrglIdvl", 1037314);
+            Add(lSlabs, "SI", "2007SurChg_Slb3TaxWmn", 246500); Add(lSlabs, "SI", "2007SurChg_Slb2MrglWmn", 1036792);
+            Add(lSlabs, "SI", "2007SurChg_Slb3TaxSnr", 238000); Add(lSlabs, "SI", "2007SurChg_Slb2MrglSnr", 1035523);
+            Add(lSlabs, "SI", "2007SurChg_Slb1Co", 10000000); Add(lSlabs, "SI", "2007SurChg_Pc1Co", 10); Add(lSlabs, "SI", "2007SurChg_Pc2Co", 2.5);
             Add(lSlabs, "SI", "SI_Sec234APc", 1); Add(lSlabs, "SI", "SI_Sec234BPc1", 1); Add(lSlabs, "SI", "SI_Sec234BPc2", 90); Add(lSlabs, "SI", "SI_Sec234BSlb1", 5000);
             Add(lSlabs, "SI", "SI_Sec234CSlb1", 5000);
             Add(lSlabs, "SI", "SI_Sec234C_Co_Pc1", 15); Add(lSlabs, "SI", "SI_Sec234C_Co_Pc2", 45); Add(lSlabs, "SI", "SI_Sec234C_Co_Pc3", 75); Add(lSlabs, "SI", "SI_Sec234C_Co_Pc4", 100);
@@ -210,7 +210,7 @@ namespace cyraVel.Library
             for (int k = 1; k <= 6; k++)
             {
                 double lInterest = Math.Round(100 * Math.Pow(lHalf, 2 * (k - 1)) * (lHalf * lHalf - 1), 2);
-                pSlabs.Add(new toParamSlab("052NSCAcc", 10 * pSeries - 2 + k, pFrom, lInterest, 0));
+                pSlabs.Add(new toParamSlab("052NSCAcc", 10 * pSeries - 1 + k, pFrom, lInterest, 0));
             }
         }
     }

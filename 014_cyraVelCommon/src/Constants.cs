@@ -6,15 +6,15 @@ namespace cyraVel.Common
 {
 	/// <summary>
 	/// The years, paths, colours and port the program works with. This build is for the
-	/// assessment year 2007-08: the financial year runs from 1 April SYr to 31 March EYr,
-	/// PYr is the year before SYr and NYr the year after EYr.
+	/// assessment year 2007-08, which SYr-EYr names: its financial year runs from 1 April PYr to
+	/// 31 March SYr; the next one from 1 April SYr to 31 March EYr; NYr follows EYr.
 	/// </summary>
 	public static class Constants
 	{
-		public const int PYr = 2005;
-		public const int SYr = 2006;
-		public const int EYr = 2007;
-		public const int NYr = 2008;
+		public const int PYr = 2006;
+		public const int SYr = 2007;
+		public const int EYr = 2008;
+		public const int NYr = 2009;
 
 		public const string AssYear = "2007-08";
 		public const string YearAss = AssYear;

@@ -16,11 +16,11 @@ namespace cyraVel.Common
 
 		public static readonly DateTime DateBad = DateTime.MinValue;
 
-		public static DateTime CurrFinStart { get { return new DateTime(Constants.SYr, 4, 1); } }
-		public static DateTime CurrFinEnd { get { return new DateTime(Constants.EYr, 3, 31); } }
+		public static DateTime CurrFinStart { get { return new DateTime(Constants.PYr, 4, 1); } }
+		public static DateTime CurrFinEnd { get { return new DateTime(Constants.SYr, 3, 31); } }
 		public static DateTime CurrFinEnd_NextDay { get { return CurrFinEnd.AddDays(1); } }
-		public static DateTime NextFinStart { get { return new DateTime(Constants.EYr, 4, 1); } }
-		public static DateTime NextFinEnd { get { return new DateTime(Constants.NYr, 3, 31); } }
+		public static DateTime NextFinStart { get { return new DateTime(Constants.SYr, 4, 1); } }
+		public static DateTime NextFinEnd { get { return new DateTime(Constants.EYr, 3, 31); } }
 		public static string CurrFinStartStr { get { return DateToString(CurrFinStart); } }
 		public static string CurrFinEndStr { get { return DateToString(CurrFinEnd); } }
 		public static string NextFinStartStr { get { return DateToString(NextFinStart); } }

@@ -51,8 +51,8 @@ namespace cyraVel.Tests.Accounts
 				new Fa_Cly_Acc(7, 1, 3, 13, "Office Rent", "", "", 1, AccountTypes.OTH, 0, 0, 0, 1, ""),
 				new Fa_Cly_Acc(7, 1, 4, 14, "Professional Fees", "", "", 1, AccountTypes.PRF, 0, 0, 0, 1, "") };
 			lTrans.TranMns = new[] {
-				Voucher(1, new DateTime(2005, 5, 10), 12, 14, 50000), Voucher(2, new DateTime(2005, 6, 5), 13, 12, 12000),
-				Voucher(3, new DateTime(2006, 4, 20), 12, 14, 5000) };
+				Voucher(1, new DateTime(2006, 5, 10), 12, 14, 50000), Voucher(2, new DateTime(2006, 6, 5), 13, 12, 12000),
+				Voucher(3, new DateTime(2007, 4, 20), 12, 14, 5000) };
 			FaMiscInfo lMisc = new FaMiscInfo();
 			lMisc.FaClyMisc = new[] { new Fa_Cly_Misc() };
 			lMisc.FaClyMisc[0].Co_Name = "MEERA TRADERS";
@@ -96,7 +96,7 @@ namespace cyraVel.Tests.Accounts
 
 			string lText = File.ReadAllText(lOptions.ReportFile);
 			Assert.Equal(38000, lOptions.FaHelper.CurrYrProfit);
-			Assert.Contains("Profit & Loss A/c for the Year Ended 31/03/2006", lText);
+			Assert.Contains("Profit & Loss A/c for the Year Ended 31/03/2007", lText);
 			Assert.Matches(@"Office Rent\s+12,000\.00", lText);
 			Assert.Matches(@"Professional Fees\s+50,000\.00", lText);
 			Assert.Matches(@"NET PROFIT TRANSFERRED\s+38,000\.00", lText);
@@ -110,7 +110,7 @@ namespace cyraVel.Tests.Accounts
 			new Rep_FaBS(lOptions).GenerateReport();
 
 			string lText = File.ReadAllText(lOptions.ReportFile);
-			Assert.Contains("Balance Sheet As On 31/03/2006", lText);
+			Assert.Contains("Balance Sheet As On 31/03/2007", lText);
 			Assert.Matches(@"Proprietor's Capital\s+48,000\.00\s+State Bank\s+48,000\.00", lText);
 			Assert.Matches(@"\s48,000\.00\s+48,000\.00\s*$", lText);
 		}
@@ -126,10 +126,10 @@ namespace cyraVel.Tests.Accounts
 			string lText = File.ReadAllText(lOptions.ReportFile);
 			Assert.Contains("ACCOUNT : State Bank", lText);
 			Assert.Matches(@"To Opening Balance\s+10,000\.00", lText);
-			Assert.Matches(@"10/05/2005 Professional Fees\s+50,000\.00", lText);
-			Assert.Matches(@"05/06/2005 Office Rent\s+12,000\.00", lText);
+			Assert.Matches(@"10/05/2006 Professional Fees\s+50,000\.00", lText);
+			Assert.Matches(@"05/06/2006 Office Rent\s+12,000\.00", lText);
 			Assert.Matches(@"By Closing Balance\s+0\.00\s+48,000\.00", lText);
-			Assert.DoesNotContain("20/04/2006", lText);
+			Assert.DoesNotContain("20/04/2007", lText);
 		}
 	}
 }

@@ -50,7 +50,7 @@ namespace cyraVel.Tests.Billing
 			new RepBilling(lPrint).GenerateReport();
 			lText = File.ReadAllText(lPrint.ReportFile);
 			Assert.Contains("Kiran Traders", lText);
-			Assert.Matches(@"A-1/06-07 +To,", lText);
+			Assert.Matches(@"A-1/07-08 +To,", lText);
 			Assert.Matches(@"Service Tax @ 12% +60\r?\n", lText);
 			Assert.Matches(@"Rupees One Thousand Only +1,000\r?\n", lText);
 			Assert.Matches(@"Rupees Five Hundred Sixty Only +560\r?\n", lText);
@@ -70,7 +70,7 @@ namespace cyraVel.Tests.Billing
 			lRegister.ClientGroupHelper = new ClientGroupHelper(lClientData.ClientsRetrieve(), lClientData.GroupsRetrieve().Groups);
 			new RepSrvcTxColld(lRegister).GenerateReport();
 			string lText = File.ReadAllText(lRegister.ReportFile);
-			Assert.Contains("[ From 01/04/2006 To ]31/03/2007", lText);
+			Assert.Contains("[ From 01/04/2007 To ]31/03/2008", lText);
 			Assert.Matches(@"1 +A-2 +Kiran Traders +560 +60 +1 +60", lText);
 			Assert.Matches(@"T o t a l --> +60 +60", lText);
 		}

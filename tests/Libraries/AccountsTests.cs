@@ -51,12 +51,12 @@ namespace cyraVel.Tests.Libraries
 
 		[Fact]
 		public void LedgerTakesEarlierVouchersAsOpeningAndCountsProfitOfThePeriod() {
-			Fa_Cly_Tran_Mn lSales = Vchr(3, new DateTime(2005, 8, 1), 800, Bank, Fees);
+			Fa_Cly_Tran_Mn lSales = Vchr(3, new DateTime(2006, 8, 1), 800, Bank, Fees);
 			lSales.OtherItems = new[] { Line(3, 1, Bank, DrCr.Dr, 500), Line(3, 2, Bank, DrCr.Dr, 300), Line(3, 3, Fees, DrCr.Cr, 800) };
-			Fa_Cly_Tran_Mn lRent = Vchr(2, new DateTime(2005, 7, 1), 300, Rent, Bank);
-			FaHelper lHelper = new FaHelper(null, new DateTime(2005, 6, 1), new DateTime(2006, 1, 1), 1, Ledger(
-				Vchr(1, new DateTime(2005, 5, 1), 1000, Bank, Capital), lRent, lSales,
-				Vchr(4, new DateTime(2006, 2, 1), 999, Rent, Bank)));
+			Fa_Cly_Tran_Mn lRent = Vchr(2, new DateTime(2006, 7, 1), 300, Rent, Bank);
+			FaHelper lHelper = new FaHelper(null, new DateTime(2006, 6, 1), new DateTime(2007, 1, 1), 1, Ledger(
+				Vchr(1, new DateTime(2006, 5, 1), 1000, Bank, Capital), lRent, lSales,
+				Vchr(4, new DateTime(2007, 2, 1), 999, Rent, Bank)));
 
 			Fa_Cly_Acc lBank = Account(lHelper, Bank);
 			Assert.Equal(1000, lBank.Opng_Bal);
@@ -79,16 +79,16 @@ namespace cyraVel.Tests.Libraries
 
 		[Fact]
 		public void PeriodMustLieInTheYearAndAReversedPairIsSwapped() {
-			FaHelper lHelper = new FaHelper(null, new DateTime(2006, 1, 1), new DateTime(2005, 6, 1), 1, Ledger());
-			Assert.Equal(new DateTime(2005, 6, 1), lHelper.FromDate);
-			Assert.Equal(new DateTime(2006, 1, 1), lHelper.ToDate);
+			FaHelper lHelper = new FaHelper(null, new DateTime(2007, 1, 1), new DateTime(2006, 6, 1), 1, Ledger());
+			Assert.Equal(new DateTime(2006, 6, 1), lHelper.FromDate);
+			Assert.Equal(new DateTime(2007, 1, 1), lHelper.ToDate);
 			Assert.False(lHelper.HasData);
 
-			Assert.Throws<ArgumentOutOfRangeException>(() => new FaHelper(null, new DateTime(2005, 6, 1), new DateTime(2006, 6, 1), 1, Ledger()));
+			Assert.Throws<ArgumentOutOfRangeException>(() => new FaHelper(null, new DateTime(2006, 6, 1), new DateTime(2007, 6, 1), 1, Ledger()));
 
 			FaHelper lNext = new FaHelper(null, 2, Ledger());
-			Assert.Equal(new DateTime(2006, 4, 1), lNext.FromDate);
-			Assert.Equal(new DateTime(2007, 4, 1), lNext.ToDate);
+			Assert.Equal(new DateTime(2007, 4, 1), lNext.FromDate);
+			Assert.Equal(new DateTime(2008, 4, 1), lNext.ToDate);
 		}
 
 		private static Dictionary<long, Mst_Cly_Off> Clients() {
@@ -100,7 +100,7 @@ namespace cyraVel.Tests.Libraries
 		private static Rcpt_Mn Receipt(long pCustId, int pNo, double pAmt, bool pChq, long pBank) {
 			Rcpt_Mn lRcpt = new Rcpt_Mn();
 			lRcpt.Co_Ctr = 1; lRcpt.Cust_Id = pCustId; lRcpt.Rcpt_No = pNo; lRcpt.Rcpt_Amt = pAmt;
-			lRcpt.Rcpt_Dt = new DateTime(2005, 7, 1); lRcpt.PayModeChq = pChq; lRcpt.Bnk_Cd = pBank;
+			lRcpt.Rcpt_Dt = new DateTime(2006, 7, 1); lRcpt.PayModeChq = pChq; lRcpt.Bnk_Cd = pBank;
 			return lRcpt;
 		}
 
@@ -114,7 +114,7 @@ namespace cyraVel.Tests.Libraries
 
 		private static Bill_Mn TaxedBill(long pCustId, int pNo) {
 			Bill_Mn lBill = new Bill_Mn();
-			lBill.Co_Ctr = 1; lBill.Cust_Id = pCustId; lBill.Bl_No = pNo; lBill.Bl_Dt = new DateTime(2005, 6, 1);
+			lBill.Co_Ctr = 1; lBill.Cust_Id = pCustId; lBill.Bl_No = pNo; lBill.Bl_Dt = new DateTime(2006, 6, 1);
 			lBill.Tot_Bl = 1000; lBill.Tot_STx = 1000; lBill.STx_Pc = 12; lBill.Tot_EduCs = 120; lBill.EduCs_Pc = 2;
 			return lBill;
 		}

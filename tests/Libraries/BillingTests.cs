@@ -55,7 +55,7 @@ namespace cyraVel.Tests.Libraries
 			lBill.Tot_STx = 1005; lBill.STx_Pc = 10;
 			Assert.Equal(101, lBill.ServiceTax);
 			lBill.Bl_Fin_Yr = 0;
-			Assert.Equal("2006-07", lBill.Bl_Fin_Yr_Str);
+			Assert.Equal("2007-08", lBill.Bl_Fin_Yr_Str);
 		}
 
 		[Fact]
@@ -141,14 +141,14 @@ namespace cyraVel.Tests.Libraries
 		[Fact]
 		public void BillsAreFilteredAndOrderedForTheRegisters() {
 			Bill_Mn lA = Bill(1, "A", 2, 0), lB = Bill(1, "B", 1, 0), lC = Bill(2, "A", 1, 0);
-			lA.Bl_Dt = new DateTime(2006, 5, 1); lB.Bl_Dt = new DateTime(2006, 5, 1); lC.Bl_Dt = new DateTime(2006, 5, 1, 10, 0, 0);
+			lA.Bl_Dt = new DateTime(2007, 5, 1); lB.Bl_Dt = new DateTime(2007, 5, 1); lC.Bl_Dt = new DateTime(2007, 5, 1, 10, 0, 0);
 			lA.Cust_Id = 7; lC.Cust_Id = 7;
 			BillsColl lBills = new BillsColl(new[] { lC, lB, lA });
 
 			Assert.Equal(new[] { lB, lA }, lBills.FilterBySrl("").FilterByCoCtr(1));
 			Assert.Equal(new[] { lC, lA }, lBills.FilterBySrl("A"));
 			Assert.Equal(new[] { lA }, lBills.FilterByCoCtrCustId(1, 7));
-			Assert.Equal(new[] { lB, lA }, lBills.FilterByFromToDate(new DateTime(2006, 5, 1), new DateTime(2006, 5, 1)));
+			Assert.Equal(new[] { lB, lA }, lBills.FilterByFromToDate(new DateTime(2007, 5, 1), new DateTime(2007, 5, 1)));
 
 			lBills.SortByBillDate();
 			Assert.Equal(new[] { lA, lB, lC }, lBills);

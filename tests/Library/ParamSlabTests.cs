@@ -7,7 +7,7 @@ namespace cyraVel.Tests.Library
 	{
 		[Fact]
 		public void ATableHoldsOnlyItsPrefixAndTheLaterOfTwoSameKeys() {
-			Assert.Equal(100000, ParamSlabMaster.Instance.GetSlabTable("SI")["2006TxSlab1_I"].DblValue);
+			Assert.Equal(100000, ParamSlabMaster.Instance.GetSlabTable("SI")["2007TxSlab1_I"].DblValue);
 			Assert.False(ParamSlabMaster.Instance.GetSlabTable("SI").ContainsKey("HRA_PC_Sal1"));
 			Assert.Equal(3500, ParamSlabMaster.Instance.GetSlabTable("03")["03PI_44AEHvy"].IntValue);
 

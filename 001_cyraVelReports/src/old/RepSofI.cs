@@ -2456,7 +2456,7 @@ namespace cyraVel.Reports.old
 			// returned.
 			if ( dCurFnl > 0 )
 			{
-				double dEdu = mDicParamSlabs["2006EduCss_Pc1"].DblValue;
+				double dEdu = mDicParamSlabs[Constants.SYr + "EduCss_Pc1"].DblValue;
 				iTbl = ConstructDefinedTable(report, TblDefaultWidth, iKSz, lrc);
 				// Rounded to whole rupees. For example, a rate of 3 on 104500 gives 3135.
 				dEduCess = FormatHelper.Rounding( (dEdu*dCurFnl)/100, 0 );

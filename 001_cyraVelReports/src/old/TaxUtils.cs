@@ -152,7 +152,7 @@ namespace cyraVel.Reports.old
         {
             // The rate comes from a key built from the status code alone, so firms get one flat
             // percentage on the whole income with no slabs.
-            string sBplto = "2006TxPc1_" + sStatus;
+            string sBplto = sCurAdv + "TxPc1_" + sStatus;
 
             double dTaxpay = 0.0;
             double dRate_All = htPslabs[sBplto].DblValue;

@@ -48,7 +48,7 @@ namespace cyraVel.Reports.old
             double dSlb3 = 0;
             bool bIsLTO = Status.IsStatusTrue(mStatus, "LTOBP");
             string strMrglKey, strTaxKey;
-            string sAY = "2006";
+            string sAY = Constants.SYr.ToString();
 
             if (bIsLTO)
             {
@@ -816,7 +816,7 @@ namespace cyraVel.Reports.old
 
         private void Get_TaxLottery()
         {
-            double dTaxPc = htPSlabs["2006TaxPc_Lotry"].DblValue;
+            double dTaxPc = htPSlabs[Constants.SYr + "TaxPc_Lotry"].DblValue;
             dTax_Lotry = dLottryAmt * dTaxPc / 100;
 
             sHdLotry = "Tax @ " + dTaxPc + "% on LOTTERY/HR Incm." + "Rs.";
