@@ -12,6 +12,8 @@ namespace cyraVel.Common
 	public static class UtilsDate
 	{
 		public const string DateFormat = "dd/MM/yyyy";
+		/// <summary>What a date box shows while it holds no date.</summary>
+		public const string DatePlaceholder = "dd/mm/yyyy";
 		private static readonly string[] sFormats = { "dd/MM/yyyy", "d/M/yyyy", "dd/MM/yy", "d/M/yy", "dd-MM-yyyy", "d-M-yyyy", "dd.MM.yyyy" };
 
 		public static readonly DateTime DateBad = DateTime.MinValue;
@@ -65,7 +67,7 @@ namespace cyraVel.Common
 		/// <summary>Validating handler of a date text box: text that is no date is refused.</summary>
 		public static void ValidatingDate(object sender, CancelEventArgs e) {
 			Control lCtrl = sender as Control;
-			if (lCtrl == null || !UtilsString.HasContent(lCtrl.Text))
+			if (lCtrl == null || !UtilsString.HasContent(lCtrl.Text) || lCtrl.Text == DatePlaceholder)
 				return;
 			if (!HasDate(StringToDate(lCtrl.Text))) {
 				MessageBox.Show("Invalid date: " + lCtrl.Text + "\nEnter it as " + DateFormat.ToUpper(), "Date");
@@ -73,21 +75,25 @@ namespace cyraVel.Common
 			}
 		}
 
-		/// <summary>Enter handler of a date text box: an empty box starts with today's date, selected.</summary>
+		/// <summary>Enter handler of a date text box: a box with no date starts with today's date, selected.</summary>
 		public static void EnterDate(object sender, EventArgs e) {
 			TextBoxBase lTb = sender as TextBoxBase;
 			if (lTb == null)
 				return;
-			if (!UtilsString.HasContent(lTb.Text))
+			if (!HasDate(StringToDate(lTb.Text)))
 				lTb.Text = DateToString(DateTime.Today);
 			lTb.SelectAll();
 		}
 
-		/// <summary>Leave handler of a date text box: a date is re-written as dd/MM/yyyy.</summary>
+		/// <summary>Leave handler of a date text box: a date is re-written as dd/MM/yyyy, an empty box shows the placeholder.</summary>
 		public static void LeaveDate(object sender, EventArgs e) {
 			Control lCtrl = sender as Control;
-			if (lCtrl != null && HasDate(StringToDate(lCtrl.Text)))
+			if (lCtrl == null)
+				return;
+			if (HasDate(StringToDate(lCtrl.Text)))
 				lCtrl.Text = ValidStringDate(lCtrl.Text);
+			else if (!UtilsString.HasContent(lCtrl.Text))
+				lCtrl.Text = DatePlaceholder;
 		}
 	}
 }
