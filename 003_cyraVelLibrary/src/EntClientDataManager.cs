@@ -595,6 +595,21 @@ namespace cyraVel.Library
 
         #endregion SalaryInfo Ops
 
+        #region ItFaInfo Ops
+
+        public ItFaInfo ItFaRetrieve(int pYear_CN)
+        {
+            return RemoteServer.ItFaRetrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pYear_CN);
+        }
+
+        public void ItFaSave(ItFaInfo pInfo)
+        {
+            if (!CheckReturnFinalised())
+                RemoteServer.ItFaSave(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pInfo);
+        }
+
+        #endregion ItFaInfo Ops
+
 
 
                 #region HpInfo Ops

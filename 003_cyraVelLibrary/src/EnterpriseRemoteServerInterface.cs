@@ -62,6 +62,8 @@ namespace cyraVel.Library {
 
         SalaryInfo SalaryRetrieve(long pSessionKey, long pCustId);
         void SalarySave(long pSessionKey, long pCustId, SalaryInfo pInfo);
+        ItFaInfo ItFaRetrieve(long pSessionKey, long pCustId, int pYear_CN);
+        void ItFaSave(long pSessionKey, long pCustId, ItFaInfo pInfo);
 
         HpInfo SopRetrieve(long pSessionKey, long pCustId);
         void SopSave(long pSessionKey, long pCustId, HpInfo pInfo);

@@ -58,6 +58,8 @@ namespace cyraVel.Library
         //Income/Expense Methods
         SalaryInfo SalaryRetrieve();
         void SalarySave(SalaryInfo lInfo);
+        ItFaInfo ItFaRetrieve(int pYear_CN);
+        void ItFaSave(ItFaInfo pInfo);
 
         HpInfo SopRetrieve();
         void SopSave(HpInfo lInfo);

@@ -32,6 +32,8 @@ namespace cyraVel.Library
 		 private Mst_Cly_Gi mMstClyGI;
 		 private Anx_Sal_Mn mSalMain;
 		 private Anx_Sal_Othr mSal_Othr;
+		 private Anx_ItFa mItFa;
+		 private Anx_ItFaQd mItFaQd;
 		 private Anx_Hp_Mn mHp_Main;
 		 private Anx_Hp_Othr mHp_Othr;
 		 private Anx_BP_Mn mBp_Main;
@@ -155,6 +157,16 @@ namespace cyraVel.Library
 		 public Anx_Sal_Othr Sal_Othr
 		 {
 			 get { return mSal_Othr; }
+		 }
+
+		 public Anx_ItFa ItFa
+		 {
+			 get { return mItFa; }
+		 }
+
+		 public Anx_ItFaQd ItFaQd
+		 {
+			 get { return mItFaQd; }
 		 }
 
 		 public Anx_Hp_Mn Hp_Main

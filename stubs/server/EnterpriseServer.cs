@@ -386,6 +386,22 @@ namespace cyraVel.Server
 		}
 		public void SalarySave(long pSessionKey, long pCustId, SalaryInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId)); }
 
+		/// <summary>The year's FA amounts, split by their code's section, and its items by kind.</summary>
+		public ItFaInfo ItFaRetrieve(long pSessionKey, long pCustId, int pYear_CN) {
+			return Run(pSessionKey, e => {
+				ItFaInfo lInfo = new ItFaInfo(pYear_CN);
+				lInfo.FaBs = Store.Select<Anx_ItFa>(e, cCust, pCustId, "Year_CN", pYear_CN, "P_Fix_Cd", "ItBs%");
+				lInfo.FaPl = Store.Select<Anx_ItFa>(e, cCust, pCustId, "Year_CN", pYear_CN, "P_Fix_Cd", "ItPl%");
+				lInfo.FaOi = Store.Select<Anx_ItFa>(e, cCust, pCustId, "Year_CN", pYear_CN, "P_Fix_Cd", "ItOi%");
+				lInfo.FaQd = Store.Select<Anx_ItFa>(e, cCust, pCustId, "Year_CN", pYear_CN, "P_Fix_Cd", "ItQd%");
+				lInfo.FaQdTrdg = Store.Select<Anx_ItFaQd>(e, cCust, pCustId, "Year_CN", pYear_CN, "Qd_Type", Anx_ItFaQd.QdTrdg);
+				lInfo.FaQdRm = Store.Select<Anx_ItFaQd>(e, cCust, pCustId, "Year_CN", pYear_CN, "Qd_Type", Anx_ItFaQd.QdRm);
+				lInfo.FaQdFg = Store.Select<Anx_ItFaQd>(e, cCust, pCustId, "Year_CN", pYear_CN, "Qd_Type", Anx_ItFaQd.QdFg);
+				return lInfo;
+			});
+		}
+		public void ItFaSave(long pSessionKey, long pCustId, ItFaInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "Year_CN", pInfo.Year_CN)); }
+
 		private HpInfo HpRetrieve(long pSessionKey, long pCustId, int pSorO, eModules pModule) {
 			return Run(pSessionKey, e => {
 				HpInfo lInfo = Store.Fill(e, new HpInfo(pSorO), cCust, pCustId, "Hp_SO", pSorO, "Module", pModule.ToString());

@@ -299,6 +299,41 @@ namespace cyraVel.Tests.Forms
 		}
 	
 		[Fact]
+		public void FaAmountsSavedAreThereWithTheTradingItemsWhenTheScreenOpensAgain() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+
+				ItFaInfo lStored = new ItFaInfo(1);
+				lStored.FaQdTrdg = new[] { new Anx_ItFaQd { Itm_Name = "Cotton bales", Sales = 120 } };
+				lStored.SetDefaults(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.ItFaSave(lStored);
+
+				FrmAnxItFa lScreen = lClient.Open(new FrmAnxItFa(lClient, 1));
+				DataGridView lBs = (DataGridView)lScreen.Controls.Find("dgvFaBs", true)[0];
+				DataGridViewRow lCapital = lBs.Rows.Cast<DataGridViewRow>().First(r => ((Anx_ItFa)r.DataBoundItem).P_Fix_Cd == "ItBsCptl");
+				lCapital.Cells["dgvcBsFa_Amt"].Value = 50000d;
+				DataGridView lPl = (DataGridView)lScreen.Controls.Find("dgvFaPl", true)[0];
+				DataGridViewRow lSales = lPl.Rows.Cast<DataGridViewRow>().First(r => ((Anx_ItFa)r.DataBoundItem).P_Fix_Cd == "ItPlSales");
+				lSales.Cells["dgvcPlFa_Amt"].Value = 500d;
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				lScreen.Close();
+
+				lScreen = lClient.Open(new FrmAnxItFa(lClient, 1));
+				lBs = (DataGridView)lScreen.Controls.Find("dgvFaBs", true)[0];
+				Assert.Equal(50000, lBs.Rows.Cast<DataGridViewRow>().Select(r => (Anx_ItFa)r.DataBoundItem).Single(a => a.P_Fix_Cd == "ItBsCptl").Fa_Amt);
+				Assert.Equal(500d.ToString("N2"), lScreen.Controls.Find("tbPlCr", true)[0].Text);
+				Anx_ItFaQd lSaved = Assert.Single((System.ComponentModel.BindingList<Anx_ItFaQd>)((DataGridView)lScreen.Controls.Find("dgvQdTrdg", true)[0]).DataSource);
+				Assert.Equal("Cotton bales", lSaved.Itm_Name);
+				Assert.Equal(120, lSaved.Sales);
+				Assert.Empty(lClient.DataManager.ItFaRetrieve(2).FaBs);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+	
+		[Fact]
 		public void AnAdvanceTaxInstalmentTypedIsThereWhenTheScreenOpensAgain() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
