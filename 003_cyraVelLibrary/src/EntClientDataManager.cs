@@ -341,10 +341,18 @@ namespace cyraVel.Library
         
                 #region Mst_Cly_Off Ops
 
+                /// <summary>Raised after a client is made the current one.</summary>
+                public event Action<iClientDataManager> NewClient;
+
                 public Mst_Cly_Off CurrentClient
                {
                    get { return mCurrentClient; }
-                   set { mCurrentClient = value; }
+                   set
+                   {
+                       mCurrentClient = value;
+                       if (value != null && NewClient != null)
+                           NewClient(this);
+                   }
                }
 
                /// <summary>
@@ -586,6 +594,21 @@ namespace cyraVel.Library
         }
 
         #endregion SalaryInfo Ops
+
+        #region ItFaInfo Ops
+
+        public ItFaInfo ItFaRetrieve(int pYear_CN)
+        {
+            return RemoteServer.ItFaRetrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pYear_CN);
+        }
+
+        public void ItFaSave(ItFaInfo pInfo)
+        {
+            if (!CheckReturnFinalised())
+                RemoteServer.ItFaSave(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pInfo);
+        }
+
+        #endregion ItFaInfo Ops
 
 
 
@@ -1187,6 +1210,19 @@ namespace cyraVel.Library
       
         #endregion SalesTax related
 
+        #region eTds Deductor Master
+
+        public Tds_MstDdctrInfo TdsMstDdctrRetrieve()
+        {
+            return RemoteServer.TdsMstDdctrRetrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id);
+        }
+
+        public void TdsMstDdctrSave(Tds_MstDdctrInfo pInfo)
+        {
+            RemoteServer.TdsMstDdctrSave(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pInfo);
+        }
+
+        #endregion eTds Deductor Master
         #region eTds Party Master
 
         public Tds_MstPartyInfo TdsMstPartyRetrieve()
@@ -1217,6 +1253,12 @@ namespace cyraVel.Library
             public void KillMySessions()
             {
                 RemoteServer.KillMySessions(mLoginInfo.SessionKey);
+            }
+
+            /// <summary>The pick-up of a last-year client (part 008), not yet joined.</summary>
+            public void Migrate(Mst_Cly_Off pPrevClient, bool pReplaceIfExists)
+            {
+                throw new NotSupportedException("The pick-up of last year's clients is not yet part of this build.");
             }
 
         #endregion Admin Ops

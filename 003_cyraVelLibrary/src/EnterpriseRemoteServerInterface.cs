@@ -62,6 +62,8 @@ namespace cyraVel.Library {
 
         SalaryInfo SalaryRetrieve(long pSessionKey, long pCustId);
         void SalarySave(long pSessionKey, long pCustId, SalaryInfo pInfo);
+        ItFaInfo ItFaRetrieve(long pSessionKey, long pCustId, int pYear_CN);
+        void ItFaSave(long pSessionKey, long pCustId, ItFaInfo pInfo);
 
         HpInfo SopRetrieve(long pSessionKey, long pCustId);
         void SopSave(long pSessionKey, long pCustId, HpInfo pInfo);
@@ -152,6 +154,8 @@ namespace cyraVel.Library {
 
         void SrvcTaxRetSave(long pSessionKey, long pCustId, SrvcTaxRetInfo pInfo);
         SrvcTaxRetInfo SrvcTaxRetRetrieve(long pSessionKey, long pCustId);
+        void TdsMstDdctrSave(long pSessionKey, long pCustId, Tds_MstDdctrInfo pInfo);
+        Tds_MstDdctrInfo TdsMstDdctrRetrieve(long pSessionKey, long pCustId);
         void TdsMstPartySave(long pSessionKey, long pCustId, Tds_MstPartyInfo pInfo);
         Tds_MstPartyInfo TdsMstPartyRetrieve(long pSessionKey, long pCustId);
 

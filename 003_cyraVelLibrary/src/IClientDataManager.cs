@@ -58,6 +58,8 @@ namespace cyraVel.Library
         //Income/Expense Methods
         SalaryInfo SalaryRetrieve();
         void SalarySave(SalaryInfo lInfo);
+        ItFaInfo ItFaRetrieve(int pYear_CN);
+        void ItFaSave(ItFaInfo pInfo);
 
         HpInfo SopRetrieve();
         void SopSave(HpInfo lInfo);
@@ -152,6 +154,8 @@ namespace cyraVel.Library
         void SrvcTaxRetSave(SrvcTaxRetInfo pInfo);
         SrvcTaxRetInfo SrvcTaxRetRetrieve();
 
+        void TdsMstDdctrSave(Tds_MstDdctrInfo pInfo);
+        Tds_MstDdctrInfo TdsMstDdctrRetrieve();
         void TdsMstPartySave(Tds_MstPartyInfo pInfo);
         Tds_MstPartyInfo TdsMstPartyRetrieve();
 
@@ -165,6 +169,7 @@ namespace cyraVel.Library
         bool LockModule(eModules[] pModules, long pCustId);
         void UnlockModule();
         void KillMySessions();
+        void Migrate(Mst_Cly_Off pPrevClient, bool pReplaceIfExists);
         void Restore(RestoreOptions mRestoreOptions, byte[] lFileBytes);
 
         //mis report

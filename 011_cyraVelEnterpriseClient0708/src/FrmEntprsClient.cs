@@ -9,11 +9,13 @@ using cyraVel.Common;
 using cyraVel.Library;
 using cyraVel.Library;
 using cyraVel.Forms0708;
+using cyraVel.Forms;
 using cyraVel.Reports;
 using cyraVel.Reports.old;
 using sellaVex.Forms;
 using ixdeVo;
 using ixdeVo.Forms0708;
+using ixdeVo.Forms;
 
 using abstraction.tattva.sql;
 
@@ -48,8 +50,7 @@ namespace cyraVel.EnterpriseClient0708
             mDataMngr.NewClient += SetMenuOnStatus;
             mRepMngr = new GeneralReportManager(
                 new DirectoryInfo( Constants.PathRepoTemp ),
-                new DirectoryInfo( Constants.PathRepoCommon ),
-                new DirectoryInfo(Constants.PathRepoXml), this);
+                new DirectoryInfo( Constants.PathRepoCommon ), this);
             // The billing client is built before the FA client because the FA client takes it as a
             // constructor argument.
             mBillClient = new sellaVex.Forms.BillingClientInterface(mSrvrConn, this);
@@ -335,7 +336,7 @@ namespace cyraVel.EnterpriseClient0708
             Process myProc = null;
             // Unless the licence allows multiple instances, finding another running copy shuts
             // this one down.
-            if(!mDataMngr.LoginInfo.License.IsModuleLicensed(LicenseModule.MultipleInstance) &&
+            if(!mDataMngr.LoginInfo.License.IsModuleLicensed(LicenseModule.MultiInstance) &&
                 SingleInstanceApplication.MultiInstance(ref myProc))
             {
                 // show message to the user and shutdown application
@@ -550,7 +551,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstGroups(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstGroup, true, Common.eModules.MstGroup))
+            if (OpenForm(eAccessMngmnt.Group, true, Common.eModules.MstGroup))
             {
                 Form frm = new FrmMstGroup(this);
                 GuiManager.LoadAForm(frm);
@@ -559,7 +560,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstClients(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstCly, true, Common.eModules.MstCly))
+            if (OpenForm(eAccessMngmnt.Client, true, Common.eModules.MstCly))
             {
                 Form frm = new FrmMstCly(this);
                 GuiManager.LoadAForm(frm);
@@ -568,7 +569,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstClyGenInfo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstCly_Info, true, Common.eModules.MstCly_Info))
+            if (OpenForm(eAccessMngmnt.GenInfo, true, Common.eModules.MstCly_Info))
             {
                 Form frm = new FrmMstClyGenInfo(this);
                 GuiManager.LoadAForm(frm);
@@ -582,7 +583,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void OpenMstParticForm()
         {
-            if (OpenForm(eAccessMngmnt.MstPartic, true, Common.eModules.MstPrtc))
+            if (OpenForm(eAccessMngmnt.Partic, true, Common.eModules.MstPrtc))
             {
                 Form frm = new FrmMstPartic(this);
                 GuiManager.LoadAForm(frm);
@@ -594,7 +595,7 @@ namespace cyraVel.EnterpriseClient0708
         /// </summary>
         private void ClickMniMstAnxNotes(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstPartic, true, Common.eModules.MstAnxNotes))
+            if (OpenForm(eAccessMngmnt.Partic, true, Common.eModules.MstAnxNotes))
             {
                 Form frm = new FrmMstAnxNotes(this);
                 GuiManager.LoadAForm(frm);
@@ -603,7 +604,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstUserPara(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.MstStaff_Clies, true, eModules.MstStaff_Clies))
+            if (OpenForm(eAccessMngmnt.UserPara, true, eModules.MstStaff_Clies))
             {
                 Form frm = new FrmMstUserPara(this);
                 GuiManager.LoadAForm(frm);
@@ -612,7 +613,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxSalary(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Salary))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Salary))
             {
                 Form frm = new FrmAnxSalary(this);
                 GuiManager.LoadAForm(frm);
@@ -621,7 +622,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxSop(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_HpSop))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_HpSop))
             {
                 Form frm = new FrmAnxHp(this, Common.eModules.Anx_HpSop);
                 GuiManager.LoadAForm(frm);
@@ -630,7 +631,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxOhp(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_HpOhp))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_HpOhp))
             {
                 Form frm = new FrmAnxHp(this, Common.eModules.Anx_HpOhp);
                 GuiManager.LoadAForm(frm);
@@ -639,7 +640,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBp(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Bp))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Bp))
             {
                 Form frm = new FrmAnxBp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -648,7 +649,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpSpecIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpSpecI))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpSpecI))
             {
                 Form frm = new FrmAnxBpSpecI(this, 1);
                 GuiManager.LoadAForm(frm);
@@ -657,7 +658,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpPtnrBenf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpPtnrBenf))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpPtnrBenf))
             {
                 Form frm = new FrmAnxBpPtnrBenf(this);
                 GuiManager.LoadAForm(frm);
@@ -666,7 +667,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpSpf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpSpf))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpSpf))
             {
                 Form frm = new FrmAnxBpSpf(this);
                 GuiManager.LoadAForm(frm);
@@ -675,7 +676,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpUrf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpUrf))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpUrf))
             {
                 Form frm = new FrmAnxBpUrf(this);
                 GuiManager.LoadAForm(frm);
@@ -684,7 +685,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpPi(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_BpPi))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpPi))
             {
                 Form frm = new FrmAnxBpPi(this);
                 GuiManager.LoadAForm(frm);
@@ -693,7 +694,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgCurr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Cg_Curr))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Cg_Curr))
             {
                 // The current-year menu passes 1 here, and the next-year menu passes 2 to the same
                 // form.
@@ -704,7 +705,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgDmdIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Cg_DmdIncm))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Cg_DmdIncm))
             {
                 Form frm = new FrmAnxCgDeemdI(this);
                 GuiManager.LoadAForm(frm);
@@ -713,7 +714,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgNextYr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Cg_Next))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Cg_Next))
             {
                 Form frm = new FrmAnxCg(this, 2, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -722,7 +723,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxIfos(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Ifos))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Ifos))
             {
                 Form frm = new FrmAnxIfos(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -731,7 +732,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxDuc6A(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Duc6A))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Duc6A))
             {
                 Form frm = new FrmAnxDuc6A(this);
                 GuiManager.LoadAForm(frm);
@@ -740,7 +741,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxUnAbsLoss(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_UnAbsLoss))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_UnAbsLoss))
             {
                 Form frm = new FrmAnxUnAbsLoss(this);
                 GuiManager.LoadAForm(frm);
@@ -750,7 +751,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxTaxPd_AST(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_TaxPdAST))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_TaxPdAST))
             {
                 Form frm = new FrmAnxTaxPd_AST(this);
                 GuiManager.LoadAForm(frm);
@@ -759,7 +760,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxMinorIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Minor))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Minor))
             {
                 Form frm = new FrmAnxMinor(this);
                 GuiManager.LoadAForm(frm);
@@ -768,7 +769,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxXmptIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Xmpt))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Xmpt))
             {
                 Form frm = new FrmAnxXmptIncm(this);
                 GuiManager.LoadAForm(frm);
@@ -777,7 +778,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxXmpt_11(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_Xmpt_11))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Xmpt_11))
             {
                 Form frm = new FrmAnxXmpt_11(this);
                 GuiManager.LoadAForm(frm);
@@ -786,7 +787,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxAopAgri(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_AopAgri))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_AopAgri))
             {
                 Form frm = new FrmAnxAopAgri(this);
                 GuiManager.LoadAForm(frm);
@@ -795,16 +796,16 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxChllnNtry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_ChllnNtry))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_ChllnNtry))
             {
-                Form frm = new FrmAnxChllnNtry(this, 2);
+                Form frm = new FrmAnxChllnNtry(this);
                 GuiManager.LoadAForm(frm);
             }
         }
 
         private void ClickMniAnxDocXmptList(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_DocXmptList))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_DocXmptList))
             {
                 Form frm = new FrmAnxDocsXmptList(this);
                 GuiManager.LoadAForm(frm);
@@ -813,7 +814,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxAdvTxCal(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_AdvTxCal))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_AdvTxCal))
             {
                 Form frm = new FrmAnxAdvTxCal(this);
                 GuiManager.LoadAForm(frm);
@@ -822,7 +823,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxTdsSalary(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_TdsSal))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_TdsSal))
             {
                 Form frm = new FrmAnxTdsSal(this);
                 GuiManager.LoadAForm(frm);
@@ -831,7 +832,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCoDstrbtdProf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_CoDstrbtdProfit))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_CoDstrbtdProfit))
             {
                 Form frm = new FrmAnxCoDstrbtdProfit(this);
                 GuiManager.LoadAForm(frm);
@@ -840,7 +841,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnx_ItFa(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_ItFa))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_ItFa))
             {
                 Form frm = new FrmAnxItFa( this, 1);
                 GuiManager.LoadAForm(frm);
@@ -849,11 +850,9 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFbtEntries(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_FringeBTax))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_FringeBTax))
             {
-                // The entries menu passes 1, and the next-year entries menu passes 2 to the same
-                // form.
-                Form frm = new FrmAnxFringeBTax(this, 1);
+                Form frm = new FrmAnxFringeBTax(this);
                 GuiManager.LoadAForm(frm);
             }                        
         }
@@ -866,7 +865,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe8))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe8))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe8);
                 }
@@ -875,31 +874,31 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFbtChllns(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Fbt_ChllnNtry))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Fbt_ChllnNtry))
             {
-                Form frm = new FrmAnxChllnNtry(this, 3);
+                Form frm = new FrmAnxChllnNtry(this);
                 GuiManager.LoadAForm(frm);
             }            
         }
 
         private void ClickMniFbtNxtYrEntries(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Anx_FringeBTax))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_FringeBTax))
             {
-                Form frm = new FrmAnxFringeBTax(this, 2);
+                Form frm = new FrmAnxFringeBTax(this);
                 GuiManager.LoadAForm(frm);
             }            
         }
         private void ClickMniFbtRetFiledReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.FBT_RetFylgReg))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.FBT_RetFylgReg))
             {
-                RepManager.FBT_RetFylgReg(1);
+                RepManager.RetFylgReg();
             }            
         }
         private void ClickMniRepSofI(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Sofi))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Sofi))
             {
                 RepManager.StmntOfIncome();
             }
@@ -907,7 +906,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniRepOtherForms(object sender, EventArgs e)
         {   // Other remaining Reports...
-            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Oth_Forms))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Oth_Forms))
             {
                 Form frm = new FrmRepOtherForm(this);
                 GuiManager.LoadAForm(frm);
@@ -916,7 +915,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniRepClyInfo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Cly_Info))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Cly_Info))
             {
                 Form frm = new FrmRepClyInfo(this);
                 GuiManager.LoadAForm(frm);
@@ -929,7 +928,7 @@ namespace cyraVel.EnterpriseClient0708
             // closes forms again, but if any form stays open nothing further happens.
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe1))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe1))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe1);
                 }
@@ -940,7 +939,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe6))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe6))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe6);
                 }
@@ -951,7 +950,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe2))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe2))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe2);
                 }
@@ -962,7 +961,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe3))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe3))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe3);
                 }
@@ -973,7 +972,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe4))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe4))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe4);
                 }
@@ -984,7 +983,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe5))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe5))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe5);
                 }
@@ -995,7 +994,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe7))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe7))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe7);
                 }
@@ -1006,7 +1005,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_Fe8))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe8))
                 {
                     RepManager.RetForms(Common.eModules.Rep_Fe8);
                 }
@@ -1017,16 +1016,16 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (GuiManager.CloseForms())
             {
-                if (OpenForm(eAccessMngmnt.Reports, true, Common.eModules.Rep_F_Anx))
+                if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_F_Anx))
                 {
-                    RepManager.RetForms_Anx(Common.eModules.Rep_F_Anx);
+                    RepManager.RetForms(Common.eModules.Rep_F_Anx);
                 }
             }            
         }
 
         private void ClickMniUtlAppntmt(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_Appntmt))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_Appntmt))
             {
                 Form frm = new FrmUtlAppntmt(this);
                 GuiManager.LoadAForm(frm);
@@ -1035,7 +1034,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlLibrry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_Library))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_Library))
             {
                 Form frm = new FrmUtlLibrary(this);
                 GuiManager.LoadAForm(frm);
@@ -1044,7 +1043,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlInOut(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_InOut))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_InOut))
             {
                 Form frm = new FrmUtlInOut(this);
                 GuiManager.LoadAForm(frm);
@@ -1053,7 +1052,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlOpMntnc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_OpMntnc))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_OpMntnc))
             {
                 Form frm = new FrmUtlOpMntnc(this);
                 GuiManager.LoadAForm(frm);
@@ -1062,7 +1061,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlMailLbl(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_MailLblEml))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_MailLblEml))
             {
                 Form frm = new FrmMlLblEml(this);
                 GuiManager.LoadAForm(frm);
@@ -1124,7 +1123,7 @@ namespace cyraVel.EnterpriseClient0708
         /// </summary>
         private void clickmniUtlPickClient(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Utl_PickClient))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_PickClient))
             {
                 // Call the CLIENT_LIST form to display the prev list (last year) and ask for a file no
                 // and a type of migration (wheather to replace or not) . . .
@@ -1259,7 +1258,7 @@ namespace cyraVel.EnterpriseClient0708
         }
         private void ClickMniBylRepBylReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillRegistr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillRegistr))
             {
                 mBillClient.ReportMgr.BillRegister();
             }
@@ -1267,7 +1266,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepPndgBylReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_PndgBillRegstr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_PndgBillRegstr))
             {
                 mBillClient.ReportMgr.PndgBillReg();
             }
@@ -1275,7 +1274,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepRmndrLttr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_PmntRmndr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_PmntRmndr))
             {
                 mBillClient.ReportMgr.PymntReminder();
             }
@@ -1283,7 +1282,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepClyNotByld(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_ClyNotBilled))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_ClyNotBilled))
             {
                 mBillClient.ReportMgr.ClyNotBilled();
             }
@@ -1291,7 +1290,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepCatgryWise(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillCateg))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillCateg))
             {
                 mBillClient.ReportMgr.Bill4Categ();
             }
@@ -1299,7 +1298,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepSrvcTaxChrgd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillServiceTax))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillServiceTax))
             {
                 mBillClient.ReportMgr.SrvcTaxChargedReg();
             }
@@ -1307,7 +1306,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepRcptReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_RcptRegistr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_RcptRegistr))
             {
                 mBillClient.ReportMgr.RcptRegister();
             }
@@ -1315,7 +1314,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepSrvcTaxCollctd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_ShrCollected))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_ShrCollected))
             {
                 mBillClient.ReportMgr.SrvcTaxCollctdReg();
             }
@@ -1323,7 +1322,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepAdjReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BillReports, true, Common.eModules.Bil_BillRcptAdj))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillRcptAdj))
             {
                 mBillClient.ReportMgr.AdjRegister();
             }
@@ -1335,7 +1334,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyGroup(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyGrp))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyGrp))
             {
                 Form frm = new FrmFaClyGrp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1344,7 +1343,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyAccs))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyAccs))
             {
                 Form frm = new FrmFaClyAcc(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1353,7 +1352,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyTrans(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyTrans))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyTrans))
             {
                 Form frm = new FrmFaClyTrans(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1362,7 +1361,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyDprctn(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyDprcn))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyDprcn))
             {
                 Form frm = new FrmFaClyDprn(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1371,7 +1370,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyMisc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyMisc))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyMisc))
             {
                 Form frm = new FrmFaClyMisc(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1380,12 +1379,12 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaBankReco(object sender, EventArgs e)
         {
-            OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaClyBnkReco);   
+            OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyBnkReco);   
         }
 
         private void ClickMniFaMstGroup(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaMstGrp))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMstGrp))
             {
                 Form frm = new FrmFaMstGrp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1394,7 +1393,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaMstAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaMstAccs))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMstAccs))
             {
                 Form frm = new FrmFaMstAccs(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1403,7 +1402,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaMstNrrtns(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Fa, true, Common.eModules.FaMstNarr))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMstNarr))
             {
                 Form frm = new FrmFaMstNrrtn(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1415,7 +1414,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepTrialBal(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepTrialBal))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepTrialBal))
             {
                 mFaClient.ReportMngr.TrialBal();
             }
@@ -1423,14 +1422,14 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepProfitLoss(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepPL))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepPL))
             {
                 mFaClient.ReportMngr.ProfitLoss();
             }
         }
         private void ClickMniFaRepBalSheet(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepBalSheet))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepBalSheet))
             {
                 mFaClient.ReportMngr.BalSheet();
             } 
@@ -1438,7 +1437,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepGenLedger(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepGenLedgr))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepGenLedgr))
             {
                 mFaClient.ReportMngr.GenLedger();
             }
@@ -1446,7 +1445,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepCostCntrSmmry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepCstCntrSmmry))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepCstCntrSmmry))
             {
                 mFaClient.ReportMngr.CostCntrSmmry();
             }
@@ -1454,7 +1453,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepAccSummry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepAccSmmry))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepAccSmmry))
             {
                 mFaClient.ReportMngr.AccSummry();
             }
@@ -1462,7 +1461,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepStFrmgAcc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaReports, true, Common.eModules.FaRepStFrmng))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepStFrmng))
             {
                 mFaClient.ReportMngr.StFrmgAcc();
             }
@@ -1472,7 +1471,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSTxChallan(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common.eModules.SrvcTaxChln))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.SrvcTaxChln))
             {
                 Form frm = new FrmSrvcTxChlln(this);
                 GuiManager.LoadAForm(frm);
@@ -1481,7 +1480,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSrvcTxMst(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common.eModules.SrvcTaxMst))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.SrvcTaxMst))
             {
                 Form frm = new FrmSrvcTxMst(this);
                 GuiManager.LoadAForm(frm);
@@ -1490,7 +1489,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSrvcTxReturn(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ServiceTax, true, Common.eModules.SrvcTaxRet))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.SrvcTaxRet))
             {
                 Form frm = new FrmSrvcTxRet(this);
                 GuiManager.LoadAForm(frm);
@@ -1561,7 +1560,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             // DOS migration goes through OpenForm with its own AdminMigr right, unlike the other
             // admin items.
-            if (OpenForm(eAccessMngmnt.AdminMigr, true, Common.eModules.AdminMigr)) {
+            if (OpenForm(eAccessMngmnt.List, true, Common.eModules.AdminMigr)) {
                 FrmDosMigration frm;
                 frm = new FrmDosMigration(this);
                 mGuiMngr.LoadAForm(frm);
@@ -1573,7 +1572,7 @@ namespace cyraVel.EnterpriseClient0708
         #region TDS's Menus
         private void ClickMni_TdsMstDdctr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Tds_DdtrMst))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Tds_DdtrMst))
             {
                 Form frm = new FrmTds_MstDdctr(this);
                 GuiManager.LoadAForm(frm);
@@ -1582,7 +1581,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMni_TdsMstPty(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.All, true, Common.eModules.Tds_PtyMst))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Tds_PtyMst))
             {
                 Form frm = new FrmTds_MstParty(this);
                 GuiManager.LoadAForm(frm);
@@ -1610,7 +1609,7 @@ namespace cyraVel.EnterpriseClient0708
                 ePermission authRes = mDataMngr.Permit(AccsMngmt);
                 switch (authRes)
                 {
-                    case ePermission.AuthPermitted:
+                    case ePermission.Granted:
                         try
                         {
                             // A false from LockModule returns false with no message. An exception
@@ -1623,7 +1622,7 @@ namespace cyraVel.EnterpriseClient0708
                             HandleException(exp);
                         }
                         break;
-                    case ePermission.AuthNotPermitted:
+                    case ePermission.Denied:
                         MessageBox.Show(
                             mDataMngr.LoginInfo.Staff.Staff_Nm +
                             " DOES NOT HAVE ADEQUATE RIGHTS FOR SELECTED MODULE " +
@@ -1632,7 +1631,7 @@ namespace cyraVel.EnterpriseClient0708
                             " INADEQUATE RIGHTS  ! ! !",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
-                    case ePermission.NotLogin:
+                    case ePermission.Login:
                         MessageBox.Show("Please LOGIN  &  Come Back   . . .",
                         " UNIDENTIFIED  USER  ! ! !",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -4,9 +4,11 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using ixdeVo.Library;
+using Messages = ixdeVo.Forms0708.Messages;
+using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Library;
-using IxdeVo.Reports;
+using ixdeVo.Reports;
 using sellaVex.Library ;
 
 namespace ixdeVo.Forms

@@ -1,0 +1,131 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Runtime.Serialization.Formatters;
+using System.Windows.Forms;
+using cyraVel.Common;
+using cyraVel.EnterpriseClient0708;
+using cyraVel.Library;
+using cyraVel.Server;
+using cyraVel.Tests.Server;
+using Xunit;
+
+namespace cyraVel.Tests.Client
+{
+	/// <summary>
+	/// The program's main window as Program.Main starts it, against the server stand-in served in
+	/// this process, here also at the port the client connects to: login from its menu, a client
+	/// picked by File #, and each annexure screen opened from its menu item. A timer closes each
+	/// modal message box as it opens and keeps its caption.
+	/// </summary>
+	[Collection("server")]
+	public class EnterpriseClientTests
+	{
+		private static bool sClientPort;
+		private readonly ServerFixture mServer;
+		private readonly List<string> mModals = new List<string>();
+
+		public EnterpriseClientTests(ServerFixture pServer) {
+			mServer = pServer;
+			lock (typeof(EnterpriseClientTests)) {
+				if (sClientPort) return;
+				IDictionary lProps = new Hashtable();
+				lProps["port"] = Constants.PORTNO_REMOTING;
+				lProps["name"] = "cyraVel.Tests.ClientPort";
+				BinaryServerFormatterSinkProvider lSink = new BinaryServerFormatterSinkProvider();
+				lSink.TypeFilterLevel = TypeFilterLevel.Full;
+				ChannelServices.RegisterChannel(new TcpChannel(lProps, new BinaryClientFormatterSinkProvider(), lSink), false);
+				sClientPort = true;
+			}
+		}
+
+		private static void Pump() {
+			DateTime lEnd = DateTime.Now.AddMilliseconds(400);
+			while (DateTime.Now < lEnd) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+		}
+
+		private static IEnumerable<TextBox> Boxes(Control pParent) {
+			foreach (Control lChild in pParent.Controls) {
+				if (lChild is TextBox) yield return (TextBox)lChild;
+				foreach (TextBox lBox in Boxes(lChild)) yield return lBox;
+			}
+		}
+
+		private static IEnumerable<ToolStripMenuItem> Items(ToolStripItemCollection pItems) {
+			foreach (ToolStripMenuItem lItem in pItems.OfType<ToolStripMenuItem>()) {
+				yield return lItem;
+				foreach (ToolStripMenuItem lSub in Items(lItem.DropDownItems)) yield return lSub;
+			}
+		}
+
+		private static ToolStripMenuItem Menu(FrmEntprsClient pClient, string pName) {
+			return Items(pClient.MainMenuStrip.Items).First(i => i.Name == pName);
+		}
+
+		private void Login(FrmEntprsClient pClient, string pPassword) {
+			Menu(pClient, "mniLogin").PerformClick();
+			Pump();
+			Form lLogin = pClient.MdiChildren.Single();
+			List<TextBox> lBoxes = Boxes(lLogin).ToList();
+			lBoxes.Single(b => b.PasswordChar == '\0' && !b.UseSystemPasswordChar).Text = EnterpriseServer.cAdminCd;
+			lBoxes.Single(b => b.PasswordChar != '\0' || b.UseSystemPasswordChar).Text = pPassword;
+			lLogin.AcceptButton.PerformClick();
+			Pump();
+		}
+
+		[Fact]
+		public void TheClientLogsInPicksAFileAndOpensEachAnnexureScreen() {
+			new Tests.Server.Client(mServer.Uri).Data.ResetAdminPwd();
+			using (Timer lModalCloser = new Timer { Interval = 100 })
+			using (FrmEntprsClient lClient = new FrmEntprsClient()) {
+				lModalCloser.Tick += delegate {
+					foreach (Form lForm in Application.OpenForms) {
+						if (lForm.Modal) { mModals.Add(lForm.Text); lForm.Close(); break; }
+					}
+				};
+				lModalCloser.Start();
+				lClient.Show();
+				Pump();
+				Assert.False(Menu(lClient, "mniAnnexures").Enabled);
+
+				Login(lClient, "not the password");
+				Assert.Equal("Authentication Exception !!", mModals.Last());
+				Assert.False(lClient.DataManager.IsLoggedIn);
+				Login(lClient, EnterpriseServer.cAdminPwd);
+				Assert.True(lClient.DataManager.IsLoggedIn);
+				Assert.Equal("Logout", Menu(lClient, "mniLogin").Text);
+				Assert.False(Menu(lClient, "mniAnnexures").Enabled);
+
+				string lCode = "C" + DateTime.Now.Ticks % 100000;
+				GroupInfo lGroups = new GroupInfo();
+				lGroups.Groups = new Mst_Cly_Group[] { new Mst_Cly_Group { Grp_Code = lCode, Grp_Name = "Client test" } };
+				lClient.DataManager.GroupSave(lGroups);
+				long lGroup = lClient.DataManager.GroupsRetrieve().Groups.First(g => g.Grp_Code == lCode).Grp_Id;
+				lClient.DataManager.ClientSave(new Mst_Cly_Off { Cust_Cd = lCode, Cust_Nm = "Client test", Status = "I", Grp_Id = lGroup });
+				Menu(lClient, "mniFileNo").PerformClick();
+				Pump();
+				((FrmFileNoList)lClient.MdiChildren.Single()).ShowDialog(lCode);
+				Assert.Equal(lCode, lClient.CurrentClient.Cust_Cd);
+				Assert.True(Menu(lClient, "mniAnnexures").Enabled);
+				// An individual (status I) has salary TDS and no distributed profits.
+				Assert.True(Menu(lClient, "mniAnxTdsSal").Enabled);
+				Assert.False(Menu(lClient, "mniAnxMoCoDstrbtdProf").Enabled);
+
+				foreach (ToolStripMenuItem lItem in Items(Menu(lClient, "mniAnnexures").DropDownItems)
+					.Where(i => i.Enabled && i.DropDownItems.Count == 0).ToList()) {
+					Assert.True(lClient.GuiManager.CloseForms(), lItem.Text);
+					int lModals = mModals.Count;
+					lItem.PerformClick();
+					Pump();
+					Assert.True(lClient.MdiChildren.Length == 1, lItem.Text + " opened no screen");
+					Assert.True(lModals == mModals.Count, lItem.Text + ": " + string.Join(", ", mModals.Skip(lModals)));
+				}
+				lClient.GuiManager.CloseForms();
+				lClient.Logout();
+			}
+		}
+	}
+}
