@@ -299,6 +299,87 @@ namespace cyraVel.Tests.Forms
 		}
 	
 		[Fact]
+		public void AnAmountTypedInTheParameterGridIsSavedWithTheEmployer() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				SalaryInfo lStored = new SalaryInfo();
+				lStored.SalariesMn = new[] { new Anx_Sal_Mn { Co_Ctr = 1, Co_Name = "Acme Ltd", Sal_Amt = 300000 } };
+				lStored.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.SalarySave(lStored);
+
+				FrmAnxSalary lScreen = lClient.Open(new FrmAnxSalary(lClient));
+				DataGridView lParams = ((NewPrmCtrl)lScreen.Controls.Find("npcSal", true)[0]).DgvParam;
+				int lDa = lParams.Rows.Cast<DataGridViewRow>().First(r => ((Parameter)r.DataBoundItem).P_Fix_Cd == "01_Mn_DrnsAllwc").Index;
+				int lAmount = lParams.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "P_Amount").Index;
+				lParams.CurrentCell = lParams[lAmount, lDa];
+				lParams.BeginEdit(true);
+				lParams.EditingControl.Text = "25000";
+				lParams.CurrentCell = lParams[lAmount, lDa + 1];
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+
+				Anx_Sal_Othr lSaved = Assert.Single(Assert.Single(lClient.DataManager.SalaryRetrieve().SalariesMn).OthersAllc);
+				Assert.Equal("01_Mn_DrnsAllwc", lSaved.P_Fix_Cd);
+				Assert.Equal(25000, lSaved.Amt1);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void ASalaryScreenWithNoEmployerClosesWithoutAnError() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				Exception lThrown = null;
+				System.Threading.ThreadExceptionEventHandler lCatch = (s, e) => lThrown = e.Exception;
+				Application.ThreadException += lCatch;
+				try {
+					lClient.Open(new FrmAnxSalary(lClient)).Close();
+				} finally {
+					Application.ThreadException -= lCatch;
+				}
+				Assert.Null(lThrown);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void FaAmountsSavedAreThereWithTheTradingItemsWhenTheScreenOpensAgain() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+
+				ItFaInfo lStored = new ItFaInfo(1);
+				lStored.FaQdTrdg = new[] { new Anx_ItFaQd { Itm_Name = "Cotton bales", Sales = 120 } };
+				lStored.SetDefaults(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.ItFaSave(lStored);
+
+				FrmAnxItFa lScreen = lClient.Open(new FrmAnxItFa(lClient, 1));
+				DataGridView lBs = (DataGridView)lScreen.Controls.Find("dgvFaBs", true)[0];
+				DataGridViewRow lCapital = lBs.Rows.Cast<DataGridViewRow>().First(r => ((Anx_ItFa)r.DataBoundItem).P_Fix_Cd == "ItBsCptl");
+				lCapital.Cells["dgvcBsFa_Amt"].Value = 50000d;
+				DataGridView lPl = (DataGridView)lScreen.Controls.Find("dgvFaPl", true)[0];
+				DataGridViewRow lSales = lPl.Rows.Cast<DataGridViewRow>().First(r => ((Anx_ItFa)r.DataBoundItem).P_Fix_Cd == "ItPlSales");
+				lSales.Cells["dgvcPlFa_Amt"].Value = 500d;
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				lScreen.Close();
+
+				lScreen = lClient.Open(new FrmAnxItFa(lClient, 1));
+				lBs = (DataGridView)lScreen.Controls.Find("dgvFaBs", true)[0];
+				Assert.Equal(50000, lBs.Rows.Cast<DataGridViewRow>().Select(r => (Anx_ItFa)r.DataBoundItem).Single(a => a.P_Fix_Cd == "ItBsCptl").Fa_Amt);
+				Assert.Equal(500d.ToString("N2"), lScreen.Controls.Find("tbPlCr", true)[0].Text);
+				Anx_ItFaQd lSaved = Assert.Single((System.ComponentModel.BindingList<Anx_ItFaQd>)((DataGridView)lScreen.Controls.Find("dgvQdTrdg", true)[0]).DataSource);
+				Assert.Equal("Cotton bales", lSaved.Itm_Name);
+				Assert.Equal(120, lSaved.Sales);
+				Assert.Empty(lClient.DataManager.ItFaRetrieve(2).FaBs);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+	
+		[Fact]
 		public void AnAdvanceTaxInstalmentTypedIsThereWhenTheScreenOpensAgain() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
