@@ -1114,15 +1114,15 @@ namespace cyraVel.Forms
         private void ValidatingDate234(object sender, CancelEventArgs e)
         {
             string vMsg;
-            // Dates before 1 April of Constants.SYr are refused; the placeholder text counts as no
-            // date and passes.
+            // Dates before 1 April of Constants.SYr are refused; the placeholder text and an empty box
+            // count as no date and pass.
             var vLowestDate = new DateTime(Constants.SYr, 4, 1);
             // The format check runs first; DateTime.Parse is reached only when it did not cancel.
             UtilsDate.ValidatingDate(sender, e);
             if (!e.Cancel)
             {
                 string vStr = ((TextBox)sender).Text;
-                if (!vStr.Equals("dd/mm/yyyy"))
+                if (!vStr.Equals("dd/mm/yyyy") && UtilsString.HasContent(vStr))
                 {
                     var vDate = DateTime.Parse(vStr);
                     if (vDate < vLowestDate)

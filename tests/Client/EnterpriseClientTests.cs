@@ -13,7 +13,7 @@ using cyraVel.Server;
 using cyraVel.Tests.Server;
 using Xunit;
 
-namespace cyraVel.Tests.Client
+namespace cyraVel.Tests.MainWindow
 {
 	/// <summary>
 	/// The program's main window as Program.Main starts it, against the server stand-in served in
@@ -116,7 +116,7 @@ namespace cyraVel.Tests.Client
 
 				foreach (ToolStripMenuItem lItem in Items(Menu(lClient, "mniAnnexures").DropDownItems)
 					.Where(i => i.Enabled && i.DropDownItems.Count == 0).ToList()) {
-					Assert.True(lClient.GuiManager.CloseForms(), lItem.Text);
+					Assert.True(lClient.GuiManager.CloseForms(), lItem.Text + ": " + string.Join(", ", lClient.MdiChildren.Select(f => f.Text)) + " stays open");
 					int lModals = mModals.Count;
 					lItem.PerformClick();
 					Pump();
