@@ -22,7 +22,8 @@ namespace cyraVel.EnterpriseClient0708 {
 			try {
 				log4net.Config.XmlConfigurator.Configure();
 
-				Application.CurrentCulture = 
+				// Mono's Application.CurrentCulture leaves the thread's culture, which parses the dates.
+				Application.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture =
 					System.Globalization.CultureInfo.GetCultureInfo("en-GB");
 				Application.EnableVisualStyles();
 
