@@ -1276,10 +1276,12 @@ namespace cyraVel.Library
                 RemoteServer.KillMySessions(mLoginInfo.SessionKey);
             }
 
-            /// <summary>The pick-up of a last-year client (part 008), not yet joined.</summary>
+            /// <summary>The pick-up of a last-year client (part 008), which stays out of the build (README).</summary>
             public void Migrate(Mst_Cly_Off pPrevClient, bool pReplaceIfExists)
             {
-                throw new NotSupportedException("The pick-up of last year's clients is not yet part of this build.");
+                throw new NotSupportedException("Pick-up of last year's clients is not in this build: it copies last year's "
+                    + "tables to this year's, and this build holds one year's data (cs0607), so it would read and write the "
+                    + "same tables (with replace, delete the client it copies).");
             }
 
         #endregion Admin Ops
