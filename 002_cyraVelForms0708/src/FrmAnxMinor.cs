@@ -396,6 +396,7 @@ namespace cyraVel.Forms0708
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = " INCOME  TO  BE  CLUBBED";
 			this.Shown += new System.EventHandler(ShownFrmAnxMinor);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(FrmClosing);
 			((System.ComponentModel.ISupportInitialize)(this.dgvMinor)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();

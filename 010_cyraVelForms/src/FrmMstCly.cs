@@ -307,6 +307,15 @@ namespace cyraVel.Forms
 				lPages[lPage].Controls.Add(lBox);
 			}
 			this.cmbR_DueDt_Str.DropDownStyle = this.cmbA_DueDt_Str.DropDownStyle = this.cmbFA_DueDt_Str.DropDownStyle = ComboBoxStyle.DropDown;
+			// A due-date box with no date shows the placeholder, as the screens' date boxes start and
+			// leave, and ValidateForm takes it for the first due date; set from code (a client bound),
+			// not typed into, the box shows it at once.
+			foreach (ComboBox lDue in new ComboBox[] { this.cmbR_DueDt_Str, this.cmbA_DueDt_Str, this.cmbFA_DueDt_Str })
+			{
+				lDue.Leave += new System.EventHandler(this.LeaveDate);
+				lDue.TextChanged += (s, e) => { if (!((Control)s).ContainsFocus) this.LeaveDate(s, e); };
+				lDue.Text = UtilsDate.DatePlaceholder;
+			}
 			this.tbCust_Cd.Validating += new System.ComponentModel.CancelEventHandler(this.ValidatingCustCode);
 			this.tbCust_Cd.Leave += new System.EventHandler(this.LeaveCustCode);
 			this.tbAnx_Note.Multiline = true;

@@ -177,34 +177,56 @@ namespace cyraVel.Server
 			});
 		}
 
-		/// <summary>A client's rows in every table that holds a Cust_Id.</summary>
+		/// <summary>A client's rows in every table that holds a Cust_Id, its accounts' too.</summary>
 		public byte[] FileBackup(long pSessionKey, long pCustId) {
 			return Run(pSessionKey, e => {
 				Dictionary<Type, Array> lAll = new Dictionary<Type, Array>();
-				foreach (MysqlTable lTable in MysqlIntegrity.SchemaTables(typeof(cs0607))) {
-					if (lTable.TableColumns[cCust] != null) lAll[lTable.Type] = Store.Select(e, lTable.Type, cCust, pCustId);
+				foreach (Type lSchema in new[] { typeof(cs0607), typeof(ixdeVo.Library.cs0607) }) {
+					foreach (MysqlTable lTable in MysqlIntegrity.SchemaTables(lSchema)) {
+						if (lTable.TableColumns[cCust] != null) lAll[lTable.Type] = Store.Select(e, lTable.Type, cCust, pCustId);
+					}
 				}
 				return Serialize(lAll);
 			});
 		}
 
 		/// <summary>Takes back a client's rows: into pOptions.CustId (its rows replaced when
-		/// Overwrite), or into a new client when none is given; CustCd, when given, is its file number.</summary>
+		/// Overwrite), or into a new client when none is given; CustCd, when given, is its file number.
+		/// Into another client, a row whose key the server numbers (an FA group, an account) is a
+		/// copy under a new number, which the columns referring to it (or to a unique column that
+		/// reads it, as Smry_Code reads Acc_Code) follow; the backed-up client keeps its own.</summary>
 		public void FileRestore(long pSessionKey, FileRestoreOptions pOptions) {
 			Dictionary<Type, Array> lAll = Deserialize<Dictionary<Type, Array>>(pOptions.Data);
 			Run(pSessionKey, e => {
-				long lCustId = pOptions.CustId;
+				long lCustId = pOptions.CustId, lFrom = lCustId;
 				foreach (Mst_Cly_Off lClient in lAll[typeof(Mst_Cly_Off)]) {
+					lFrom = lClient.Cust_Id;
 					if (pOptions.CustCd.Length > 0) lClient.Cust_Cd = pOptions.CustCd;
 					lClient.Cust_Id = lCustId;
 					if (lCustId > 0) e.SmartInsert(new object[] { lClient });
 					else { e.Insert(new object[] { lClient }); lCustId = lClient.Cust_Id; }
 				}
+				Dictionary<Type, Dictionary<long, long>> lNumbers = new Dictionary<Type, Dictionary<long, long>>();
 				foreach (KeyValuePair<Type, Array> lRows in lAll) {
 					if (lRows.Key == typeof(Mst_Cly_Off)) continue;
 					if (pOptions.Overwrite) Delete(e, lRows.Key, cCust, lCustId);
-					foreach (object lRow in lRows.Value) ((MysqlTableColumn)MysqlTable.Of(lRows.Key).TableColumns[cCust]).SetDbValue(lRow, lCustId);
-					e.SmartInsert((object[])lRows.Value);
+					ColumnCollection lColumns = MysqlTable.Of(lRows.Key).TableColumns;
+					MysqlTableColumn lNumbered = lFrom == lCustId ? null : (MysqlTableColumn)Array.Find(lColumns.KeyColumns, k => k.ColumnAttr.AutoGenerate);
+					if (lNumbered != null) lNumbers[lRows.Key] = new Dictionary<long, long>();
+					foreach (object lRow in lRows.Value) {
+						((MysqlTableColumn)lColumns[cCust]).SetDbValue(lRow, lCustId);
+						foreach (MysqlTableColumn lColumn in lColumns) {
+							Type lTo = lColumn.ColumnAttr.Reference;
+							MysqlTableColumn lThere = lTo == null || !lNumbers.ContainsKey(lTo) ? null : (MysqlTableColumn)MysqlTable.Of(lTo).TableColumns[lColumn.Name];
+							long lNew;
+							if (lThere != null && (lThere.ColumnAttr.AutoGenerate || lThere.ColumnAttr.Unique) && lNumbers[lTo].TryGetValue(Convert.ToInt64(lColumn.GetDbValue(lRow)), out lNew)) lColumn.SetDbValue(lRow, lNew);
+						}
+						if (lNumbered == null) { e.SmartInsert(new[] { lRow }); continue; }
+						long lOld = Convert.ToInt64(lNumbered.GetDbValue(lRow));
+						lNumbered.SetDbValue(lRow, 0L);
+						e.Insert(new[] { lRow });
+						lNumbers[lRows.Key][lOld] = Convert.ToInt64(lNumbered.GetDbValue(lRow));
+					}
 				}
 			});
 		}
@@ -352,7 +374,9 @@ namespace cyraVel.Server
 		public Mst_Cly_Off ClientRetrieve(long pSessionKey, long pCustId) {
 			return Run(pSessionKey, e => {
 				Mst_Cly_Off[] lClient = Store.Select<Mst_Cly_Off>(e, cCust, pCustId);
-				return lClient.Length == 0 ? null : Store.Fill(e, lClient[0], cCust, pCustId);
+				if (lClient.Length == 0) return null;
+				lClient[0].AnxNotes = Note(e, pCustId, eModules.MCly);
+				return Store.Fill(e, lClient[0], cCust, pCustId);
 			});
 		}
 
@@ -559,13 +583,12 @@ namespace cyraVel.Server
 		public Anx_Fnl_Vals[] FnlValsRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Select<Anx_Fnl_Vals>(e, cCust, pCustId)); }
 		public Anx_Fnl_Vals[] FnlValsRetrieve(long pSessionKey) { return Run(pSessionKey, e => (Anx_Fnl_Vals[])e.ExecuteSelect(typeof(Anx_Fnl_Vals))); }
 
-		private static readonly string[] sMinorModules = Array.ConvertAll(new eModules[] { eModules.NAME_TEA, eModules.NAME_COF, eModules.NAME_RU, eModules.NAME_RU_HP,
-			eModules.NAME_SB, eModules.NAME_NSC, eModules.NAME_STAX, eModules.NAME_LTAX, eModules.NAME_BELILIEV }, m => m.ToString());
+		/// <summary>The persons' rows, under the module MinorChild.SetNumbering gives them.</summary>
 		public void MinorSave(long pSessionKey, long pCustId, MinorInfo pInfo) {
-			Run(pSessionKey, e => { Delete(e, typeof(Anx_Misc_Prm), cCust, pCustId, "Module", sMinorModules); e.SmartInsert((object[])pInfo.SaveItems()); });
+			Run(pSessionKey, e => { Delete(e, typeof(Anx_Misc_Prm), cCust, pCustId, "Module", eModules.MISC_PARAMETERS.ToString()); e.SmartInsert((object[])pInfo.SaveItems()); });
 		}
 		public MinorInfo MinorRetrieve(long pSessionKey, long pCustId) {
-			return Run(pSessionKey, e => { MinorInfo lInfo = new MinorInfo(); lInfo.AddMinorData(Store.Select<Anx_Misc_Prm>(e, cCust, pCustId, "Module", sMinorModules)); return lInfo; });
+			return Run(pSessionKey, e => { MinorInfo lInfo = new MinorInfo(); lInfo.AddMinorData(Store.Select<Anx_Misc_Prm>(e, cCust, pCustId, "Module", eModules.MISC_PARAMETERS.ToString())); return lInfo; });
 		}
 
 		/// <summary>The FBT challans the Info carries are the challan schedule's rows, saved there.</summary>

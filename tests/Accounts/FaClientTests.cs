@@ -113,5 +113,49 @@ namespace cyraVel.Tests.Accounts
 			Assert.Single(lBooks.FaClyTransColl);
 			Assert.Equal("ACCOUNTS CLIENT", lBooks.FaClyMisc.Co_Name);
 		}
+
+		[Fact]
+		public void AFileRestoredUnderANewFileNoStandsUnderBothWithItsAccountsAndVoucher() {
+			Client lClient = LoggedIn();
+			string lTag = Guid.NewGuid().ToString("N").Substring(0, 6);
+			Mst_Cly_Off lFile = new Mst_Cly_Off();
+			lFile.Cust_Cd = "A" + lTag;
+			lFile.Cust_Nm = "Accounts client";
+			if (lClient.Data.GroupsRetrieve().Groups.Length == 0)
+				lClient.Data.GroupSave(new GroupInfo { Groups = new[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
+			lFile.Grp_Id = lClient.Data.GroupsRetrieve().Groups[0].Grp_Id;
+			lFile.Cust_Id = lClient.Data.ClientSave(lFile);
+			lClient.CurrentClient = lFile;
+			iFaDataMngr lFa = new FaClientInterface(lClient, lClient, new BillingClientInterface(lClient, lClient)).DataMngr;
+			int lGroups = lFa.FaClyGroupTemplate(1, false).MstClyGrpMn.Length;
+			Fa_Cly_Acc lBank = new Fa_Cly_Acc(), lCash = new Fa_Cly_Acc();
+			lBank.Acc_Name = "Bank"; lBank.Acc_Type = AccountTypes.BNK; lBank.Opng_Bal = 1000;
+			lCash.Acc_Name = "Cash"; lCash.Acc_Type = AccountTypes.CSH;
+			lBank.Fa_Grp_Id = lCash.Fa_Grp_Id = lFa.FaClyGrpRetrieve(1).MstClyGrpMn[0].Fa_Grp_Id;
+			FaClyAccInfo lAccs = new FaClyAccInfo { MstClyAccMn = new[] { lBank, lCash } };
+			lAccs.SetCustIdAndYear(lFile.Cust_Id, 1);
+			lFa.FaClyAccSave(lAccs);
+			Fa_Cly_Acc[] lSaved = lFa.FaClyAccRetrieve(1).MstClyAccMn;
+			lBank = Array.Find(lSaved, a => a.Acc_Name == "Bank");
+			lCash = Array.Find(lSaved, a => a.Acc_Name == "Cash");
+			Fa_Cly_Tran_Mn lVoucher = new Fa_Cly_Tran_Mn(-1, 1, 1, new DateTime(2005, 7, 15), 400, "Cash withdrawn", 0);
+			lVoucher.OtherItems = new[] {
+				new Fa_Cly_Tran_Othr(-1, 1, 1, lCash.Acc_Code, lCash.Acc_Code, 0, DrCr.Dr, 400, "", "", cyraVel.Common.UtilsDate.DateBad),
+				new Fa_Cly_Tran_Othr(-1, 1, 1, lBank.Acc_Code, lBank.Acc_Code, 0, DrCr.Cr, 400, "", "", cyraVel.Common.UtilsDate.DateBad) };
+			TranInfo lTrans = new TranInfo { TranMns = new[] { lVoucher } };
+			lTrans.SetDefaults(lFile.Cust_Id, 1);
+			lFa.FaTranSave(lTrans);
+
+			FileRestoreOptions lOptions = new FileRestoreOptions { Data = lClient.Data.FileBackup(lFile.Cust_Id), CustCd = "B" + lTag };
+			lClient.Data.FileRestore(lOptions);
+			foreach (string lCode in new[] { lFile.Cust_Cd, lOptions.CustCd }) {
+				lClient.CurrentClient = Array.Find(lClient.Data.ClientsRetrieve(), c => c.Cust_Cd == lCode);
+				Assert.Equal(lGroups, lFa.FaClyGrpRetrieve(1).MstClyGrpMn.Length);
+				FaHelper lBooks = new FaHelper(lClient.CurrentClient, lFa, 1);
+				Assert.Single(lBooks.FaClyTransColl);
+				Assert.Equal(600, Assert.Single(lBooks.DicAccounts.Values, a => a.Acc_Name == "Bank").ClosingBalance);
+				Assert.Equal(400, Assert.Single(lBooks.DicAccounts.Values, a => a.Acc_Name == "Cash").ClosingBalance);
+			}
+		}
 	}
 }

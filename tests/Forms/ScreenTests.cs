@@ -152,6 +152,7 @@ namespace cyraVel.Tests.Forms
 				Type(lScreen, "tbCust_Cd", lCode);
 				Type(lScreen, "tbCust_Nm", "Meera Iyer");
 				Type(lScreen, "tbRes_Addrs", "12 Lake Road");
+				Type(lScreen, "tbAnx_Note", "Returns filed late");
 				((ComboBox)lScreen.Controls.Find("cmbGrp_Id", true)[0]).SelectedIndex = 1;
 				((CheckedListBox)lScreen.Controls.Find("clbxCategories", true)[0]).SetItemChecked(0, true);
 				ScreenClient.Click(lScreen, "btnSave");
@@ -163,6 +164,9 @@ namespace cyraVel.Tests.Forms
 				Assert.Equal("12 Lake Road", lSaved.ClyPersonal.Res_Addrs);
 				Assert.Equal(lClient.DataManager.GroupsRetrieve().Groups[0].Grp_Id, lSaved.Grp_Id);
 				Assert.Single(lSaved.ClyCatgry);
+				Assert.Equal("Returns filed late", lSaved.AnxNotes.Anx_Note.TextValue);
+				Assert.Equal(new DateTime(Constants.SYr, 7, 31), lSaved.ClyReturn.R_DueDt);
+				Assert.Equal(new DateTime(Constants.SYr, 7, 31), lSaved.ClyReturn.A_DueDt);
 				lScreen.Close();
 				lClient.DataManager.Logout();
 			}

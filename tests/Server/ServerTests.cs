@@ -151,6 +151,27 @@ namespace cyraVel.Tests.Server
 			Assert.Empty(lClient.Data.SalaryRetrieve().SalariesMn);
 		}
 
+		private static MinorChild Person(string pName, double pIncome) {
+			MinorChild lPerson = new MinorChild();
+			lPerson.NameItem.M_Desc = pName;
+			lPerson.Incomes[0].M_Amt1 = pIncome;
+			return lPerson;
+		}
+
+		[Fact]
+		public void TwoPersonsOfIncomeOfMinorComeBackWithTheirIncomes() {
+			Client lClient = LoggedIn();
+			lClient.CurrentClient = NewClient(lClient);
+			MinorInfo lMinor = new MinorInfo { Children = new[] { Person("Asha", 12000), Person("Ravi", 3500) } };
+			lMinor.SetNumbering(lClient.CurrentClient.Cust_Id);
+			lClient.Data.MinorSave(lMinor);
+
+			MinorChild[] lBack = lClient.Data.MinorRetrieve().Children;
+			Assert.Equal(2, lBack.Length);
+			Assert.Equal(12000, Array.Find(lBack, c => c.Name == "Asha").Incomes[0].M_Amt1);
+			Assert.Equal(3500, Array.Find(lBack, c => c.Name == "Ravi").Incomes[0].M_Amt1);
+		}
+
 		private static SalaryInfo OneEmployer(long pCustId) {
 			SalaryInfo lSalary = new SalaryInfo();
 			lSalary.SalariesMn = new Anx_Sal_Mn[] { new Anx_Sal_Mn(0, 0, "Employer", 1, 0, 2400, 5000, 12, "Address", 300000) };
