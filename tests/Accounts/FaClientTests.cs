@@ -30,6 +30,30 @@ namespace cyraVel.Tests.Accounts
 			return lClient;
 		}
 
+		/// <summary>A new client file, made the client being worked on.</summary>
+		private static Mst_Cly_Off NewFile(Client pClient, string pCode) {
+			Mst_Cly_Off lFile = new Mst_Cly_Off();
+			lFile.Cust_Cd = pCode;
+			lFile.Cust_Nm = "Accounts client";
+			if (pClient.Data.GroupsRetrieve().Groups.Length == 0)
+				pClient.Data.GroupSave(new GroupInfo { Groups = new[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
+			lFile.Grp_Id = pClient.Data.GroupsRetrieve().Groups[0].Grp_Id;
+			lFile.Cust_Id = pClient.Data.ClientSave(lFile);
+			pClient.CurrentClient = lFile;
+			return lFile;
+		}
+
+		/// <summary>Voucher 1: 400 drawn from the bank into cash.</summary>
+		private static TranInfo CashWithdrawn(long pCustId, Fa_Cly_Acc pCash, Fa_Cly_Acc pBank) {
+			Fa_Cly_Tran_Mn lVoucher = new Fa_Cly_Tran_Mn(-1, 1, 1, new DateTime(2005, 7, 15), 400, "Cash withdrawn", 0);
+			lVoucher.OtherItems = new[] {
+				new Fa_Cly_Tran_Othr(-1, 1, 1, pCash.Acc_Code, pCash.Acc_Code, 0, DrCr.Dr, 400, "", "", cyraVel.Common.UtilsDate.DateBad),
+				new Fa_Cly_Tran_Othr(-1, 1, 1, pBank.Acc_Code, pBank.Acc_Code, 0, DrCr.Cr, 400, "", "", cyraVel.Common.UtilsDate.DateBad) };
+			TranInfo lTrans = new TranInfo { TranMns = new[] { lVoucher } };
+			lTrans.SetDefaults(pCustId, 1);
+			return lTrans;
+		}
+
 		[Fact]
 		public void TheMasterNarrationsAreSavedAsOneNumberedList() {
 			Client lClient = LoggedIn();
@@ -54,14 +78,7 @@ namespace cyraVel.Tests.Accounts
 		public void AVoucherSavedThroughTheFaClientMovesTheBalancesOfItsAccounts() {
 			Client lClient = LoggedIn();
 			string lTag = Guid.NewGuid().ToString("N").Substring(0, 8);
-			Mst_Cly_Off lFile = new Mst_Cly_Off();
-			lFile.Cust_Cd = "F" + lTag.Substring(0, 6);
-			lFile.Cust_Nm = "Accounts client";
-			if (lClient.Data.GroupsRetrieve().Groups.Length == 0)
-				lClient.Data.GroupSave(new GroupInfo { Groups = new[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
-			lFile.Grp_Id = lClient.Data.GroupsRetrieve().Groups[0].Grp_Id;
-			lFile.Cust_Id = lClient.Data.ClientSave(lFile);
-			lClient.CurrentClient = lFile;
+			Mst_Cly_Off lFile = NewFile(lClient, "F" + lTag.Substring(0, 6));
 			iFaDataMngr lFa = new FaClientInterface(lClient, lClient, new BillingClientInterface(lClient, lClient)).DataMngr;
 
 			// The standard group and account (FA > Master Groups, Master Accounts).
@@ -98,14 +115,7 @@ namespace cyraVel.Tests.Accounts
 			lMiscInfo.SetCustId(lFile.Cust_Id, 1);
 			lFa.FaMiscSave(lMiscInfo);
 
-			// Voucher 1: 400 drawn from the bank into cash.
-			Fa_Cly_Tran_Mn lVoucher = new Fa_Cly_Tran_Mn(-1, 1, 1, new DateTime(2005, 7, 15), 400, "Cash withdrawn", 0);
-			lVoucher.OtherItems = new[] {
-				new Fa_Cly_Tran_Othr(-1, 1, 1, lCash.Acc_Code, lCash.Acc_Code, 0, DrCr.Dr, 400, "", "", cyraVel.Common.UtilsDate.DateBad),
-				new Fa_Cly_Tran_Othr(-1, 1, 1, lBank.Acc_Code, lBank.Acc_Code, 0, DrCr.Cr, 400, "", "", cyraVel.Common.UtilsDate.DateBad) };
-			TranInfo lTrans = new TranInfo { TranMns = new[] { lVoucher } };
-			lTrans.SetDefaults(lFile.Cust_Id, 1);
-			lFa.FaTranSave(lTrans);
+			lFa.FaTranSave(CashWithdrawn(lFile.Cust_Id, lCash, lBank));
 
 			FaHelper lBooks = new FaHelper(lFile, lFa, 1);
 			Assert.Equal(600, lBooks.DicAccounts[lBank.Acc_Code].ClosingBalance);
@@ -118,14 +128,7 @@ namespace cyraVel.Tests.Accounts
 		public void AFileRestoredUnderANewFileNoStandsUnderBothWithItsAccountsAndVoucher() {
 			Client lClient = LoggedIn();
 			string lTag = Guid.NewGuid().ToString("N").Substring(0, 6);
-			Mst_Cly_Off lFile = new Mst_Cly_Off();
-			lFile.Cust_Cd = "A" + lTag;
-			lFile.Cust_Nm = "Accounts client";
-			if (lClient.Data.GroupsRetrieve().Groups.Length == 0)
-				lClient.Data.GroupSave(new GroupInfo { Groups = new[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
-			lFile.Grp_Id = lClient.Data.GroupsRetrieve().Groups[0].Grp_Id;
-			lFile.Cust_Id = lClient.Data.ClientSave(lFile);
-			lClient.CurrentClient = lFile;
+			Mst_Cly_Off lFile = NewFile(lClient, "A" + lTag);
 			iFaDataMngr lFa = new FaClientInterface(lClient, lClient, new BillingClientInterface(lClient, lClient)).DataMngr;
 			int lGroups = lFa.FaClyGroupTemplate(1, false).MstClyGrpMn.Length;
 			Fa_Cly_Acc lBank = new Fa_Cly_Acc(), lCash = new Fa_Cly_Acc();
@@ -138,13 +141,7 @@ namespace cyraVel.Tests.Accounts
 			Fa_Cly_Acc[] lSaved = lFa.FaClyAccRetrieve(1).MstClyAccMn;
 			lBank = Array.Find(lSaved, a => a.Acc_Name == "Bank");
 			lCash = Array.Find(lSaved, a => a.Acc_Name == "Cash");
-			Fa_Cly_Tran_Mn lVoucher = new Fa_Cly_Tran_Mn(-1, 1, 1, new DateTime(2005, 7, 15), 400, "Cash withdrawn", 0);
-			lVoucher.OtherItems = new[] {
-				new Fa_Cly_Tran_Othr(-1, 1, 1, lCash.Acc_Code, lCash.Acc_Code, 0, DrCr.Dr, 400, "", "", cyraVel.Common.UtilsDate.DateBad),
-				new Fa_Cly_Tran_Othr(-1, 1, 1, lBank.Acc_Code, lBank.Acc_Code, 0, DrCr.Cr, 400, "", "", cyraVel.Common.UtilsDate.DateBad) };
-			TranInfo lTrans = new TranInfo { TranMns = new[] { lVoucher } };
-			lTrans.SetDefaults(lFile.Cust_Id, 1);
-			lFa.FaTranSave(lTrans);
+			lFa.FaTranSave(CashWithdrawn(lFile.Cust_Id, lCash, lBank));
 
 			FileRestoreOptions lOptions = new FileRestoreOptions { Data = lClient.Data.FileBackup(lFile.Cust_Id), CustCd = "B" + lTag };
 			lClient.Data.FileRestore(lOptions);
