@@ -1242,12 +1242,11 @@ namespace cyraVel.Reports
                     lReportOptions.HpS_Info = mDataMgr.SopRetrieve();
                     lReportOptions.HpO_Info = mDataMgr.OhpRetrieve();
 
-                    // Fringe Benefit Tax - #That Forms
-                    if (pModule == eModules.AOPForms || pModule == eModules.PartForms || pModule == eModules.BNPForms)
+                    // Fringe Benefit Tax - #That Forms: the forms whose logic fills the FBT pages
+                    if (pModule == eModules.ITRe2 || pModule == eModules.ITRe3 || pModule == eModules.ITR3B)
                         lReportOptions.Fbt_Info = mDataMgr.FbtRetrieve();
 
-                    // For modules other than AOP, partnership and BNP forms, Fbt_Info is left as
-                    // the constructor set it.
+                    // For the other forms, Fbt_Info is left as the constructor set it.
                     RepITRet lLogic = new RepITRet(lReportOptions);
 
                     RunReport(lReportOptions, lLogic);

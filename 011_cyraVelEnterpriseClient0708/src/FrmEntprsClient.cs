@@ -867,7 +867,7 @@ namespace cyraVel.EnterpriseClient0708
             {
                 if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe8))
                 {
-                    RepManager.RetForms(Common.eModules.Rep_Fe8);
+                    RepManager.RetForms(Common.eModules.ITR3B);
                 }
             }            
         }
@@ -930,7 +930,7 @@ namespace cyraVel.EnterpriseClient0708
             {
                 if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe1))
                 {
-                    RepManager.RetForms(Common.eModules.Rep_Fe1);
+                    RepManager.RetForms(Common.eModules.ITRe1);
                 }
             }
         }
@@ -941,7 +941,7 @@ namespace cyraVel.EnterpriseClient0708
             {
                 if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe6))
                 {
-                    RepManager.RetForms(Common.eModules.Rep_Fe6);
+                    RepManager.RetForms(Common.eModules.ITR3);
                 }
             }
         }
@@ -952,7 +952,7 @@ namespace cyraVel.EnterpriseClient0708
             {
                 if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe2))
                 {
-                    RepManager.RetForms(Common.eModules.Rep_Fe2);
+                    RepManager.RetForms(Common.eModules.ITRe2);
                 }
             }            
         }
@@ -963,7 +963,7 @@ namespace cyraVel.EnterpriseClient0708
             {
                 if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe3))
                 {
-                    RepManager.RetForms(Common.eModules.Rep_Fe3);
+                    RepManager.RetForms(Common.eModules.ITRe3);
                 }
             }            
         }
@@ -974,7 +974,7 @@ namespace cyraVel.EnterpriseClient0708
             {
                 if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe4))
                 {
-                    RepManager.RetForms(Common.eModules.Rep_Fe4);
+                    RepManager.RetForms(Common.eModules.ITR2);
                 }
             }            
         }
@@ -985,7 +985,7 @@ namespace cyraVel.EnterpriseClient0708
             {
                 if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe5))
                 {
-                    RepManager.RetForms(Common.eModules.Rep_Fe5);
+                    RepManager.RetForms(Common.eModules.ITR2E);
                 }
             }            
         }
@@ -996,7 +996,7 @@ namespace cyraVel.EnterpriseClient0708
             {
                 if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe7))
                 {
-                    RepManager.RetForms(Common.eModules.Rep_Fe7);
+                    RepManager.RetForms(Common.eModules.ITR3A);
                 }
             }            
         }
@@ -1007,7 +1007,7 @@ namespace cyraVel.EnterpriseClient0708
             {
                 if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Fe8))
                 {
-                    RepManager.RetForms(Common.eModules.Rep_Fe8);
+                    RepManager.RetForms(Common.eModules.ITR3B);
                 }
             }            
         }
@@ -1018,7 +1018,7 @@ namespace cyraVel.EnterpriseClient0708
             {
                 if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_F_Anx))
                 {
-                    RepManager.RetForms(Common.eModules.Rep_F_Anx);
+                    RepManager.RetForms(Common.eModules.ITR2D);
                 }
             }            
         }

@@ -2,6 +2,7 @@ using cyraVel.Common;
 using cyraVel.Library;
 using cyraVel.Reports;
 using cyraVel.Reports.old;
+using System;
 using Xunit;
 
 namespace cyraVel.Tests.Reports
@@ -80,6 +81,69 @@ namespace cyraVel.Tests.Reports
 			Assert.Matches(@"T A X    P A Y A B L E +41,780", lText);
 			Assert.Matches(@"Education Cess @ 2% +836", lText);
 			Assert.Matches(@"SA TAX PAYABLE  \(Rounded U/s 288B\) +42,620", lText);
+		}
+
+		/// <summary>Form # 1 as its menu item runs it: the salary annexure and the statement of income
+		/// save their final values, and the return form fills its pages with them.</summary>
+		[Fact]
+		public void FormOneCarriesTheClientsFiguresOnItsPages() {
+			Mst_Cly_Off lClient = Client();
+			lClient.Pan_No = "AAAPR1234C";
+			ReportClient lReports = new ReportClient(lClient);
+			lReports.Data["SalaryRetrieve"] = Salary();
+			RoSofI lSofI = new RoSofI(lClient, false);
+			lSofI.SofI_AnexSal = true;
+			lSofI.ClientAllData = lClient;
+			RoSalary lSalary = new RoSalary(lClient, Salary(), false);
+			new RepSalary(lSalary).GenerateReport();
+			lSofI.FnlVals = lSalary.SaveFinalValues;
+			lSofI.AstPdInfo = new AstPdInfo();
+			lSofI.DocsInfo = new DocsInfo();
+			lSofI.PtnrBnfInfo = new PtnrBInfo();
+			lSofI.GenInfos = new GiClyInfo();
+			lSofI.UserParams.AddRange(UserParam.InitialMstData);
+			new RepSofI(lSofI, lReports).GenerateReport();
+
+			RoRetForms lOptions = new RoRetForms(lClient, false, eModules.ITRe1);
+			lOptions.R1_PgNo3 = lOptions.R1_PgNo5 = lOptions.R1_PgNo6 = lOptions.R1_PgNo7 = true;
+			lOptions.ClientAllData = lClient;
+			Anx_Fnl_Vals[] lSaved = new Anx_Fnl_Vals[lSalary.SaveFinalValues.Length + lSofI.SaveFinalValues.Length];
+			lSalary.SaveFinalValues.CopyTo(lSaved, 0);
+			lSofI.SaveFinalValues.CopyTo(lSaved, lSalary.SaveFinalValues.Length);
+			lOptions.FnlVals = lSaved;
+			lOptions.AstPdInfo = new AstPdInfo();
+			lOptions.GiClyInfo = new GiClyInfo();
+			lOptions.DocXInfo = new DocsInfo();
+			lOptions.UAL_Info = new UalInfo();
+			lOptions.HpS_Info = new HpInfo(1);
+			lOptions.HpO_Info = new HpInfo(2);
+			new RepITRet(lOptions).GenerateReport();
+
+			string[] lPages = ReportClient.Text(lOptions).Split('\f');
+			Assert.Matches(@"ITR-1  pg3_Personal info[\s\S]*Name +Asha Rao[\s\S]*PAN +AAAPR1234C", lPages[0]);
+			Assert.Matches(@"ITR-1  pg5_income[\s\S]*Salaries +3,17,600[\s\S]*Gross total income +3,17,600", lPages[1]);
+			Assert.Matches(@"ITR-1  pg6_deductions[\s\S]*Total income +3,17,600", lPages[2]);
+			Assert.Matches(@"ITR-1  pg7_tax[\s\S]*Tax with surcharge and cess +42,616", lPages[3]);
+		}
+
+		/// <summary>A challan prints from its template with its amounts, bank and date.</summary>
+		[Fact]
+		public void AChallanPrintsItsAmountBankAndDate() {
+			Anx_Tax_Pd_Ast lChallan = new Anx_Tax_Pd_Ast();
+			lChallan.P_Fix_Cd = "083_SaTax";
+			lChallan.Rs_Tax = 12000;
+			lChallan.Rs_EduCss = 240;
+			lChallan.Drawn_On = "State Bank of India";
+			lChallan.Chln_Dt = new DateTime(2007, 7, 25);
+			RoChallan lOptions = new RoChallan(Client(), lChallan, false);
+			lOptions.ClientAllData = Client();
+			lOptions.OutputFormat = eReportOutputFormat.ITax;
+			new RepoChln(lOptions).GenerateReport();
+
+			string lText = ReportClient.Text(lOptions);
+			Assert.Matches(@"Challan 280[\s\S]*Name +Asha Rao", lText);
+			Assert.Matches(@"Tax +12,000[\s\S]*Total +12,240", lText);
+			Assert.Matches(@"Drawn on bank +State Bank of India\s+Challan date +25/07/2007", lText);
 		}
 	}
 }

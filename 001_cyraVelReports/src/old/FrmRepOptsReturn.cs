@@ -2306,28 +2306,28 @@ namespace cyraVel.Reports.old
 
       switch (mModule)
       {
-        case eModules.RO_ReturnF1:
+        case eModules.ITRe1:
           lTabPage = tpRetF1;
           break;
-        case eModules.RO_ReturnF2:
+        case eModules.ITR2:
           lTabPage = tpRetF2;
           break;
-        case eModules.RO_ReturnF2e:
+        case eModules.ITRe2:
           lTabPage = tpRetFe2;
           break;
-        case eModules.RO_ReturnF2D:
+        case eModules.ITR2D:
           lTabPage = tpRetF2D;
           break;
-        case eModules.RO_ReturnF2E:
+        case eModules.ITR2E:
           lTabPage = tpRetF2E;
           break;
-        case eModules.RO_ReturnF3:
+        case eModules.ITR3:
           lTabPage = tpRetF3;
           break;
-        case eModules.RO_ReturnF3e:
+        case eModules.ITRe3:
           lTabPage = tpRetFe3;
           break;
-        case eModules.RO_ReturnF3A:
+        case eModules.ITR3A:
           lTabPage = tpRetF3A;
           break;
         case eModules.RO_SrvcTxRet:
@@ -2342,7 +2342,7 @@ namespace cyraVel.Reports.old
           cmbPremises.DisplayMember = "RegNo_Premise";
           cmbPremises.ValueMember = "Premise_Ctr";
           break;
-        case eModules.RO_ReturnF3B:
+        case eModules.ITR3B:
           lTabPage = tpRetF3B;
           break;
 

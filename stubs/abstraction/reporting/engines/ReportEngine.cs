@@ -40,10 +40,12 @@ namespace abstraction.reporting.engines
 
         private bool Csv { get { return mSeparator != null; } }
 
+        /// <summary>A report with no elements of its own fills in the document its file already holds
+        /// (an ITax template copied there); any other report is rendered into the file.</summary>
         public void GenerateReport(iReport report)
         {
-            string text = Render(report);
             string file = mSettings[OUTPUT_FILENAME] as string;
+            string text = report.Elements.Count == 0 && File.Exists(file) ? Replace(report, File.ReadAllText(file)) : Render(report);
             if (string.IsNullOrEmpty(file))
             {
                 file = Path.GetTempFileName();
@@ -99,11 +101,14 @@ namespace abstraction.reporting.engines
             else if (element is iFile) sb.Append(Replace(report, File.ReadAllText(((iFile)element).File.FullName)));
         }
 
+        /// <summary>Longer keys first, so that a key is never cut into by another that it begins with.</summary>
         private static string Replace(iReport report, string text)
         {
-            foreach (KeyValuePair<string, string> pair in report.Replacements)
+            List<string> keys = new List<string>(report.Replacements.Keys);
+            keys.Sort(delegate(string a, string b) { return b.Length - a.Length; });
+            foreach (string key in keys)
             {
-                text = text.Replace(pair.Key, pair.Value ?? string.Empty);
+                text = text.Replace(key, report.Replacements[key] ?? string.Empty);
             }
             return text;
         }
