@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace abstraction.reporting.engines
 {
@@ -101,14 +102,15 @@ namespace abstraction.reporting.engines
             else if (element is iFile) sb.Append(Replace(report, File.ReadAllText(((iFile)element).File.FullName)));
         }
 
-        /// <summary>Longer keys first, so that a key is never cut into by another that it begins with.</summary>
+        /// <summary>Each key where it stands whole: not where it is only the start of a longer name
+        /// (letters, digits, '_' and '.'), as a key that another begins with would cut into it.</summary>
         private static string Replace(iReport report, string text)
         {
-            List<string> keys = new List<string>(report.Replacements.Keys);
-            keys.Sort(delegate(string a, string b) { return b.Length - a.Length; });
-            foreach (string key in keys)
+            foreach (KeyValuePair<string, string> pair in report.Replacements)
             {
-                text = text.Replace(key, report.Replacements[key] ?? string.Empty);
+                if (text.IndexOf(pair.Key, StringComparison.Ordinal) < 0) continue;
+                string value = pair.Value ?? string.Empty;
+                text = Regex.Replace(text, @"(?<![\w.])" + Regex.Escape(pair.Key) + @"(?![\w.])", delegate(Match m) { return value; });
             }
             return text;
         }
