@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace abstraction.reporting.engines
 {
@@ -40,10 +41,12 @@ namespace abstraction.reporting.engines
 
         private bool Csv { get { return mSeparator != null; } }
 
+        /// <summary>A report with no elements of its own fills in the document its file already holds
+        /// (an ITax template copied there); any other report is rendered into the file.</summary>
         public void GenerateReport(iReport report)
         {
-            string text = Render(report);
             string file = mSettings[OUTPUT_FILENAME] as string;
+            string text = report.Elements.Count == 0 && File.Exists(file) ? Replace(report, File.ReadAllText(file)) : Render(report);
             if (string.IsNullOrEmpty(file))
             {
                 file = Path.GetTempFileName();
@@ -99,11 +102,15 @@ namespace abstraction.reporting.engines
             else if (element is iFile) sb.Append(Replace(report, File.ReadAllText(((iFile)element).File.FullName)));
         }
 
+        /// <summary>Each key where it stands whole: not where it is only the start of a longer name
+        /// (letters, digits, '_' and '.'), as a key that another begins with would cut into it.</summary>
         private static string Replace(iReport report, string text)
         {
             foreach (KeyValuePair<string, string> pair in report.Replacements)
             {
-                text = text.Replace(pair.Key, pair.Value ?? string.Empty);
+                if (text.IndexOf(pair.Key, StringComparison.Ordinal) < 0) continue;
+                string value = pair.Value ?? string.Empty;
+                text = Regex.Replace(text, @"(?<![\w.])" + Regex.Escape(pair.Key) + @"(?![\w.])", delegate(Match m) { return value; });
             }
             return text;
         }
