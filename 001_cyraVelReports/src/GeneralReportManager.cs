@@ -113,11 +113,11 @@ namespace cyraVel.Reports
         {
             try
             {
-                // pHpMode picks both the data and the options-form module. SelfOccupied reads the
+                // pHpMode picks both the data and the options-form module. HpS reads the
                 // self-occupied data; any other mode falls through to the other house property
                 // data.
                 RoHp lReportOptions = new RoHp(mClientInterface.CurrentClient, pHpMode, 
-                    (pHpMode == eModules.SelfOccupied) ? mDataMgr.SopRetrieve() : mDataMgr.OhpRetrieve(), 
+                    (pHpMode == eModules.HpS) ? mDataMgr.SopRetrieve() : mDataMgr.OhpRetrieve(), 
                     mDataMgr.MinorRetrieve(), pDisplayReport);
 
                 //Show the options form
@@ -1101,9 +1101,9 @@ namespace cyraVel.Reports
             {
                 // The return data is attached before the form is shown, so the form can offer the
                 // client's premises for selection.
-                RoSrvcTxRet lReportOptions = new RoSrvcTxRet(mDataMgr.CurrentClient, true, eModules.STaxReturn);
+                RoSrvcTxRet lReportOptions = new RoSrvcTxRet(mDataMgr.CurrentClient, true, eModules.RO_SrvcTxRet);
                 lReportOptions.STaxRetInfo = mDataMgr.SrvcTaxRetRetrieve();
-                FrmRepOptsReturn lOptionsForm = new FrmRepOptsReturn(eModules.STaxReturn, lReportOptions, mClientInterface.GuiManager);
+                FrmRepOptsReturn lOptionsForm = new FrmRepOptsReturn(eModules.RO_SrvcTxRet, lReportOptions, mClientInterface.GuiManager);
 
                 //Before we display the options form, we turn off the reportfile radio button because ITax template does not need to be selected
                 //Only RTF templates can be selected
@@ -1144,7 +1144,7 @@ namespace cyraVel.Reports
                         {
                             // Each extra run gets fresh options so that its forced format and
                             // index do not change the options used by the first run.
-                            RoSrvcTxRet lPremiseOptions = new RoSrvcTxRet(mDataMgr.CurrentClient, true, eModules.STaxReturn);
+                            RoSrvcTxRet lPremiseOptions = new RoSrvcTxRet(mDataMgr.CurrentClient, true, eModules.RO_SrvcTxRet);
                             lPremiseOptions.SelectedPremise = lMasterData.Premise_Ctr;
                             // User parameters are copied into the new options' own list, while the
                             // return, client, master and tax-paid data are shared.

@@ -39,6 +39,7 @@ namespace cyraVel.Forms0708
         private DataGridViewComboBoxColumn dgvcP_Fix_Cd;
         private TextBox tbAnx_Note;
         private Button btnSave;
+        private Button btnReport;
 
         private static readonly string[,] sHpColumns = {
             { "Hp_Name", "Property" }, { "Hp_Addrs", "Address" }, { "Hp_NRV", "Rent / Value" },
@@ -55,6 +56,7 @@ namespace cyraVel.Forms0708
             InitializeComponent();
             mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
+            mGuiMngr.SetButtonProperties(btnReport, Messages.Gui_ToolTip_BtnReport, false, ConstBttn.KlrReport, "btnReport", Cursors.Hand);
             mGuiMngr.SetTabPgKlr(new TabPage[] { tpHp, tpAnxNote }, Constants.KlrScrn_DE, "");
             // The deduction heads are the master parameters of this kind of property.
             List<ListControlItem> lHeads = new List<ListControlItem>();
@@ -73,6 +75,7 @@ namespace cyraVel.Forms0708
             dgvcP_Fix_Cd = new DataGridViewComboBoxColumn();
             tbAnx_Note = new TextBox();
             btnSave = new Button();
+            btnReport = new Button();
             SuspendLayout();
 
             dgvHp.Name = "dgvHp";
@@ -147,9 +150,16 @@ namespace cyraVel.Forms0708
             btnSave.Size = new Size(90, 26);
             btnSave.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             btnSave.Click += new EventHandler(ClickBtnSave);
+            btnReport.Name = "btnReport";
+            btnReport.Text = "Report";
+            btnReport.Location = new Point(694, 392);
+            btnReport.Size = new Size(90, 26);
+            btnReport.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnReport.Click += new EventHandler(ClickBtnReport);
 
             Controls.Add(tabControl);
             Controls.Add(btnSave);
+            Controls.Add(btnReport);
             ClientSize = new Size(890, 425);
             Name = "FrmAnxHp";
             Text = "House  Property";
@@ -227,9 +237,17 @@ namespace cyraVel.Forms0708
             if (DoSave()) Close();
         }
 
+        private void ClickBtnReport(object sender, EventArgs e)
+        {
+            mClientInterface.RepManager.Hp(true, HpModule);
+        }
+
+        /// <summary>The report's name of this kind of property.</summary>
+        private eModules HpModule { get { return mSorO == 1 ? eModules.HpS : eModules.HpO; } }
+
         /// <summary>
         /// Saves the named properties, each with its deduction lines that have an amount, and the
-        /// notes; false when the save throws.
+        /// notes, then runs the report; false when the save throws.
         /// </summary>
         private bool DoSave()
         {
@@ -256,6 +274,7 @@ namespace cyraVel.Forms0708
                 MessageBox.Show("HOUSE PROPERTY Module Saved . . .", Messages.Gen_HdgModuleSaved,
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 mControlsChanged = false;
+                mClientInterface.RepManager.Hp(false, HpModule);
                 return true;
             }
             catch (Exception ex)

@@ -35,6 +35,7 @@ namespace cyraVel.Forms0708
         private NewPrmCtrl npcSal;
         private TextBox tbAnx_Note;
         private Button btnSave;
+        private Button btnReport;
 
         private static readonly string[,] sColumns = {
             { "Co_Name", "Employer" }, { "Co_Addrs", "Address" }, { "Sal_Amt", "Salary" },
@@ -49,6 +50,7 @@ namespace cyraVel.Forms0708
             InitializeComponent();
             mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
+            mGuiMngr.SetButtonProperties(btnReport, Messages.Gui_ToolTip_BtnReport, false, ConstBttn.KlrReport, "btnReport", Cursors.Hand);
             mGuiMngr.SetTabPgKlr(new TabPage[] { tpSalary, tpAnxNote }, Constants.KlrScrn_DE, "");
             npcSal.ParticConfig = CategPartic.Salary;
             npcSal.ValidateData += new NewPrmCtrlEventHandler(mSalaryHelper.HandleValidateDataEvent);
@@ -64,6 +66,7 @@ namespace cyraVel.Forms0708
             npcSal = new NewPrmCtrl();
             tbAnx_Note = new TextBox();
             btnSave = new Button();
+            btnReport = new Button();
             SuspendLayout();
 
             dgvSal.Name = "dgvSal";
@@ -113,9 +116,16 @@ namespace cyraVel.Forms0708
             btnSave.Size = new Size(90, 26);
             btnSave.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             btnSave.Click += new EventHandler(ClickBtnSave);
+            btnReport.Name = "btnReport";
+            btnReport.Text = "Report";
+            btnReport.Location = new Point(594, 492);
+            btnReport.Size = new Size(90, 26);
+            btnReport.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnReport.Click += new EventHandler(ClickBtnReport);
 
             Controls.Add(tabControl);
             Controls.Add(btnSave);
+            Controls.Add(btnReport);
             ClientSize = new Size(790, 525);
             Name = "FrmAnxSalary";
             Text = "Salary";
@@ -204,9 +214,14 @@ namespace cyraVel.Forms0708
             if (DoSave()) Close();
         }
 
+        private void ClickBtnReport(object sender, EventArgs e)
+        {
+            mClientInterface.RepManager.Salary(true);
+        }
+
         /// <summary>
-        /// Saves the named employers, each with its parameter rows, and the notes; false when the
-        /// save throws.
+        /// Saves the named employers, each with its parameter rows, and the notes, then runs the
+        /// salary report; false when the save throws.
         /// </summary>
         private bool DoSave()
         {
@@ -239,6 +254,8 @@ namespace cyraVel.Forms0708
                 MessageBox.Show("SALARY Module Saved . . .", Messages.Gen_HdgModuleSaved,
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 mControlsChanged = false;
+                // The salary report saves the head's final values, which the statement of income reads.
+                mClientInterface.RepManager.Salary(false);
                 return true;
             }
             catch (Exception ex)

@@ -27,6 +27,7 @@ namespace cyraVel.Forms0708
         private TabPage tpUal;
         private DataGridView dgvUal;
         private Button btnSave;
+        private Button btnReport;
 
         /// <summary>The columns: the year shown, then each head of loss with its header.</summary>
         private static readonly string[,] sColumns = {
@@ -44,6 +45,7 @@ namespace cyraVel.Forms0708
             InitializeComponent();
             mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
+            mGuiMngr.SetButtonProperties(btnReport, Messages.Gui_ToolTip_BtnReport, false, ConstBttn.KlrReport, "btnReport", Cursors.Hand);
             mGuiMngr.SetTabPgKlr(new TabPage[] { tpUal }, Constants.KlrScrn_DE, "");
         }
 
@@ -53,6 +55,7 @@ namespace cyraVel.Forms0708
             tpUal = new TabPage();
             dgvUal = new DataGridView();
             btnSave = new Button();
+            btnReport = new Button();
             SuspendLayout();
 
             dgvUal.Name = "dgvUal";
@@ -92,9 +95,16 @@ namespace cyraVel.Forms0708
             btnSave.Size = new Size(90, 26);
             btnSave.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             btnSave.Click += new EventHandler(ClickBtnSave);
+            btnReport.Name = "btnReport";
+            btnReport.Text = "Report";
+            btnReport.Location = new Point(604, 338);
+            btnReport.Size = new Size(90, 26);
+            btnReport.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnReport.Click += new EventHandler(ClickBtnReport);
 
             Controls.Add(tabControl);
             Controls.Add(btnSave);
+            Controls.Add(btnReport);
             ClientSize = new Size(800, 372);
             Name = "FrmAnxUnAbsLoss";
             Text = "Unabsorbed  Losses";
@@ -142,7 +152,12 @@ namespace cyraVel.Forms0708
             if (DoSave()) Close();
         }
 
-        /// <summary>Saves the years with losses; false when the save throws.</summary>
+        private void ClickBtnReport(object sender, EventArgs e)
+        {
+            mClientInterface.RepManager.UaLoss(true);
+        }
+
+        /// <summary>Saves the years with losses, then runs the report; false when the save throws.</summary>
         private bool DoSave()
         {
             if (!mControlsChanged) return true;
@@ -156,6 +171,7 @@ namespace cyraVel.Forms0708
                 MessageBox.Show("UNABSORBED LOSSES Module Saved . . .", Messages.Gen_HdgModuleSaved,
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 mControlsChanged = false;
+                mClientInterface.RepManager.UaLoss(false);
                 return true;
             }
             catch (Exception ex)

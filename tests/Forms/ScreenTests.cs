@@ -1,10 +1,13 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using cyraVel.Common;
 using cyraVel.Forms;
 using cyraVel.Forms0708;
 using cyraVel.Library;
+using cyraVel.Reports;
+using cyraVel.Reports.old;
 using cyraVel.Server;
 using cyraVel.Tests.Server;
 using Xunit;
@@ -20,6 +23,7 @@ namespace cyraVel.Tests.Forms
 		private readonly Client mServerClient;
 		private readonly Form mMdi = new Form();
 		private readonly MdiGuiManager mGuiMngr;
+		private readonly GeneralReportManager mRepManager;
 		public Exception Handled;
 
 		public ScreenClient(string pUri) {
@@ -34,6 +38,7 @@ namespace cyraVel.Tests.Forms
 			lData.SplashScreen = new Panel();
 			mMdi.Controls.Add(lData.SplashScreen);
 			mGuiMngr = new MdiGuiManager(this, lData);
+			mRepManager = new GeneralReportManager(new DirectoryInfo(Path.GetTempPath()), new DirectoryInfo(Path.GetTempPath()), this);
 			LoginMenuItem = lData.LoginMenuItem;
 			mMdi.Show();
 		}
@@ -41,7 +46,7 @@ namespace cyraVel.Tests.Forms
 		public readonly ToolStripMenuItem LoginMenuItem;
 		public iClientDataManager DataManager { get { return mServerClient.Data; } }
 		public iClientGuiManager GuiManager { get { return mGuiMngr; } }
-		public iClientReportManager RepManager { get { return null; } }
+		public iClientReportManager RepManager { get { return mRepManager; } }
 		public ClientProps ClientProps { get { return null; } }
 		public iServerConnectivity ServerConn { get { return mServerClient; } }
 		public Mst_Cly_Off CurrentClient { get { return mServerClient.CurrentClient; } set { mServerClient.CurrentClient = value; } }
@@ -70,6 +75,26 @@ namespace cyraVel.Tests.Forms
 				lCloser.Stop();
 				lCloser.Dispose();
 			}
+		}
+
+		/// <summary>Runs pReport, answering its options dialog OK; gives the text of the report shown, which is closed.</summary>
+		public static string ReportShown(Action pReport) {
+			string lText = null;
+			Timer lAnswer = new Timer { Interval = 200 };
+			lAnswer.Tick += (s, e) => {
+				foreach (Form lOpen in Application.OpenForms.Cast<Form>().ToArray()) {
+					if (lOpen is FrmRepoDisplay) { lText = lOpen.Controls.Find("tbTxtRep", true)[0].Text; lOpen.Close(); }
+					else if (lOpen.Modal && lOpen.AcceptButton != null) lOpen.AcceptButton.PerformClick();
+				}
+			};
+			lAnswer.Start();
+			try {
+				pReport();
+			} finally {
+				lAnswer.Stop();
+				lAnswer.Dispose();
+			}
+			return lText;
 		}
 
 		public void Dispose() {
@@ -298,6 +323,49 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 	
+		[Fact]
+		public void TheStatementOfIncomeShownTakesTheSalarySavedOnItsScreenWithTheOtherHeads() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				long lId = lClient.CurrentClient.Cust_Id;
+				// The user parameters the server starts a new database with (a test may have made it anew).
+				lClient.DataManager.UserParamSave(new UserParamInfo { UserPrm = UserParam.InitialMstData });
+				SalaryInfo lSalary = new SalaryInfo();
+				lSalary.SalariesMn = new[] { new Anx_Sal_Mn { Co_Ctr = 1, Co_Name = "Acme Ltd", Sal_Amt = 500000, Prof_Tax = 2400 } };
+				lSalary.SetNumbering(lId);
+				lClient.DataManager.SalarySave(lSalary);
+				IfosInfo lIfos = new IfosInfo { IfosMn = new[] { new Anx_Ifos_Mn { P_Fix_Cd = Parameter.PrmIfosBnkInt, Os_Amt = 20000 } } };
+				lIfos.SetCustId_Ctr(lId);
+				lClient.DataManager.IfosSave(lIfos);
+				D6aInfo lD6a = new D6aInfo { D80cMn = new[] { new Anx_D6a_Mn { P_Fix_Cd = Parameter.PrmD6a_80c_Ppf, D_Amt1 = 70000 } } };
+				lD6a.SetCustId_Ctr(lId);
+				lClient.DataManager.D6aSave(lD6a);
+				AstPdInfo lPaid = new AstPdInfo { TxTds = new[] { new Anx_Tax_Pd_Ast { P_Fix_Cd = Parameter.PrmTxTdsSal, Rs_Tax = 40000 } } };
+				lPaid.SetCustId_Ctr(lId);
+				lClient.DataManager.AstPdSave(lPaid);
+				// What the other heads' screens run on saving.
+				lClient.RepManager.Ifos(false);
+				lClient.RepManager.Duc6a(false);
+				lClient.RepManager.Tds(false);
+
+				FrmAnxSalary lScreen = lClient.Open(new FrmAnxSalary(lClient));
+				((DataGridView)lScreen.Controls.Find("dgvSal", true)[0]).Rows[0].Cells["dgvcSal_Amt"].Value = 600000d;
+				ScreenClient.Click(lScreen, "btnSave");
+				string lText = ScreenClient.ReportShown(lClient.RepManager.StmntOfIncome);
+
+				// A resident man in 2007-08: nil to 1,00,000, 10% to 1,50,000, 20% to 2,50,000, 30% above, cess 2%.
+				Assert.Null(lClient.Handled);
+				Assert.Matches(@"GROSS TOTAL INCOME +6,17,600", lText);
+				Assert.Matches(@"T O T A L    I N C O M E .* +5,47,600", lText);
+				Assert.Matches(@"T A X    P A Y A B L E +1,14,280", lText);
+				Assert.Matches(@"Education Cess @ 2% +2,286", lText);
+				Assert.Matches(@"1,16,566", lText);
+				Assert.Matches(@"76,566", lText);
+				lClient.DataManager.Logout();
+			}
+		}
+
 		[Fact]
 		public void AnAmountTypedInTheParameterGridIsSavedWithTheEmployer() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace cyraVel.Reports.old {
     /// <summary>
-    /// Builds the house-property annexure; the module (NBHp for self-occupied, NBOth for other
+    /// Builds the house-property annexure; the module (HpS for self-occupied, HpO for other
     /// property) picks the title, the minor-income item and the computation path.
     /// </summary>
     internal class RepHp : iTaxRLogic {
@@ -17,7 +17,7 @@ namespace cyraVel.Reports.old {
         private bool mAnyIntOnBc;
         private double mdTotTds;
 
-        private cyraVel.Common.eModules mHpModu = cyraVel.Common.eModules.NBHp;
+        private cyraVel.Common.eModules mHpModu = cyraVel.Common.eModules.HpS;
 
         private double[] mdaHpBcInt = new double[0];
 
@@ -33,10 +33,10 @@ namespace cyraVel.Reports.old {
         public override void DefineLogic() {
             // The page is built only when there are property rows or the minor has data under this
             // module's own item code.
-            if (mRepOptions.Info.HasData || (mRepOptions.ReportModule == cyraVel.Common.eModules.NBOth && mRepOptions.MinorInfo.HasData("071_OHP"))
-                || (mRepOptions.ReportModule == eModules.NBHp && mRepOptions.MinorInfo.HasData("071_SOP"))) {
+            if (mRepOptions.Info.HasData || (mRepOptions.ReportModule == cyraVel.Common.eModules.HpO && mRepOptions.MinorInfo.HasData("071_OHP"))
+                || (mRepOptions.ReportModule == eModules.HpS && mRepOptions.MinorInfo.HasData("071_SOP"))) {
                 constructPageHeader();
-                string lTitle = mRepOptions.ReportModule == eModules.NBOth ? "OTHER HOUSE PROPERTY" : "SELF OCCUPIED PROPERTY";
+                string lTitle = mRepOptions.ReportModule == eModules.HpO ? "OTHER HOUSE PROPERTY" : "SELF OCCUPIED PROPERTY";
                 constructPageTitle(lTitle);
                 constructContent();
                 AnxNotes();
@@ -68,13 +68,13 @@ namespace cyraVel.Reports.old {
             double dTotGrsInc = 0;
             // A single self-occupied property takes the short SOP_1 layout. An empty list goes to
             // SOP_Many, which adds no rows and returns 0.
-            if (lAnx_Hp_Mn_Coll.Length == 1 && mHpModu == eModules.NBHp) {
+            if (lAnx_Hp_Mn_Coll.Length == 1 && mHpModu == eModules.HpS) {
                 dTotGrsInc = SOP_1(iTbl, lAnx_Hp_Mn_Coll[0]);
             } else {
                 dTotGrsInc = SOP_Many(iTbl);
             }
 
-            string lItem = mHpModu == eModules.NBHp ? "071_SOP" : "071_OHP";
+            string lItem = mHpModu == eModules.HpS ? "071_SOP" : "071_OHP";
             Cal_MinorIncm lcalMI = new Cal_MinorIncm(mRepOptions.MinorInfo, new string[] { lItem });
             Print_MnrIncm(iTbl, lcalMI, 0, 4, dTotGrsInc, false, true, "Mn");
             double dMnrFnl = lcalMI.dMnrFnl;
@@ -246,7 +246,7 @@ namespace cyraVel.Reports.old {
                 rValues = new string[] { lHp.Hp_Name, "", "" };
                 rr = this.AddRowToTable(rValues, iTbl);
 
-                if (mHpModu.Equals(eModules.NBOth) && lHp.Hp_Repairs_Chk) {
+                if (mHpModu.Equals(eModules.HpO) && lHp.Hp_Repairs_Chk) {
                     rr[0].Para.Texts[0].SetUnderlineProperties(RUnderlineStyle.SINGLE, '~');
                 }
 
@@ -257,18 +257,18 @@ namespace cyraVel.Reports.old {
 
                 // Other property without the repairs flag: only the rent goes on the last row
                 // added (address, else name), with no deductions.
-                if (mHpModu.Equals(eModules.NBOth) && !lHp.Hp_Repairs_Chk) { //Other House
+                if (mHpModu.Equals(eModules.HpO) && !lHp.Hp_Repairs_Chk) { //Other House
                     rr[2].SetText(dNRV.Num2Pic(1));
                     dGrandCurFnl += dNRV;
                 } else {
                     dCurFnl = 0;
 
-                    cell1 = mHpModu.Equals(eModules.NBHp) ? "Annual letable Value" : "Annual Rent Received from House Property";
+                    cell1 = mHpModu.Equals(eModules.HpS) ? "Annual letable Value" : "Annual Rent Received from House Property";
 
                     rValues = new string[] { cell1, "", dNRV.Num2Pic(2) };
                     rr = AddRowToTable(rValues, iTbl);
 
-                    if (mHpModu.Equals(eModules.NBHp)) { //SelfOcc
+                    if (mHpModu.Equals(eModules.HpS)) { //SelfOcc
                         double dPc1 = mDicParamSlabs["02SopPc1"].DblValue;
                         // Math.Round rounds midpoints to even. E.g. rent 12000 with 02SopPc1 of 12
                         // adds 1000.
@@ -314,7 +314,7 @@ namespace cyraVel.Reports.old {
 
             // Self-occupied: the highest property is taken back out of the total and re-shown at
             // nil annual value, with only interest allowed, capped at 02SopSlb1.
-            if (mHpModu.Equals(eModules.NBHp)) {
+            if (mHpModu.Equals(eModules.HpS)) {
                 rValues = new string[] { "Total Value of Property", "", "" };
                 rr = this.AddRowToTable(rValues, iTbl, 0, 3);
                 rr[0].Para.Texts[0].SetUnderlineProperties(RUnderlineStyle.SINGLE, '-');

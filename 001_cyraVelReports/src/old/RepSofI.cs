@@ -1172,7 +1172,7 @@ namespace cyraVel.Reports.old
 				{
 					RoHp lRo = new RoHp(
 						mRepOptions.ClyOffInfo,
-						eModules.HpSop,
+						eModules.HpS,
 						mClientInterface.DataManager.SopRetrieve(),
 						mMinorInfo,
 						false);
@@ -1180,7 +1180,7 @@ namespace cyraVel.Reports.old
 					rHpS.DefineLogic();
 					lRo = new RoHp(
 						mRepOptions.ClyOffInfo,
-						eModules.HpOth,
+						eModules.HpO,
 						mClientInterface.DataManager.OhpRetrieve(),
 						mMinorInfo,
 						false);

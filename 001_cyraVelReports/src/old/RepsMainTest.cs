@@ -402,10 +402,11 @@ namespace cyraVel.Reports.old
         internal RepRetFylgReg(RoRetFylgReg pOptions, iClientInterface pClient)
             : base(pOptions)
         {
-            // There are eight widths, one per cell of the heading and data rows.
+            // There are eight widths and alignments, one per cell of the heading and data rows.
             iKSz = new int[] { 4, 7, 0, 10, 10, 15, 20, 10 };
             lrc = new RHAlignment[] {
-							RHAlignment.left,
+							RHAlignment.Centre, RHAlignment.left, RHAlignment.left, RHAlignment.left,
+							RHAlignment.left, RHAlignment.left, RHAlignment.left, RHAlignment.left,
 			};
             mRepOptions = pOptions;
             mClient = pClient;

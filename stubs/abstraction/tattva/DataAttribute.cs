@@ -24,6 +24,7 @@ namespace abstraction.tattva
 		public DataAttribute(TheDataType pDataType, int pLength) {
 			DataType = pDataType;
 			Length = pLength;
+			RepoWidth = -1;
 		}
 
 		public TheDataType DataType { get; private set; }
@@ -35,7 +36,7 @@ namespace abstraction.tattva
 		public bool NotNull { get; set; }
 		public bool PrimaryKey { get; set; }
 		public bool Unique { get; set; }
-		/// <summary>Width of the column in a report.</summary>
+		/// <summary>Width of the column in a report; -1 (unless given) for the report's default.</summary>
 		public int RepoWidth { get; set; }
 		public System.Windows.Forms.DataSourceUpdateMode DataSourceUpdateMode { get; set; }
 	}
