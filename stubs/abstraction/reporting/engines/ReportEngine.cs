@@ -10,8 +10,8 @@ namespace abstraction.reporting.engines
 {
     public class ReportEngine
     {
-        /// <summary>Settings keys: the file written (a temporary one is set when none is given, the
-        /// extension of what is written added when the name has none) and whether special characters are printed.</summary>
+        /// <summary>Settings keys: the file written (a temporary one is set when none is given) and
+        /// whether special characters are printed.</summary>
         public const string OUTPUT_FILENAME = "OUTPUT_FILENAME";
         public const string PRINT_SP_TEXT_CHARS = "PRINT_SP_TEXT_CHARS";
         /// <summary>Settings key under which the engine leaves the extension of what it wrote.</summary>
@@ -44,10 +44,13 @@ namespace abstraction.reporting.engines
         {
             string text = Render(report);
             string file = mSettings[OUTPUT_FILENAME] as string;
-            if (string.IsNullOrEmpty(file)) file = Path.GetTempFileName();
+            if (string.IsNullOrEmpty(file))
+            {
+                file = Path.GetTempFileName();
+                mSettings[OUTPUT_FILENAME] = file;
+            }
             // A name without an extension gets the one of what is written, and is handed back so.
-            if (!Path.HasExtension(file)) file += Csv ? ".csv" : ".txt";
-            mSettings[OUTPUT_FILENAME] = file;
+            if (!Path.HasExtension(file)) mSettings[OUTPUT_FILENAME] = file += Csv ? ".csv" : ".txt";
             mSettings[FILE_EXTENSION] = Path.GetExtension(file);
             File.WriteAllText(file, text, Encoding.UTF8);
         }
