@@ -1,7 +1,10 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using abstraction.tattva.sql;
+using abstraction.tattva.sql.mysql5;
 using cyraVel.Common;
 using cyraVel.Forms;
 using cyraVel.Forms0708;
@@ -77,15 +80,21 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 
-		/// <summary>Runs pReport, answering its options dialog OK; gives the text of the report shown, which is closed.</summary>
+		/// <summary>Runs pReport, answering the dialog on top OK (its Ok button, else its accept button) or closing
+		/// it (the file list a file box opens); gives the text of the report shown, which is closed.</summary>
 		public static string ReportShown(Action pReport) {
 			string lText = null;
 			Timer lAnswer = new Timer { Interval = 200 };
 			lAnswer.Tick += (s, e) => {
-				foreach (Form lOpen in Application.OpenForms.Cast<Form>().ToArray()) {
-					if (lOpen is FrmRepoDisplay) { lText = lOpen.Controls.Find("tbTxtRep", true)[0].Text; lOpen.Close(); }
-					else if (lOpen.Modal && lOpen.AcceptButton != null) lOpen.AcceptButton.PerformClick();
-				}
+				Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
+				Control[] lOk = lOpen.Controls.Find("btnOk", true);
+				if (lOpen is FrmRepoDisplay) { lText = lOpen.Controls.Find("tbTxtRep", true)[0].Text; lOpen.Close(); }
+				// Answered after this tick, so that a dialog the answer opens gets its own ticks.
+				else if (lOpen.Modal) lOpen.BeginInvoke(new Action(() => {
+					if (lOk.Length > 0) ((Button)lOk[0]).PerformClick();
+					else if (lOpen.AcceptButton != null) lOpen.AcceptButton.PerformClick();
+					else lOpen.Close();
+				}));
 			};
 			lAnswer.Start();
 			try {
@@ -362,6 +371,27 @@ namespace cyraVel.Tests.Forms
 				Assert.Matches(@"Education Cess @ 2% +2,286", lText);
 				Assert.Matches(@"1,16,566", lText);
 				Assert.Matches(@"76,566", lText);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void TheReturnFiledRegisterAndTheClientInformationsListTheClientInColumns() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				string lCode = lClient.CurrentClient.Cust_Cd;
+				// Files a test put into the database directly get their parts, as the master screen saves them.
+				foreach (Mst_Cly_Off lFile in lClient.DataManager.ClientsRetrieve()) lClient.DataManager.ClientUpdate(lClient.DataManager.ClientRetrieve(lFile.Cust_Id));
+				string lRegister = ScreenClient.ReportShown(lClient.RepManager.RetFylgReg);
+				Assert.Null(lClient.Handled);
+				Assert.Matches(lCode + " +Loss test", lRegister);
+
+				iColumn[] lColumns = new MysqlTable(typeof(Mst_Cly_Off)).TableColumns.NonKeyColumns.Where(c => c.Name == "Cust_Cd" || c.Name == "Cust_Nm").ToArray();
+				DataTable lData = lClient.DataManager.MisRep(lColumns, new iWhereCondition[0], lColumns);
+				string lInfo = ScreenClient.ReportShown(() => lClient.RepManager.MisRep(lData, lColumns));
+				Assert.Null(lClient.Handled);
+				Assert.Matches(lCode + " +Loss test", lInfo);
 				lClient.DataManager.Logout();
 			}
 		}
