@@ -1,6 +1,6 @@
 // Stand-in for the framework's office-document viewer control (abstraction.tattva.oo), which
 // embedded an office suite to show a report document. A renderer is not rebuilt: this plain
-// control names the loaded file and says it has loaded.
+// control shows the loaded file as the text the stand-in report engine writes, and says it has loaded.
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -19,11 +19,15 @@ namespace abstraction.tattva.oo
 
 	public class OoControl : UserControl
 	{
-		private readonly Label mLabel = new Label();
+		private readonly TextBox mView = new TextBox();
 
 		public OoControl() {
-			mLabel.Dock = DockStyle.Fill;
-			Controls.Add(mLabel);
+			mView.Dock = DockStyle.Fill;
+			mView.Multiline = mView.ReadOnly = true;
+			mView.WordWrap = false;
+			mView.ScrollBars = ScrollBars.Both;
+			mView.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9);
+			Controls.Add(mView);
 		}
 
 		/// <summary>Raised when a loaded document is shown.</summary>
@@ -34,12 +38,13 @@ namespace abstraction.tattva.oo
 
 		public Uri Url {
 			get { return mUrl; }
-			set { mUrl = value; mLabel.Text = value == null ? string.Empty : value.ToString(); }
+			set { mUrl = value; mView.Text = value == null ? string.Empty : value.ToString(); }
 		}
 		private Uri mUrl;
 
 		public void LoadFile(FileInfo pFile) {
 			Url = new Uri(pFile.FullName);
+			mView.Text = File.ReadAllText(pFile.FullName);
 			if (ControlLoaded != null) ControlLoaded(this, EventArgs.Empty);
 		}
 	}
