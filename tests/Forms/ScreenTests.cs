@@ -397,6 +397,26 @@ namespace cyraVel.Tests.Forms
 		}
 
 		[Fact]
+		public void TheServiceTaxReturnPrintsFromItsPremisesOptions() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				STaxMstInfo lPremises = new STaxMstInfo { STxMstMn = new[] { new SrvcTax_Mst { Premise_Ctr = 1, RegNo_Premise = "ST/001" } } };
+				lPremises.SetCustId(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.STaxMstSave(lPremises);
+				// The return as its screen saves it: the premise with its main-page category.
+				SrvcTaxRetInfo lReturn = lClient.DataManager.SrvcTaxRetRetrieve();
+				lReturn.Premises[0].BlankCategory = new SrvcTax_Ret_Mn();
+				lReturn.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.SrvcTaxRetSave(lReturn);
+				string lShown = ScreenClient.ReportShown(lClient.RepManager.STxRet);
+				Assert.Null(lClient.Handled);
+				Assert.NotNull(lShown);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
 		public void AnAmountTypedInTheParameterGridIsSavedWithTheEmployer() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
