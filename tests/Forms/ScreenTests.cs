@@ -223,6 +223,7 @@ namespace cyraVel.Tests.Forms
 				Assert.Equal(45000, lYear.Hp_L);
 				Assert.Equal(12500, lYear.Busns_L);
 				Assert.Single(lClient.DataManager.UnaLossRetrieve().UalMn);
+				Assert.Contains(lClient.DataManager.FnlValsRetrieve(lClient.CurrentClient.Cust_Id), v => v.Kiy == "UL_FnlOrg_HP" && v.Amt == 45000);
 				lScreen.Close();
 				lClient.DataManager.Logout();
 			}
@@ -300,6 +301,8 @@ namespace cyraVel.Tests.Forms
 				Assert.Equal(Parameter.pfcSopDedIntBC, lInterest.P_Fix_Cd);
 				Assert.Equal(150000, lInterest.O_Amt1);
 				Assert.Empty(lClient.DataManager.OhpRetrieve().HpsMn);
+				// The report run on saving keeps the head's final value under the name the statement of income reads.
+				Assert.Contains(lClient.DataManager.FnlValsRetrieve(lClient.CurrentClient.Cust_Id), v => v.Kiy == ConstSaveKys.FnlOrgHpS && v.Amt < 0);
 				lScreen.Close();
 				lClient.DataManager.Logout();
 			}
