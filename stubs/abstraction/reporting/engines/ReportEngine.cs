@@ -52,7 +52,9 @@ namespace abstraction.reporting.engines
                 file = Path.GetTempFileName();
                 mSettings[OUTPUT_FILENAME] = file;
             }
-            mSettings[FILE_EXTENSION] = Csv ? ".csv" : ".txt";
+            // A name without an extension gets the one of what is written, and is handed back so.
+            if (!Path.HasExtension(file)) mSettings[OUTPUT_FILENAME] = file += Csv ? ".csv" : ".txt";
+            mSettings[FILE_EXTENSION] = Path.GetExtension(file);
             File.WriteAllText(file, text, Encoding.UTF8);
         }
 
