@@ -550,7 +550,7 @@ namespace cyraVel.Forms0708 {
      this.tbPassword.Font               = new System.Drawing.Font( "Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 0 ) ) );
      this.tbPassword.Location           = new System.Drawing.Point( 96, 168 )       ;
      this.tbPassword.MaxLength          = 10                                        ;
-     this.tbPassword.Name               = "tbPassword"                               ;
+     this.tbPassword.Name               = "tbStaff_Pwd"                              ;
      this.tbPassword.PasswordChar       = '*'                                       ;
      this.tbPassword.Size               = new System.Drawing.Size( 100, 21 )        ;
      this.tbPassword.TabIndex           = 11                                        ;

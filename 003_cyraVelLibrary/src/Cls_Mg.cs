@@ -839,6 +839,34 @@ namespace cyraVel.Library
             get { return mForm_16; }
             set { mForm_16 = value; }
         }
+        [MysqlColumn(NotNull = false)]
+        [Data(2, NullValue = 0)]
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        public int Audit_10B { get; set; }
+        [MysqlColumn(NotNull = false)]
+        [Data(2, NullValue = 0)]
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        public int Audit_10BB { get; set; }
+        [MysqlColumn(NotNull = false)]
+        [Data(2, NullValue = 0)]
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        public int Audit_44AB { get; set; }
+        [MysqlColumn(NotNull = false)]
+        [Data(2, NullValue = 0)]
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        public int Form_10 { get; set; }
+        [MysqlColumn(NotNull = false)]
+        [Data(2, NullValue = 0)]
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        public int Secn_11 { get; set; }
+        [MysqlColumn(NotNull = false)]
+        [Data(2, NullValue = 0)]
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        public int Form_10DB { get; set; }
+        [MysqlColumn(NotNull = false)]
+        [Data(2, NullValue = 0)]
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        public int Ie_Bs { get; set; }
     }
 
     [Serializable]

@@ -49,6 +49,7 @@ namespace cyraVel.Library
             set { mStaff_Nm = value; }
         }
 
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         [MysqlColumn(NotNull = false)]
         [Data(40, NullValue = "")]
         public string Staff_Pwd
@@ -63,6 +64,53 @@ namespace cyraVel.Library
         {
             get { return mAxes_Area; }
             set { mAxes_Area = value; }
+        }
+
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [MysqlColumn(NotNull = false)]
+        [Data(20, NullValue = "")]
+        public string Qualfctn { get; set; } = "";
+
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [MysqlColumn(NotNull = false)]
+        [Data(140, NullValue = "")]
+        public string Res_Addrs { get; set; } = "";
+
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [MysqlColumn(NotNull = false)]
+        [Data(15, NullValue = "")]
+        public string Res_Tel1 { get; set; } = "";
+
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [MysqlColumn(NotNull = false)]
+        [Data(15, NullValue = "")]
+        public string Res_Tel2 { get; set; } = "";
+
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [MysqlColumn(NotNull = false)]
+        [Data(50, NullValue = "")]
+        public string Email1 { get; set; } = "";
+
+        [MysqlColumn(NotNull = false)]
+        [Data(-1)]
+        public DateTime Dt_Birth { get; set; } = UtilsDate.DateBad;
+
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        public string Dt_Birth_Str
+        {
+            get { return UtilsDate.DateToString(Dt_Birth); }
+            set { Dt_Birth = UtilsDate.StringToDate(value); }
+        }
+
+        [MysqlColumn(NotNull = false)]
+        [Data(-1)]
+        public DateTime Dt_Joing { get; set; } = UtilsDate.DateBad;
+
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        public string Dt_Joing_Str
+        {
+            get { return UtilsDate.DateToString(Dt_Joing); }
+            set { Dt_Joing = UtilsDate.StringToDate(value); }
         }
 
         public string StaffCodeAndName

@@ -158,6 +158,21 @@ namespace cyraVel.Library {
         [MysqlColumn(NotNull=false)]
         public string Focal_Bnk_CodeNo { get { return mFocal_Bnk_CodeNo; } set { mFocal_Bnk_CodeNo=value; } }
 
+        [TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
+        [DataAttribute(7, NullValue="")]
+        [MysqlColumn(NotNull=false)]
+        public string Assee_Pin { get; set; } = "";
+
+        [TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
+        [DataAttribute(15, NullValue="")]
+        [MysqlColumn(NotNull=false)]
+        public string STC_No { get; set; } = "";
+
+        [TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
+        [DataAttribute(30, NullValue="")]
+        [MysqlColumn(NotNull=false)]
+        public string Cmmssnerate_Cd { get; set; } = "";
+
         private SrvcTax_Ret_Mn mBlankCategory;
         public SrvcTax_Ret_Mn BlankCategory {
             get { return mBlankCategory; } set { mBlankCategory=value; }

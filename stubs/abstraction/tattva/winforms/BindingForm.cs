@@ -1,7 +1,8 @@
 // Stand-in for the framework's form binding (abstraction.tattva.winforms): binds the controls of a
 // form to the properties of a data object of one type. A property with a control attribute is
 // shown in the control named Prefix + property name (tb, cmb, cbx; an enum with [RadioButton] in
-// radio buttons named rb + property + member name).
+// radio buttons named rb + property + member name). A class that gives no control attribute at all
+// has each property shown in the text box, combo box or check box named tb, cmb or cbx + its name.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -115,11 +116,20 @@ namespace abstraction.tattva.winforms
 			ForContained(null, (lChild, lValue) => lChild.RemoveControlsChangedEvent(pForm, pHandler));
 		}
 
+		/// <summary>The attributes a class without control attributes implies, each with the kind of control its prefix names.</summary>
+		private static readonly ControlAttribute[] sImplied = { new TextBoxAttribute(), new ComboBoxAttribute(), new CheckBoxAttribute() };
+		private static readonly Type[] sImpliedKinds = { typeof(TextBox), typeof(ComboBox), typeof(CheckBox) };
+
 		private IEnumerable<KeyValuePair<PropertyInfo, ControlAttribute>> Properties() {
-			foreach (PropertyInfo lProp in mType.GetProperties(BindingFlags.Instance | BindingFlags.Public)) {
+			PropertyInfo[] lProps = mType.GetProperties(BindingFlags.Instance | BindingFlags.Public);
+			bool lNone = Array.TrueForAll(lProps, p => !Attribute.IsDefined(p, typeof(ControlAttribute)));
+			foreach (PropertyInfo lProp in lProps) {
 				ControlAttribute lAttr = (ControlAttribute)Attribute.GetCustomAttribute(lProp, typeof(ControlAttribute));
 				if (lAttr != null)
 					yield return new KeyValuePair<PropertyInfo, ControlAttribute>(lProp, lAttr);
+				else if (lNone && lProp.GetIndexParameters().Length == 0)
+					foreach (ControlAttribute lImplied in sImplied)
+						yield return new KeyValuePair<PropertyInfo, ControlAttribute>(lProp, lImplied);
 			}
 		}
 
@@ -130,9 +140,23 @@ namespace abstraction.tattva.winforms
 				if (pProp.PropertyType.IsEnum)
 					foreach (string lName in Enum.GetNames(pProp.PropertyType))
 						AddFound(lControls, WinFormsUtils.FindControl(pAttr.Prefix + pProp.Name + lName, pForm));
-			} else
-				AddFound(lControls, WinFormsUtils.FindControl(pAttr.Prefix + pProp.Name, pForm));
+			} else {
+				int lImplied = Array.IndexOf(sImplied, pAttr);
+				AddFound(lControls, lImplied < 0 ? WinFormsUtils.FindControl(pAttr.Prefix + pProp.Name, pForm) : Implied(pForm, pProp, lImplied));
+			}
 			return lControls;
+		}
+
+		/// <summary>
+		/// The control of the implied kind pKind, when it is of that kind and no earlier kind (tb, then
+		/// cmb, then cbx) names a control for the property: a property has one control attribute.
+		/// </summary>
+		private static Control Implied(Control pForm, PropertyInfo pProp, int pKind) {
+			for (int i = 0; i <= pKind; i++) {
+				Control lFound = WinFormsUtils.FindControl(sImplied[i].Prefix + pProp.Name, pForm);
+				if (sImpliedKinds[i].IsInstanceOfType(lFound)) return i == pKind ? lFound : null;
+			}
+			return null;
 		}
 
 		private static void AddFound(List<Control> pControls, Control pControl) {
@@ -140,9 +164,10 @@ namespace abstraction.tattva.winforms
 		}
 
 		private static void ReadProperty(Control pForm, PropertyInfo pProp, ControlAttribute pAttr, object pData) {
-			if (pData == null || !pProp.CanRead) return;
+			List<Control> lControls = ControlsOf(pForm, pProp, pAttr);
+			if (pData == null || !pProp.CanRead || lControls.Count == 0) return;
 			object lValue = pProp.GetValue(pData, null);
-			foreach (Control lControl in ControlsOf(pForm, pProp, pAttr)) {
+			foreach (Control lControl in lControls) {
 				if (lControl is RadioButton)
 					((RadioButton)lControl).Checked = lControl.Name == pAttr.Prefix + pProp.Name + Convert.ToString(lValue);
 				else if (lControl is CheckBox)
