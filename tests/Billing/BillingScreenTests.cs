@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using cyraVel.Common;
+using cyraVel.Library;
+using cyraVel.Server;
+using cyraVel.Tests.Forms;
+using cyraVel.Tests.Server;
+using sellaVex.Forms;
+using sellaVex.Library;
+using sellaVex.Reports;
+using sellaVex.Reports.old;
+using Xunit;
+
+namespace cyraVel.Tests.Billing
+{
+	/// <summary>The billing screens, whose data classes give no control attributes: their boxes are bound by name.</summary>
+	[Collection("server")]
+	public class BillingScreenTests
+	{
+		private readonly ServerFixture mServer;
+
+		public BillingScreenTests(ServerFixture pServer) {
+			mServer = pServer;
+		}
+
+		private static T Find<T>(Form pForm, string pName) where T : Control {
+			return (T)pForm.Controls.Find(pName, true)[0];
+		}
+
+		private static void Type(Form pForm, params string[] pBoxesAndTexts) {
+			for (int i = 0; i < pBoxesAndTexts.Length; i += 2)
+				Find<Control>(pForm, pBoxesAndTexts[i]).Text = pBoxesAndTexts[i + 1];
+		}
+
+		[Fact]
+		public void BillsAndAReceiptTypedInTheirScreensAreSavedWithTheirFigures() {
+			Billing lBilling = new Billing(mServer);
+			iBillingDataMgr lData = lBilling.Module.DataMgr;
+			Mst_Cly_Off lOther = new Mst_Cly_Off { Cust_Cd = "C" + lBilling.Customer.Cust_Cd.Substring(1), Cust_Nm = "Mehta Stores", Grp_Id = lBilling.Customer.Grp_Id };
+			lOther.Cust_Id = lBilling.Client.Data.ClientSave(lOther);
+			MstBParticInfo lItems = lData.MstBylParticRetrieve();
+			if (lItems.MstParticMn.Length == 0) {
+				lData.MstBylCatgrySave(new MstCategInfo { MstCtgMn = new[] { new Mst_Byl_Catgory("IT", 1, "Income Tax") } });
+				lItems.MstParticMn = new[] { new Mst_Byl_Partic(-1, 0, "Preparing & Filing the Income-Tax Return", 2, "IT") };
+				lItems.SetCtr();
+				lData.MstBylParticSave(lItems);
+			}
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				BillingClientInterface lModule = new BillingClientInterface(lClient.ServerConn, lClient);
+				FrmBillg lBills = lClient.Open(new FrmBillg(lClient, lModule));
+				Find<ComboBox>(lBills, "cmbCo_Ctr").SelectedValue = lBilling.Company.Co_Ctr;
+				foreach (Mst_Cly_Off lCustomer in new[] { lBilling.Customer, lOther }) {
+					Type(lBills, "tbCust_Cd", lCustomer.Cust_Cd, "tbBl_No", lCustomer == lOther ? "2" : "1", "tbBl_Dt_Str", "05/05/2007",
+						"tbSTx_Pc", "12", "tbEduCs_Pc", "2", "tbEduCs_Pc2", "1");
+					Bill_Othr lItem = (Bill_Othr)Find<DataGridView>(lBills, "dgvBillItems").Rows[0].DataBoundItem;
+					lItem.Bl_Amt = lCustomer == lOther ? 2000 : 1000;
+					lItem.Bl_STx_Yn = 2;
+					ScreenClient.Click(lBills, "btnSave");
+					Assert.Null(lClient.Handled);
+				}
+				Assert.Equal(2, Find<DataGridView>(lBills, "dgvBillMains").Rows.Count);
+			}
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				FrmReceipt lReceipts = lClient.Open(new FrmReceipt(lClient, new BillingClientInterface(lClient.ServerConn, lClient)));
+				Find<ComboBox>(lReceipts, "cmbCo_Ctr").SelectedValue = lBilling.Company.Co_Ctr;
+				Type(lReceipts, "tbCust_Cd", lBilling.Customer.Cust_Cd, "tbRcpt_No", "1", "tbRcpt_Dt_Str", "06/06/2007", "tbRcpt_Amt", "1122");
+				ScreenClient.Click(lReceipts, "btnSave");
+				Assert.Null(lClient.Handled);
+			}
+			Bill_Mn[] lSaved = lData.BillRetrieve(lBilling.Company.Co_Ctr, Constants.SYr).BylMn;
+			Bill_Mn lFirst = Array.Find(lSaved, b => b.Bl_No == 1), lSecond = Array.Find(lSaved, b => b.Bl_No == 2);
+			Assert.Equal(new DateTime(2007, 5, 5), lFirst.Bl_Dt);
+			Assert.Equal(new[] { 12d, 2, 1 }, new[] { lFirst.STx_Pc, lFirst.EduCs_Pc, lFirst.EduCs_Pc2 });
+			// 1,000 with service tax at 12% (120) and cess at 2% of it (2.40, rounded to 2).
+			Assert.Equal(new[] { 1000d, 1000, 120, 1122 }, new[] { lFirst.Tot_Bl, lFirst.Tot_STx, lFirst.Tot_EduCs, lFirst.Tot_Net });
+			Assert.Equal(new[] { lBilling.Customer.Cust_Id, lOther.Cust_Id }, new[] { lFirst.Cust_Id, lSecond.Cust_Id });
+			Assert.Equal(2245, lSecond.Tot_Net);
+			Rcpt_Mn lRcpt = Assert.Single(lData.RcptRetrieve(lBilling.Company.Co_Ctr, Constants.SYr).RcptMn);
+			Assert.Equal(new[] { 1d, 1122 }, new[] { lRcpt.Rcpt_No, lRcpt.Rcpt_Amt });
+			Assert.Equal(new DateTime(2007, 6, 6), lRcpt.Rcpt_Dt);
+			Assert.Equal(lBilling.Customer.Cust_Id, lRcpt.Cust_Id);
+
+			// The bill print and the service tax charged register of the bills saved.
+			iClientDataManager lClientData = lBilling.Client.DataManager;
+			RoBill lPrint = new RoBill(lBilling.Module, null, false, new[] { lFirst }, lData.MstBylCoRetrieve());
+			lPrint.UserParams.AddRange(UserParam.InitialMstData);
+			lPrint.Clients.AddRange(lClientData.ClientsRetrieve());
+			lPrint.ClyPrsnl = (Mst_Cly_Prsnl[])lClientData.RetrieveAllData(typeof(Mst_Cly_Prsnl));
+			new RepBilling(lPrint).GenerateReport();
+			string lText = File.ReadAllText(lPrint.ReportFile);
+			Assert.Matches(@"Service Tax @ 12% +120\r?\n", lText);
+			Assert.Matches(@"Education Cess Tax @ 2% +2\r?\n", lText);
+			Assert.Matches(@"S & H Education Cess Tax @ 1% +1\r?\n", lText);
+			Assert.Matches(@"Rupees One Thousand One Hundred Twenty Two Only +1,122\r?\n", lText);
+			RoSrvcTxChgd lRegister = new RoSrvcTxChgd(lBilling.Module, null, false, lData.BillRetrieve(-1, 0));
+			lRegister.BlSTB_CoCtr = lBilling.Company.Co_Ctr;
+			lRegister.ClientGroupHelper = new ClientGroupHelper(lClientData.ClientsRetrieve(), lClientData.GroupsRetrieve().Groups);
+			new RepSrvcTxChgd(lRegister).GenerateReport();
+			lText = File.ReadAllText(lRegister.ReportFile);
+			// Cess at 2% + 1% of the service tax, each rounded: 2 + 1 on 120, 5 + 2 on 240.
+			Assert.Matches(@"A-1 +Kiran Traders +1,122 +0 +1,000 +120 +3\r?\n", lText);
+			Assert.Matches(@"A-2 +Mehta Stores +2,245 +0 +2,000 +240 +7\r?\n", lText);
+			Assert.Matches(@"T o t a l +--> +3,367 +0 +3,000 +360 +10\r?\n", lText);
+		}
+	}
+}
