@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using cyraVel.Common;
 using cyraVel.Library;
@@ -31,6 +32,29 @@ namespace cyraVel.Tests.Billing
 		private static void Type(Form pForm, params string[] pBoxesAndTexts) {
 			for (int i = 0; i < pBoxesAndTexts.Length; i += 2)
 				Find<Control>(pForm, pBoxesAndTexts[i]).Text = pBoxesAndTexts[i + 1];
+		}
+
+		[Fact]
+		public void ACompanysTelephoneEditedInItsMasterIsSaved() {
+			Billing lBilling = new Billing(mServer);
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				// Leaving the file # box opens the file # picker: it is closed with no file picked.
+				Timer lCloser = new Timer { Interval = 200 };
+				lCloser.Tick += (s, e) => { foreach (Form lPicker in Application.OpenForms.OfType<FrmFileNoList>().ToArray()) lPicker.Close(); };
+				lCloser.Start();
+				FrmMstBylCo lScreen = lClient.Open(new FrmMstBylCo(lClient, new BillingClientInterface(lClient.ServerConn, lClient)));
+				DataGridView lList = Find<DataGridView>(lScreen, "dgvMstCo");
+				DataGridViewRow lRow = lList.Rows.Cast<DataGridViewRow>().Single(r => ((Mst_Byl_Co)r.DataBoundItem).Co_Ctr == lBilling.Company.Co_Ctr);
+				lList.CurrentCell = lRow.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+				Assert.Equal(lBilling.Company.Co_Name, Find<TextBox>(lScreen, "tbCo_Name").Text);
+				Type(lScreen, "tbCo_Tel", "2211 4455");
+				ScreenClient.Click(lScreen, "btnSave");
+				lCloser.Dispose();
+				Assert.Null(lClient.Handled);
+			}
+			Mst_Byl_Co lSaved = Array.Find(lBilling.Module.DataMgr.MstBylCoRetrieve().MstCo, c => c.Co_Ctr == lBilling.Company.Co_Ctr);
+			Assert.Equal(new[] { "2211 4455", "1 Fort Street" }, new[] { lSaved.Co_Tel, lSaved.Co_Addr });
 		}
 
 		[Fact]
