@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using cyraVel.Common;
 using cyraVel.Forms;
 using cyraVel.Forms0708;
 using cyraVel.Library;
@@ -25,13 +24,7 @@ namespace cyraVel.Tests.Forms
 		private ScreenClient LoggedInOnANewFile() {
 			ScreenClient lClient = new ScreenClient(mServer.Uri);
 			lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
-			Mst_Cly_Off lFile = new Mst_Cly_Off { Cust_Cd = "N" + new Random().Next(100000, 1000000), Cust_Nm = "Named boxes" };
-			lFile.Grp_Id = lClient.DataManager.GroupsRetrieve().Groups.Select(g => g.Grp_Id).DefaultIfEmpty(-1).First();
-			if (lFile.Grp_Id == -1) {
-				lClient.DataManager.GroupSave(new GroupInfo { Groups = new Mst_Cly_Group[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
-				lFile.Grp_Id = lClient.DataManager.GroupsRetrieve().Groups[0].Grp_Id;
-			}
-			lClient.CurrentClient = lClient.DataManager.ClientRetrieve(lClient.DataManager.ClientSave(lFile));
+			ScreenTests.NewClient(lClient);
 			return lClient;
 		}
 
