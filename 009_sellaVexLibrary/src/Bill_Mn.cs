@@ -245,13 +245,13 @@ namespace sellaVex.Library
         }
 
         /// <summary>
-        /// Tot_Bl 1000, ServiceTax 120 and EducCess 3 give 1123.
+        /// Tot_Bl 1000, ServiceTax 120, EducCess 2 and EducCessHghr 1 give 1123.
         /// </summary>
         public double Tot_Net
         {
             get
             {
-                return Tot_Bl + ServiceTax + EducCess;
+                return Tot_Bl + ServiceTax + EducCess + EducCessHghr;
             }
         }
 

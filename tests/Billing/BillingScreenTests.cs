@@ -98,10 +98,10 @@ namespace cyraVel.Tests.Billing
 			Bill_Mn lFirst = Array.Find(lSaved, b => b.Bl_No == 1), lSecond = Array.Find(lSaved, b => b.Bl_No == 2);
 			Assert.Equal(new DateTime(2007, 5, 5), lFirst.Bl_Dt);
 			Assert.Equal(new[] { 12d, 2, 1 }, new[] { lFirst.STx_Pc, lFirst.EduCs_Pc, lFirst.EduCs_Pc2 });
-			// 1,000 with service tax at 12% (120) and cess at 2% of it (2.40, rounded to 2).
-			Assert.Equal(new[] { 1000d, 1000, 120, 1122 }, new[] { lFirst.Tot_Bl, lFirst.Tot_STx, lFirst.Tot_EduCs, lFirst.Tot_Net });
+			// 1,000 with service tax at 12% (120) and cess at 2% + 1% of it (2.40 and 1.20, rounded to 2 and 1).
+			Assert.Equal(new[] { 1000d, 1000, 120, 1123 }, new[] { lFirst.Tot_Bl, lFirst.Tot_STx, lFirst.Tot_EduCs, lFirst.Tot_Net });
 			Assert.Equal(new[] { lBilling.Customer.Cust_Id, lOther.Cust_Id }, new[] { lFirst.Cust_Id, lSecond.Cust_Id });
-			Assert.Equal(2245, lSecond.Tot_Net);
+			Assert.Equal(2247, lSecond.Tot_Net);
 			Rcpt_Mn lRcpt = Assert.Single(lData.RcptRetrieve(lBilling.Company.Co_Ctr, Constants.SYr).RcptMn);
 			Assert.Equal(new[] { 1d, 1122 }, new[] { lRcpt.Rcpt_No, lRcpt.Rcpt_Amt });
 			Assert.Equal(new DateTime(2007, 6, 6), lRcpt.Rcpt_Dt);
@@ -118,16 +118,16 @@ namespace cyraVel.Tests.Billing
 			Assert.Matches(@"Service Tax @ 12% +120\r?\n", lText);
 			Assert.Matches(@"Education Cess Tax @ 2% +2\r?\n", lText);
 			Assert.Matches(@"S & H Education Cess Tax @ 1% +1\r?\n", lText);
-			Assert.Matches(@"Rupees One Thousand One Hundred Twenty Two Only +1,122\r?\n", lText);
+			Assert.Matches(@"Rupees One Thousand One Hundred Twenty Three Only +1,123\r?\n", lText);
 			RoSrvcTxChgd lRegister = new RoSrvcTxChgd(lBilling.Module, null, false, lData.BillRetrieve(-1, 0));
 			lRegister.BlSTB_CoCtr = lBilling.Company.Co_Ctr;
 			lRegister.ClientGroupHelper = new ClientGroupHelper(lClientData.ClientsRetrieve(), lClientData.GroupsRetrieve().Groups);
 			new RepSrvcTxChgd(lRegister).GenerateReport();
 			lText = File.ReadAllText(lRegister.ReportFile);
 			// Cess at 2% + 1% of the service tax, each rounded: 2 + 1 on 120, 5 + 2 on 240.
-			Assert.Matches(@"A-1 +Kiran Traders +1,122 +0 +1,000 +120 +3\r?\n", lText);
-			Assert.Matches(@"A-2 +Mehta Stores +2,245 +0 +2,000 +240 +7\r?\n", lText);
-			Assert.Matches(@"T o t a l +--> +3,367 +0 +3,000 +360 +10\r?\n", lText);
+			Assert.Matches(@"A-1 +Kiran Traders +1,123 +0 +1,000 +120 +3\r?\n", lText);
+			Assert.Matches(@"A-2 +Mehta Stores +2,247 +0 +2,000 +240 +7\r?\n", lText);
+			Assert.Matches(@"T o t a l +--> +3,370 +0 +3,000 +360 +10\r?\n", lText);
 		}
 	}
 }
