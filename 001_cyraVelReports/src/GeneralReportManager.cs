@@ -932,11 +932,12 @@ namespace cyraVel.Reports
         /// Generate the Fringe benefit report
         /// </summary>
         /// <param name="pDisplayReport">true if we want to display rather than print</param>
-        public void FBTax(bool pDisplayReport)
+        /// <param name="pYear_CN">1 this year's entries, 2 the next year's</param>
+        public void FBTax(bool pDisplayReport, int pYear_CN)
         {
             try
             {
-                RoFBTax lReportOptions = new RoFBTax(mClientInterface.CurrentClient, mDataMgr.FbtRetrieve(), pDisplayReport);
+                RoFBTax lReportOptions = new RoFBTax(mClientInterface.CurrentClient, mDataMgr.FbtRetrieve(pYear_CN), pDisplayReport);
 
                 //Show the options form
                 FrmRepOptsMis lOptionsForm = new FrmRepOptsMis(eModules.FBTax, lReportOptions, mClientInterface);
@@ -1203,7 +1204,7 @@ namespace cyraVel.Reports
             lReportOptions.HpO_Info = mDataMgr.OhpRetrieve();
             // Fringe benefit data is always loaded here, whatever the module, unlike RetForms
             // where it depends on the form type.
-            lReportOptions.Fbt_Info = mDataMgr.FbtRetrieve();
+            lReportOptions.Fbt_Info = mDataMgr.FbtRetrieve(iYearMode.Current);
 
             // Only DefineLogic is called, which fills dicReplacements. GenerateReport is never
             // called on this path.
@@ -1244,7 +1245,7 @@ namespace cyraVel.Reports
 
                     // Fringe Benefit Tax - #That Forms
                     if (pModule == eModules.AOPForms || pModule == eModules.PartForms || pModule == eModules.BNPForms)
-                        lReportOptions.Fbt_Info = mDataMgr.FbtRetrieve();
+                        lReportOptions.Fbt_Info = mDataMgr.FbtRetrieve(iYearMode.Current);
 
                     // For modules other than AOP, partnership and BNP forms, Fbt_Info is left as
                     // the constructor set it.
@@ -1283,7 +1284,7 @@ namespace cyraVel.Reports
                     {
                         lReportOptions.UserParams.AddRange(mDataMgr.UserParamRetrieve().UserPrm);
                         lReportOptions.FnlVals = mDataMgr.FnlValsRetrieve(mDataMgr.CurrentClient.Cust_Id);
-                        lReportOptions.Fbt_Info = mDataMgr.FbtRetrieve();
+                        lReportOptions.Fbt_Info = mDataMgr.FbtRetrieve(iYearMode.Current);
 
                         RepOtherForms lLogic = new RepOtherForms(lReportOptions);
                         RunReport(lReportOptions, lLogic);

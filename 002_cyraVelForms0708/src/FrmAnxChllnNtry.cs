@@ -212,7 +212,7 @@ namespace cyraVel.Forms0708
 								
 								// Only next-year advance-tax challans are range-checked. A date
 								// that fails to parse (DateBad) passes this check.
-								if(lChallan.P_Fix_Cd.Equals("009Chln_AdvNxt"))
+								if(lChallan.P_Fix_Cd.Equals("09Chln_AdvNxt"))
 								{
 									lDate = UtilsDate.StringToDate((string)e.FormattedValue);
 									if(lDate != UtilsDate.DateBad && !UtilsDate.DateInFinYearRange(lDate, 2))
@@ -233,7 +233,7 @@ namespace cyraVel.Forms0708
 						}
 						else if(lColumn == dgvcTds_Code)
 						{
-							if(lChallan.P_Fix_Cd == "009Chln_TdsCur" || lChallan.P_Fix_Cd == "009Chln_TdsNxt")
+							if(lChallan.P_Fix_Cd == "09Chln_TdsCur" || lChallan.P_Fix_Cd == "09Chln_TdsNxt")
 							{
 								// A TDS-type row may not have "-" picked as its code.
 								if(lValue.Equals("-"))
@@ -265,7 +265,7 @@ namespace cyraVel.Forms0708
 						{
 							// Changing a row to a non-TDS type locks the code column and clears
 							// any code left over, so a stale code is not saved.
-							dgvcTds_Code.ReadOnly = (lChallan.P_Fix_Cd == "009Chln_TdsCur" || lChallan.P_Fix_Cd == "009Chln_TdsNxt") ? false : true;		// Only for TDS
+							dgvcTds_Code.ReadOnly = (lChallan.P_Fix_Cd == "09Chln_TdsCur" || lChallan.P_Fix_Cd == "09Chln_TdsNxt") ? false : true;		// Only for TDS
 							if(dgvcTds_Code.ReadOnly && UtilsString.HasContent(lChallan.Tds_Code))
 							{
 								lChallan.Tds_Code = String.Empty;
@@ -343,8 +343,9 @@ namespace cyraVel.Forms0708
 
 				foreach(Anx_Tax_Pd_Ast lAnx_TP_Pd_Ast in mChllnItems)
 				{
-					// The first blank type blocks the whole save and shows a single message.
-					if(lAnx_TP_Pd_Ast.P_Fix_Cd.Equals(string.Empty))
+					// The first blank type with an amount blocks the whole save and shows a single
+					// message; a row with neither is dropped on save.
+					if(lAnx_TP_Pd_Ast.P_Fix_Cd.Equals(string.Empty) && lAnx_TP_Pd_Ast.Tot_Amt != 0)
 					{
 						MessageBox.Show("Challan Type Cannot be Blank !!  Please Correct . . .", Messages.Gui_HdgValidationError, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 						lIsValid = false;
@@ -355,7 +356,7 @@ namespace cyraVel.Forms0708
 			}
 			private Anx_Tax_Pd_Ast[] FilterBadDataBeforeSave(List<Anx_Tax_Pd_Ast> pList)
 			{
-				List<Anx_Tax_Pd_Ast> lBadItems = new List<Anx_Tax_Pd_Ast>();
+				List<Anx_Tax_Pd_Ast> lBadItems = pList.FindAll(lChln => lChln.P_Fix_Cd.Equals(string.Empty));
 				foreach (Anx_Tax_Pd_Ast lAnx_TP_Pd_Ast in lBadItems)
 				{
 					pList.Remove(lAnx_TP_Pd_Ast);
@@ -399,7 +400,7 @@ namespace cyraVel.Forms0708
 					{
 						// The code column is editable only for TDS types. ReadOnly is assigned
 						// only when it actually changes.
-						bool lTdsCode = (lChln.P_Fix_Cd == "009Chln_TdsCur" || lChln.P_Fix_Cd == "009Chln_TdsNxt") ? false : true;
+						bool lTdsCode = (lChln.P_Fix_Cd == "09Chln_TdsCur" || lChln.P_Fix_Cd == "09Chln_TdsNxt") ? false : true;
 						if(dgvcTds_Code.ReadOnly != lTdsCode)
 							dgvcTds_Code.ReadOnly = lTdsCode;
 					}
@@ -421,7 +422,7 @@ namespace cyraVel.Forms0708
 					{
 						// Row-level check for TDS rows whose code cell was never edited, because
 						// cell validation sees only the cells that were visited.
-						if(lChln.P_Fix_Cd.Equals("009Chln_TdsCur") || lChln.P_Fix_Cd.Equals("009Chln_TdsNxt"))
+						if(lChln.P_Fix_Cd.Equals("09Chln_TdsCur") || lChln.P_Fix_Cd.Equals("09Chln_TdsNxt"))
 						{
 							if(lChln.Tds_Code.Equals(string.Empty))
 							{

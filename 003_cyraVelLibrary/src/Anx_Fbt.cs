@@ -16,13 +16,13 @@ namespace cyraVel.Library
     /// </summary>
     [Serializable]
     [MysqlTable(typeof(cs0607))]
-    public class Anx_Fbt
+    public class Fbt_Anex
     {
         /// <summary>
         /// Holds the first-quarter profit and loss amount; F_TotQ1Gross pairs it with the other Q1
         /// heads.
         /// </summary>
-        double mF_GrossAmt;
+        double mF_GrossQ1;
         double mF_GrossQ2;
         double mF_GrossQ3;
         double mF_GrossQ4;
@@ -61,9 +61,9 @@ namespace cyraVel.Library
         /// code is no longer in the master list is dropped. An empty master list gives an empty
         /// array.
         /// </summary>
-        public static Anx_Fbt[] ConstructGridDisplayData(Anx_Fbt[] pItems)
+        public static Fbt_Anex[] ConstructGridDisplayData(Fbt_Anex[] pItems)
         {
-            List<Anx_Fbt> iTemp = new List<Anx_Fbt>();
+            List<Fbt_Anex> iTemp = new List<Fbt_Anex>();
 
             foreach (Parameter iVal in MasterParams.Instance["Fbt"])
             {
@@ -72,12 +72,12 @@ namespace cyraVel.Library
                 // builds those rows from the "FbtM" list.
                 if (iVal.P_Fix_Cd.Substring(0, 4) != "FbtM")
                 {
-                    Anx_Fbt i = null;
+                    Fbt_Anex i = null;
 
                     // Existing rows are reused as the same instances, so edits in the grid change
                     // the objects the caller passed in. If pItems holds a code twice, the first
                     // match wins.
-                    foreach (Anx_Fbt ix in pItems)
+                    foreach (Fbt_Anex ix in pItems)
                     {
                         if (ix.P_Fix_Cd.Equals(iVal.P_Fix_Cd))
                         {
@@ -90,7 +90,7 @@ namespace cyraVel.Library
                     // until the caller fills them.
                     if (i == null)
                     {
-                        i = new Anx_Fbt();
+                        i = new Fbt_Anex();
                         i.F_Desc = iVal.P_Items;
                         i.P_Fix_Cd = iVal.P_Fix_Cd;
                         // Only new rows take their rate from the master P_Status value. A reused
@@ -109,15 +109,15 @@ namespace cyraVel.Library
         /// Same matching as ConstructGridDisplayData, but over the "FbtM" list with no prefix
         /// filter. New rows here get no rate, so F_PerCent stays 0.
         /// </summary>
-        public static Anx_Fbt[] ConstructGridDisplayMisc(Anx_Fbt[] pItems)
+        public static Fbt_Anex[] ConstructGridDisplayMisc(Fbt_Anex[] pItems)
         {
-            List<Anx_Fbt> iTemp = new List<Anx_Fbt>();
+            List<Fbt_Anex> iTemp = new List<Fbt_Anex>();
 
             foreach (Parameter iVal in MasterParams.Instance["FbtM"])
             {
-                Anx_Fbt i = null;
+                Fbt_Anex i = null;
 
-                foreach (Anx_Fbt ix in pItems)
+                foreach (Fbt_Anex ix in pItems)
                 {
                     if (ix.P_Fix_Cd.Equals(iVal.P_Fix_Cd))
                     {
@@ -128,7 +128,7 @@ namespace cyraVel.Library
 
                 if (i == null)
                 {
-                    i = new Anx_Fbt();
+                    i = new Fbt_Anex();
                     i.F_Desc = iVal.P_Items;
                     i.P_Fix_Cd = iVal.P_Fix_Cd;
                 }
@@ -139,6 +139,7 @@ namespace cyraVel.Library
 
 
         long mCustId = -1;
+        int mYear_CN = 1;
         string mP_Fix_Cd = "";
         string mF_Desc = "";
 
@@ -148,15 +149,15 @@ namespace cyraVel.Library
         DateTime mF_Date = UtilsDate.DateBad;
 
 
-        public Anx_Fbt()
+        public Fbt_Anex()
         {
 
         }
 
 
         /// <summary>
-        /// Cust_Id and P_Fix_Cd are both marked as primary key, so a client holds at most one row
-        /// per benefit category. Both references cascade from Mst_Cly_Off and Parameter.
+        /// Cust_Id, Year_CN and P_Fix_Cd are the primary key, so a client holds at most one row
+        /// per benefit category and year. Both references cascade from Mst_Cly_Off and Parameter.
         /// </summary>
         [MysqlReferenceColumn(typeof(Mst_Cly_Off), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
         [Data(20, NullValue = -1L)]
@@ -165,6 +166,14 @@ namespace cyraVel.Library
         {
             get { return mCustId; }
             set { mCustId = value; }
+        }
+
+        [MysqlPrimaryKeyColumn]
+        [Data(1)]
+        public int Year_CN
+        {
+            get { return mYear_CN; }
+            set { mYear_CN = value; }
         }
 
 
@@ -197,10 +206,10 @@ namespace cyraVel.Library
         [Data(15, NullValue = 0.0, Decimals = 2)]
         [Csv]
         [MysqlColumn(NotNull = false)]
-        public double F_GrossAmt
+        public double F_GrossQ1
         {
-            get { return mF_GrossAmt; }
-            set { mF_GrossAmt = value; }
+            get { return mF_GrossQ1; }
+            set { mF_GrossQ1 = value; }
         }
 
         [Csv]
@@ -237,7 +246,7 @@ namespace cyraVel.Library
         {
             get
             {
-                return F_GrossAmt + F_GrossQ2 + F_GrossQ3 + F_GrossQ4;
+                return F_GrossQ1 + F_GrossQ2 + F_GrossQ3 + F_GrossQ4;
             }
         }
 
@@ -481,7 +490,7 @@ namespace cyraVel.Library
         {
             get
             {
-                return F_GrossAmt + F_BSQ1 + F_ReimbQ1 + F_OHdQ1 - F_DedQ1;
+                return F_GrossQ1 + F_BSQ1 + F_ReimbQ1 + F_OHdQ1 - F_DedQ1;
             }
         }
 

@@ -120,8 +120,8 @@ namespace cyraVel.Library
     #endregion
 
     /// <summary>
-    /// Challans for one customer. Numbering leaves P_Fix_Cd unchanged, so Ctr must stay unique
-    /// within each code for the key to hold.
+    /// Challans for one customer and one challan screen's mode (2 income-tax, 3 FBT). Numbering
+    /// leaves P_Fix_Cd unchanged, so Ctr must stay unique within each code for the key to hold.
     /// </summary>
     [Serializable()]
     public class ChllnInfo
@@ -129,12 +129,22 @@ namespace cyraVel.Library
         public Anx_Tax_Pd_Ast[] TxChln = new Anx_Tax_Pd_Ast[0];
         public Mst_Partic[] MasterParticNotes = new Mst_Partic[0];
 
-        public void SetCustId_Ctr(long pCustId)
+        private int mChllnMode = 2;
+
+        public ChllnInfo(int pChllnMode)
+        {
+            mChllnMode = pChllnMode;
+        }
+
+        public int ChllnMode { get { return mChllnMode; } }
+
+        public void SetCustId_Ctr(long pCustId, int pChllnMode)
         {
             int lCount = 1;
             foreach (Anx_Tax_Pd_Ast lTax in TxChln)
             {
                 lTax.Cust_Id = pCustId;
+                lTax.Module = pChllnMode;
                 lTax.Ctr = lCount++;
             }
         }
@@ -281,6 +291,19 @@ namespace cyraVel.Library
             set { mCtr = value; }
         }
 
+        private int mModule = 0;
+
+        /// <summary>
+        /// The challan screen's mode that saved the row: 2 income-tax challans, 3 FBT challans.
+        /// </summary>
+        [DataAttribute(1)]
+        [MysqlColumnAttribute(NotNull = false)]
+        public int Module
+        {
+            get { return mModule; }
+            set { mModule = value; }
+        }
+
         private double mRs_Tax = 0;
 
         [TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
@@ -400,6 +423,17 @@ namespace cyraVel.Library
         {
             get { return mPymnt_Rcvd_Bnk; }
             set { mPymnt_Rcvd_Bnk = value; }
+        }
+
+        private string mPymnt_Rcvd_BnkBr = "";
+
+        [TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [DataAttribute(50, NullValue = "")]
+        [MysqlColumnAttribute(NotNull = false)]
+        public string Pymnt_Rcvd_BnkBr
+        {
+            get { return mPymnt_Rcvd_BnkBr; }
+            set { mPymnt_Rcvd_BnkBr = value; }
         }
 
         private DateTime mChln_Dt = UtilsDate.DateBad;

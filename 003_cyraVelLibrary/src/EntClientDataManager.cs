@@ -912,9 +912,10 @@ namespace cyraVel.Library
         #region ChllnInfo
         #region Challan 
 
-        public ChllnInfo ChllnRetrieve()
+        /// <summary>pChllnMode: 2 the income-tax challans, 3 the FBT ones.</summary>
+        public ChllnInfo ChllnRetrieve(int pChllnMode)
         {
-            ChllnInfo lInfo = RemoteServer.ChllnRetrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id);
+            ChllnInfo lInfo = RemoteServer.ChllnRetrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pChllnMode);
             lInfo.MasterParticNotes = mNewParticItems.AppendToArray(lInfo.MasterParticNotes, 8);
 
             return lInfo;
@@ -1076,9 +1077,9 @@ namespace cyraVel.Library
 
         #region FbtInfo
         
-        public FbtInfo FbtRetrieve()
+        public FbtInfo FbtRetrieve(int pYear_CN)
         {
-            FbtInfo lInfo = RemoteServer.FbtRetrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id);
+            FbtInfo lInfo = RemoteServer.FbtRetrieve(mLoginInfo.SessionKey, CurrentClient.Cust_Id, pYear_CN);
 
             return lInfo;
         }

@@ -114,7 +114,7 @@ namespace cyraVel.Library {
         AstPdInfo AstPdRetrieve(long pSessionKey, long pCustId);
 
         void ChllnSave(long pSessionKey, long pCustId, ChllnInfo pInfo);
-        ChllnInfo ChllnRetrieve(long pSessionKey, long pCustId);
+        ChllnInfo ChllnRetrieve(long pSessionKey, long pCustId, int pChllnMode);
         Anx_Tax_Pd_Ast[] ChllnAllRetrieve(long pSessionKey);
 
         void DocsSave(long pSessionKey, long pCustId, DocsInfo pInfo);
@@ -144,7 +144,7 @@ namespace cyraVel.Library {
         void SessionSave(long pSessionKey, Session ss);
 
         void FbtSave(long pSessionKey, long pCustId, FbtInfo pInfo);
-        FbtInfo FbtRetrieve(long pSessionKey, long pCustId);
+        FbtInfo FbtRetrieve(long pSessionKey, long pCustId, int pYear_CN);
 
         void STaxMstSave(long pSessionKey, long pCustId, STaxMstInfo pInfo);
         STaxMstInfo STaxMstRetrieve(long pSessionKey, long pCustId);

@@ -111,7 +111,7 @@ namespace cyraVel.Library
         AstPdInfo AstPdRetrieve();
 
         void ChllnSave(ChllnInfo pInfo);
-        ChllnInfo ChllnRetrieve();
+        ChllnInfo ChllnRetrieve(int pChllnMode);
         Anx_Tax_Pd_Ast[] ChllnAllRetrieve();
         
         void DocsSave(DocsInfo pInfo);
@@ -143,7 +143,7 @@ namespace cyraVel.Library
         UserParamInfo UserParamRetrieve();
 
         void FbtSave(FbtInfo pInfo);
-        FbtInfo FbtRetrieve();
+        FbtInfo FbtRetrieve(int pYear_CN);
 
         void STaxMstSave(STaxMstInfo pInfo);
         STaxMstInfo STaxMstRetrieve();

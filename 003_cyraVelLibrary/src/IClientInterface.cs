@@ -76,7 +76,7 @@ namespace cyraVel.Library
 
         void FormOthers(string pFileName);
 
-        void FBTax(bool pDisplayReport);
+        void FBTax(bool pDisplayReport, int pYear_CN);
 
         void AdvTaxCal(bool pDisplayReport);
 

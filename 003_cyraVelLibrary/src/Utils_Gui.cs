@@ -75,6 +75,20 @@ namespace cyraVel.Library
             }
         }
 
+        /// <summary>
+        /// As above for several columns: the editor of any of pColumns gets the items.
+        /// </summary>
+        public static void SetAutoCompleteItemsInTextBox(DataGridViewColumn[] pColumns,
+            DataGridViewEditingControlShowingEventArgs e,
+            string[] lItems,
+            bool pSetAutoComplete)
+        {
+            DataGridView lDgv = pColumns[0].DataGridView;
+            TextBox lBox = e.Control as DataGridViewTextBoxEditingControl;
+            if ((lDgv != null) && (lDgv.CurrentCell != null) && (lBox != null))
+                SetAutoCompleteItemsInTextBox(lBox, lItems, pSetAutoComplete && Array.IndexOf(pColumns, lDgv.Columns[lDgv.CurrentCell.ColumnIndex]) >= 0);
+        }
+
         public static void SetAutoCompleteItemsInTextBox(TextBox lBox, string[] lItems)
         {
             SetAutoCompleteItemsInTextBox(lBox, lItems, true);

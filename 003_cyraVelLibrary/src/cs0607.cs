@@ -66,7 +66,8 @@ namespace cyraVel.Library
 		 /// <summary>
 		 /// FbtInfo splits these rows into main and misc sets by the "FbtM" code prefix.
 		 /// </summary>
-		 private Anx_Fbt mAnx_Fbt;
+		 private Fbt_Anex mFbt_Anex;
+		 private Fbt_Return_Filed mFbt_Return_Filed;
 		 private Session mSession;
 		 private UserParam mUserParam;
 		 private SrvcTax_Mst mSrvcTaxMst;
@@ -305,9 +306,14 @@ namespace cyraVel.Library
 			 get { return mInwdOutwd; }
 		 }
 
-		 public Anx_Fbt Anx_Fbt
+		 public Fbt_Anex Fbt_Anex
 		 {
-			 get { return mAnx_Fbt; }
+			 get { return mFbt_Anex; }
+		 }
+
+		 public Fbt_Return_Filed Fbt_Return_Filed
+		 {
+			 get { return mFbt_Return_Filed; }
 		 }
 
 		 public Session Session

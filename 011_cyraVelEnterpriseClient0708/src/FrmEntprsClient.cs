@@ -798,7 +798,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_ChllnNtry))
             {
-                Form frm = new FrmAnxChllnNtry(this);
+                Form frm = new FrmAnxChllnNtry(this, 2);
                 GuiManager.LoadAForm(frm);
             }
         }
@@ -852,7 +852,9 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_FringeBTax))
             {
-                Form frm = new FrmAnxFringeBTax(this);
+                // The entries menu passes 1, and the next-year entries menu passes 2 to the same
+                // form.
+                Form frm = new FrmAnxFringeBTax(this, 1);
                 GuiManager.LoadAForm(frm);
             }                        
         }
@@ -876,7 +878,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Fbt_ChllnNtry))
             {
-                Form frm = new FrmAnxChllnNtry(this);
+                Form frm = new FrmAnxChllnNtry(this, 3);
                 GuiManager.LoadAForm(frm);
             }            
         }
@@ -885,7 +887,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_FringeBTax))
             {
-                Form frm = new FrmAnxFringeBTax(this);
+                Form frm = new FrmAnxFringeBTax(this, 2);
                 GuiManager.LoadAForm(frm);
             }            
         }

@@ -522,8 +522,8 @@ namespace cyraVel.Server
 		}
 		public void AstPdSave(long pSessionKey, long pCustId, AstPdInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "P_Fix_Cd", "08%")); }
 
-		public ChllnInfo ChllnRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new ChllnInfo(), cCust, pCustId, "P_Fix_Cd", "%Chln%")); }
-		public void ChllnSave(long pSessionKey, long pCustId, ChllnInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "P_Fix_Cd", "%Chln%")); }
+		public ChllnInfo ChllnRetrieve(long pSessionKey, long pCustId, int pChllnMode) { return Run(pSessionKey, e => Store.Fill(e, new ChllnInfo(pChllnMode), cCust, pCustId, "Module", pChllnMode, "P_Fix_Cd", "%Chln%")); }
+		public void ChllnSave(long pSessionKey, long pCustId, ChllnInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "Module", pInfo.ChllnMode, "P_Fix_Cd", "%Chln%")); }
 		public Anx_Tax_Pd_Ast[] ChllnAllRetrieve(long pSessionKey) { return Run(pSessionKey, e => Store.Select<Anx_Tax_Pd_Ast>(e, null, null, "P_Fix_Cd", "%Chln%")); }
 
 		public DocsInfo DocsRetrieve(long pSessionKey, long pCustId) {
@@ -568,23 +568,19 @@ namespace cyraVel.Server
 			return Run(pSessionKey, e => { MinorInfo lInfo = new MinorInfo(); lInfo.AddMinorData(Store.Select<Anx_Misc_Prm>(e, cCust, pCustId, "Module", sMinorModules)); return lInfo; });
 		}
 
-		/// <summary>The FBT challans the Info carries are the challan schedule's rows, saved there.</summary>
-		/// <summary>All the client's FBT rows and its return details (the tax-paid row "FbtRetDtls");
-		/// the FBT challans the Info carries are the challan schedule's rows, saved there.</summary>
+		/// <summary>The year's FBT rows and the client's return details; the FBT challans the Info
+		/// carries are the challan screen's rows, saved there.</summary>
 		public void FbtSave(long pSessionKey, long pCustId, FbtInfo pInfo) {
-			Run(pSessionKey, e => {
-				Delete(e, typeof(Anx_Fbt), cCust, pCustId);
-				pInfo.FbtChln_AdvCur = pInfo.FbtChln_Sa = new Anx_Tax_Pd_Ast[0];
-				Store.Save(e, pInfo, cCust, pCustId, "P_Fix_Cd", "FbtRetDtls");
-			});
+			Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "Year_CN", pInfo.Year_CN, typeof(Anx_Tax_Pd_Ast)));
 		}
-		public FbtInfo FbtRetrieve(long pSessionKey, long pCustId) {
+		/// <summary>The year's FBT rows, split by code; this year's (1) FBT challans are the
+		/// current-year and self-assessment ones, the next year's (2) the next-year ones.</summary>
+		public FbtInfo FbtRetrieve(long pSessionKey, long pCustId, int pYear_CN) {
 			return Run(pSessionKey, e => {
-				FbtInfo lInfo = new FbtInfo();
-				lInfo.SplitFbtModules(Store.Select<Anx_Fbt>(e, cCust, pCustId));
-				lInfo.FbtChln_AdvCur = Store.Select<Anx_Tax_Pd_Ast>(e, cCust, pCustId, "P_Fix_Cd", "%Chln_FbtCur");
-				lInfo.FbtChln_Sa = Store.Select<Anx_Tax_Pd_Ast>(e, cCust, pCustId, "P_Fix_Cd", "%Chln_FbtSa");
-				foreach (Anx_Tax_Pd_Ast lDetails in Store.Select<Anx_Tax_Pd_Ast>(e, cCust, pCustId, "P_Fix_Cd", "FbtRetDtls")) lInfo.FbtReturnDtls = lDetails;
+				FbtInfo lInfo = Store.Fill(e, new FbtInfo(pYear_CN), cCust, pCustId);
+				lInfo.SplitFbtModules(Store.Select<Fbt_Anex>(e, cCust, pCustId, "Year_CN", pYear_CN));
+				lInfo.FbtChln_AdvCur = Store.Select<Anx_Tax_Pd_Ast>(e, cCust, pCustId, "P_Fix_Cd", pYear_CN == iYearMode.Next ? "%Chln_FbtNxt" : "%Chln_FbtCur");
+				if (pYear_CN == iYearMode.Current) lInfo.FbtChln_Sa = Store.Select<Anx_Tax_Pd_Ast>(e, cCust, pCustId, "P_Fix_Cd", "%Chln_FbtSa");
 				return lInfo;
 			});
 		}

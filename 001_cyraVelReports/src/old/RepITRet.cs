@@ -419,13 +419,11 @@ namespace cyraVel.Reports.old
                 dicReplacements["Others.Words"] = "" + NumberInWordsChlln.Figures2WordsIndian(mRepOptions.DocXInfo.DocNos.Others);
                 dicReplacements["Form_16.Words"] = "" + NumberInWordsChlln.Figures2WordsIndian(mRepOptions.DocXInfo.DocNos.Form_16);
             }
-            //From Anx_Fbt
+            //From Fbt_Anex
             if (mRepOptions.ReportModule == eModules.ITR3B && mRepOptions.Fbt_Info.FbtReturnDtls != null)
             {
                 uITR.CreateReplFromObject(dicReplacements, mRepOptions.Fbt_Info.FbtReturnDtls);
-                // Unlike the FBT section code, Ctr is used directly as the index here, so it must
-                // fall inside sSectn.
-                dicReplacements["Fbt_Sectn"] = FbtRetSectn.sSectn[mRepOptions.Fbt_Info.FbtReturnDtls.Ctr];
+                dicReplacements["Fbt_Sectn"] = mRepOptions.Fbt_Info.FbtReturnDtls.FRet_Sectn;
             }
 
             //From Tax_Pd_Ast
@@ -655,7 +653,7 @@ namespace cyraVel.Reports.old
         {
             Anx_Tax_Pd_Ast[] larrAdvCur = mRepOptions.Fbt_Info.FbtChln_AdvCur;
             Anx_Tax_Pd_Ast[] larrSa = mRepOptions.Fbt_Info.FbtChln_Sa;
-            Anx_Tax_Pd_Ast lMinAssmtTax = mRepOptions.Fbt_Info.FbtReturnDtls;
+            Fbt_Return_Filed lMinAssmtTax = mRepOptions.Fbt_Info.FbtReturnDtls;
 
             uITR.CreateReplFromArray(dicReplacements, larrAdvCur, "FbtA");
             uITR.CreateReplFromArray(dicReplacements, larrSa, "FbtS");
@@ -663,7 +661,7 @@ namespace cyraVel.Reports.old
 
             // Each entry writes its totals under its own code and again under the description of
             // its master parameter; entries sharing a description overwrite each other's values.
-            foreach (Anx_Fbt lFbt in mRepOptions.Fbt_Info.FbtMn)
+            foreach (Fbt_Anex lFbt in mRepOptions.Fbt_Info.FbtMn)
             {
                 uITR.ParseReplValueByType(dicReplacements, lFbt.P_Fix_Cd + ".PL", lFbt.F_Tot_PL);
                 uITR.ParseReplValueByType(dicReplacements, lFbt.P_Fix_Cd + ".BS", lFbt.F_Tot_BS);
@@ -689,9 +687,8 @@ namespace cyraVel.Reports.old
             dicReplacements["FbtM_Emplyee"] = (this.GiveFbtYN_Cd("FbtM_Emplyee"));
             dicReplacements["FbtM_SeprtBuks"] = (this.GiveFbtYN_Cd("FbtM_SeprtBuks"));
             dicReplacements["FBT_TxblFbVal"] = (this.GiveTxblFbVal());
-            // Ctr is treated as 1-based here, with 0 or below falling back to the first entry,
-            // e.g. Ctr 3 reads sValue[2].
-            dicReplacements["RetFilingSecnCd_FBT"] = RetFilingSec_FBT.sValue[(lMinAssmtTax.Ctr > 0) ? lMinAssmtTax.Ctr - 1 : 0];
+            // No section saved falls back to the first entry.
+            dicReplacements["RetFilingSecnCd_FBT"] = UtilsString.HasContent(lMinAssmtTax.FRet_Sectn) ? lMinAssmtTax.FRet_Sectn : RetFilingSec_FBT.sValue[0];
         }
 
         /// <summary>
@@ -703,7 +700,7 @@ namespace cyraVel.Reports.old
             double ldI_FrAftr = 0, ldTot_FrAftr = 0;
             // If several entries carry the same code, the last one wins both the variable and the
             // dictionary value.
-            foreach (Anx_Fbt lFbt in mRepOptions.Fbt_Info.FbtMisc)
+            foreach (Fbt_Anex lFbt in mRepOptions.Fbt_Info.FbtMisc)
             {
                 if (lFbt.P_Fix_Cd == "FbtM_EmplyeeI")
                 {
@@ -740,7 +737,7 @@ namespace cyraVel.Reports.old
         private string GiveFbtYN_Cd(string pPrmCd)
         {
             string lstrPrmVal = string.Empty;
-            foreach (Anx_Fbt lFbt in mRepOptions.Fbt_Info.FbtMisc)
+            foreach (Fbt_Anex lFbt in mRepOptions.Fbt_Info.FbtMisc)
             {
                 if (lFbt.P_Fix_Cd == pPrmCd)
                 {

@@ -59,7 +59,7 @@ namespace cyraVel.Reports.old
                 }
                 if (mRepOptions.Fbt_Info.FbtMn != null)
                 {
-                    foreach (Anx_Fbt oDtls in mRepOptions.Fbt_Info.FbtMn)
+                    foreach (Fbt_Anex oDtls in mRepOptions.Fbt_Info.FbtMn)
                     {
                         // Each key is P_Fix_Cd plus a suffix, one for each total.
                         uITR.ParseReplValueByType(dicReplacements, oDtls.P_Fix_Cd + ".PL", oDtls.F_Tot_PL);

@@ -49,7 +49,7 @@ namespace cyraVel.Reports.old {
 			double[] dTot3cd = new double[6];
 			double[] dTotAdvQs = new double[5];
 			
-			foreach (cyraVel.Library.Anx_Fbt fbt in this.mRepOptions.Info.FbtMn) {
+			foreach (cyraVel.Library.Fbt_Anex fbt in this.mRepOptions.Info.FbtMn) {
 				// Quarter value is gross times the category percentage, e.g. 10000 at 20 adds
 				// 2000. This feeds FBT_ValQ1..Q4, not the printed gross columns.
 				dTot[0] = dTot[0] + fbt.F_TotQ1Gross * fbt.F_PerCent / 100;

@@ -893,7 +893,7 @@ namespace cyraVel.Reports.old
 
     public class Sec115WK
     {
-        private Anx_Tax_Pd_Ast mFbtRetDtls;
+        private Fbt_Return_Filed mFbtRetDtls;
         private DateTime mRetApplcblDate;
         private double mIntOnRs;
         private Dictionary<string, toParamSlab> mDicParamSlabs;
@@ -902,7 +902,7 @@ namespace cyraVel.Reports.old
         public string s115WkWrkg;
 
 
-        public Sec115WK(double pIntOnRs, Anx_Tax_Pd_Ast pAst, DateTime pRetAppDt, Dictionary<string, toParamSlab> pSlabs)
+        public Sec115WK(double pIntOnRs, Fbt_Return_Filed pAst, DateTime pRetAppDt, Dictionary<string, toParamSlab> pSlabs)
         {
             mFbtRetDtls = pAst;
             mRetApplcblDate = pRetAppDt;
@@ -914,7 +914,7 @@ namespace cyraVel.Reports.old
 
             // Interest is worked out only when a cheque date is present. Otherwise d115WkAmt stays
             // 0 and the working text stays empty.
-            if (UtilsDate.HasDate(mFbtRetDtls.Chq_Dt))
+            if (UtilsDate.HasDate(mFbtRetDtls.Dt_115WK))
             {
                 WrkgSec115WK();
             }
@@ -924,7 +924,7 @@ namespace cyraVel.Reports.old
         {
             double dPc = mDicParamSlabs["Fbt_Sec115WK_Pc1"].DblValue;
 
-            int iMnths = SofIUtils.GiveMonths(mRetApplcblDate, mFbtRetDtls.Chq_Dt, 0);
+            int iMnths = SofIUtils.GiveMonths(mRetApplcblDate, mFbtRetDtls.Dt_115WK, 0);
 
             // The amount is rounded before use, so the amount and the working text show the same
             // figure. For example, 1% x 50,000 x 3 / 100 = 1,500. Zero or negative months give no
