@@ -144,6 +144,7 @@ namespace cyraVel.Forms0708
 
 				dgvChallan.RowEnter += new DataGridViewCellEventHandler(RwEntDgvChallan);
 				dgvChallan.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
+				dgvChallan.KeyDown += new KeyEventHandler(KeyDownDgv);
 			}
 
 		#endregion
@@ -190,7 +191,7 @@ namespace cyraVel.Forms0708
 
 			private void CllVldtgDgv(object sender, DataGridViewCellValidatingEventArgs e)
 			{
-				string lValue = (string)e.FormattedValue;
+				string lValue = Convert.ToString(e.FormattedValue);		// Not a string for every column under Mono
 
 				DataGridViewRow lRow = dgvChallan.Rows[e.RowIndex];
 				DataGridViewColumn lColumn = dgvChallan.Columns[e.ColumnIndex];
@@ -289,6 +290,16 @@ namespace cyraVel.Forms0708
 			private void UsrDeletgRowDgv(object sender, DataGridViewRowCancelEventArgs e)
 			{
 				ControlsChanged = true;
+			}
+
+			/// <summary>
+			/// Mono's grid removes the selected rows on Delete without raising UserDeletingRow, so
+			/// the key marks the form changed here.
+			/// </summary>
+			private void KeyDownDgv(object sender, KeyEventArgs e)
+			{
+				if(e.KeyCode == Keys.Delete && dgvChallan.SelectedRows.Count > 0)
+					ControlsChanged = true;
 			}
 
 			private void ClickBtnSave(object sender, EventArgs e)

@@ -458,8 +458,8 @@ namespace cyraVel.Forms0708
       if (!e.Cancel)
       {
         string lStr = ((TextBox)sender).Text;
-        // The placeholder text means no date was entered, so it is not range-checked.
-        if (!lStr.Equals("dd/mm/yyyy"))
+        // The placeholder text and an empty box mean no date was entered, so they are not range-checked.
+        if (!lStr.Equals("dd/mm/yyyy") && cft.HasContent(lStr))
         {
           DateTime lDate = DateTime.Parse(lStr);
           if (lDate < lD)

@@ -87,7 +87,7 @@ namespace cyraVel.Tests.Forms
 		}
 
 		/// <summary>A new client file on the server, made the client being worked on.</summary>
-		private static void NewClient(ScreenClient pClient) {
+		internal static void NewClient(ScreenClient pClient) {
 			if (pClient.DataManager.GroupsRetrieve().Groups.Length == 0)
 				pClient.DataManager.GroupSave(new GroupInfo { Groups = new Mst_Cly_Group[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
 			Mst_Cly_Off lFile = new Mst_Cly_Off();

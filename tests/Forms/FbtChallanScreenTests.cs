@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using cyraVel.Common;
+using cyraVel.Forms0708;
+using cyraVel.Library;
+using cyraVel.Server;
+using cyraVel.Tests.Server;
+using Xunit;
+
+namespace cyraVel.Tests.Forms
+{
+	[Collection("server")]
+	public class FbtChallanScreenTests
+	{
+		private readonly ServerFixture mServer;
+
+		public FbtChallanScreenTests(ServerFixture pServer) {
+			mServer = pServer;
+		}
+
+		/// <summary>Types pText into the cell as a user does: the grid's editor, then the grid commits
+		/// it; a message box it shows is answered OK.</summary>
+		private static void TypeCell(DataGridView pGrid, int pRow, string pColumn, string pText) {
+			using (Timer lCloser = new Timer { Interval = 200 }) {
+				lCloser.Tick += (s, e) => { foreach (Form lOpen in Application.OpenForms.Cast<Form>().ToArray()) if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close(); };
+				lCloser.Start();
+				pGrid.CurrentCell = pGrid.Rows[pRow].Cells[pColumn];
+				pGrid.BeginEdit(true);
+				pGrid.EditingControl.Text = pText;
+				pGrid.EndEdit();
+			}
+		}
+
+		private static DataGridView Challans(FrmAnxChllnNtry pScreen) {
+			return (DataGridView)pScreen.Controls.Find("dgvChallan", true)[0];
+		}
+
+		[Fact]
+		public void FbtEntriesKeepTheirYearAndTheReturnCarriesTheFbtChallans() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				long lCustId = lClient.CurrentClient.Cust_Id;
+				FbtInfo lThisYear = new FbtInfo(iYearMode.Current);
+				lThisYear.FbtMn = new[] { new Fbt_Anex { P_Fix_Cd = "Fbt01", F_GrossQ1 = 1000 } };
+				lThisYear.FbtReturnDtls.FRet_Rcpt_No = "R-1";
+				lThisYear.SetDefaults(lCustId);
+				lClient.DataManager.FbtSave(lThisYear);
+				FbtInfo lNextYear = new FbtInfo(iYearMode.Next) { FbtReturnDtls = null };
+				lNextYear.FbtMn = new[] { new Fbt_Anex { P_Fix_Cd = "Fbt02", F_GrossQ1 = 2000 } };
+				lNextYear.SetDefaults(lCustId);
+				lClient.DataManager.FbtSave(lNextYear);
+				ChllnInfo lFbtChallans = new ChllnInfo(3);
+				lFbtChallans.TxChln = new[] { new Anx_Tax_Pd_Ast { P_Fix_Cd = "09Chln_FbtCur", Rs_Tax = 5000 } };
+				lFbtChallans.SetCustId_Ctr(lCustId, 3);
+				lClient.DataManager.ChllnSave(lFbtChallans);
+
+				FbtInfo lBack = lClient.DataManager.FbtRetrieve(iYearMode.Current);
+				Assert.Equal(1000, Assert.Single(lBack.FbtMn).F_GrossQ1);
+				Assert.Equal("R-1", lBack.FbtReturnDtls.FRet_Rcpt_No);
+				Assert.Equal(5000, Assert.Single(lBack.FbtChln_AdvCur).Rs_Tax);
+				Assert.Equal("Fbt02", Assert.Single(lClient.DataManager.FbtRetrieve(iYearMode.Next).FbtMn).P_Fix_Cd);
+				Assert.Empty(lClient.DataManager.ChllnRetrieve(2).TxChln);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void ChallanTaxesTypedAreSavedShownAgainAndARowRemovedAndFbtChallansStayApart() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				ChllnInfo lStored = new ChllnInfo(2);
+				lStored.TxChln = new[] { new Anx_Tax_Pd_Ast { P_Fix_Cd = "09Chln_AdvNxt" }, new Anx_Tax_Pd_Ast { P_Fix_Cd = "09Chln_SttCur" } };
+				lStored.SetCustId_Ctr(lClient.CurrentClient.Cust_Id, 2);
+				lClient.DataManager.ChllnSave(lStored);
+
+				FrmAnxChllnNtry lScreen = lClient.Open(new FrmAnxChllnNtry(lClient, 2));
+				TypeCell(Challans(lScreen), 0, "dgvcRs_Tax", "18000");
+				TypeCell(Challans(lScreen), 1, "dgvcRs_Tax", "7000");
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				lScreen.Close();
+
+				lScreen = lClient.Open(new FrmAnxChllnNtry(lClient, 2));
+				DataGridView lGrid = Challans(lScreen);
+				Assert.Equal(new[] { 18000d, 7000d }, lGrid.Rows.Cast<DataGridViewRow>().Where(r => r.DataBoundItem != null).Select(r => ((Anx_Tax_Pd_Ast)r.DataBoundItem).Rs_Tax));
+				lGrid.CurrentCell = lGrid.Rows[0].Cells["dgvcDrawn_On"];
+				lGrid.Rows[0].Selected = true;
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lGrid, new object[] { new KeyEventArgs(Keys.Delete) });
+				ScreenClient.Click(lScreen, "btnSave");
+				lScreen.Close();
+
+				Assert.Null(lClient.Handled);
+				Assert.Equal(7000, Assert.Single(lClient.DataManager.ChllnRetrieve(2).TxChln).Rs_Tax);
+				Assert.Empty(lClient.DataManager.ChllnRetrieve(3).TxChln);
+				lClient.DataManager.Logout();
+			}
+		}
+	}
+}
