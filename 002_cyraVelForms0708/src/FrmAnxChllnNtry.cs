@@ -372,9 +372,12 @@ namespace cyraVel.Forms0708
 				{
 					pList.Remove(lAnx_TP_Pd_Ast);
 				}
+				// Taken before the grid is reset: under Mono the reset gives a grid standing on its
+				// new-row line a blank item again.
+				Anx_Tax_Pd_Ast[] lItems = pList.ToArray();
 				mblChllnItems.ResetBindings();
 
-				return pList.ToArray();
+				return lItems;
 			}
 
 			private void ClickBtnPrint(object sender, EventArgs e)
