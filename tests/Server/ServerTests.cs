@@ -75,7 +75,7 @@ namespace cyraVel.Tests.Server
 
 		private static readonly Random sFileNos = new Random();
 
-		internal static Mst_Cly_Off NewClient(Client pClient) {
+		private static Mst_Cly_Off NewClient(Client pClient) {
 			Mst_Cly_Off lClient = new Mst_Cly_Off();
 			lClient.Cust_Cd = "T" + sFileNos.Next(100000, 1000000);
 			lClient.Cust_Nm = "Test client";
