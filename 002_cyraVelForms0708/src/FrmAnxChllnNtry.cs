@@ -144,6 +144,7 @@ namespace cyraVel.Forms0708
 
 				dgvChallan.RowEnter += new DataGridViewCellEventHandler(RwEntDgvChallan);
 				dgvChallan.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
+				dgvChallan.KeyDown += new KeyEventHandler(KeyDownDgv);
 			}
 
 		#endregion
@@ -190,7 +191,7 @@ namespace cyraVel.Forms0708
 
 			private void CllVldtgDgv(object sender, DataGridViewCellValidatingEventArgs e)
 			{
-				string lValue = (string)e.FormattedValue;
+				string lValue = Convert.ToString(e.FormattedValue);		// Not a string for every column under Mono
 
 				DataGridViewRow lRow = dgvChallan.Rows[e.RowIndex];
 				DataGridViewColumn lColumn = dgvChallan.Columns[e.ColumnIndex];
@@ -212,7 +213,7 @@ namespace cyraVel.Forms0708
 								
 								// Only next-year advance-tax challans are range-checked. A date
 								// that fails to parse (DateBad) passes this check.
-								if(lChallan.P_Fix_Cd.Equals("009Chln_AdvNxt"))
+								if(lChallan.P_Fix_Cd.Equals("09Chln_AdvNxt"))
 								{
 									lDate = UtilsDate.StringToDate((string)e.FormattedValue);
 									if(lDate != UtilsDate.DateBad && !UtilsDate.DateInFinYearRange(lDate, 2))
@@ -233,7 +234,7 @@ namespace cyraVel.Forms0708
 						}
 						else if(lColumn == dgvcTds_Code)
 						{
-							if(lChallan.P_Fix_Cd == "009Chln_TdsCur" || lChallan.P_Fix_Cd == "009Chln_TdsNxt")
+							if(lChallan.P_Fix_Cd == "09Chln_TdsCur" || lChallan.P_Fix_Cd == "09Chln_TdsNxt")
 							{
 								// A TDS-type row may not have "-" picked as its code.
 								if(lValue.Equals("-"))
@@ -265,7 +266,7 @@ namespace cyraVel.Forms0708
 						{
 							// Changing a row to a non-TDS type locks the code column and clears
 							// any code left over, so a stale code is not saved.
-							dgvcTds_Code.ReadOnly = (lChallan.P_Fix_Cd == "009Chln_TdsCur" || lChallan.P_Fix_Cd == "009Chln_TdsNxt") ? false : true;		// Only for TDS
+							dgvcTds_Code.ReadOnly = (lChallan.P_Fix_Cd == "09Chln_TdsCur" || lChallan.P_Fix_Cd == "09Chln_TdsNxt") ? false : true;		// Only for TDS
 							if(dgvcTds_Code.ReadOnly && UtilsString.HasContent(lChallan.Tds_Code))
 							{
 								lChallan.Tds_Code = String.Empty;
@@ -289,6 +290,16 @@ namespace cyraVel.Forms0708
 			private void UsrDeletgRowDgv(object sender, DataGridViewRowCancelEventArgs e)
 			{
 				ControlsChanged = true;
+			}
+
+			/// <summary>
+			/// Mono's grid removes the selected rows on Delete without raising UserDeletingRow, so
+			/// the key marks the form changed here.
+			/// </summary>
+			private void KeyDownDgv(object sender, KeyEventArgs e)
+			{
+				if(e.KeyCode == Keys.Delete && dgvChallan.SelectedRows.Count > 0)
+					ControlsChanged = true;
 			}
 
 			private void ClickBtnSave(object sender, EventArgs e)
@@ -343,8 +354,9 @@ namespace cyraVel.Forms0708
 
 				foreach(Anx_Tax_Pd_Ast lAnx_TP_Pd_Ast in mChllnItems)
 				{
-					// The first blank type blocks the whole save and shows a single message.
-					if(lAnx_TP_Pd_Ast.P_Fix_Cd.Equals(string.Empty))
+					// The first blank type with an amount blocks the whole save and shows a single
+					// message; a row with neither is dropped on save.
+					if(lAnx_TP_Pd_Ast.P_Fix_Cd.Equals(string.Empty) && lAnx_TP_Pd_Ast.Tot_Amt != 0)
 					{
 						MessageBox.Show("Challan Type Cannot be Blank !!  Please Correct . . .", Messages.Gui_HdgValidationError, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 						lIsValid = false;
@@ -355,14 +367,17 @@ namespace cyraVel.Forms0708
 			}
 			private Anx_Tax_Pd_Ast[] FilterBadDataBeforeSave(List<Anx_Tax_Pd_Ast> pList)
 			{
-				List<Anx_Tax_Pd_Ast> lBadItems = new List<Anx_Tax_Pd_Ast>();
+				List<Anx_Tax_Pd_Ast> lBadItems = pList.FindAll(lChln => lChln.P_Fix_Cd.Equals(string.Empty));
 				foreach (Anx_Tax_Pd_Ast lAnx_TP_Pd_Ast in lBadItems)
 				{
 					pList.Remove(lAnx_TP_Pd_Ast);
 				}
+				// Taken before the grid is reset: under Mono the reset gives a grid standing on its
+				// new-row line a blank item again.
+				Anx_Tax_Pd_Ast[] lItems = pList.ToArray();
 				mblChllnItems.ResetBindings();
 
-				return pList.ToArray();
+				return lItems;
 			}
 
 			private void ClickBtnPrint(object sender, EventArgs e)
@@ -399,7 +414,7 @@ namespace cyraVel.Forms0708
 					{
 						// The code column is editable only for TDS types. ReadOnly is assigned
 						// only when it actually changes.
-						bool lTdsCode = (lChln.P_Fix_Cd == "009Chln_TdsCur" || lChln.P_Fix_Cd == "009Chln_TdsNxt") ? false : true;
+						bool lTdsCode = (lChln.P_Fix_Cd == "09Chln_TdsCur" || lChln.P_Fix_Cd == "09Chln_TdsNxt") ? false : true;
 						if(dgvcTds_Code.ReadOnly != lTdsCode)
 							dgvcTds_Code.ReadOnly = lTdsCode;
 					}
@@ -421,7 +436,7 @@ namespace cyraVel.Forms0708
 					{
 						// Row-level check for TDS rows whose code cell was never edited, because
 						// cell validation sees only the cells that were visited.
-						if(lChln.P_Fix_Cd.Equals("009Chln_TdsCur") || lChln.P_Fix_Cd.Equals("009Chln_TdsNxt"))
+						if(lChln.P_Fix_Cd.Equals("09Chln_TdsCur") || lChln.P_Fix_Cd.Equals("09Chln_TdsNxt"))
 						{
 							if(lChln.Tds_Code.Equals(string.Empty))
 							{
