@@ -29,7 +29,23 @@ namespace abstraction.tattva.sql.mysql5
 
 		/// <summary>Whether every table of the schema stands on the server.</summary>
 		public bool IsSchemaExist(Type pSchema) {
-			return MissingTables(pSchema).Count == 0;
+			return MissingTables(pSchema).Count == 0 && MissingColumns(pSchema).Count == 0;
+		}
+
+		/// <summary>The columns that the schema's standing tables lack (a database made by an
+		/// earlier build), each with its table.</summary>
+		private List<KeyValuePair<MysqlTable, MysqlTableColumn>> MissingColumns(Type pSchema) {
+			List<object> lArgs = new List<object> { MysqlTable.SchemaNameOf(pSchema) };
+			DataTable lFound = Executor.Query("select table_name, column_name from information_schema.columns where table_schema = @p0", lArgs);
+			List<KeyValuePair<MysqlTable, MysqlTableColumn>> lMissing = new List<KeyValuePair<MysqlTable, MysqlTableColumn>>();
+			foreach (MysqlTable lTable in SchemaTables(pSchema)) {
+				DataRow[] lColumns = Array.FindAll(lFound.Select(), r => lTable.Name.Equals((string)r[0], StringComparison.OrdinalIgnoreCase));
+				if (lColumns.Length == 0) continue;
+				foreach (MysqlTableColumn lColumn in lTable.TableColumns) {
+					if (!Array.Exists(lColumns, r => lColumn.Name.Equals((string)r[1], StringComparison.OrdinalIgnoreCase))) lMissing.Add(new KeyValuePair<MysqlTable, MysqlTableColumn>(lTable, lColumn));
+				}
+			}
+			return lMissing;
 		}
 
 		private List<MysqlTable> MissingTables(Type pSchema) {
@@ -43,11 +59,16 @@ namespace abstraction.tattva.sql.mysql5
 		}
 
 		/// <summary>Creates the schema's database and the tables it lacks, then the references of
-		/// those tables. A reference is made only where the server can keep it: both tables on an
+		/// those tables; a standing table gets the columns it lacks (a key column, the key anew). A reference is made only where the server can keep it: both tables on an
 		/// engine other than MyISAM, and the columns it refers to leading the other table's key with
 		/// the same types.</summary>
 		public void CreateSchema(Type pSchema) {
 			Executor.Run("create database if not exists " + MysqlTable.Quote(MysqlTable.SchemaNameOf(pSchema)), new List<object>());
+			foreach (KeyValuePair<MysqlTable, MysqlTableColumn> lColumn in MissingColumns(pSchema)) {
+				string lKey = lColumn.Value.ColumnAttr.PrimaryKey ? ", drop primary key, add primary key (" + string.Join(", ", Array.ConvertAll(
+					lColumn.Key.TableColumns.KeyColumns, k => MysqlTable.Quote(k.Name))) + ")" : "";
+				Executor.Run("alter table " + lColumn.Key.ToSql() + " add column " + ColumnSql(lColumn.Value) + lKey, new List<object>());
+			}
 			List<MysqlTable> lMissing = MissingTables(pSchema);
 			foreach (MysqlTable lTable in lMissing) Executor.Run(CreateTableSql(lTable), new List<object>());
 			foreach (MysqlTable lTable in lMissing) {
@@ -59,10 +80,8 @@ namespace abstraction.tattva.sql.mysql5
 			List<string> lParts = new List<string>();
 			List<string> lKeys = new List<string>();
 			foreach (MysqlTableColumn lColumn in pTable.TableColumns) {
-				MysqlColumnAttribute lAttr = lColumn.ColumnAttr;
-				string lName = MysqlTable.Quote(lColumn.Name);
-				lParts.Add(lName + " " + lColumn.SqlType + (lAttr.NotNull || lAttr.PrimaryKey ? " not null" : " null") + (lAttr.AutoGenerate ? " auto_increment" : ""));
-				if (lAttr.PrimaryKey) lKeys.Add(lName);
+				lParts.Add(ColumnSql(lColumn));
+				if (lColumn.ColumnAttr.PrimaryKey) lKeys.Add(MysqlTable.Quote(lColumn.Name));
 			}
 			if (lKeys.Count > 0) lParts.Add("primary key (" + string.Join(", ", lKeys) + ")");
 			foreach (MysqlTableColumn lColumn in pTable.TableColumns) {
@@ -73,6 +92,11 @@ namespace abstraction.tattva.sql.mysql5
 			}
 			string lEngine = IsMyIsam(pTable) ? " engine=MyISAM" : pTable.TableAttr.Engine == DatabaseEngine.InnoDB ? " engine=InnoDB" : "";
 			return "create table " + pTable.ToSql() + " (" + string.Join(", ", lParts) + ")" + lEngine;
+		}
+
+		private static string ColumnSql(MysqlTableColumn pColumn) {
+			MysqlColumnAttribute lAttr = pColumn.ColumnAttr;
+			return MysqlTable.Quote(pColumn.Name) + " " + pColumn.SqlType + (lAttr.NotNull || lAttr.PrimaryKey ? " not null" : " null") + (lAttr.AutoGenerate ? " auto_increment" : "");
 		}
 
 		private static bool IsMyIsam(MysqlTable pTable) {
