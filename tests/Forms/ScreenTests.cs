@@ -88,7 +88,9 @@ namespace cyraVel.Tests.Forms
 			lAnswer.Tick += (s, e) => {
 				Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
 				Control[] lOk = lOpen.Controls.Find("btnOk", true);
-				if (lOpen is FrmRepoDisplay) { lText = lOpen.Controls.Find("tbTxtRep", true)[0].Text; lOpen.Close(); }
+				// A document format shows in the office-document view, every other in the text box.
+				Control[] lOo = lOpen.Controls.Find("OoControl", true);
+				if (lOpen is FrmRepoDisplay) { lText = (lOo.Length > 0 ? lOo[0].Controls[0] : lOpen.Controls.Find("tbTxtRep", true)[0]).Text; lOpen.Close(); }
 				// Answered after this tick, so that a dialog the answer opens gets its own ticks.
 				else if (lOpen.Modal) lOpen.BeginInvoke(new Action(() => {
 					if (lOk.Length > 0) ((Button)lOk[0]).PerformClick();
@@ -414,11 +416,13 @@ namespace cyraVel.Tests.Forms
 				// The return as its screen saves it: the premise with its main-page category.
 				SrvcTaxRetInfo lReturn = lClient.DataManager.SrvcTaxRetRetrieve();
 				lReturn.Premises[0].BlankCategory = new SrvcTax_Ret_Mn();
+				lReturn.Premises[0].OthrCrCenvat = new[] { new SrvcTax_Ret_Othr { Ctr = 1, R_Amt2 = 12345 } };
 				lReturn.SetNumbering(lClient.CurrentClient.Cust_Id);
 				lClient.DataManager.SrvcTaxRetSave(lReturn);
 				string lShown = ScreenClient.ReportShown(lClient.RepManager.STxRet);
 				Assert.Null(lClient.Handled);
-				Assert.NotNull(lShown);
+				// April's credit on inputs, in its month's row of clause 5A.
+				Assert.Contains("Apr  - NIL -  12,345", lShown);
 				lClient.DataManager.Logout();
 			}
 		}
