@@ -36,6 +36,7 @@ namespace cyraVel.Forms0708
             // pControlsChanged must not be null; binding its Invoke throws here otherwise.
             dgvCgOthrItems.CellValueChanged += new DataGridViewCellEventHandler(pControlsChanged.Invoke);
             dgvCgOthrItems.UserDeletedRow += new DataGridViewRowEventHandler(pControlsChanged.Invoke);
+            UtilsGrid.Prepare(this);
         }
 
         private void PostInitialisation()

@@ -103,6 +103,7 @@ namespace cyraVel.Forms0708
 
                 pForm.KeyUp += new KeyEventHandler(ChildForm_CloseOnEscape);
                 pForm.FormClosed += new FormClosedEventHandler(LoadSplashScreen);
+                UtilsGrid.Prepare(pForm);
 
                 // Set the Parent Form of the Child window.
                 pForm.MdiParent = MdiParent;

@@ -48,8 +48,6 @@ namespace cyraVel.Forms0708
             this.dgvParam.AutoGenerateColumns = false;
             this.lblParamDesc.Text = string.Empty;
             this.dgvData.AutoGenerateColumns = false;
-            // Mono's grid never raises RowValidating: a typed amount is stored as soon as it changes.
-            this.dgvParam.CellValueChanged += (s, e) => this.dgvParam_RowVlg(s, null);
             this.SetupNpcChanged();
         }
 

@@ -112,6 +112,7 @@ namespace cyraVel.Forms
 
             InitializeComponent();
             PostInitialisation();
+            cyraVel.Common.UtilsGrid.Prepare(this);
         }
 
         private void PostInitialisation()

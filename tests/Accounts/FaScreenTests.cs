@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using cyraVel.Common;
 using cyraVel.Library;
 using cyraVel.Server;
 using cyraVel.Tests.Forms;
@@ -67,6 +69,35 @@ namespace cyraVel.Tests.Accounts
 				Assert.False(lScreen.IsDisposed);
 				DataGridViewComboBoxColumn lAccounts = (DataGridViewComboBoxColumn)((DataGridView)lScreen.Controls.Find("dgvTranOthr", true)[0]).Columns["dgvcAcc_Code"];
 				Assert.Equal(lFa.DataMngr.FaClyAccRetrieve(1).MstClyAccMn.Length + 1, ((System.Collections.IList)lAccounts.DataSource).Count);
+			}
+		}
+
+		[Fact]
+		public void AVoucherTypedWithAccountsPickedIsSavedAndNewStartsTheNext() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				FaClientInterface lFa = FaClient(lClient);
+				string lRentName = "Rent " + lClient.CurrentClient.Cust_Cd, lCashName = "Cash " + lClient.CurrentClient.Cust_Cd;
+				lFa.DataMngr.MstGrpSave(new FaMstGrpInfo { MstGrpMn = new[] { new Fa_Mst_Group { Grp_Name = lRentName, Grp_Catgory = GroupTypes.BA } } });
+				string lSuffix = GroupTypes.GrpTypeDescShort[GroupTypes.BA - 1];
+				long lGroup = Array.Find(lFa.DataMngr.MstGrpRetrieve().MstGrpMn, g => g.Grp_Name == lRentName).Fa_Grp_Id;
+				lFa.DataMngr.MstAccSave(new FaMstAccInfo { MstAccMn = new[] { new Fa_Mst_Acc { Acc_Name = lRentName, Fa_Grp_Id = lGroup }, new Fa_Mst_Acc { Acc_Name = lCashName, Fa_Grp_Id = lGroup } } });
+				lFa.DataMngr.FaClyAccTemplate(1, true);
+				Form lScreen = lClient.Open(new FrmFaClyTrans(lClient, lFa));
+				DataGridView lItems = (DataGridView)lScreen.Controls.Find("dgvTranOthr", true)[0];
+				Fa_Cly_Acc[] lClyAccs = lFa.DataMngr.FaClyAccRetrieve(1).MstClyAccMn;
+				long lRent = Array.Find(lClyAccs, a => a.Acc_Name == lRentName).Acc_Code, lCash = Array.Find(lClyAccs, a => a.Acc_Name == lCashName).Acc_Code;
+				ScreenClient.Type(lItems, "dgvcAcc_Code", 0, lRentName + " - " + lSuffix);
+				ScreenClient.Type(lItems, "dgvcAmount", 0, "500");
+				ScreenClient.Type(lItems, "dgvcAcc_Code", 1, lCashName + " - " + lSuffix);
+				ScreenClient.Type(lItems, "dgvcAmount", 1, "500");
+				Assert.Equal(lRentName + " - " + lSuffix, lItems["dgvcAcc_Code", 0].FormattedValue);
+				lScreen.Controls.Find("tbVchr_Date_Str", true)[0].Text = UtilsDate.CurrFinStart.ToShortDateString();
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				Fa_Cly_Tran_Mn lSaved = Assert.Single(lFa.DataMngr.FaTranRetrieve(1).TranMns);
+				Assert.Equal(new[] { lRent, lCash }, lSaved.OtherItems.Select(i => i.Acc_Code).ToArray());
+				ScreenClient.Click(lScreen, "btnNew");
+				Assert.Null(lClient.Handled);
 			}
 		}
 	}

@@ -20,6 +20,7 @@ namespace cyraVel.Tests.Forms
 		public NewPrmCtrlTests() {
 			mNpc.Dock = DockStyle.Fill;
 			mHost.Controls.Add(mNpc);
+			UtilsGrid.Prepare(mHost);
 		}
 
 		public void Dispose() {

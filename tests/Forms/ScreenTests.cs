@@ -72,6 +72,19 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 
+		/// <summary>Types pText into the grid's cell through its own editing, as a user does (a
+		/// drop-down cell picks the item shown as pText), ends the edit and lets the grid settle.</summary>
+		public static void Type(DataGridView pGrid, string pColumn, int pRow, string pText) {
+			pGrid.CurrentCell = pGrid[pColumn, pRow];
+			pGrid.BeginEdit(true);
+			ComboBox lCombo = pGrid.EditingControl as ComboBox;
+			if (lCombo != null) lCombo.SelectedIndex = lCombo.FindStringExact(pText);
+			else pGrid.EditingControl.Text = pText;
+			pGrid.NotifyCurrentCellDirty(true);
+			pGrid.EndEdit();
+			Application.DoEvents();
+		}
+
 		public void Dispose() {
 			mMdi.Dispose();
 		}
@@ -327,6 +340,53 @@ namespace cyraVel.Tests.Forms
 		}
 
 		[Fact]
+		public void TwoEmployersTypedIntoTheNewRowLineAreThereWithTheirAllowancesOnReopening() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				FrmAnxSalary lScreen = lClient.Open(new FrmAnxSalary(lClient));
+				DataGridView lEmployers = (DataGridView)lScreen.Controls.Find("dgvSal", true)[0];
+				DataGridView lParams = ((NewPrmCtrl)lScreen.Controls.Find("npcSal", true)[0]).DgvParam;
+				string lAmount = lParams.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "P_Amount").Name;
+				foreach (string lName in new[] { "Acme Ltd", "Beta Co" }) {
+					ScreenClient.Type(lEmployers, "dgvcCo_Name", lEmployers.Rows.Count - 1, lName);
+					int lDa = lParams.Rows.Cast<DataGridViewRow>().First(r => ((Parameter)r.DataBoundItem).P_Fix_Cd == "01_Mn_DrnsAllwc").Index;
+					ScreenClient.Type(lParams, lAmount, lDa, lName.Length + "000");
+					lParams.CurrentCell = lParams[lAmount, lDa + 1];
+				}
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+
+				lScreen = lClient.Open(new FrmAnxSalary(lClient));
+				Anx_Sal_Mn[] lSaved = lClient.DataManager.SalaryRetrieve().SalariesMn;
+				Assert.Equal(new[] { "Acme Ltd", "Beta Co" }, lSaved.Select(m => m.Co_Name).ToArray());
+				Assert.Equal(new[] { 8000d, 7000d }, lSaved.Select(m => Assert.Single(m.OthersAllc).Amt1).ToArray());
+				Assert.Equal(new object[] { "Acme Ltd", "Beta Co", "" }, lScreen.Controls.Find("dgvSal", true).Cast<DataGridView>().First().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["dgvcCo_Name"].Value).ToArray());
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void AGrossAmountTypedUnder44ADGetsItsDeemedIncomeWhenTheGridIsReboundInItsCheck() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				FrmAnxBpPi lScreen = lClient.Open(new FrmAnxBpPi(lClient));
+				DataGridView lGrid = (DataGridView)lScreen.Controls.Find("dgv44AD", true)[0];
+				ScreenClient.Type(lGrid, "dgvcCo_Name44AD", lGrid.Rows.Count - 1, "Acme Transport");
+				ScreenClient.Type(lGrid, "dgvcGross_Amt44AD", 0, "250000");
+				lGrid.CurrentCell = lGrid["dgvcCo_Name44AD", 0];
+
+				Anx_Bp_Pi_Mn lRow = (Anx_Bp_Pi_Mn)lGrid.Rows[0].DataBoundItem;
+				Assert.Equal("Acme Transport", lRow.Co_Name);
+				Assert.Equal(250000, lRow.Gross_Amt);
+				Assert.True(lRow.Deemd_Incm > 0);
+				Assert.Null(lClient.Handled);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
 		public void ASalaryScreenWithNoEmployerClosesWithoutAnError() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
@@ -370,7 +430,7 @@ namespace cyraVel.Tests.Forms
 				lBs = (DataGridView)lScreen.Controls.Find("dgvFaBs", true)[0];
 				Assert.Equal(50000, lBs.Rows.Cast<DataGridViewRow>().Select(r => (Anx_ItFa)r.DataBoundItem).Single(a => a.P_Fix_Cd == "ItBsCptl").Fa_Amt);
 				Assert.Equal(500d.ToString("N2"), lScreen.Controls.Find("tbPlCr", true)[0].Text);
-				Anx_ItFaQd lSaved = Assert.Single((System.ComponentModel.BindingList<Anx_ItFaQd>)((DataGridView)lScreen.Controls.Find("dgvQdTrdg", true)[0]).DataSource);
+				Anx_ItFaQd lSaved = Assert.Single(lClient.DataManager.ItFaRetrieve(1).FaQdTrdg);
 				Assert.Equal("Cotton bales", lSaved.Itm_Name);
 				Assert.Equal(120, lSaved.Sales);
 				Assert.Empty(lClient.DataManager.ItFaRetrieve(2).FaBs);

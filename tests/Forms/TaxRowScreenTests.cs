@@ -53,7 +53,7 @@ namespace cyraVel.Tests.Forms
 				Assert.Empty(lClient.DataManager.AstPdRetrieve().TxTds);
 				lScreen = lClient.Open(new FrmAnxTdsSal(lClient));
 				lGrid = Grid(lScreen, "dgvTdsS");
-				Anx_Tax_Pd_Ast lSaved = Assert.Single((BindingList<Anx_Tax_Pd_Ast>)lGrid.DataSource);
+				Anx_Tax_Pd_Ast lSaved = Assert.Single(lClient.DataManager.TdsSal_Retrieve(6).TxTdsS);
 				Assert.Equal("Employer A", lSaved.Dedctr_Name);
 				Assert.Equal(45000d, lSaved.Amt_Pd_Rcvd);
 				lScreen.Close();
@@ -76,7 +76,7 @@ namespace cyraVel.Tests.Forms
 				Assert.Null(lClient.Handled);
 
 				lScreen = lClient.Open(new FrmAnxCoDstrbtdProfit(lClient));
-				Anx_Tax_Pd_Ast lSaved = Assert.Single((BindingList<Anx_Tax_Pd_Ast>)Grid(lScreen, "dgvDP").DataSource);
+				Anx_Tax_Pd_Ast lSaved = Assert.Single(lClient.DataManager.CoDstrbtdProfRetrieve(TBasket.CompanyInfo).TxDP);
 				Assert.Equal(100000d, lSaved.Rs_Tax);
 				Assert.Equal(15d, lSaved.Rs_Pnlty);
 				Assert.Equal(2, lSaved.Dedctr_State);

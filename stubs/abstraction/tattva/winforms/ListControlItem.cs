@@ -1,7 +1,6 @@
 // Stand-in for the framework's list item (abstraction.tattva.winforms): a text and the value it
 // stands for, and the helpers that fill list controls and grid combo columns with such items.
 using System.Collections;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace abstraction.tattva.winforms
@@ -34,24 +33,10 @@ namespace abstraction.tattva.winforms
 		}
 
 		public static void AssignListToDgvcCombo(DataGridViewComboBoxColumn pColumn, IList pItems) {
-			pColumn.CellTemplate = new ValueComboCell();
 			pColumn.DataSource = null;
 			pColumn.DisplayMember = "ListDisplay";
 			pColumn.ValueMember = "ListValue";
 			pColumn.DataSource = pItems;
-		}
-
-		/// <summary>A combo cell that stores the value of the item picked: Mono's parses the text
-		/// shown instead.</summary>
-		private class ValueComboCell : DataGridViewComboBoxCell
-		{
-			public override object ParseFormattedValue(object pFormatted, DataGridViewCellStyle pStyle, TypeConverter pFormattedConverter, TypeConverter pValueConverter) {
-				foreach (object lItem in (IList)DataSource ?? new object[0]) {
-					ListControlItem lListItem = lItem as ListControlItem;
-					if (lListItem != null && Equals(lListItem.ListDisplay, pFormatted)) return lListItem.ListValue;
-				}
-				return base.ParseFormattedValue(pFormatted, pStyle, pFormattedConverter, pValueConverter);
-			}
 		}
 
 		public static void ClearListFromListControl(ListControl pControl) {

@@ -1,0 +1,190 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace cyraVel.Common
+{
+	/// <summary>
+	/// Makes the grids of a screen behave under Mono as they do on Windows; on Windows it does
+	/// nothing. Mono's DataGridView ends the program when a row is typed into its new-row line,
+	/// never raises RowValidating, shows and parses drop-down cells by their stored value instead
+	/// of DisplayMember/ValueMember, and validates a cell again when a grid event re-binds it.
+	/// </summary>
+	public static class UtilsGrid
+	{
+		public static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+		private static readonly MethodInfo sOnRowValidating = typeof(DataGridView).GetMethod("OnRowValidating", BindingFlags.NonPublic | BindingFlags.Instance);
+
+		/// <summary>Every grid on pControl and its children.</summary>
+		public static void Prepare(Control pControl) {
+			if (!IsMono) return;
+			DataGridView lGrid = pControl as DataGridView;
+			if (lGrid != null) PrepareGrid(lGrid);
+			else foreach (Control lChild in pControl.Controls) Prepare(lChild);
+		}
+
+		private static void PrepareGrid(DataGridView pGrid) {
+			EventHandlerList lEvents = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pGrid, null);
+			Func<string, object> lKey = pEvent => typeof(DataGridView).GetField(pEvent, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			Func<string, Delegate> lTake = pEvent => {
+				Delegate lHandlers = lEvents[lKey(pEvent)];
+				lEvents.RemoveHandler(lKey(pEvent), lHandlers);
+				return lHandlers;
+			};
+			// The new-row line: Mono's is kept off; the bound list ends with one blank item
+			// instead, and a new one follows once that item is typed into.
+			bool lAddRows = false, lPending = false;
+			IBindingList lList = null;
+			object lBlank = null;
+			MethodInvoker lAddBlank = () => {
+				lPending = false;
+				if (pGrid.AllowUserToAddRows) {
+					// Taking the line away is no row of the screen's removed.
+					Delegate lRowsRemoved = lTake("RowsRemovedEvent");
+					lAddRows = true;
+					pGrid.AllowUserToAddRows = false;
+					lEvents.AddHandler(lKey("RowsRemovedEvent"), lRowsRemoved);
+				}
+				lList = pGrid.DataSource == null ? null : ((CurrencyManager)pGrid.BindingContext[pGrid.DataSource, pGrid.DataMember]).List as IBindingList;
+				if (!lAddRows || lList == null || !lList.AllowNew || pGrid.ReadOnly || lList.Contains(lBlank)) return;
+				lBlank = lList.AddNew();
+				ICancelAddNew lCancel = lList as ICancelAddNew;
+				if (lCancel != null) lCancel.EndNew(lList.IndexOf(lBlank));
+			};
+			EventHandler lLater = (s, e) => {
+				if (lPending || !pGrid.IsHandleCreated) return;
+				lPending = true;
+				pGrid.BeginInvoke(lAddBlank);
+			};
+			pGrid.HandleCreated += lLater;
+			pGrid.AllowUserToAddRowsChanged += lLater;
+			pGrid.DataBindingComplete += (s, e) => lLater(s, e);
+			pGrid.RowsAdded += (s, e) => lLater(s, e);
+			pGrid.RowsRemoved += (s, e) => lLater(s, e);
+			pGrid.CellValueChanged += (s, e) => {
+				if (e.RowIndex >= 0 && lBlank != null && pGrid.Rows[e.RowIndex].DataBoundItem == lBlank) lBlank = null;
+				lLater(s, e);
+			};
+			// An untouched blank item leaves the list once the grid is unbound from it, as when the
+			// screen closes; with another list the screen's own AllowUserToAddRows decides again.
+			Form lForm = pGrid.FindForm();
+			if (lForm != null) lForm.FormClosed += (s, e) => pGrid.DataSource = null;
+			pGrid.DataSourceChanged += (s, e) => {
+				if (lList != null && lBlank != null) lList.Remove(lBlank);
+				lBlank = null;
+				if (lAddRows) pGrid.AllowUserToAddRows = true;
+				lAddRows = false;
+			};
+
+			// RowValidating when the current row is left (Mono raises RowLeave for every cell
+			// left: a click or key that stays in the row raises none) or the grid is left; a
+			// cancel returns to the row.
+			bool lSameRow = false, lBack = false;
+			Func<int, bool> lRowValid = pRow => {
+				if (pRow < 0 || pRow >= pGrid.Rows.Count) return true;
+				DataGridViewCellCancelEventArgs lArgs = new DataGridViewCellCancelEventArgs(Math.Max(pGrid.CurrentCellAddress.X, 0), pRow);
+				sOnRowValidating.Invoke(pGrid, new object[] { lArgs });
+				return !lArgs.Cancel;
+			};
+			pGrid.MouseDown += (s, e) => lSameRow = pGrid.HitTest(e.X, e.Y).RowIndex == pGrid.CurrentCellAddress.Y;
+			PreviewKeyDownEventHandler lKeyDown = (s, e) => {
+				DataGridViewColumn lEdge = e.Shift ? pGrid.Columns.GetFirstColumn(DataGridViewElementStates.Visible) : pGrid.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+				lSameRow = e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || (e.KeyCode == Keys.Tab && lEdge != null && lEdge.Index != pGrid.CurrentCellAddress.X);
+			};
+			pGrid.PreviewKeyDown += lKeyDown;
+			pGrid.EditingControlShowing += (s, e) => { e.Control.PreviewKeyDown -= lKeyDown; e.Control.PreviewKeyDown += lKeyDown; };
+			pGrid.RowLeave += (s, e) => {
+				int lCol = e.ColumnIndex, lRow = e.RowIndex;
+				if (lBack || lSameRow || lRowValid(lRow)) return;
+				pGrid.BeginInvoke((MethodInvoker)(() => {
+					lBack = true;
+					try { pGrid.CurrentCell = pGrid[lCol, lRow]; } finally { lBack = false; }
+				}));
+			};
+			pGrid.CurrentCellChanged += (s, e) => lSameRow = false;
+			pGrid.Validating += (s, e) => { if (!lRowValid(pGrid.CurrentCellAddress.Y)) e.Cancel = true; };
+
+			// The screen's cell checks: Mono hands CellValidating the parsed value where Windows
+			// hands the text typed, and raises CellValidated before it stores the value, so a grid
+			// re-bound there validates the cell again and again. CellValidating gets the text, a
+			// cell validated while its own validation is under way is left alone, and CellValidated
+			// runs once the edit is over.
+			Delegate lCellValidating = lTake("CellValidatingEvent"), lCellValidated = lTake("CellValidatedEvent");
+			bool lValidating = false;
+			pGrid.CellValidating += (s, e) => {
+				if (lValidating) {
+					e.Cancel = true;
+					return;
+				}
+				if (lCellValidating != null) {
+					DataGridViewCellValidatingEventArgs lArgs = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { e.ColumnIndex, e.RowIndex, pGrid.CurrentCell.EditedFormattedValue }, null);
+					lCellValidating.DynamicInvoke(s, lArgs);
+					e.Cancel = lArgs.Cancel;
+				}
+				if (e.Cancel) return;
+				lValidating = true;
+				pGrid.BeginInvoke((MethodInvoker)(() => lValidating = false));
+			};
+			pGrid.CellValidated += (s, e) => {
+				lValidating = false;
+				if (lCellValidated != null) pGrid.BeginInvoke(lCellValidated, s, e);
+			};
+			pGrid.DataError += (s, e) => lValidating = false;
+
+			foreach (DataGridViewColumn lColumn in pGrid.Columns) ValueCombo(lColumn);
+			pGrid.Columns.CollectionChanged += (s, e) => ValueCombo(e.Element as DataGridViewColumn);
+			lLater(pGrid, EventArgs.Empty);
+		}
+
+		private static void ValueCombo(DataGridViewColumn pColumn) {
+			DataGridViewComboBoxColumn lColumn = pColumn as DataGridViewComboBoxColumn;
+			if (lColumn == null || lColumn.CellTemplate is ValueComboCell) return;
+			DataGridViewComboBoxCell lOld = (DataGridViewComboBoxCell)lColumn.CellTemplate;
+			ValueComboCell lNew = new ValueComboCell();
+			lNew.DisplayStyle = lOld.DisplayStyle;
+			lNew.FlatStyle = lOld.FlatStyle;
+			lNew.DropDownWidth = lOld.DropDownWidth;
+			lNew.MaxDropDownItems = lOld.MaxDropDownItems;
+			lNew.DisplayMember = lOld.DisplayMember;
+			lNew.ValueMember = lOld.ValueMember;
+			if (lOld.DataSource != null) lNew.DataSource = lOld.DataSource;
+			else foreach (object lItem in lOld.Items) lNew.Items.Add(lItem);
+			lColumn.CellTemplate = lNew;
+			if (lColumn.DataGridView != null)
+				foreach (DataGridViewRow lRow in lColumn.DataGridView.Rows) lRow.Cells[lColumn.Index] = (DataGridViewCell)lNew.Clone();
+		}
+
+		/// <summary>A drop-down cell that shows the DisplayMember of the item whose ValueMember
+		/// it holds, and stores the ValueMember of the item picked (parsing keeps the text picked,
+		/// which the cell's value becomes the item's ValueMember of).</summary>
+		private class ValueComboCell : DataGridViewComboBoxCell
+		{
+			protected override object GetFormattedValue(object pValue, int pRow, ref DataGridViewCellStyle pStyle, TypeConverter pValueConverter, TypeConverter pFormattedConverter, DataGridViewDataErrorContexts pContext) {
+				object lItem = Find(ValueMember, pValue);
+				return base.GetFormattedValue(lItem == null ? pValue : Member(lItem, DisplayMember), pRow, ref pStyle, pValueConverter, pFormattedConverter, pContext);
+			}
+
+			public override object ParseFormattedValue(object pFormatted, DataGridViewCellStyle pStyle, TypeConverter pFormattedConverter, TypeConverter pValueConverter) {
+				return Find(DisplayMember, pFormatted) != null ? pFormatted : base.ParseFormattedValue(pFormatted, pStyle, pFormattedConverter, pValueConverter);
+			}
+
+			protected override bool SetValue(int pRow, object pValue) {
+				object lItem = pValue is string ? Find(DisplayMember, pValue) : null;
+				return base.SetValue(pRow, lItem == null ? pValue : Member(lItem, ValueMember));
+			}
+
+			private object Find(string pMember, object pValue) {
+				if (string.IsNullOrEmpty(pMember) || pValue == null) return null;
+				foreach (object lItem in DataSource as IList ?? new object[0])
+					if (Equals(Convert.ToString(Member(lItem, pMember)), Convert.ToString(pValue))) return lItem;
+				return null;
+			}
+
+			private static object Member(object pItem, string pMember) {
+				return string.IsNullOrEmpty(pMember) ? pItem : TypeDescriptor.GetProperties(pItem)[pMember].GetValue(pItem);
+			}
+		}
+	}
+}
