@@ -121,6 +121,8 @@ namespace sellaVex.Forms
         try
         {
           dgvCatgory.EndEdit();
+          // The blank line at the grid's end (UtilsGrid.Prepare, under Mono) is no category.
+          while (mblCatgory.Count > 0 && !UtilsString.HasContent(mblCatgory[mblCatgory.Count - 1].Catgory_Code) && !UtilsString.HasContent(mblCatgory[mblCatgory.Count - 1].Catgory_Desc)) mblCatgory.RemoveAt(mblCatgory.Count - 1);
           pRetFlag = ValidateForm();
           if (pRetFlag)
           {

@@ -133,6 +133,8 @@ namespace sellaVex.Forms
         try
         {
           dgvPartic.EndEdit();
+          // The blank line at the grid's end (UtilsGrid.Prepare, under Mono) is no item.
+          while (mblPartic.Count > 0 && !UtilsString.HasContent(mblPartic[mblPartic.Count - 1].Bl_Desc)) mblPartic.RemoveAt(mblPartic.Count - 1);
           pRetFlag = ValidateForm();
           if (pRetFlag)
           {

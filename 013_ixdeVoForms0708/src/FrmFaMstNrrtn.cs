@@ -129,6 +129,8 @@ namespace ixdeVo.Forms0708
 			bool lRetVal = true;
 
 			dgvNrrtn.EndEdit();
+			// The blank line at the grid's end (UtilsGrid.Prepare, under Mono) is no narration.
+			while (mblNrrtns.Count > 0 && !mblNrrtns[mblNrrtns.Count - 1].Narration.HasContent()) mblNrrtns.RemoveAt(mblNrrtns.Count - 1);
 			if (FormValidated())
 			{
 				try

@@ -100,5 +100,20 @@ namespace cyraVel.Tests.Accounts
 				Assert.Null(lClient.Handled);
 			}
 		}
+
+		[Fact]
+		public void ANarrationTypedIntoTheNewRowLineIsSaved() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				FaClientInterface lFa = FaClient(lClient);
+				Form lScreen = lClient.Open(new FrmFaMstNrrtn(lClient, lFa));
+				DataGridView lGrid = (DataGridView)lScreen.Controls.Find("dgvNrrtn", true)[0];
+				string lNarration = "Paid rent " + lClient.CurrentClient.Cust_Cd;
+				ScreenClient.Type(lGrid, "dgvcNarration", lGrid.Rows.Count - 1, lNarration);
+				lGrid.CurrentCell = lGrid["dgvcNarration", lGrid.Rows.Count - 1];
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				Assert.Contains(lNarration, lFa.DataMngr.MstNrrtnRetrieve().MstNrrtnMn.Select(n => n.Narration));
+			}
+		}
 	}
 }
