@@ -83,7 +83,8 @@ namespace cyraVel.Common
 			// cancel returns to the row.
 			bool lSameRow = false, lBack = false;
 			Func<int, bool> lRowValid = pRow => {
-				if (pRow < 0 || pRow >= pGrid.Rows.Count) return true;
+				// The blank line, untouched, is no row to check, as Windows' new-row line is not.
+				if (pRow < 0 || pRow >= pGrid.Rows.Count || (lBlank != null && pGrid.Rows[pRow].DataBoundItem == lBlank)) return true;
 				DataGridViewCellCancelEventArgs lArgs = new DataGridViewCellCancelEventArgs(Math.Max(pGrid.CurrentCellAddress.X, 0), pRow);
 				sOnRowValidating.Invoke(pGrid, new object[] { lArgs });
 				return !lArgs.Cancel;
