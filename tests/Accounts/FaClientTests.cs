@@ -130,6 +130,8 @@ namespace cyraVel.Tests.Accounts
 			string lTag = Guid.NewGuid().ToString("N").Substring(0, 6);
 			Mst_Cly_Off lFile = NewFile(lClient, "A" + lTag);
 			iFaDataMngr lFa = new FaClientInterface(lClient, lClient, new BillingClientInterface(lClient, lClient)).DataMngr;
+			// A standard group to copy, whatever the tests before left in the master.
+			lFa.MstGrpSave(new FaMstGrpInfo { MstGrpMn = new[] { new Fa_Mst_Group { Grp_Name = "Banks " + lTag, Grp_Catgory = GroupTypes.BA } } });
 			int lGroups = lFa.FaClyGroupTemplate(1, false).MstClyGrpMn.Length;
 			Fa_Cly_Acc lBank = new Fa_Cly_Acc(), lCash = new Fa_Cly_Acc();
 			lBank.Acc_Name = "Bank"; lBank.Acc_Type = AccountTypes.BNK; lBank.Opng_Bal = 1000;

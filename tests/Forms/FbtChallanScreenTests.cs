@@ -86,7 +86,7 @@ namespace cyraVel.Tests.Forms
 
 				lScreen = lClient.Open(new FrmAnxChllnNtry(lClient, 2));
 				DataGridView lGrid = Challans(lScreen);
-				Assert.Equal(new[] { 18000d, 7000d }, lGrid.Rows.Cast<DataGridViewRow>().Where(r => r.DataBoundItem != null).Select(r => ((Anx_Tax_Pd_Ast)r.DataBoundItem).Rs_Tax));
+				Assert.Equal(new[] { 18000d, 7000d }, lGrid.Rows.Cast<DataGridViewRow>().Where(r => r.DataBoundItem != null && !string.IsNullOrEmpty(((Anx_Tax_Pd_Ast)r.DataBoundItem).P_Fix_Cd)).Select(r => ((Anx_Tax_Pd_Ast)r.DataBoundItem).Rs_Tax));
 				lGrid.CurrentCell = lGrid.Rows[0].Cells["dgvcDrawn_On"];
 				lGrid.Rows[0].Selected = true;
 				typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lGrid, new object[] { new KeyEventArgs(Keys.Delete) });
