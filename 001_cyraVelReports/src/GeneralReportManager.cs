@@ -1450,7 +1450,9 @@ namespace cyraVel.Reports
 		public void SaveFinalValues(ReportOptionsBasic pOptions)
 		{
             // The module, customer id and values are taken from the options, so each report saves
-            // under its own module for the client it ran for.
+            // under its own module for the client it ran for. The next year's FBT statement is not
+            // this year's return: it saves nothing over this year's FBT values.
+            if (pOptions is RoFBTax && ((RoFBTax)pOptions).Info.Year_CN != iYearMode.Current) return;
             FnlValsInfo lColl = new FnlValsInfo(pOptions.ReportModule, pOptions.CustId, pOptions.SaveFinalValues);
             mDataMgr.FnlValsSave(lColl);
 		}

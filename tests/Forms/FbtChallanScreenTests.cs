@@ -68,6 +68,26 @@ namespace cyraVel.Tests.Forms
 		}
 
 		[Fact]
+		public void TheNextYearsFbtStatementLeavesThisYearsFinalValues() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				long lCustId = lClient.CurrentClient.Cust_Id;
+				foreach (int lYear in new[] { iYearMode.Current, iYearMode.Next }) {
+					FbtInfo lEntries = new FbtInfo(lYear) { FbtReturnDtls = null };
+					lEntries.FbtMn = new[] { new Fbt_Anex { P_Fix_Cd = "Fbt09", F_GrossQ1 = 100000 * lYear, F_PerCent = 20 } };
+					lEntries.SetDefaults(lCustId);
+					lClient.DataManager.FbtSave(lEntries);
+					lClient.RepManager.FBTax(false, lYear);
+				}
+
+				Assert.Null(lClient.Handled);
+				Assert.Contains(lClient.DataManager.FnlValsRetrieve(lCustId), v => v.Kiy == "FBT_3CDTot_PL" && v.Amt == 100000);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
 		public void ChallanTaxesTypedAreSavedShownAgainAndARowRemovedAndFbtChallansStayApart() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
