@@ -33,9 +33,10 @@ namespace cyraVel.Common
 				lEvents.RemoveHandler(lKey(pEvent), lHandlers);
 				return lHandlers;
 			};
-			// The new-row line: Mono's is kept off; the bound list ends with one blank item
-			// instead, and a new one follows once that item is typed into.
-			bool lAddRows = false, lPending = false;
+			// The new-row line: Mono's is kept off; while the grid holds the focus the bound list
+			// ends with one blank item instead, and a new one follows once that item is typed into.
+			// Untouched, it leaves the list with the focus, as Windows' new-row line holds no item.
+			bool lAddRows = false, lPending = false, lFocused = false;
 			IBindingList lList = null;
 			object lBlank = null;
 			MethodInvoker lAddBlank = () => {
@@ -48,7 +49,7 @@ namespace cyraVel.Common
 					lEvents.AddHandler(lKey("RowsRemovedEvent"), lRowsRemoved);
 				}
 				lList = pGrid.DataSource == null ? null : ((CurrencyManager)pGrid.BindingContext[pGrid.DataSource, pGrid.DataMember]).List as IBindingList;
-				if (!lAddRows || lList == null || !lList.AllowNew || pGrid.ReadOnly || lList.Contains(lBlank)) return;
+				if (!lAddRows || !lFocused || lList == null || !lList.AllowNew || pGrid.ReadOnly || lList.Contains(lBlank)) return;
 				lBlank = lList.AddNew();
 				ICancelAddNew lCancel = lList as ICancelAddNew;
 				if (lCancel != null) lCancel.EndNew(lList.IndexOf(lBlank));
@@ -63,6 +64,17 @@ namespace cyraVel.Common
 			pGrid.DataBindingComplete += (s, e) => lLater(s, e);
 			pGrid.RowsAdded += (s, e) => lLater(s, e);
 			pGrid.RowsRemoved += (s, e) => lLater(s, e);
+			EventHandler lEnter = (s, e) => {
+				lFocused = true;
+				lAddBlank();
+			};
+			pGrid.Enter += lEnter;
+			pGrid.GotFocus += lEnter;
+			pGrid.Leave += (s, e) => {
+				lFocused = false;
+				if (lList != null && lBlank != null) lList.Remove(lBlank);
+				lBlank = null;
+			};
 			pGrid.CellValueChanged += (s, e) => {
 				if (e.RowIndex >= 0 && lBlank != null && pGrid.Rows[e.RowIndex].DataBoundItem == lBlank) lBlank = null;
 				lLater(s, e);

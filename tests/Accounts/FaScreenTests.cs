@@ -108,6 +108,7 @@ namespace cyraVel.Tests.Accounts
 				Form lScreen = lClient.Open(new FrmFaMstNrrtn(lClient, lFa));
 				DataGridView lGrid = (DataGridView)lScreen.Controls.Find("dgvNrrtn", true)[0];
 				string lNarration = "Paid rent " + lClient.CurrentClient.Cust_Cd;
+				lGrid.Focus();
 				ScreenClient.Type(lGrid, "dgvcNarration", lGrid.Rows.Count - 1, lNarration);
 				lGrid.CurrentCell = lGrid["dgvcNarration", lGrid.Rows.Count - 1];
 				ScreenClient.Click(lScreen, "btnSave");

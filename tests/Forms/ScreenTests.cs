@@ -73,7 +73,10 @@ namespace cyraVel.Tests.Forms
 			};
 			lCloser.Start();
 			try {
-				((Button)pForm.Controls.Find(pButton, true)[0]).PerformClick();
+				// As a click does, the button takes the focus first (a grid left drops its blank line).
+				Button lButton = (Button)pForm.Controls.Find(pButton, true)[0];
+				lButton.Focus();
+				lButton.PerformClick();
 			} finally {
 				lCloser.Stop();
 				lCloser.Dispose();
@@ -111,6 +114,7 @@ namespace cyraVel.Tests.Forms
 		/// <summary>Types pText into the grid's cell through its own editing, as a user does (a
 		/// drop-down cell picks the item shown as pText), ends the edit and lets the grid settle.</summary>
 		public static void Type(DataGridView pGrid, string pColumn, int pRow, string pText) {
+			pGrid.Focus();
 			pGrid.CurrentCell = pGrid[pColumn, pRow];
 			pGrid.BeginEdit(true);
 			ComboBox lCombo = pGrid.EditingControl as ComboBox;
@@ -478,6 +482,7 @@ namespace cyraVel.Tests.Forms
 				DataGridView lParams = ((NewPrmCtrl)lScreen.Controls.Find("npcSal", true)[0]).DgvParam;
 				string lAmount = lParams.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "P_Amount").Name;
 				foreach (string lName in new[] { "Acme Ltd", "Beta Co" }) {
+					lEmployers.Focus();
 					ScreenClient.Type(lEmployers, "dgvcCo_Name", lEmployers.Rows.Count - 1, lName);
 					int lDa = lParams.Rows.Cast<DataGridViewRow>().First(r => ((Parameter)r.DataBoundItem).P_Fix_Cd == "01_Mn_DrnsAllwc").Index;
 					ScreenClient.Type(lParams, lAmount, lDa, lName.Length + "000");
@@ -490,7 +495,7 @@ namespace cyraVel.Tests.Forms
 				Anx_Sal_Mn[] lSaved = lClient.DataManager.SalaryRetrieve().SalariesMn;
 				Assert.Equal(new[] { "Acme Ltd", "Beta Co" }, lSaved.Select(m => m.Co_Name).ToArray());
 				Assert.Equal(new[] { 8000d, 7000d }, lSaved.Select(m => Assert.Single(m.OthersAllc).Amt1).ToArray());
-				Assert.Equal(new object[] { "Acme Ltd", "Beta Co", "" }, lScreen.Controls.Find("dgvSal", true).Cast<DataGridView>().First().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["dgvcCo_Name"].Value).ToArray());
+				Assert.Equal(new object[] { "Acme Ltd", "Beta Co" }, lScreen.Controls.Find("dgvSal", true).Cast<DataGridView>().First().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["dgvcCo_Name"].Value).ToArray());
 				lClient.DataManager.Logout();
 			}
 		}
@@ -502,6 +507,7 @@ namespace cyraVel.Tests.Forms
 				NewClient(lClient);
 				FrmAnxBpPi lScreen = lClient.Open(new FrmAnxBpPi(lClient));
 				DataGridView lGrid = (DataGridView)lScreen.Controls.Find("dgv44AD", true)[0];
+				lGrid.Focus();
 				ScreenClient.Type(lGrid, "dgvcCo_Name44AD", lGrid.Rows.Count - 1, "Acme Transport");
 				ScreenClient.Type(lGrid, "dgvcGross_Amt44AD", 0, "250000");
 				lGrid.CurrentCell = lGrid["dgvcCo_Name44AD", 0];
