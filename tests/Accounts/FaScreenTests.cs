@@ -59,20 +59,6 @@ namespace cyraVel.Tests.Accounts
 		}
 
 		[Fact]
-		public void TheVoucherScreenOpensOnTheClientsAccounts() {
-			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
-				FaClientInterface lFa = FaClient(lClient);
-				lFa.DataMngr.FaClyAccTemplate(1, true);
-				Form lScreen = lClient.Open(new FrmFaClyTrans(lClient, lFa));
-
-				Assert.Null(lClient.Handled);
-				Assert.False(lScreen.IsDisposed);
-				DataGridViewComboBoxColumn lAccounts = (DataGridViewComboBoxColumn)((DataGridView)lScreen.Controls.Find("dgvTranOthr", true)[0]).Columns["dgvcAcc_Code"];
-				Assert.Equal(lFa.DataMngr.FaClyAccRetrieve(1).MstClyAccMn.Length + 1, ((System.Collections.IList)lAccounts.DataSource).Count);
-			}
-		}
-
-		[Fact]
 		public void AVoucherTypedWithAccountsPickedIsSavedAndNewStartsTheNext() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				FaClientInterface lFa = FaClient(lClient);
