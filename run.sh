@@ -40,6 +40,8 @@ case "${1:-}" in
     set +e
     x mono "$runner" tests/bin/Debug/cyraVel.Tests.dll -noshadow -parallel none 2>&1 | tee "$log"
     rc=${PIPESTATUS[0]}
+    # The tests leave cs0607 and csbilling with rows of their own: dropped, ./run.sh start makes them anew.
+    MYSQL_PWD="$CYRAVEL_DB_PASSWORD" mysql -h"$CYRAVEL_DB_HOST" -P"$CYRAVEL_DB_PORT" -u"$CYRAVEL_DB_USER" -e "drop database if exists cs0607; drop database if exists csbilling"
     set -e
     line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -1 || true)
     total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); errs=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
