@@ -241,7 +241,7 @@ namespace sellaVex.Library
 
         public double STax_EdCss
         {
-            get { return ServiceTax + EducCess; }
+            get { return ServiceTax + EducCess + EducCessHghr; }
         }
 
         /// <summary>

@@ -202,17 +202,17 @@ namespace sellaVex.Library
         }
 
         /// <summary>
-        /// Bill side also counts TDS and the adjusted amount: setoff 1000, tax 120, cess 3, TDS 50
-        /// and adjusted 10 give 1183 here and 1123 in RcptTotal.
+        /// Bill side also counts TDS and the adjusted amount: setoff 1000, tax 120, cess 2, higher
+        /// cess 1, TDS 50 and adjusted 10 give 1183 here and 1123 in RcptTotal.
         /// </summary>
         public double BillsTotal
         {
-            get { return Setoff_Amt + S_Tx_Collctd + EduCs_Collctd + Tds_Dedctd + Adjstd_Amt; }
+            get { return Setoff_Amt + S_Tx_Collctd + EduCs_Collctd + EduCsHghr_Collctd + Tds_Dedctd + Adjstd_Amt; }
         }
 
         public double RcptTotal
         {
-            get { return Setoff_Amt + S_Tx_Collctd + EduCs_Collctd; }
+            get { return Setoff_Amt + S_Tx_Collctd + EduCs_Collctd + EduCsHghr_Collctd; }
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace cyraVel.Tests.Libraries
 			Assert.False(lAdj.BelongsTo(Bill(2, "A", 5, 0)));
 			Assert.False(lAdj.BelongsTo(Rcpt(1, 4, 0)));
 
-			lAdj.S_Tx_Collctd = 120; lAdj.EduCs_Collctd = 3; lAdj.Adjstd_Amt = 10;
+			lAdj.S_Tx_Collctd = 120; lAdj.EduCs_Collctd = 2; lAdj.EduCsHghr_Collctd = 1; lAdj.Adjstd_Amt = 10;
 			Assert.Equal(1133, lAdj.BillsTotal);
 			Assert.Equal(1023, lAdj.RcptTotal);
 			Assert.True(lAdj.AllowedEditing);
