@@ -46,7 +46,7 @@ namespace abstraction.reporting.engines
         public void GenerateReport(iReport report)
         {
             string file = mSettings[OUTPUT_FILENAME] as string;
-            string text = report.Elements.Count == 0 && File.Exists(file) ? Replace(report, File.ReadAllText(file)) : Render(report);
+            string text = report.Elements.Count == 0 && File.Exists(file) ? Fill(report, File.ReadAllText(file)) : Render(report);
             if (string.IsNullOrEmpty(file))
             {
                 file = Path.GetTempFileName();
@@ -101,7 +101,17 @@ namespace abstraction.reporting.engines
             if (element is iTable) { if (((iTable)element).Print) WriteTable((iTable)element, sb); }
             else if (element is iPara) WritePara((iPara)element, report.Width, sb);
             else if (element is iLineSeparator) sb.AppendLine(Csv ? "" : new string(((iLineSeparator)element).Char, report.Width));
-            else if (element is iFile) sb.Append(Replace(report, File.ReadAllText(((iFile)element).File.FullName)));
+            else if (element is iFile) sb.Append(Fill(report, File.ReadAllText(((iFile)element).File.FullName)));
+        }
+
+        /// <summary>A template's keys (Class.Member[.suffix][.n], each part starting with a capital or a
+        /// digit) that the report holds no replacement for are blank fields of the form; the others
+        /// take their values.</summary>
+        private static string Fill(iReport report, string text)
+        {
+            text = Regex.Replace(text, @"(?<![\w.])[A-Z]\w*(?:\.[A-Z0-9]\w*)+(?![\w.])",
+                delegate(Match m) { return report.Replacements.ContainsKey(m.Value) ? m.Value : string.Empty; });
+            return Replace(report, text);
         }
 
         /// <summary>Each key where it stands whole: not where it is only the start of a longer name
