@@ -440,7 +440,8 @@ namespace cyraVel.Tests.Forms
 				Assert.Null(lClient.Handled);
 				// April's credit on inputs, in its month's row of clause 5A.
 				Assert.Contains("Apr  - NIL -  12,345", lShown);
-				// Clause 4A, with no category saved, prints its fields blank.
+				// The form's name heads it; clause 4A, with no category saved, prints its fields blank.
+				Assert.Matches(@"^ST-3\r?\n", lShown);
 				Assert.DoesNotContain("SrvcTax_Ret_Othr.R_Amt1.4A.0", lShown);
 				lClient.DataManager.Logout();
 			}
