@@ -448,7 +448,7 @@ namespace cyraVel.Server
 		}
 		public void BpSave(long pSessionKey, long pCustId, BpInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId)); }
 
-		public SpfInfo SpfRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new SpfInfo(eModules.Anx_Spf.ToString()), cCust, pCustId, "Module", eModules.Anx_Spf.ToString())); }
+		public SpfInfo SpfRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new SpfInfo(eModules.BpSPF.ToString()), cCust, pCustId, "Module", eModules.BpSPF.ToString())); }
 		public void SpfSave(long pSessionKey, long pCustId, SpfInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "Module", pInfo.Module)); }
 		public UrfInfo UrfRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new UrfInfo(), cCust, pCustId, "Module", eModules.Anx_Urf.ToString())); }
 		public void UrfSave(long pSessionKey, long pCustId, UrfInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "Module", eModules.Anx_Urf.ToString())); }

@@ -332,6 +332,34 @@ namespace cyraVel.Tests.Forms
 		}
 	
 		[Fact]
+		public void TwoFirmsSharesTypedComeBackWhenTheScreenOpensAgainAndReachTheStatementOfIncome() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				FrmAnxBpSpf lScreen = lClient.Open(new FrmAnxBpSpf(lClient));
+				DataGridView lFirms = (DataGridView)lScreen.Controls.Find("dgvSpf", true)[0];
+				ScreenClient.Type(lFirms, "dgvcDescrptn", 0, "Alpha and Co");
+				ScreenClient.Type(lFirms, "dgvcProf_Amt", 0, "200000");
+				ScreenClient.Type(lFirms, "dgvcInt_Amt", 0, "20000");
+				ScreenClient.Type(lFirms, "dgvcDescrptn", 1, "Beta Associates");
+				ScreenClient.Type(lFirms, "dgvcProf_Amt", 1, "100000");
+				((TabControl)lScreen.Controls.Find("tabControl", true)[0]).SelectedIndex = 1;
+				ScreenClient.Type((DataGridView)lScreen.Controls.Find("dgvSpfDed", true)[0], "dgvcO_Amt", 0, "110000");
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				lScreen.Close();
+
+				lScreen = lClient.Open(new FrmAnxBpSpf(lClient));
+				lFirms = (DataGridView)lScreen.Controls.Find("dgvSpf", true)[0];
+				Assert.Equal(new[] { "Alpha and Co", "Beta Associates" }, lFirms.Rows.Cast<DataGridViewRow>().Where(r => r.DataBoundItem != null).Select(r => ((Anx_Spf_Urf_Mn)r.DataBoundItem).Descrptn).Where(d => d.HasContent()));
+				lScreen.Close();
+				// Shares 3,00,000 and interest 20,000, less 1,10,000 exempt u/s 10(2A).
+				Assert.Matches(@"BUSINESS & PROFESSION +2,10,000", ScreenClient.ReportShown(lClient.RepManager.StmntOfIncome));
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
 		public void AnEmployersSalaryEditedIsSavedWithItsAllowances() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
