@@ -127,7 +127,15 @@ namespace cyraVel.Forms0708
             lAmt.HeaderText = "Amount";
             lAmt.DefaultCellStyle.Format = "N2";
             lAmt.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dgvDedn.Columns.AddRange(new DataGridViewColumn[] { dgvcP_Fix_Cd, lDesc, lAmt });
+            DataGridViewTextBoxColumn lAmt2 = new DataGridViewTextBoxColumn();
+            lAmt2.Name = "dgvcO_Amt2";
+            lAmt2.DataPropertyName = "O_Amt2";
+            lAmt2.HeaderText = "Interest after 1/4/1999";
+            lAmt2.ToolTipText = "Interest after 1/4/1999 in above Amount";
+            lAmt2.Width = 150;
+            lAmt2.DefaultCellStyle.Format = "N2";
+            lAmt2.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgvDedn.Columns.AddRange(new DataGridViewColumn[] { dgvcP_Fix_Cd, lDesc, lAmt, lAmt2 });
             dgvDedn.DataError += new DataGridViewDataErrorEventHandler(DataErrDgv);
 
             tpHp.Text = mSorO == 1 ? "Self  Occupied  Property" : "Other  House  Property";

@@ -310,7 +310,8 @@ namespace cyraVel.Tests.Forms
 				DataGridView lProperties = (DataGridView)lScreen.Controls.Find("dgvHp", true)[0];
 				lProperties.Rows[0].Cells["dgvcHp_Name"].Value = "Flat 4B";
 				DataGridView lDeductions = (DataGridView)lScreen.Controls.Find("dgvDedn", true)[0];
-				lDeductions.Rows[0].Cells["dgvcO_Amt1"].Value = 150000d;
+				lDeductions.Rows[0].Cells["dgvcO_Amt1"].Value = 120000d;
+				ScreenClient.Type(lDeductions, "dgvcO_Amt2", 0, "120000");
 				ScreenClient.Click(lScreen, "btnSave");
 				Assert.Null(lClient.Handled);
 				Assert.True(lScreen.IsDisposed);
@@ -322,10 +323,12 @@ namespace cyraVel.Tests.Forms
 				lDeductions = (DataGridView)lScreen.Controls.Find("dgvDedn", true)[0];
 				Anx_Hp_Othr lInterest = (Anx_Hp_Othr)lDeductions.Rows[0].DataBoundItem;
 				Assert.Equal(Parameter.pfcSopDedIntBC, lInterest.P_Fix_Cd);
-				Assert.Equal(150000, lInterest.O_Amt1);
+				Assert.Equal(120000, lInterest.O_Amt1);
+				Assert.Equal(120000, lInterest.O_Amt2);
 				Assert.Empty(lClient.DataManager.OhpRetrieve().HpsMn);
-				// The report run on saving keeps the head's final value under the name the statement of income reads.
-				Assert.Contains(lClient.DataManager.FnlValsRetrieve(lClient.CurrentClient.Cust_Id), v => v.Kiy == ConstSaveKys.FnlOrgHpS && v.Amt < 0);
+				// The report run on saving keeps the head's final value under the name the statement of income reads:
+				// interest on capital borrowed after 1-4-1999 is allowed up to 1,50,000, not only 30,000.
+				Assert.Contains(lClient.DataManager.FnlValsRetrieve(lClient.CurrentClient.Cust_Id), v => v.Kiy == ConstSaveKys.FnlOrgHpS && v.Amt == -120000);
 				lScreen.Close();
 				lClient.DataManager.Logout();
 			}
