@@ -288,23 +288,8 @@ namespace cyraVel.Forms0708
     //***********************
     //btn - Import File
     //***********************
-     string[] mCols = {"",
-                       "FbtFreeTckt",
-                       "FbtAsf",
-                       "FbtEntrtnmt",
-                       "FbtHspOthr","FbtHspHotl","FbtHspArcrft","FbtHspShip",
-                       "FbtConfrnc", 
-                       "FbtSlPrmtn",
-                       "FbtEyeWlfr",
-                       "FbtCnvy","FbtCnvyCnstrctn","FbtCnvyPharma", "FbtCnvySoftwr",
-                       "FbtHtlOthr", "FbtHtlPharma", "FbtHtlSoftwr", "FbtHtlArcrft", "FbtHtlShip",
-                       "FbtRprOthr", "FbtRprPsngr",
-                       "FbtArcrft","FbtTele",
-                       "FbtGustHs","FbtFstvl",
-                       "FbtClubHlth","FbtClubOthr",
-                       "FbtGift","FbtSchlrshp","FbtTour"
-                       
-                      };
+     // The FBT heads' codes (P_Fix_Cd) in the order of the file's counters F_Ctr 1 to 22.
+     string[] mCols = {"", "Fbt01", "Fbt02", "Fbt03", "Fbt04", "Fbt05", "Fbt06", "Fbt07", "Fbt08", "Fbt09", "Fbt10", "Fbt11", "Fbt12", "Fbt13", "Fbt14", "Fbt15", "Fbt16", "Fbt17", "Fbt18", "Fbt04b", "Fbt08b", "Fbt09b", "Fbt10b"};
 
     private void ClickBtnImport(object sender, EventArgs e)
     {
@@ -312,7 +297,7 @@ namespace cyraVel.Forms0708
       if (DialogResult.OK == ofdCsvImport.ShowDialog())
       {
         CsvSerializer<library.Fbt_Anex> lCsv = new CsvSerializer<library.Fbt_Anex>();
-        // The first line is read as a header, so the file is header plus 30 rows.
+        // The first line is read as a header, so the file is header plus 22 rows.
         lCsv.HeaderLine = true;
         try
         {
@@ -322,7 +307,7 @@ namespace cyraVel.Forms0708
             lZat = lCsv.Deserialize(lFs);
           }
           MessageBox.Show("FOUND Entries : " + lZat.Length, "Imported Entries . . .", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-          // The file must hold exactly mCols.Length - 1 = 30 data rows after the header; any other
+          // The file must hold exactly mCols.Length - 1 = 22 data rows after the header; any other
           // count changes nothing and only shows an error.
           if (lZat.Length == (lCnt - 1))
           {
@@ -331,7 +316,7 @@ namespace cyraVel.Forms0708
 
             foreach (library.Fbt_Anex lGrd in lZat)
             {
-              // F_Ctr from the file indexes mCols, so only 1 to 30 is used; 0 would map to the
+              // F_Ctr from the file indexes mCols, so only 1 to 22 is used; 0 would map to the
               // empty first entry and is skipped, as is any value out of range.
               if ((lGrd.F_Ctr > 0) && (lGrd.F_Ctr < lCnt))
               {

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -65,6 +66,37 @@ namespace cyraVel.Tests.Forms
 				Assert.Empty(lClient.DataManager.ChllnRetrieve(2).TxChln);
 				lClient.DataManager.Logout();
 			}
+		}
+
+		[Fact]
+		public void ACsvFileImportedFillsTheFbtHeadsItsCountersName() {
+			// The header, then a line a head in the order of its counter: the counter, then the gross of each quarter.
+			string lFile = Path.Combine(Path.GetTempPath(), "fbt-" + Guid.NewGuid().ToString("N") + ".csv");
+			File.WriteAllLines(lFile, new[] { "F_Ctr,F_GrossQ1,F_GrossQ2" }.Concat(Enumerable.Range(1, 22).Select(i => i + (i == 1 ? ",10000" : i == 9 ? ",50000,25000" : ",0"))));
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri))
+			using (Timer lAnswer = new Timer { Interval = 200 }) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				FrmAnxFringeBTax lScreen = lClient.Open(new FrmAnxFringeBTax(lClient, iYearMode.Current));
+				// The file box gets the file's name typed and Open; the message boxes get OK.
+				lAnswer.Tick += (s, e) => {
+					Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
+					ComboBox lName = lOpen.Controls.Cast<Control>().OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+					if (lName != null) { lName.Text = lFile; lOpen.AcceptButton.PerformClick(); }
+					else if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close();
+				};
+				lAnswer.Start();
+				((Button)lScreen.Controls.Find("btnImportCsv", true)[0]).PerformClick();
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Fbt_Anex[] lSaved = lClient.DataManager.FbtRetrieve(iYearMode.Current).FbtMn;
+				Assert.Equal(new[] { "Fbt01", "Fbt09" }, lSaved.Select(f => f.P_Fix_Cd).OrderBy(c => c));
+				Assert.Equal(75000, lSaved.Single(f => f.P_Fix_Cd == "Fbt09").F_TotGross);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+			File.Delete(lFile);
 		}
 
 		[Fact]
