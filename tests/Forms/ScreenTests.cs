@@ -310,7 +310,8 @@ namespace cyraVel.Tests.Forms
 				DataGridView lProperties = (DataGridView)lScreen.Controls.Find("dgvHp", true)[0];
 				lProperties.Rows[0].Cells["dgvcHp_Name"].Value = "Flat 4B";
 				DataGridView lDeductions = (DataGridView)lScreen.Controls.Find("dgvDedn", true)[0];
-				lDeductions.Rows[0].Cells["dgvcO_Amt1"].Value = 150000d;
+				lDeductions.Rows[0].Cells["dgvcO_Amt1"].Value = 120000d;
+				ScreenClient.Type(lDeductions, "dgvcO_Amt2", 0, "120000");
 				ScreenClient.Click(lScreen, "btnSave");
 				Assert.Null(lClient.Handled);
 				Assert.True(lScreen.IsDisposed);
@@ -322,15 +323,45 @@ namespace cyraVel.Tests.Forms
 				lDeductions = (DataGridView)lScreen.Controls.Find("dgvDedn", true)[0];
 				Anx_Hp_Othr lInterest = (Anx_Hp_Othr)lDeductions.Rows[0].DataBoundItem;
 				Assert.Equal(Parameter.pfcSopDedIntBC, lInterest.P_Fix_Cd);
-				Assert.Equal(150000, lInterest.O_Amt1);
+				Assert.Equal(120000, lInterest.O_Amt1);
+				Assert.Equal(120000, lInterest.O_Amt2);
 				Assert.Empty(lClient.DataManager.OhpRetrieve().HpsMn);
-				// The report run on saving keeps the head's final value under the name the statement of income reads.
-				Assert.Contains(lClient.DataManager.FnlValsRetrieve(lClient.CurrentClient.Cust_Id), v => v.Kiy == ConstSaveKys.FnlOrgHpS && v.Amt < 0);
+				// The report run on saving keeps the head's final value under the name the statement of income reads:
+				// interest on capital borrowed after 1-4-1999 is allowed up to 1,50,000, not only 30,000.
+				Assert.Contains(lClient.DataManager.FnlValsRetrieve(lClient.CurrentClient.Cust_Id), v => v.Kiy == ConstSaveKys.FnlOrgHpS && v.Amt == -120000);
 				lScreen.Close();
 				lClient.DataManager.Logout();
 			}
 		}
 	
+		[Fact]
+		public void TwoFirmsSharesTypedComeBackWhenTheScreenOpensAgainAndReachTheStatementOfIncome() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				FrmAnxBpSpf lScreen = lClient.Open(new FrmAnxBpSpf(lClient));
+				DataGridView lFirms = (DataGridView)lScreen.Controls.Find("dgvSpf", true)[0];
+				ScreenClient.Type(lFirms, "dgvcDescrptn", 0, "Alpha and Co");
+				ScreenClient.Type(lFirms, "dgvcProf_Amt", 0, "200000");
+				ScreenClient.Type(lFirms, "dgvcInt_Amt", 0, "20000");
+				ScreenClient.Type(lFirms, "dgvcDescrptn", 1, "Beta Associates");
+				ScreenClient.Type(lFirms, "dgvcProf_Amt", 1, "100000");
+				((TabControl)lScreen.Controls.Find("tabControl", true)[0]).SelectedIndex = 1;
+				ScreenClient.Type((DataGridView)lScreen.Controls.Find("dgvSpfDed", true)[0], "dgvcO_Amt", 0, "110000");
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				lScreen.Close();
+
+				lScreen = lClient.Open(new FrmAnxBpSpf(lClient));
+				lFirms = (DataGridView)lScreen.Controls.Find("dgvSpf", true)[0];
+				Assert.Equal(new[] { "Alpha and Co", "Beta Associates" }, lFirms.Rows.Cast<DataGridViewRow>().Where(r => r.DataBoundItem != null).Select(r => ((Anx_Spf_Urf_Mn)r.DataBoundItem).Descrptn).Where(d => d.HasContent()));
+				lScreen.Close();
+				// Shares 3,00,000 and interest 20,000, less 1,10,000 exempt u/s 10(2A).
+				Assert.Matches(@"BUSINESS & PROFESSION +2,10,000", ScreenClient.ReportShown(lClient.RepManager.StmntOfIncome));
+				lClient.DataManager.Logout();
+			}
+		}
+
 		[Fact]
 		public void AnEmployersSalaryEditedIsSavedWithItsAllowances() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
