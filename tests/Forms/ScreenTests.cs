@@ -401,6 +401,35 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 
+		private static Anx_Cg_Mn Asset(int pMode, string pName, double pSale, double pCost, string pCostDate) {
+			Anx_Cg_Mn lAsset = new Anx_Cg_Mn { Cg_Module = pMode, Cg_Name = pName, Cg_Spd = iCgSpdType.Property, Qty = 1, Sale_Value = pSale, Cost_Value = pCost };
+			lAsset.Sale_Date_Str = "10/02/2007";
+			lAsset.Cost_Date_Str = pCostDate;
+			return lAsset;
+		}
+
+		/// <summary>The capital gains report shown last is the long-term one: it takes the long-term
+		/// asset alone and indexes its cost, 5,00,000 x 519/406.</summary>
+		[Fact]
+		public void TheLongTermReportShowsTheLongTermAssetsIndexedGain() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				CgInfo lCg = new CgInfo(1);
+				lCg.MainItems = new[] { Asset(iCGMode.Short_T, "Shares", 50000, 40000, "01/10/2006"), Asset(iCGMode.Long_T, "House", 2000000, 500000, "01/06/2000") };
+				lCg.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.CgSave(lCg);
+				string lText = ScreenClient.ReportShown(() => lClient.RepManager.Cg(true, 1));
+
+				Assert.Null(lClient.Handled);
+				Assert.Contains("LONG TERM CAPITAL GAINS", lText);
+				Assert.DoesNotContain("Shares", lText);
+				Assert.Matches(@"House .* 6,39,163 +13,60,837", lText);
+				Assert.Contains("519/406", lText);
+				lClient.DataManager.Logout();
+			}
+		}
+
 		[Fact]
 		public void TheReturnFiledRegisterAndTheClientInformationsListTheClientInColumns() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
