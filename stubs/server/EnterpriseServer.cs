@@ -480,16 +480,26 @@ namespace cyraVel.Server
 
 		public SpecInfo SiRetrieve(long pSessionKey, long pCustId, int pYear_CN) {
 			return Run(pSessionKey, e => {
-				SpecInfo lInfo = Store.Fill(e, new SpecInfo(pYear_CN), cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", 4, "Module", eModules.ANX_CG_SPCL.ToString());
+				SpecInfo lInfo = Store.Fill(e, new SpecInfo(pYear_CN), cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", 4, "Cg_Ctr", new Not(0), "Module", eModules.ANX_CG_SPCL.ToString());
 				lInfo.SetExp_CommnItems(Store.Select<Anx_Cg_Othr>(e, cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", 4));
 				return lInfo;
 			});
 		}
-		public void SiSave(long pSessionKey, long pCust_Id, SpecInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCust_Id, "Year_CN", pInfo.Year_CN, "Cg_Module", 4)); }
+		public void SiSave(long pSessionKey, long pCust_Id, SpecInfo pInfo) {
+			pInfo.MainItems = WithCommonExpRows(pInfo.MainItems, pInfo.CommonExp, pCust_Id, pInfo.Year_CN);
+			Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCust_Id, "Year_CN", pInfo.Year_CN, "Cg_Module", 4));
+		}
+		/// <summary>The main rows, counter 0, that the common expenses reference, ahead of pMains;
+		/// the Retrieves leave them out.</summary>
+		private static Anx_Cg_Mn[] WithCommonExpRows(Anx_Cg_Mn[] pMains, Anx_Cg_Othr[] pExps, long pCustId, int pYear_CN) {
+			List<Anx_Cg_Mn> lMains = new List<Anx_Cg_Mn>(Anx_Cg_Mn.GetCommonExpZeroRow(pExps, pCustId, pYear_CN));
+			lMains.AddRange(pMains);
+			return lMains.ToArray();
+		}
 
 		public CgInfo CgRetrieve(long pSessionKey, long pCustId, int pYear_CN) {
 			return Run(pSessionKey, e => {
-				CgInfo lInfo = Store.Fill(e, new CgInfo(pYear_CN), cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", new Not(4));
+				CgInfo lInfo = Store.Fill(e, new CgInfo(pYear_CN), cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", new Not(4), "Cg_Ctr", new Not(0));
 				lInfo.SetOtherItems(Store.Select<Anx_Cg_Othr>(e, cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", new Not(4)));
 				lInfo.AnxNotesLt = Note(e, pCustId, eModules.ANX_CG_LTCG);
 				lInfo.AnxNotesSt = Note(e, pCustId, eModules.ANX_CG_STCG);
@@ -497,7 +507,10 @@ namespace cyraVel.Server
 				return lInfo;
 			});
 		}
-		public void CgSave(long pSessionKey, long pCust_Id, CgInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCust_Id, "Year_CN", pInfo.Year_CN, "Cg_Module", new Not(4))); }
+		public void CgSave(long pSessionKey, long pCust_Id, CgInfo pInfo) {
+			pInfo.MainItems = WithCommonExpRows(pInfo.MainItems, pInfo.CommonExp, pCust_Id, pInfo.Year_CN);
+			Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCust_Id, "Year_CN", pInfo.Year_CN, "Cg_Module", new Not(4)));
+		}
 
 		public CgDiInfo CgDiRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new CgDiInfo(), cCust, pCustId, "Module", eModules.CgDI.ToString())); }
 		public void CgDiSave(long pSessionKey, long pCustId, CgDiInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId)); }

@@ -151,6 +151,25 @@ namespace cyraVel.Tests.Server
 			Assert.Empty(lClient.Data.SalaryRetrieve().SalariesMn);
 		}
 
+		[Fact]
+		public void ACapitalGainsCommonExpenseIsSavedAndRetrievedWithTheAssets() {
+			Client lClient = LoggedIn();
+			lClient.CurrentClient = NewClient(lClient);
+			CgInfo lCg = new CgInfo(1);
+			Anx_Cg_Mn lAsset = new Anx_Cg_Mn();
+			lAsset.Cg_Name = "Shares"; lAsset.Sale_Value = 50000; lAsset.Cost_Value = 40000;
+			Anx_Cg_Othr lBrokerage = new Anx_Cg_Othr();
+			lBrokerage.Cg_Module = iCGMode.Short_T; lBrokerage.Cg_Desc = "Brokerage"; lBrokerage.Cg_Amt = 1500;
+			lCg.MainItems = new[] { lAsset };
+			lCg.CommonExp = new[] { lBrokerage };
+			lCg.SetNumbering(lClient.CurrentClient.Cust_Id);
+			lClient.Data.CgSave(lCg);
+
+			CgInfo lBack = lClient.Data.CgRetrieve(1);
+			Assert.Equal("Shares", Assert.Single(lBack.MainItems).Cg_Name);
+			Assert.Equal(1500, Assert.Single(lBack.CommonExp).Cg_Amt);
+		}
+
 		private static MinorChild Person(string pName, double pIncome) {
 			MinorChild lPerson = new MinorChild();
 			lPerson.NameItem.M_Desc = pName;
