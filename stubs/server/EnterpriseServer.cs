@@ -332,7 +332,12 @@ namespace cyraVel.Server
 				return lInfo;
 			});
 		}
-		public void AppntmtSave(long pSessionKey, long pStaffId, AppntmtInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, "Staff_Id", pStaffId, typeof(Mst_Staff))); }
+		public void AppntmtSave(long pSessionKey, long pStaffId, AppntmtInfo pInfo) {
+			// The client numbers the rows (A_Ctr, a part of the key) of every login but the
+			// administrator's (Staff_Id 1), whose rows are numbered here.
+			if (pStaffId == 1L) pInfo.SetStaffIdCtr(pStaffId);
+			Run(pSessionKey, e => Store.Save(e, pInfo, "Staff_Id", pStaffId, typeof(Mst_Staff)));
+		}
 
 		#endregion
 
