@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -16,6 +17,7 @@ namespace cyraVel.Common
 	{
 		public static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
 		private static readonly MethodInfo sOnRowValidating = typeof(DataGridView).GetMethod("OnRowValidating", BindingFlags.NonPublic | BindingFlags.Instance);
+		private static readonly FieldInfo sListChanged = typeof(CurrencyManager).GetField("ListChanged", BindingFlags.NonPublic | BindingFlags.Instance);
 
 		/// <summary>Every grid on pControl and its children.</summary>
 		public static void Prepare(Control pControl) {
@@ -118,6 +120,48 @@ namespace cyraVel.Common
 			};
 			pGrid.CurrentCellChanged += (s, e) => lSameRow = false;
 			pGrid.Validating += (s, e) => { if (!lRowValid(pGrid.CurrentCellAddress.Y)) e.Cancel = true; };
+
+			// A screen that re-binds its list (ResetBindings) in a cell event: Mono's grid rebuilds
+			// its rows at once, so while the edit is being stored it ends that edit again, which
+			// raises the same CellValueChanged without end, and it puts the current cell in the
+			// first column. The rows are rebuilt once the edit is over, no row being left, and the
+			// current cell stays where it was, as on Windows.
+			CurrencyManager lBound = null;
+			ListChangedEventHandler lRebuild = null;
+			bool lResetLater = false;
+			Action lBind = () => {
+				CurrencyManager lNow = pGrid.DataSource == null || pGrid.BindingContext == null ? null : (CurrencyManager)pGrid.BindingContext[pGrid.DataSource, pGrid.DataMember];
+				Delegate lAll = lNow == null ? null : (Delegate)sListChanged.GetValue(lNow);
+				ListChangedEventHandler lGridRows = lAll == null ? null : (ListChangedEventHandler)Array.Find(lAll.GetInvocationList(), d => d.Target == pGrid);
+				if (lGridRows == null) return;
+				if (lBound != null) lBound.ListChanged -= lRebuild;
+				CurrencyManager lCm = lBound = lNow;
+				lCm.ListChanged -= lGridRows;
+				lRebuild = (s, e) => {
+					// A list the grid no longer shows.
+					if (pGrid.DataSource == null || pGrid.BindingContext[pGrid.DataSource, pGrid.DataMember] != lCm) return;
+					if (e.ListChangedType != ListChangedType.Reset) lGridRows(s, e);
+					else if (pGrid.IsCurrentCellInEditMode) lResetLater = true;
+					else {
+						Point lAt = pGrid.CurrentCellAddress;
+						lBack = true;
+						try {
+							lGridRows(s, e);
+							if (lAt.X >= 0 && lAt.Y >= 0 && lAt.Y < pGrid.Rows.Count && lAt != pGrid.CurrentCellAddress) pGrid.CurrentCell = pGrid[lAt.X, lAt.Y];
+						} finally { lBack = false; }
+					}
+				};
+				lCm.ListChanged += lRebuild;
+			};
+			pGrid.DataBindingComplete += (s, e) => lBind();
+			pGrid.CellEndEdit += (s, e) => {
+				if (lResetLater) pGrid.BeginInvoke((MethodInvoker)(() => {
+					if (!lResetLater || pGrid.IsCurrentCellInEditMode) return;
+					lResetLater = false;
+					lRebuild(lBound, new ListChangedEventArgs(ListChangedType.Reset, -1));
+				}));
+			};
+			lBind();
 
 			// The screen's cell checks: Mono hands CellValidating the parsed value where Windows
 			// hands the text typed, and raises CellValidated before it stores the value, so a grid

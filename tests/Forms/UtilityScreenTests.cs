@@ -1,0 +1,73 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using cyraVel.Forms0708;
+using cyraVel.Library;
+using cyraVel.Server;
+using cyraVel.Tests.Server;
+using Xunit;
+
+namespace cyraVel.Tests.Forms
+{
+	/// <summary>Utilities > Appointments and Library, typed into their grids.</summary>
+	[Collection("server")]
+	public class UtilityScreenTests
+	{
+		private readonly ServerFixture mServer;
+
+		public UtilityScreenTests(ServerFixture pServer) {
+			mServer = pServer;
+		}
+
+		[Fact]
+		public void TwoAppointmentsTypedByFileNumberAreStoredWithTheirFiles() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				Mst_Cly_Off lFirst = lClient.CurrentClient;
+				ScreenTests.NewClient(lClient);
+				Mst_Cly_Off lSecond = lClient.CurrentClient;
+				FrmUtlAppntmt lScreen = lClient.Open(new FrmUtlAppntmt(lClient));
+				DataGridView lGrid = (DataGridView)lScreen.Controls.Find("dgvAppntmnt", true)[0];
+				lGrid.Focus();
+				Application.DoEvents();
+				foreach (Mst_Cly_Off lFile in new[] { lFirst, lSecond }) {
+					int lRow = lGrid.Rows.Count - 1;
+					ScreenClient.Type(lGrid, "dgvcA_Date_Str", lRow, "15/12/2007");
+					// The File # look-up re-binds the grid's list while the code typed is being stored.
+					ScreenClient.Type(lGrid, "dgvcCust_Cd", lRow, lFile.Cust_Cd);
+					Assert.Equal(lFile.Cust_Nm, lGrid["dgvcCust_Nm", lRow].Value);
+				}
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				long[] lFiles = lClient.DataManager.AppntmtRetrieve().AppMn.Select(a => a.Cust_Id).ToArray();
+				Assert.Equal(new[] { lFirst.Cust_Id, lSecond.Cust_Id }, lFiles.Where(c => c == lFirst.Cust_Id || c == lSecond.Cust_Id).ToArray());
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void BooksTypedColumnByColumnKeepTheCellTypedInAndAreSavedUpperCased() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				string lCode = "b" + new Random().Next(10000, 100000);
+				FrmUtlLibrary lScreen = lClient.Open(new FrmUtlLibrary(lClient));
+				DataGridView lGrid = (DataGridView)lScreen.Controls.Find("dgvLibrry", true)[0];
+				lGrid.Focus();
+				Application.DoEvents();
+				int lRow = lGrid.Rows.Count - 1;
+				ScreenClient.Type(lGrid, "dgvcBook_Cd", lRow, lCode);
+				ScreenClient.Type(lGrid, "dgvcPublished_Yr", lRow, "2007");
+				ScreenClient.Type(lGrid, "dgvcBook_Title", lRow, "Income tax law");
+				// The category's check upper-cases it and re-binds the grid: the current cell stays.
+				ScreenClient.Type(lGrid, "dgvcCategory", lRow, "ref");
+				Assert.Equal("dgvcCategory", lGrid.CurrentCell.OwningColumn.Name);
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				Misc_Library lSaved = Assert.Single(lClient.DataManager.LibrryRetrieve().Librry, b => b.Book_Cd == lCode.ToUpper());
+				Assert.Equal(new object[] { 2007, "Income tax law", "REF" }, new object[] { lSaved.Published_Yr, lSaved.Book_Title, lSaved.Category });
+				lClient.DataManager.Logout();
+			}
+		}
+	}
+}
