@@ -104,6 +104,7 @@ namespace cyraVel.Forms0708
                 pForm.KeyUp += new KeyEventHandler(ChildForm_CloseOnEscape);
                 pForm.FormClosed += new FormClosedEventHandler(LoadSplashScreen);
                 UtilsGrid.Prepare(pForm);
+                if (UtilsGrid.IsMono) pForm.WindowTarget = new ClosingValidatesActiveControl(pForm);
 
                 // Set the Parent Form of the Child window.
                 pForm.MdiParent = MdiParent;
@@ -358,6 +359,54 @@ namespace cyraVel.Forms0708
                 (pInfo.ShowDetails ? MessageFormButtons.Details : MessageFormButtons.Ok) |
                 (pInfo.SendEmail ? MessageFormButtons.EMail : MessageFormButtons.Ok);
                 MessageForm.Show(pInfo.Message, pInfo.Caption, lBtns, pInfo.Details);
+        }
+
+        /// <summary>
+        /// A form that closes validates its active control (and the controls holding it), as on
+        /// Windows: Mono validates every control of the form, so a box never entered, such as an
+        /// empty date box, is checked as if it were left. The others are kept out of the
+        /// validation while the close message is handled.
+        /// </summary>
+        private class ClosingValidatesActiveControl : IWindowTarget
+        {
+            private const int cWmClose = 0x0010;
+            private readonly Form mForm;
+            private readonly IWindowTarget mTarget;
+
+            public ClosingValidatesActiveControl(Form pForm)
+            {
+                mForm = pForm;
+                mTarget = pForm.WindowTarget;
+            }
+
+            public void OnHandleChange(IntPtr pHandle) { mTarget.OnHandleChange(pHandle); }
+
+            public void OnMessage(ref Message m)
+            {
+                List<Control> lLeftOut = new List<Control>();
+                if (m.Msg == cWmClose)
+                {
+                    Control lActive = mForm.ActiveControl;
+                    while (lActive is ContainerControl && ((ContainerControl)lActive).ActiveControl != null)
+                        lActive = ((ContainerControl)lActive).ActiveControl;
+                    LeaveOut(mForm, lActive, lLeftOut);
+                }
+                try { mTarget.OnMessage(ref m); }
+                finally { foreach (Control lControl in lLeftOut) lControl.CausesValidation = true; }
+            }
+
+            private static void LeaveOut(Control pParent, Control pActive, List<Control> pLeftOut)
+            {
+                foreach (Control lControl in pParent.Controls)
+                {
+                    if (lControl.CausesValidation && lControl != pActive && !lControl.Contains(pActive))
+                    {
+                        lControl.CausesValidation = false;
+                        pLeftOut.Add(lControl);
+                    }
+                    LeaveOut(lControl, pActive, pLeftOut);
+                }
+            }
         }
     }
 }

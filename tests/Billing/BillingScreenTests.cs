@@ -129,5 +129,30 @@ namespace cyraVel.Tests.Billing
 			Assert.Matches(@"A-2 +Mehta Stores +2,247 +0 +2,000 +240 +7\r?\n", lText);
 			Assert.Matches(@"T o t a l +--> +3,370 +0 +3,000 +360 +10\r?\n", lText);
 		}
+
+		[Fact]
+		public void TheReceiptScreenClosesWithItsDateBoxEmpty() {
+			new Billing(mServer);
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				Exception lThrown = null;
+				System.Threading.ThreadExceptionEventHandler lCatch = (s, e) => lThrown = e.Exception;
+				Application.ThreadException += lCatch;
+				// The save prompt that closing shows is answered No.
+				Timer lCloser = new Timer { Interval = 200 };
+				lCloser.Tick += (s, e) => { foreach (Form lOpen in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray()) lOpen.Close(); };
+				lCloser.Start();
+				try {
+					FrmReceipt lScreen = lClient.Open(new FrmReceipt(lClient, new BillingClientInterface(lClient.ServerConn, lClient)));
+					Assert.Equal("", Find<TextBox>(lScreen, "tbRcpt_Dt_Str").Text);
+					lScreen.Close();
+					Assert.True(lScreen.IsDisposed);
+				} finally {
+					lCloser.Dispose();
+					Application.ThreadException -= lCatch;
+				}
+				Assert.Null(lThrown);
+			}
+		}
 	}
 }
