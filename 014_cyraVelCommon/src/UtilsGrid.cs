@@ -49,7 +49,9 @@ namespace cyraVel.Common
 					lEvents.AddHandler(lKey("RowsRemovedEvent"), lRowsRemoved);
 				}
 				lList = pGrid.DataSource == null ? null : ((CurrencyManager)pGrid.BindingContext[pGrid.DataSource, pGrid.DataMember]).List as IBindingList;
-				if (!lAddRows || !lFocused || lList == null || !lList.AllowNew || pGrid.ReadOnly || lList.Contains(lBlank)) return;
+				// A grid hidden or without columns (a parameter's detail grid for a head with no
+				// details) shows no row for the item, so the grid could not take it away again.
+				if (!lAddRows || !lFocused || !pGrid.Visible || pGrid.ColumnCount == 0 || lList == null || !lList.AllowNew || pGrid.ReadOnly || lList.Contains(lBlank)) return;
 				lBlank = lList.AddNew();
 				ICancelAddNew lCancel = lList as ICancelAddNew;
 				if (lCancel != null) lCancel.EndNew(lList.IndexOf(lBlank));
@@ -145,6 +147,12 @@ namespace cyraVel.Common
 				if (lCellValidated != null) pGrid.BeginInvoke(lCellValidated, s, e);
 			};
 			pGrid.DataError += (s, e) => lValidating = false;
+
+			// Without column heads Mono draws a line above the first row inside its cells, and the
+			// text, a pixel short of room, is not drawn at all (a parameter grid's first head).
+			pGrid.CellPainting += (s, e) => {
+				if (!pGrid.ColumnHeadersVisible && e.RowIndex >= 0 && e.RowIndex == pGrid.FirstDisplayedScrollingRowIndex) e.AdvancedBorderStyle.Top = DataGridViewAdvancedCellBorderStyle.None;
+			};
 
 			foreach (DataGridViewColumn lColumn in pGrid.Columns) ValueCombo(lColumn);
 			pGrid.Columns.CollectionChanged += (s, e) => ValueCombo(e.Element as DataGridViewColumn);

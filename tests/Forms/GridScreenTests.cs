@@ -1,0 +1,57 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using cyraVel.Forms;
+using cyraVel.Forms0708;
+using cyraVel.Library;
+using cyraVel.Server;
+using cyraVel.Tests.Server;
+using Xunit;
+
+namespace cyraVel.Tests.Forms
+{
+	/// <summary>Screens whose grids Mono's DataGridView handles otherwise than Windows'
+	/// (UtilsGrid): a detail grid hidden with the focus, a dialog with a grid shown on its own, a
+	/// row added to a shown grid's list by the screen itself.</summary>
+	[Collection("server")]
+	public class GridScreenTests
+	{
+		private readonly ServerFixture mServer;
+
+		public GridScreenTests(ServerFixture pServer) {
+			mServer = pServer;
+		}
+
+		[Fact]
+		public void BankInterestTypedAfterTheHiddenDetailGridLostTheFocusIsSavedAndItsHeadDrawn() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				FrmAnxIfos lScreen = lClient.Open(new FrmAnxIfos(lClient, new ixdeVo.Forms0708.FaClientInterface(lClient.ServerConn, lClient, new sellaVex.Forms.BillingClientInterface(lClient.ServerConn, lClient))));
+				NewPrmCtrl lNpc = (NewPrmCtrl)lScreen.Controls.Find("npcIfos", true)[0];
+				DataGridView lParams = lNpc.DgvParam;
+				// The first head has no details: its detail grid, hidden, holds the focus as the screen opens.
+				lParams.Focus();
+				using (Bitmap lShot = new Bitmap(lParams.Width, lParams.Height)) {
+					lParams.DrawToBitmap(lShot, new Rectangle(Point.Empty, lShot.Size));
+					Rectangle lHead = lParams.GetCellDisplayRectangle(lNpc.ParamDescCol.Index, 0, false);
+					Color lBack = lShot.GetPixel(lHead.Right - 2, lHead.Top + lHead.Height / 2);
+					Assert.Contains(Enumerable.Range(lHead.Left, lHead.Width / 2), x => lShot.GetPixel(x, lHead.Top + lHead.Height / 2) != lBack);
+				}
+				lParams.CurrentCell = lParams[lNpc.ParamDescCol.Index, lParams.Rows.Cast<DataGridViewRow>().First(r => ((Parameter)r.DataBoundItem).P_Fix_Cd == Parameter.PrmIfosBnkInt).Index];
+				DataGridView lDetails = lNpc.DgvData;
+				lDetails.Focus();
+				string lAmount = lDetails.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "Os_Amt").Name;
+				ScreenClient.Type(lDetails, lAmount, 0, "20000");
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Anx_Ifos_Mn lSaved = Assert.Single(lClient.DataManager.IfosRetrieve().IfosMn, m => m.P_Fix_Cd == Parameter.PrmIfosBnkInt);
+				Assert.Equal(20000, lSaved.Os_Amt);
+				lClient.DataManager.Logout();
+			}
+		}
+	}
+}
