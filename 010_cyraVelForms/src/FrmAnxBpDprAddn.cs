@@ -109,6 +109,7 @@ namespace cyraVel.Forms
             mCvcDgv = CvcDgv;
             InitializeComponent();
             PostInitialisation();
+            UtilsGrid.Prepare(this);
         }
 
         #region Post Initialisation

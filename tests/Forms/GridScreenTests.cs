@@ -53,5 +53,47 @@ namespace cyraVel.Tests.Forms
 				lClient.DataManager.Logout();
 			}
 		}
+
+		[Fact]
+		public void ADepreciationAdditionTypedInItsDialogStaysWithTheBlock() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				FrmAnxBp lScreen = lClient.Open(new FrmAnxBp(lClient, new ixdeVo.Forms0708.FaClientInterface(lClient.ServerConn, lClient, new sellaVex.Forms.BillingClientInterface(lClient.ServerConn, lClient))));
+				DataGridView lBlocks = (DataGridView)lScreen.Controls.Find("dgvDprctn", true)[0];
+				((TabControl)lScreen.Controls.Find("tabControl", true)[0]).SelectedTab = (TabPage)lBlocks.Parent;
+				lBlocks.Focus();
+				ScreenClient.Type(lBlocks, "dgvcDpr_Name", lBlocks.Rows.Count - 1, "Plant");
+				Exception lThrown = null;
+				Timer lTyper = new Timer { Interval = 200 };
+				lTyper.Tick += (s, e) => {
+					lTyper.Stop();
+					Form lDialog = Application.OpenForms.Cast<Form>().Last();
+					try {
+						DataGridView lAdditions = (DataGridView)lDialog.Controls.Find("dgvDprOthr", true)[0];
+						ScreenClient.Type(lAdditions, "dgvcAddn_Desc", lAdditions.Rows.Count - 1, "Lathe");
+						ScreenClient.Type(lAdditions, "dgvcAddn_Amt", 0, "50000");
+					} catch (Exception lExc) {
+						lThrown = lExc;
+					}
+					lDialog.Close();
+				};
+				System.Threading.ThreadExceptionEventHandler lCatch = (s, e) => lThrown = e.Exception;
+				Application.ThreadException += lCatch;
+				try {
+					lTyper.Start();
+					typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lBlocks, new object[] { new DataGridViewCellEventArgs(lBlocks.Columns["dgvcBtnDprAddn"].Index, 0) });
+				} finally {
+					Application.ThreadException -= lCatch;
+					lTyper.Dispose();
+				}
+
+				Assert.Null(lThrown);
+				Anx_Bp_Dpr_Othr lAdded = Assert.Single(((Anx_Bp_Dpr_Mn)lBlocks.Rows[0].DataBoundItem).IndvdlDprAddtns);
+				Assert.Equal("Lathe", lAdded.Addn_Desc);
+				Assert.Equal(50000, lAdded.Addn_Amt);
+				lClient.DataManager.Logout();
+			}
+		}
 	}
 }
