@@ -39,15 +39,20 @@ namespace cyraVel.Common
 			bool lAddRows = false, lPending = false, lFocused = false;
 			IBindingList lList = null;
 			object lBlank = null;
+			MethodInvoker lLineOff = () => {
+				if (!pGrid.AllowUserToAddRows) return;
+				// Taking the line away is no row of the screen's removed.
+				Delegate lRowsRemoved = lTake("RowsRemovedEvent");
+				lAddRows = true;
+				pGrid.AllowUserToAddRows = false;
+				lEvents.AddHandler(lKey("RowsRemovedEvent"), lRowsRemoved);
+			};
+			// A row the screen adds to a list just bound, before the line is taken away again,
+			// would meet Mono's line, which fails on it (the salary's TDS row in Tax Paid).
+			AddingNewEventHandler lBeforeAdd = (s, e) => lLineOff();
 			MethodInvoker lAddBlank = () => {
 				lPending = false;
-				if (pGrid.AllowUserToAddRows) {
-					// Taking the line away is no row of the screen's removed.
-					Delegate lRowsRemoved = lTake("RowsRemovedEvent");
-					lAddRows = true;
-					pGrid.AllowUserToAddRows = false;
-					lEvents.AddHandler(lKey("RowsRemovedEvent"), lRowsRemoved);
-				}
+				lLineOff();
 				lList = pGrid.DataSource == null ? null : ((CurrencyManager)pGrid.BindingContext[pGrid.DataSource, pGrid.DataMember]).List as IBindingList;
 				// A grid hidden or without columns (a parameter's detail grid for a head with no
 				// details) shows no row for the item, so the grid could not take it away again.
@@ -90,6 +95,11 @@ namespace cyraVel.Common
 				lBlank = null;
 				if (lAddRows) pGrid.AllowUserToAddRows = true;
 				lAddRows = false;
+				object lNewList = pGrid.DataSource == null ? null : ((CurrencyManager)pGrid.BindingContext[pGrid.DataSource, pGrid.DataMember]).List;
+				EventInfo lAdding = lNewList == null ? null : lNewList.GetType().GetEvent("AddingNew");
+				if (lAdding == null) return;
+				lAdding.RemoveEventHandler(lNewList, lBeforeAdd);
+				lAdding.AddEventHandler(lNewList, lBeforeAdd);
 			};
 
 			// RowValidating when the current row is left (Mono raises RowLeave for every cell

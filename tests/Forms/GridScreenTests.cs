@@ -95,5 +95,27 @@ namespace cyraVel.Tests.Forms
 				lClient.DataManager.Logout();
 			}
 		}
+
+		[Fact]
+		public void TaxPaidOpensOnASalaryWithTdsAndSavesItsTdsRow() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				SalaryInfo lSalary = new SalaryInfo();
+				lSalary.SalariesMn = new[] { new Anx_Sal_Mn { Co_Ctr = 1, Co_Name = "Acme Ltd", Sal_Amt = 300000, TDS = 20000 } };
+				lSalary.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.SalarySave(lSalary);
+
+				FrmAnxTaxPd_AST lScreen = lClient.Open(new FrmAnxTaxPd_AST(lClient));
+				Assert.Null(lClient.Handled);
+				DataGridView lTds = (DataGridView)lScreen.Controls.Find("dgvTds", true)[0];
+				Assert.Contains(lTds.Rows.Cast<DataGridViewRow>(), r => r.DataBoundItem is Anx_Tax_Pd_Ast && ((Anx_Tax_Pd_Ast)r.DataBoundItem).Rs_Tax == 20000);
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Assert.Equal(20000, Assert.Single(lClient.DataManager.AstPdRetrieve().TxTds, t => t.P_Fix_Cd == Parameter.PrmTxTdsSal).Rs_Tax);
+				lClient.DataManager.Logout();
+			}
+		}
 	}
 }
