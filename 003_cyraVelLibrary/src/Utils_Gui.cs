@@ -172,7 +172,11 @@ namespace cyraVel.Library
             }
 
             tabControl.ResumeLayout(false);
-
+            // Windows draws the selected page alone; Mono draws every page shown, the first over
+            // the others, so a page picked later stayed under it. There the others are hidden again.
+            if (UtilsGrid.IsMono)
+                foreach (TabPage tp in tabControl.TabPages)
+                    if (tp != tabControl.SelectedTab) tp.Hide();
         }
 
         #endregion TabPages

@@ -61,7 +61,10 @@ namespace cyraVel.Tests.Forms
 				ScreenTests.NewClient(lClient);
 				FrmAnxBp lScreen = lClient.Open(new FrmAnxBp(lClient, new ixdeVo.Forms0708.FaClientInterface(lClient.ServerConn, lClient, new sellaVex.Forms.BillingClientInterface(lClient.ServerConn, lClient))));
 				DataGridView lBlocks = (DataGridView)lScreen.Controls.Find("dgvDprctn", true)[0];
-				((TabControl)lScreen.Controls.Find("tabControl", true)[0]).SelectedTab = (TabPage)lBlocks.Parent;
+				TabControl lTabs = (TabControl)lScreen.Controls.Find("tabControl", true)[0];
+				lTabs.SelectedTab = (TabPage)lBlocks.Parent;
+				// The page picked is the one on top, where the user clicks.
+				Assert.Same(lBlocks.Parent, lTabs.GetChildAtPoint(lTabs.DisplayRectangle.Location + new Size(5, 5), GetChildAtPointSkip.Invisible));
 				lBlocks.Focus();
 				ScreenClient.Type(lBlocks, "dgvcDpr_Name", lBlocks.Rows.Count - 1, "Plant");
 				Exception lThrown = null;
