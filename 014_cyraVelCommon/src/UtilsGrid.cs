@@ -163,6 +163,16 @@ namespace cyraVel.Common
 			pGrid.CellPainting += (s, e) => {
 				if (!pGrid.ColumnHeadersVisible && e.RowIndex >= 0 && e.RowIndex == pGrid.FirstDisplayedScrollingRowIndex) e.AdvancedBorderStyle.Top = DataGridViewAdvancedCellBorderStyle.None;
 			};
+			// Mono draws a "&" in a text cell as a mnemonic, that is not at all ("From owning &
+			// maintaining Race Horses"); in a cell that is only shown it is doubled, which draws one.
+			pGrid.CellFormatting += (s, e) => {
+				string lText = e.Value as string;
+				if (lText == null || !lText.Contains("&") || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+				DataGridViewCell lCell = pGrid[e.ColumnIndex, e.RowIndex];
+				if (!(lCell is DataGridViewTextBoxCell) || !lCell.ReadOnly) return;
+				e.Value = lText.Replace("&", "&&");
+				e.FormattingApplied = true;
+			};
 
 			foreach (DataGridViewColumn lColumn in pGrid.Columns) ValueCombo(lColumn);
 			pGrid.Columns.CollectionChanged += (s, e) => ValueCombo(e.Element as DataGridViewColumn);
