@@ -41,17 +41,24 @@ namespace cyraVel.Common
 			bool lAddRows = false, lPending = false, lFocused = false;
 			IBindingList lList = null;
 			object lBlank = null;
+			MethodInvoker lLineOff = () => {
+				if (!pGrid.AllowUserToAddRows) return;
+				// Taking the line away is no row of the screen's removed.
+				Delegate lRowsRemoved = lTake("RowsRemovedEvent");
+				lAddRows = true;
+				pGrid.AllowUserToAddRows = false;
+				lEvents.AddHandler(lKey("RowsRemovedEvent"), lRowsRemoved);
+			};
+			// A row the screen adds to a list just bound, before the line is taken away again,
+			// would meet Mono's line, which fails on it (the salary's TDS row in Tax Paid).
+			AddingNewEventHandler lBeforeAdd = (s, e) => lLineOff();
 			MethodInvoker lAddBlank = () => {
 				lPending = false;
-				if (pGrid.AllowUserToAddRows) {
-					// Taking the line away is no row of the screen's removed.
-					Delegate lRowsRemoved = lTake("RowsRemovedEvent");
-					lAddRows = true;
-					pGrid.AllowUserToAddRows = false;
-					lEvents.AddHandler(lKey("RowsRemovedEvent"), lRowsRemoved);
-				}
+				lLineOff();
 				lList = pGrid.DataSource == null ? null : ((CurrencyManager)pGrid.BindingContext[pGrid.DataSource, pGrid.DataMember]).List as IBindingList;
-				if (!lAddRows || !lFocused || lList == null || !lList.AllowNew || pGrid.ReadOnly || lList.Contains(lBlank)) return;
+				// A grid hidden or without columns (a parameter's detail grid for a head with no
+				// details) shows no row for the item, so the grid could not take it away again.
+				if (!lAddRows || !lFocused || !pGrid.Visible || pGrid.ColumnCount == 0 || lList == null || !lList.AllowNew || pGrid.ReadOnly || lList.Contains(lBlank)) return;
 				lBlank = lList.AddNew();
 				ICancelAddNew lCancel = lList as ICancelAddNew;
 				if (lCancel != null) lCancel.EndNew(lList.IndexOf(lBlank));
@@ -90,6 +97,11 @@ namespace cyraVel.Common
 				lBlank = null;
 				if (lAddRows) pGrid.AllowUserToAddRows = true;
 				lAddRows = false;
+				object lNewList = pGrid.DataSource == null ? null : ((CurrencyManager)pGrid.BindingContext[pGrid.DataSource, pGrid.DataMember]).List;
+				EventInfo lAdding = lNewList == null ? null : lNewList.GetType().GetEvent("AddingNew");
+				if (lAdding == null) return;
+				lAdding.RemoveEventHandler(lNewList, lBeforeAdd);
+				lAdding.AddEventHandler(lNewList, lBeforeAdd);
 			};
 
 			// RowValidating when the current row is left (Mono raises RowLeave for every cell
@@ -189,6 +201,22 @@ namespace cyraVel.Common
 				if (lCellValidated != null) pGrid.BeginInvoke(lCellValidated, s, e);
 			};
 			pGrid.DataError += (s, e) => lValidating = false;
+
+			// Without column heads Mono draws a line above the first row inside its cells, and the
+			// text, a pixel short of room, is not drawn at all (a parameter grid's first head).
+			pGrid.CellPainting += (s, e) => {
+				if (!pGrid.ColumnHeadersVisible && e.RowIndex >= 0 && e.RowIndex == pGrid.FirstDisplayedScrollingRowIndex) e.AdvancedBorderStyle.Top = DataGridViewAdvancedCellBorderStyle.None;
+			};
+			// Mono draws a "&" in a text cell as a mnemonic, that is not at all ("From owning &
+			// maintaining Race Horses"); in a cell that is only shown it is doubled, which draws one.
+			pGrid.CellFormatting += (s, e) => {
+				string lText = e.Value as string;
+				if (lText == null || !lText.Contains("&") || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+				DataGridViewCell lCell = pGrid[e.ColumnIndex, e.RowIndex];
+				if (!(lCell is DataGridViewTextBoxCell) || !lCell.ReadOnly) return;
+				e.Value = lText.Replace("&", "&&");
+				e.FormattingApplied = true;
+			};
 
 			foreach (DataGridViewColumn lColumn in pGrid.Columns) ValueCombo(lColumn);
 			pGrid.Columns.CollectionChanged += (s, e) => ValueCombo(e.Element as DataGridViewColumn);

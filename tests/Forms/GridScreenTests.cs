@@ -1,0 +1,124 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using cyraVel.Forms;
+using cyraVel.Forms0708;
+using cyraVel.Library;
+using cyraVel.Server;
+using cyraVel.Tests.Server;
+using Xunit;
+
+namespace cyraVel.Tests.Forms
+{
+	/// <summary>Screens whose grids Mono's DataGridView handles otherwise than Windows'
+	/// (UtilsGrid): a detail grid hidden with the focus, a dialog with a grid shown on its own, a
+	/// row added to a shown grid's list by the screen itself.</summary>
+	[Collection("server")]
+	public class GridScreenTests
+	{
+		private readonly ServerFixture mServer;
+
+		public GridScreenTests(ServerFixture pServer) {
+			mServer = pServer;
+		}
+
+		[Fact]
+		public void BankInterestTypedAfterTheHiddenDetailGridLostTheFocusIsSavedAndItsHeadDrawn() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				FrmAnxIfos lScreen = lClient.Open(new FrmAnxIfos(lClient, new ixdeVo.Forms0708.FaClientInterface(lClient.ServerConn, lClient, new sellaVex.Forms.BillingClientInterface(lClient.ServerConn, lClient))));
+				NewPrmCtrl lNpc = (NewPrmCtrl)lScreen.Controls.Find("npcIfos", true)[0];
+				DataGridView lParams = lNpc.DgvParam;
+				// The first head has no details: its detail grid, hidden, holds the focus as the screen opens.
+				lParams.Focus();
+				using (Bitmap lShot = new Bitmap(lParams.Width, lParams.Height)) {
+					lParams.DrawToBitmap(lShot, new Rectangle(Point.Empty, lShot.Size));
+					Rectangle lHead = lParams.GetCellDisplayRectangle(lNpc.ParamDescCol.Index, 0, false);
+					Color lBack = lShot.GetPixel(lHead.Right - 2, lHead.Top + lHead.Height / 2);
+					Assert.Contains(Enumerable.Range(lHead.Left, lHead.Width / 2), x => lShot.GetPixel(x, lHead.Top + lHead.Height / 2) != lBack);
+				}
+				lParams.CurrentCell = lParams[lNpc.ParamDescCol.Index, lParams.Rows.Cast<DataGridViewRow>().First(r => ((Parameter)r.DataBoundItem).P_Fix_Cd == Parameter.PrmIfosBnkInt).Index];
+				DataGridView lDetails = lNpc.DgvData;
+				lDetails.Focus();
+				string lAmount = lDetails.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "Os_Amt").Name;
+				ScreenClient.Type(lDetails, lAmount, 0, "20000");
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Anx_Ifos_Mn lSaved = Assert.Single(lClient.DataManager.IfosRetrieve().IfosMn, m => m.P_Fix_Cd == Parameter.PrmIfosBnkInt);
+				Assert.Equal(20000, lSaved.Os_Amt);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void ADepreciationAdditionTypedInItsDialogStaysWithTheBlock() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				FrmAnxBp lScreen = lClient.Open(new FrmAnxBp(lClient, new ixdeVo.Forms0708.FaClientInterface(lClient.ServerConn, lClient, new sellaVex.Forms.BillingClientInterface(lClient.ServerConn, lClient))));
+				DataGridView lBlocks = (DataGridView)lScreen.Controls.Find("dgvDprctn", true)[0];
+				TabControl lTabs = (TabControl)lScreen.Controls.Find("tabControl", true)[0];
+				lTabs.SelectedTab = (TabPage)lBlocks.Parent;
+				// The page picked is the one on top, where the user clicks.
+				Assert.Same(lBlocks.Parent, lTabs.GetChildAtPoint(lTabs.DisplayRectangle.Location + new Size(5, 5), GetChildAtPointSkip.Invisible));
+				lBlocks.Focus();
+				ScreenClient.Type(lBlocks, "dgvcDpr_Name", lBlocks.Rows.Count - 1, "Plant");
+				Exception lThrown = null;
+				Timer lTyper = new Timer { Interval = 200 };
+				lTyper.Tick += (s, e) => {
+					lTyper.Stop();
+					Form lDialog = Application.OpenForms.Cast<Form>().Last();
+					try {
+						DataGridView lAdditions = (DataGridView)lDialog.Controls.Find("dgvDprOthr", true)[0];
+						ScreenClient.Type(lAdditions, "dgvcAddn_Desc", lAdditions.Rows.Count - 1, "Lathe");
+						ScreenClient.Type(lAdditions, "dgvcAddn_Amt", 0, "50000");
+					} catch (Exception lExc) {
+						lThrown = lExc;
+					}
+					lDialog.Close();
+				};
+				System.Threading.ThreadExceptionEventHandler lCatch = (s, e) => lThrown = e.Exception;
+				Application.ThreadException += lCatch;
+				try {
+					lTyper.Start();
+					typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lBlocks, new object[] { new DataGridViewCellEventArgs(lBlocks.Columns["dgvcBtnDprAddn"].Index, 0) });
+				} finally {
+					Application.ThreadException -= lCatch;
+					lTyper.Dispose();
+				}
+
+				Assert.Null(lThrown);
+				Anx_Bp_Dpr_Othr lAdded = Assert.Single(((Anx_Bp_Dpr_Mn)lBlocks.Rows[0].DataBoundItem).IndvdlDprAddtns);
+				Assert.Equal("Lathe", lAdded.Addn_Desc);
+				Assert.Equal(50000, lAdded.Addn_Amt);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void TaxPaidOpensOnASalaryWithTdsAndSavesItsTdsRow() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				SalaryInfo lSalary = new SalaryInfo();
+				lSalary.SalariesMn = new[] { new Anx_Sal_Mn { Co_Ctr = 1, Co_Name = "Acme Ltd", Sal_Amt = 300000, TDS = 20000 } };
+				lSalary.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.SalarySave(lSalary);
+
+				FrmAnxTaxPd_AST lScreen = lClient.Open(new FrmAnxTaxPd_AST(lClient));
+				Assert.Null(lClient.Handled);
+				DataGridView lTds = (DataGridView)lScreen.Controls.Find("dgvTds", true)[0];
+				Assert.Contains(lTds.Rows.Cast<DataGridViewRow>(), r => r.DataBoundItem is Anx_Tax_Pd_Ast && ((Anx_Tax_Pd_Ast)r.DataBoundItem).Rs_Tax == 20000);
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Assert.Equal(20000, Assert.Single(lClient.DataManager.AstPdRetrieve().TxTds, t => t.P_Fix_Cd == Parameter.PrmTxTdsSal).Rs_Tax);
+				lClient.DataManager.Logout();
+			}
+		}
+	}
+}
