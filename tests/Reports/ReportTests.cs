@@ -55,15 +55,15 @@ namespace cyraVel.Tests.Reports
 			Assert.Contains(lOptions.SaveFinalValues, v => v.Kiy == "FnlOrg_Sal" && v.Amt == 317600);
 		}
 	
-		[Fact]
-		public void TheStatementOfIncomeTotalsTheHeadsAndWorksOutTheTax() {
+		/// <summary>The statement of income of the client with pSalary, as printed.</summary>
+		private static string StatementOfIncome(SalaryInfo pSalary) {
 			ReportClient lClient = new ReportClient(Client());
-			lClient.Data["SalaryRetrieve"] = Salary();
+			lClient.Data["SalaryRetrieve"] = pSalary;
 			RoSofI lOptions = new RoSofI(lClient.CurrentClient, false);
 			lOptions.SofI_AnexSal = true;
 			lOptions.ClientAllData = lClient.CurrentClient;
 			// The final values the salary annexure saved, as the data manager gives them back.
-			RoSalary lSalary = new RoSalary(lClient.CurrentClient, Salary(), false);
+			RoSalary lSalary = new RoSalary(lClient.CurrentClient, pSalary, false);
 			new RepSalary(lSalary).GenerateReport();
 			lOptions.FnlVals = lSalary.SaveFinalValues;
 			lOptions.AstPdInfo = new AstPdInfo();
@@ -72,15 +72,27 @@ namespace cyraVel.Tests.Reports
 			lOptions.GenInfos = new GiClyInfo();
 			lOptions.UserParams.AddRange(UserParam.InitialMstData);
 			new RepSofI(lOptions, lClient).GenerateReport();
+			return ReportClient.Text(lOptions);
+		}
 
+		[Fact]
+		public void TheStatementOfIncomeTotalsTheHeadsAndWorksOutTheTax() {
 			// A woman in 2007-08: nil to 1,35,000, 10% to 1,50,000, 20% to 2,50,000, 30% above, cess 2%.
-			string lText = ReportClient.Text(lOptions);
+			string lText = StatementOfIncome(Salary());
 			Assert.Contains("SALARY INCOME", lText);
 			Assert.Matches(@"GROSS TOTAL INCOME +3,17,600", lText);
 			Assert.Matches(@"T O T A L    I N C O M E .* +3,17,600", lText);
 			Assert.Matches(@"T A X    P A Y A B L E +41,780", lText);
 			Assert.Matches(@"Education Cess @ 2% +836", lText);
 			Assert.Matches(@"SA TAX PAYABLE  \(Rounded U/s 288B\) +42,620", lText);
+		}
+
+		/// <summary>Tax and cess of 46,410 need no rounding: the running total's row is labelled.</summary>
+		[Fact]
+		public void ATaxPayableThatNeedsNoRoundingIsLabelledOnItsOwnRow() {
+			SalaryInfo lSalary = Salary();
+			lSalary.SalariesMn[0].Sal_Amt = 312400;
+			Assert.Matches(@"SA TAX PAYABLE  \(Rounded U/s 288B\) +46,410", StatementOfIncome(lSalary));
 		}
 
 		/// <summary>Form # 1 as its menu item runs it: the salary annexure and the statement of income

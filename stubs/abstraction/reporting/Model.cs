@@ -260,7 +260,9 @@ namespace abstraction.reporting
             HAlign = align;
         }
 
-        /// <summary>Each value set adds a line to the cell; get gives the lines joined.</summary>
+        /// <summary>Each value set adds a line to the cell (a column head's second line); a cell
+        /// with no text takes it in place of its empty line (a row labelled later, as the statement
+        /// of income's tax payable); get gives the lines joined.</summary>
         public string Text
         {
             get
@@ -269,7 +271,11 @@ namespace abstraction.reporting
                 foreach (iText text in Para.Texts) lines.Add(text.Value);
                 return string.Join(Environment.NewLine, lines.ToArray());
             }
-            set { Para.Texts.Add(value); }
+            set
+            {
+                if (Para.Texts.Count == 1 && string.IsNullOrEmpty(Para.Texts[0].Value)) Para.Texts.Clear();
+                Para.Texts.Add(value);
+            }
         }
 
         public void SetText(string text)
