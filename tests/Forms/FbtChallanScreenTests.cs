@@ -78,11 +78,16 @@ namespace cyraVel.Tests.Forms
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
 				ScreenTests.NewClient(lClient);
 				FrmAnxFringeBTax lScreen = lClient.Open(new FrmAnxFringeBTax(lClient, iYearMode.Current));
-				// The file box gets the file's name typed and Open; the message boxes get OK.
+				// Mono's file box opens on the desktop folder and refuses any name while that folder is missing.
+				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+				// The file box gets the file's name typed and Open (posted, so that a message box it shows gets OK
+				// from the next tick), a second time Cancel; the message boxes get OK.
+				bool lTyped = false;
 				lAnswer.Tick += (s, e) => {
 					Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
 					ComboBox lName = lOpen.Controls.Cast<Control>().OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-					if (lName != null) { lName.Text = lFile; lOpen.AcceptButton.PerformClick(); }
+					if (lName != null && lTyped) lOpen.BeginInvoke((Action)lOpen.CancelButton.PerformClick);
+					else if (lName != null) { lTyped = true; lName.Text = lFile; lOpen.BeginInvoke((Action)lOpen.AcceptButton.PerformClick); }
 					else if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close();
 				};
 				lAnswer.Start();
