@@ -8,6 +8,8 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 # The grids' "Andale Mono" drawn in DejaVu Sans Mono; Calcy's calc.exe found in stubs/calc.
 export FONTCONFIG_FILE="$PWD/resources/fonts.conf" PATH="$PWD/stubs/calc:$PATH"
+# Mono's file boxes (the CSV imports, backup, restore) open on the desktop folder and refuse every name while it is missing.
+mkdir -p "${XDG_DESKTOP_DIR:-$HOME/Desktop}"
 : "${CYRAVEL_DB_HOST:=127.0.0.1}" "${CYRAVEL_DB_PORT:=3306}" "${CYRAVEL_DB_USER:=cyravel}" "${CYRAVEL_DB_PASSWORD:=cyravel}"
 export CYRAVEL_DB_HOST CYRAVEL_DB_PORT CYRAVEL_DB_USER CYRAVEL_DB_PASSWORD
 

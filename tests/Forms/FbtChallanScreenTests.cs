@@ -78,8 +78,6 @@ namespace cyraVel.Tests.Forms
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
 				ScreenTests.NewClient(lClient);
 				FrmAnxFringeBTax lScreen = lClient.Open(new FrmAnxFringeBTax(lClient, iYearMode.Current));
-				// Mono's file box opens on the desktop folder and refuses any name while that folder is missing.
-				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 				// The file box gets the file's name typed and Open (posted, so that a message box it shows gets OK
 				// from the next tick), a second time Cancel; the message boxes get OK.
 				bool lTyped = false;
