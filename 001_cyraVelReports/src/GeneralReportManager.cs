@@ -1450,9 +1450,10 @@ namespace cyraVel.Reports
 		public void SaveFinalValues(ReportOptionsBasic pOptions)
 		{
             // The module, customer id and values are taken from the options, so each report saves
-            // under its own module for the client it ran for. The next year's FBT statement is not
-            // this year's return: it saves nothing over this year's FBT values.
+            // under its own module for the client it ran for. The next year's FBT statement and
+            // capital gains are not this year's return: they save nothing over this year's values.
             if (pOptions is RoFBTax && ((RoFBTax)pOptions).Info.Year_CN != iYearMode.Current) return;
+            if (pOptions is RoCGain && ((RoCGain)pOptions).Info.Year_CN != iYearMode.Current) return;
             FnlValsInfo lColl = new FnlValsInfo(pOptions.ReportModule, pOptions.CustId, pOptions.SaveFinalValues);
             mDataMgr.FnlValsSave(lColl);
 		}

@@ -461,6 +461,31 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 
+		/// <summary>The next year's capital gains reports, run on its save, keep this year's
+		/// short-term and long-term final values, which the statement of income reads.</summary>
+		[Fact]
+		public void TheNextYearsCapitalGainsLeaveThisYearsFinalValues() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				long lCustId = lClient.CurrentClient.Cust_Id;
+				CgInfo lThisYear = new CgInfo(iYearMode.Current), lNextYear = new CgInfo(iYearMode.Next);
+				lThisYear.MainItems = new[] { Asset(iCGMode.Short_T, "Shares", 50000, 40000, "01/10/2006"), Asset(iCGMode.Long_T, "House", 2000000, 500000, "01/06/2000") };
+				lNextYear.MainItems = new[] { Asset(iCGMode.Short_T, "Land", 64000, 50000, "01/10/2006") };
+				foreach (CgInfo lCg in new[] { lThisYear, lNextYear }) {
+					lCg.SetNumbering(lCustId);
+					lClient.DataManager.CgSave(lCg);
+					lClient.RepManager.Cg(false, lCg.Year_CN);
+				}
+
+				Assert.Null(lClient.Handled);
+				Anx_Fnl_Vals[] lValues = lClient.DataManager.FnlValsRetrieve(lCustId);
+				Assert.Contains(lValues, v => v.Kiy == "FnlOrg_ST" && v.Amt == 10000);
+				Assert.Contains(lValues, v => v.Kiy == "FnlOrg_LTIndxGn" && v.Amt > 0);
+				lClient.DataManager.Logout();
+			}
+		}
+
 		[Fact]
 		public void TheReturnFiledRegisterAndTheClientInformationsListTheClientInColumns() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
