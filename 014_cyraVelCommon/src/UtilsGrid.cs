@@ -204,18 +204,15 @@ namespace cyraVel.Common
 
 			// Without column heads Mono draws a line above the first row inside its cells, and the
 			// text, a pixel short of room, is not drawn at all (a parameter grid's first head).
+			// Mono draws a "&" in a text cell as a mnemonic, that is not at all ("From owning &
+			// maintaining Race Horses", a typed "Larsen & Toubro"); the cell is drawn with it doubled,
+			// which draws one, and its value and the text an edit starts from stay as they are.
 			pGrid.CellPainting += (s, e) => {
 				if (!pGrid.ColumnHeadersVisible && e.RowIndex >= 0 && e.RowIndex == pGrid.FirstDisplayedScrollingRowIndex) e.AdvancedBorderStyle.Top = DataGridViewAdvancedCellBorderStyle.None;
-			};
-			// Mono draws a "&" in a text cell as a mnemonic, that is not at all ("From owning &
-			// maintaining Race Horses"); in a cell that is only shown it is doubled, which draws one.
-			pGrid.CellFormatting += (s, e) => {
-				string lText = e.Value as string;
-				if (lText == null || !lText.Contains("&") || e.RowIndex < 0 || e.ColumnIndex < 0) return;
-				DataGridViewCell lCell = pGrid[e.ColumnIndex, e.RowIndex];
-				if (!(lCell is DataGridViewTextBoxCell) || !lCell.ReadOnly) return;
-				e.Value = lText.Replace("&", "&&");
-				e.FormattingApplied = true;
+				string lText = e.FormattedValue as string;
+				if (e.Handled || lText == null || !lText.Contains("&") || e.RowIndex < 0 || e.ColumnIndex < 0 || !(pGrid[e.ColumnIndex, e.RowIndex] is DataGridViewTextBoxCell)) return;
+				new DataGridViewCellPaintingEventArgs(pGrid, e.Graphics, e.ClipBounds, e.CellBounds, e.RowIndex, e.ColumnIndex, e.State, e.Value, lText.Replace("&", "&&"), e.ErrorText, e.CellStyle, e.AdvancedBorderStyle, e.PaintParts).Paint(e.ClipBounds, e.PaintParts);
+				e.Handled = true;
 			};
 
 			foreach (DataGridViewColumn lColumn in pGrid.Columns) ValueCombo(lColumn);

@@ -120,5 +120,44 @@ namespace cyraVel.Tests.Forms
 				lClient.DataManager.Logout();
 			}
 		}
+
+		[Fact]
+		public void AnAmpersandTypedIntoANoteIsDrawnOnceTheCellIsLeftAndWhenTheNotesAreReopened() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				string lWith = "Larsen & Toubro " + new Random().Next(100000, 1000000), lWithout = lWith.Replace('&', ' ');
+				FrmMstAnxNotes lScreen = lClient.Open(new FrmMstAnxNotes(lClient));
+				DataGridView lNotes = (DataGridView)lScreen.Controls.Find("dgvMstAnxNotes", true)[0];
+				lNotes.Focus();
+				int lRow = lNotes.Rows.Count - 1;
+				ScreenClient.Type(lNotes, "dgvcAnx_Note", lRow, lWith);
+				ScreenClient.Type(lNotes, "dgvcAnx_Note", lRow + 1, lWithout);
+				// Where the "&" is left out, the text is laid out as the one with a blank in its place.
+				Assert.True(MiddleInk(lNotes, lRow) > MiddleInk(lNotes, lRow + 1));
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Assert.Single(lClient.DataManager.MstAnxNotesRetrieve(), n => n.Anx_Note == lWith);
+				lScreen = lClient.Open(new FrmMstAnxNotes(lClient));
+				lNotes = (DataGridView)lScreen.Controls.Find("dgvMstAnxNotes", true)[0];
+				Func<string, int> lRowOf = pNote => lNotes.Rows.Cast<DataGridViewRow>().First(r => r.DataBoundItem is Mst_Anx_Notes && ((Mst_Anx_Notes)r.DataBoundItem).Anx_Note == pNote).Index;
+				Assert.True(MiddleInk(lNotes, lRowOf(lWith)) > MiddleInk(lNotes, lRowOf(lWithout)));
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+
+		/// <summary>The dark pixels on the middle lines of the row's note, as the grid draws it.</summary>
+		private static int MiddleInk(DataGridView pNotes, int pRow) {
+			pNotes.CurrentCell = pNotes["dgvcAnx_Note", pRow];
+			pNotes.ClearSelection();
+			Application.DoEvents();
+			using (Bitmap lShot = new Bitmap(pNotes.Width, pNotes.Height)) {
+				pNotes.DrawToBitmap(lShot, new Rectangle(Point.Empty, lShot.Size));
+				Rectangle lCell = pNotes.GetCellDisplayRectangle(pNotes.Columns["dgvcAnx_Note"].Index, pRow, true);
+				int lMiddle = lCell.Top + lCell.Height / 2;
+				return Enumerable.Range(lCell.Left, lCell.Width).Sum(x => Enumerable.Range(lMiddle - 2, 5).Count(y => lShot.GetPixel(x, y).GetBrightness() < 0.5f));
+			}
+		}
 	}
 }
