@@ -6,7 +6,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-# The grids' "Andale Mono" drawn in DejaVu Sans Mono; Calcy's calc.exe found in stubs/calc.
+# The grids' and lists' "Andale Mono" drawn in Inconsolata; Calcy's calc.exe found in stubs/calc.
 export FONTCONFIG_FILE="$PWD/resources/fonts.conf" PATH="$PWD/stubs/calc:$PATH"
 # Mono's file boxes (the CSV imports, backup, restore) open on the desktop folder and refuse every name while it is missing.
 mkdir -p "${XDG_DESKTOP_DIR:-$HOME/Desktop}"

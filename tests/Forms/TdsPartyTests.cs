@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using cyraVel.Forms0708;
 using cyraVel.Library;
@@ -45,6 +48,36 @@ namespace cyraVel.Tests.Forms
 				lScreen = lClient.Open(new FrmTds_MstParty(lClient));
 				lGrid = (DataGridView)lScreen.Controls.Find("dgvMstParty", true)[0];
 				Assert.Equal("ABCDE1234F", ((Tds_MstParty)lGrid.Rows[0].DataBoundItem).Pan_No);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void TheResponsiblePersonsStateIsPickedFromItsListSavedAndShownAgain() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				FrmTds_MstDdctr lScreen = lClient.Open(new FrmTds_MstDdctr(lClient));
+				ComboBox lStates = (ComboBox)lScreen.Controls.Find("cmbRDdctr_State", true)[0];
+				// Each state is drawn in its line of the drop-down, as the list draws it (in the font
+				// that resources/fonts.conf gives the list's "Andale Mono").
+				MethodInfo lDrawItem = typeof(ComboBox).GetMethod("HandleDrawItem", BindingFlags.NonPublic | BindingFlags.Instance);
+				using (Bitmap lLine = new Bitmap(lStates.DropDownWidth, lStates.ItemHeight))
+				using (Graphics lGraphics = Graphics.FromImage(lLine)) {
+					for (int i = 0; i < lStates.Items.Count; i++) {
+						lGraphics.Clear(Color.White);
+						lDrawItem.Invoke(lStates, new object[] { new DrawItemEventArgs(lGraphics, lStates.Font, new Rectangle(Point.Empty, lLine.Size), i, DrawItemState.None, Color.Black, Color.White) });
+						Assert.True(Enumerable.Range(0, lLine.Width).Any(x => Enumerable.Range(0, lLine.Height).Any(y => lLine.GetPixel(x, y).GetBrightness() < 0.5f)), lStates.GetItemText(lStates.Items[i]));
+					}
+				}
+				lStates.SelectedIndex = lStates.FindStringExact("Karnataka");
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				Assert.True(lScreen.IsDisposed);
+
+				lScreen = lClient.Open(new FrmTds_MstDdctr(lClient));
+				Assert.Equal("Karnataka", ((ComboBox)lScreen.Controls.Find("cmbRDdctr_State", true)[0]).Text);
 				lScreen.Close();
 				lClient.DataManager.Logout();
 			}
