@@ -130,6 +130,32 @@ namespace cyraVel.Tests.Billing
 			Assert.Matches(@"T o t a l +--> +3,370 +0 +3,000 +360 +10\r?\n", lText);
 		}
 
+		/// <summary>The options dialogs' Ok (FBT's return filed register, billing's bill register) shows the
+		/// report for all clients with no File # list: the dialogs closed themselves, and Mono validated
+		/// their disabled File # box, whose list opened.</summary>
+		[Fact]
+		public void TheReportOptionsOkShowsTheReportWithNoFileList() {
+			Billing lBilling = new Billing(mServer);
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				cyraVel.Tests.Forms.ScreenTests.NewClient(lClient);
+				bool lListShown = false;
+				Timer lWatch = new Timer { Interval = 50 };
+				lWatch.Tick += (s, e) => lListShown |= Application.OpenForms.OfType<FrmFileNoList>().Any(f => f.Visible);
+				lWatch.Start();
+				string lRegister = ScreenClient.ReportShown(lClient.RepManager.RetFylgReg);
+				// The register of the company of this run (the dialog starts on company 1).
+				string lBills = ScreenClient.ReportShown(new BillingClientInterface(lClient.ServerConn, lClient).ReportMgr.BillRegister,
+					f => { foreach (Control lFirm in f.Controls.Find("cmbBYR_FirmNo", true)) ((ComboBox)lFirm).SelectedValue = lBilling.Company.Co_Ctr; });
+				lWatch.Dispose();
+				Assert.Null(lClient.Handled);
+				Assert.False(lListShown);
+				Assert.Contains(lClient.CurrentClient.Cust_Cd, lRegister);
+				Assert.Contains(lBilling.Company.Co_Name, lBills);
+				Assert.Contains("BILL REGISTER", lBills);
+			}
+		}
+
 		[Fact]
 		public void TheReceiptScreenClosesWithItsDateBoxEmpty() {
 			new Billing(mServer);

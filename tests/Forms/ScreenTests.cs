@@ -84,8 +84,9 @@ namespace cyraVel.Tests.Forms
 		}
 
 		/// <summary>Runs pReport, answering the dialog on top OK (its Ok button, else its accept button) or closing
-		/// it (the file list a file box opens); gives the text of the report shown, which is closed.</summary>
-		public static string ReportShown(Action pReport) {
+		/// it (the file list a file box opens); gives the text of the report shown, which is closed. pSet, where
+		/// given, sets each dialog before it is answered, as a user picks an option.</summary>
+		public static string ReportShown(Action pReport, Action<Form> pSet = null) {
 			string lText = null;
 			Timer lAnswer = new Timer { Interval = 200 };
 			lAnswer.Tick += (s, e) => {
@@ -96,6 +97,7 @@ namespace cyraVel.Tests.Forms
 				if (lOpen is FrmRepoDisplay) { lText = (lOo.Length > 0 ? lOo[0].Controls[0] : lOpen.Controls.Find("tbTxtRep", true)[0]).Text; lOpen.Close(); }
 				// Answered after this tick, so that a dialog the answer opens gets its own ticks.
 				else if (lOpen.Modal) lOpen.BeginInvoke(new Action(() => {
+					if (pSet != null) pSet(lOpen);
 					if (lOk.Length > 0) ((Button)lOk[0]).PerformClick();
 					else if (lOpen.AcceptButton != null) lOpen.AcceptButton.PerformClick();
 					else lOpen.Close();

@@ -2276,9 +2276,8 @@ namespace cyraVel.Reports.old
                 mRepOptions.OutputFormat = abstraction.tattva.winforms.WinFormsUtils.GetCheckedRadioValue<eReportOutputFormat>(
                     this, "OutputFormat", Enum.GetNames(typeof(eReportOutputFormat)));
 
-                // DialogResult is set to OK before Close so the caller's ShowDialog returns OK.
+                // Setting DialogResult ends the caller's ShowDialog with OK.
                 DialogResult = DialogResult.OK;
-                this.Close();
             }
         }
 

@@ -327,7 +327,6 @@ namespace sellaVex.Reports.old
                 // values into the same options object.
                 DialogResult                = DialogResult.OK;
                 mBindingForm.WriteValue(this, mRepOptions);
-                Close();
             }
         }
         /// <summary>
