@@ -309,11 +309,13 @@ namespace cyraVel.Forms
 			this.cmbR_DueDt_Str.DropDownStyle = this.cmbA_DueDt_Str.DropDownStyle = this.cmbFA_DueDt_Str.DropDownStyle = ComboBoxStyle.DropDown;
 			// A due-date box with no date shows the placeholder, as the screens' date boxes start and
 			// leave, and ValidateForm takes it for the first due date; set from code (a client bound),
-			// not typed into, the box shows it at once.
+			// not typed into, the box shows it at once, with no due date picked: Mono keeps the one picked
+			// before when the box is emptied from code (Windows drops it), and ValidateForm's pick of the
+			// first would change nothing.
 			foreach (ComboBox lDue in new ComboBox[] { this.cmbR_DueDt_Str, this.cmbA_DueDt_Str, this.cmbFA_DueDt_Str })
 			{
 				lDue.Leave += new System.EventHandler(this.LeaveDate);
-				lDue.TextChanged += (s, e) => { if (!((Control)s).ContainsFocus) this.LeaveDate(s, e); };
+				lDue.TextChanged += (s, e) => { ComboBox lBox = (ComboBox)s; if (!lBox.ContainsFocus) { if (lBox.Text == "") lBox.SelectedIndex = -1; this.LeaveDate(s, e); } };
 				lDue.Text = UtilsDate.DatePlaceholder;
 			}
 			this.tbCust_Cd.Validating += new System.ComponentModel.CancelEventHandler(this.ValidatingCustCode);

@@ -227,6 +227,29 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 	
+		/// <summary>The second new client typed in the master after the first is saved gets the first due
+		/// dates too: the screen, bound anew, showed the placeholder over the first client's pick, which
+		/// Mono kept, so ValidateForm's pick changed nothing and the placeholder was saved.</summary>
+		[Fact]
+		public void TwoNewClientsTypedOneAfterTheOtherGetTheirDueDates() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				FrmMstCly lScreen = lClient.Open(new FrmMstCly(lClient));
+				foreach (string lCode in new[] { "F" + new Random().Next(100000, 1000000), "G" + new Random().Next(100000, 1000000) }) {
+					Type(lScreen, "tbCust_Cd", lCode);
+					Type(lScreen, "tbCust_Nm", "Meera Iyer");
+					ScreenClient.Click(lScreen, "btnSave");
+					Assert.Null(lClient.Handled);
+					Mst_Cly_Off lSaved = lClient.DataManager.ClientRetrieve(Assert.Single(lClient.DataManager.ClientsRetrieve(), c => c.Cust_Cd == lCode).Cust_Id);
+					Assert.Equal(new DateTime(Constants.SYr, 7, 31), lSaved.ClyReturn.R_DueDt);
+					Assert.Equal(new DateTime(Constants.SYr, 7, 31), lSaved.ClyReturn.A_DueDt);
+				}
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+
 		[Fact]
 		public void UnabsorbedLossesTypedForAYearAreThereWhenTheScreenOpensAgain() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
