@@ -84,8 +84,9 @@ namespace cyraVel.Tests.Forms
 		}
 
 		/// <summary>Runs pReport, answering the dialog on top OK (its Ok button, else its accept button) or closing
-		/// it (the file list a file box opens); gives the text of the report shown, which is closed.</summary>
-		public static string ReportShown(Action pReport) {
+		/// it (the file list a file box opens); gives the text of the report shown, which is closed. pSet, where
+		/// given, sets each dialog before it is answered, as a user picks an option.</summary>
+		public static string ReportShown(Action pReport, Action<Form> pSet = null) {
 			string lText = null;
 			Timer lAnswer = new Timer { Interval = 200 };
 			lAnswer.Tick += (s, e) => {
@@ -96,6 +97,7 @@ namespace cyraVel.Tests.Forms
 				if (lOpen is FrmRepoDisplay) { lText = (lOo.Length > 0 ? lOo[0].Controls[0] : lOpen.Controls.Find("tbTxtRep", true)[0]).Text; lOpen.Close(); }
 				// Answered after this tick, so that a dialog the answer opens gets its own ticks.
 				else if (lOpen.Modal) lOpen.BeginInvoke(new Action(() => {
+					if (pSet != null) pSet(lOpen);
 					if (lOk.Length > 0) ((Button)lOk[0]).PerformClick();
 					else if (lOpen.AcceptButton != null) lOpen.AcceptButton.PerformClick();
 					else lOpen.Close();
@@ -225,6 +227,29 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 	
+		/// <summary>The second new client typed in the master after the first is saved gets the first due
+		/// dates too: the screen, bound anew, showed the placeholder over the first client's pick, which
+		/// Mono kept, so ValidateForm's pick changed nothing and the placeholder was saved.</summary>
+		[Fact]
+		public void TwoNewClientsTypedOneAfterTheOtherGetTheirDueDates() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				FrmMstCly lScreen = lClient.Open(new FrmMstCly(lClient));
+				foreach (string lCode in new[] { "F" + new Random().Next(100000, 1000000), "G" + new Random().Next(100000, 1000000) }) {
+					Type(lScreen, "tbCust_Cd", lCode);
+					Type(lScreen, "tbCust_Nm", "Meera Iyer");
+					ScreenClient.Click(lScreen, "btnSave");
+					Assert.Null(lClient.Handled);
+					Mst_Cly_Off lSaved = lClient.DataManager.ClientRetrieve(Assert.Single(lClient.DataManager.ClientsRetrieve(), c => c.Cust_Cd == lCode).Cust_Id);
+					Assert.Equal(new DateTime(Constants.SYr, 7, 31), lSaved.ClyReturn.R_DueDt);
+					Assert.Equal(new DateTime(Constants.SYr, 7, 31), lSaved.ClyReturn.A_DueDt);
+				}
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+
 		[Fact]
 		public void UnabsorbedLossesTypedForAYearAreThereWhenTheScreenOpensAgain() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
