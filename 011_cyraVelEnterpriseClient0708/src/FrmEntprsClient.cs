@@ -551,7 +551,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstGroups(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Group, true, Common.eModules.MstGroup))
+            if (OpenForm(eAccessMngmnt.Group, true, Common.eModules.MGrp))
             {
                 Form frm = new FrmMstGroup(this);
                 GuiManager.LoadAForm(frm);
@@ -560,7 +560,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstClients(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Client, true, Common.eModules.MstCly))
+            if (OpenForm(eAccessMngmnt.Client, true, Common.eModules.MCly))
             {
                 Form frm = new FrmMstCly(this);
                 GuiManager.LoadAForm(frm);
@@ -569,7 +569,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstClyGenInfo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.GenInfo, true, Common.eModules.MstCly_Info))
+            if (OpenForm(eAccessMngmnt.GenInfo, true, Common.eModules.MGi))
             {
                 Form frm = new FrmMstClyGenInfo(this);
                 GuiManager.LoadAForm(frm);
@@ -583,7 +583,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void OpenMstParticForm()
         {
-            if (OpenForm(eAccessMngmnt.Partic, true, Common.eModules.MstPrtc))
+            if (OpenForm(eAccessMngmnt.Partic, true, Common.eModules.MP))
             {
                 Form frm = new FrmMstPartic(this);
                 GuiManager.LoadAForm(frm);
@@ -595,7 +595,7 @@ namespace cyraVel.EnterpriseClient0708
         /// </summary>
         private void ClickMniMstAnxNotes(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Partic, true, Common.eModules.MstAnxNotes))
+            if (OpenForm(eAccessMngmnt.Partic, true, Common.eModules.MAnx))
             {
                 Form frm = new FrmMstAnxNotes(this);
                 GuiManager.LoadAForm(frm);
@@ -604,7 +604,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstUserPara(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.UserPara, true, eModules.MstStaff_Clies))
+            if (OpenForm(eAccessMngmnt.UserPara, true, eModules.UP))
             {
                 Form frm = new FrmMstUserPara(this);
                 GuiManager.LoadAForm(frm);
@@ -613,7 +613,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxSalary(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Salary))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.SAL))
             {
                 Form frm = new FrmAnxSalary(this);
                 GuiManager.LoadAForm(frm);
@@ -622,7 +622,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxSop(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_HpSop))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.HpS))
             {
                 Form frm = new FrmAnxHp(this, Common.eModules.Anx_HpSop);
                 GuiManager.LoadAForm(frm);
@@ -631,7 +631,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxOhp(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_HpOhp))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.HpO))
             {
                 Form frm = new FrmAnxHp(this, Common.eModules.Anx_HpOhp);
                 GuiManager.LoadAForm(frm);
@@ -640,7 +640,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBp(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Bp))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.BP))
             {
                 Form frm = new FrmAnxBp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -649,7 +649,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpSpecIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpSpecI))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.BpSI))
             {
                 Form frm = new FrmAnxBpSpecI(this, 1);
                 GuiManager.LoadAForm(frm);
@@ -658,7 +658,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpPtnrBenf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpPtnrBenf))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.BpPBD))
             {
                 Form frm = new FrmAnxBpPtnrBenf(this);
                 GuiManager.LoadAForm(frm);
@@ -667,7 +667,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpSpf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpSpf))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.BpSPF))
             {
                 Form frm = new FrmAnxBpSpf(this);
                 GuiManager.LoadAForm(frm);
@@ -676,7 +676,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpUrf(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpUrf))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.BpURF))
             {
                 Form frm = new FrmAnxBpUrf(this);
                 GuiManager.LoadAForm(frm);
@@ -685,7 +685,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxBpPi(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_BpPi))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.BpPI))
             {
                 Form frm = new FrmAnxBpPi(this);
                 GuiManager.LoadAForm(frm);
@@ -694,7 +694,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgCurr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Cg_Curr))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.CgCur))
             {
                 // The current-year menu passes 1 here, and the next-year menu passes 2 to the same
                 // form.
@@ -705,7 +705,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgDmdIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Cg_DmdIncm))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.CgDI))
             {
                 Form frm = new FrmAnxCgDeemdI(this);
                 GuiManager.LoadAForm(frm);
@@ -714,7 +714,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxCgNextYr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Cg_Next))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.CgNxt))
             {
                 Form frm = new FrmAnxCg(this, 2, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -723,7 +723,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxIfos(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Ifos))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.IFOS))
             {
                 Form frm = new FrmAnxIfos(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -732,7 +732,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxDuc6A(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Duc6A))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.D6A))
             {
                 Form frm = new FrmAnxDuc6A(this);
                 GuiManager.LoadAForm(frm);
@@ -741,7 +741,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxUnAbsLoss(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_UnAbsLoss))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.UAL))
             {
                 Form frm = new FrmAnxUnAbsLoss(this);
                 GuiManager.LoadAForm(frm);
@@ -751,7 +751,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxTaxPd_AST(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_TaxPdAST))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.TAX))
             {
                 Form frm = new FrmAnxTaxPd_AST(this);
                 GuiManager.LoadAForm(frm);
@@ -760,7 +760,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxMinorIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Minor))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.MNR))
             {
                 Form frm = new FrmAnxMinor(this);
                 GuiManager.LoadAForm(frm);
@@ -769,7 +769,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxXmptIncm(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Xmpt))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.ICX))
             {
                 Form frm = new FrmAnxXmptIncm(this);
                 GuiManager.LoadAForm(frm);
@@ -778,7 +778,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxXmpt_11(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_Xmpt_11))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.XCT))
             {
                 Form frm = new FrmAnxXmpt_11(this);
                 GuiManager.LoadAForm(frm);
@@ -787,7 +787,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxAopAgri(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_AopAgri))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.AgrI))
             {
                 Form frm = new FrmAnxAopAgri(this);
                 GuiManager.LoadAForm(frm);
@@ -796,7 +796,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxChllnNtry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_ChllnNtry))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.CHL))
             {
                 Form frm = new FrmAnxChllnNtry(this, 2);
                 GuiManager.LoadAForm(frm);
@@ -805,7 +805,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxDocXmptList(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_DocXmptList))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.LDocA))
             {
                 Form frm = new FrmAnxDocsXmptList(this);
                 GuiManager.LoadAForm(frm);
@@ -814,7 +814,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniAnxAdvTxCal(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_AdvTxCal))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.ATC))
             {
                 Form frm = new FrmAnxAdvTxCal(this);
                 GuiManager.LoadAForm(frm);
@@ -850,7 +850,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFbtEntries(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_FringeBTax))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.FBT))
             {
                 // The entries menu passes 1, and the next-year entries menu passes 2 to the same
                 // form.
@@ -885,7 +885,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFbtNxtYrEntries(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Anx_FringeBTax))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.FBT))
             {
                 Form frm = new FrmAnxFringeBTax(this, 2);
                 GuiManager.LoadAForm(frm);
@@ -893,14 +893,14 @@ namespace cyraVel.EnterpriseClient0708
         }
         private void ClickMniFbtRetFiledReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.FBT_RetFylgReg))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.ReRFR))
             {
                 RepManager.RetFylgReg();
             }            
         }
         private void ClickMniRepSofI(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Sofi))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.SofI))
             {
                 RepManager.StmntOfIncome();
             }
@@ -908,7 +908,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniRepOtherForms(object sender, EventArgs e)
         {   // Other remaining Reports...
-            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Oth_Forms))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.ReOF))
             {
                 Form frm = new FrmRepOtherForm(this);
                 GuiManager.LoadAForm(frm);
@@ -1027,7 +1027,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlAppntmt(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_Appntmt))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Appt))
             {
                 Form frm = new FrmUtlAppntmt(this);
                 GuiManager.LoadAForm(frm);
@@ -1036,7 +1036,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlLibrry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_Library))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.LIB))
             {
                 Form frm = new FrmUtlLibrary(this);
                 GuiManager.LoadAForm(frm);
@@ -1045,7 +1045,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlInOut(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_InOut))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.IO))
             {
                 Form frm = new FrmUtlInOut(this);
                 GuiManager.LoadAForm(frm);
@@ -1054,7 +1054,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlOpMntnc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_OpMntnc))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.OP))
             {
                 Form frm = new FrmUtlOpMntnc(this);
                 GuiManager.LoadAForm(frm);
@@ -1063,7 +1063,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniUtlMailLbl(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.Utl_MailLblEml))
+            if (OpenForm(eAccessMngmnt.BasicAnx, true, Common.eModules.MLG))
             {
                 Form frm = new FrmMlLblEml(this);
                 GuiManager.LoadAForm(frm);
@@ -1207,7 +1207,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBillg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_Bill))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.BlByl))
             {
                 Form frm = new FrmBillg(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1216,7 +1216,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniReceipt(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_Rcpt))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.BlRct))
             {
                 Form frm = new FrmReceipt(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1225,7 +1225,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBillRcptAdj(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_BillRcptAdj))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.BlAdj))
             {
                 Form frm = new FrmBillRcptAdj(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1234,7 +1234,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstBylItems(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_MstParticulars))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.BlBPM))
             {
                 Form frm = new FrmMstBylPartic(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1243,7 +1243,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstBylCtgry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_MstCategory))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.BlCM))
             {
                 Form frm = new FrmMstBylCatgory(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1252,7 +1252,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniMstBylCo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.Bil_MstCompany))
+            if (OpenForm(eAccessMngmnt.Billing, true, Common.eModules.BlCoM))
             {
                 Form frm = new FrmMstBylCo(this, mBillClient);
                 GuiManager.LoadAForm(frm);
@@ -1260,7 +1260,7 @@ namespace cyraVel.EnterpriseClient0708
         }
         private void ClickMniBylRepBylReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillRegistr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.BlBR))
             {
                 mBillClient.ReportMgr.BillRegister();
             }
@@ -1268,7 +1268,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepPndgBylReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_PndgBillRegstr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.BlPR))
             {
                 mBillClient.ReportMgr.PndgBillReg();
             }
@@ -1276,7 +1276,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepRmndrLttr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_PmntRmndr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.BlFRL))
             {
                 mBillClient.ReportMgr.PymntReminder();
             }
@@ -1284,7 +1284,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepClyNotByld(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_ClyNotBilled))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.BlNBL))
             {
                 mBillClient.ReportMgr.ClyNotBilled();
             }
@@ -1292,7 +1292,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepCatgryWise(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillCateg))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.BlB4C))
             {
                 mBillClient.ReportMgr.Bill4Categ();
             }
@@ -1300,7 +1300,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepSrvcTaxChrgd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillServiceTax))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.BlSTB))
             {
                 mBillClient.ReportMgr.SrvcTaxChargedReg();
             }
@@ -1308,7 +1308,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepRcptReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_RcptRegistr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.BlRR))
             {
                 mBillClient.ReportMgr.RcptRegister();
             }
@@ -1316,7 +1316,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepSrvcTaxCollctd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_ShrCollected))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.BlSTR))
             {
                 mBillClient.ReportMgr.SrvcTaxCollctdReg();
             }
@@ -1324,7 +1324,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniBylRepAdjReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.Bil_BillRcptAdj))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, Common.eModules.BlAdj))
             {
                 mBillClient.ReportMgr.AdjRegister();
             }
@@ -1336,7 +1336,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyGroup(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyGrp))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaCG))
             {
                 Form frm = new FrmFaClyGrp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1345,7 +1345,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyAccs))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaCA))
             {
                 Form frm = new FrmFaClyAcc(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1354,7 +1354,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyTrans(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyTrans))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaVR))
             {
                 Form frm = new FrmFaClyTrans(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1363,7 +1363,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyDprctn(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyDprcn))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaDPR))
             {
                 Form frm = new FrmFaClyDprn(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1372,7 +1372,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaClyMisc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyMisc))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaCM))
             {
                 Form frm = new FrmFaClyMisc(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1381,12 +1381,12 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaBankReco(object sender, EventArgs e)
         {
-            OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaClyBnkReco);   
+            OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaBR);   
         }
 
         private void ClickMniFaMstGroup(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMstGrp))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMG))
             {
                 Form frm = new FrmFaMstGrp(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1395,7 +1395,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaMstAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMstAccs))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMA))
             {
                 Form frm = new FrmFaMstAccs(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1404,7 +1404,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaMstNrrtns(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMstNarr))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, Common.eModules.FaMN))
             {
                 Form frm = new FrmFaMstNrrtn(this, mFaClient);
                 GuiManager.LoadAForm(frm);
@@ -1416,7 +1416,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepTrialBal(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepTrialBal))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaTB))
             {
                 mFaClient.ReportMngr.TrialBal();
             }
@@ -1424,14 +1424,14 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepProfitLoss(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepPL))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaPL))
             {
                 mFaClient.ReportMngr.ProfitLoss();
             }
         }
         private void ClickMniFaRepBalSheet(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepBalSheet))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaBS))
             {
                 mFaClient.ReportMngr.BalSheet();
             } 
@@ -1439,7 +1439,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepGenLedger(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepGenLedgr))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaGL))
             {
                 mFaClient.ReportMngr.GenLedger();
             }
@@ -1447,7 +1447,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepCostCntrSmmry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepCstCntrSmmry))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaCCS))
             {
                 mFaClient.ReportMngr.CostCntrSmmry();
             }
@@ -1455,7 +1455,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepAccSummry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepAccSmmry))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaAS))
             {
                 mFaClient.ReportMngr.AccSummry();
             }
@@ -1463,7 +1463,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniFaRepStFrmgAcc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaRepStFrmng))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, Common.eModules.FaSFA))
             {
                 mFaClient.ReportMngr.StFrmgAcc();
             }
@@ -1473,7 +1473,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSTxChallan(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.SrvcTaxChln))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.STxC))
             {
                 Form frm = new FrmSrvcTxChlln(this);
                 GuiManager.LoadAForm(frm);
@@ -1482,7 +1482,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSrvcTxMst(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.SrvcTaxMst))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.STxM))
             {
                 Form frm = new FrmSrvcTxMst(this);
                 GuiManager.LoadAForm(frm);
@@ -1491,7 +1491,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniSrvcTxReturn(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.SrvcTaxRet))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, Common.eModules.STxR))
             {
                 Form frm = new FrmSrvcTxRet(this);
                 GuiManager.LoadAForm(frm);
@@ -1562,7 +1562,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             // DOS migration goes through OpenForm with its own AdminMigr right, unlike the other
             // admin items.
-            if (OpenForm(eAccessMngmnt.List, true, Common.eModules.AdminMigr)) {
+            if (OpenForm(eAccessMngmnt.List, true, Common.eModules.MGR)) {
                 FrmDosMigration frm;
                 frm = new FrmDosMigration(this);
                 mGuiMngr.LoadAForm(frm);
@@ -1597,7 +1597,8 @@ namespace cyraVel.EnterpriseClient0708
         /// This is the gate behind nearly every module menu. It returns true only when all open
         /// child forms close, the user is permitted for AccsMngmt and LockModule grants the
         /// modules. Every other path returns false, after a message or none. At least one module
-        /// must be passed, because the refusal message reads pModules[0].
+        /// must be passed, because the refusal message reads pModules[0]. The menus lock the
+        /// numbered modules that ModuleDesc names for the session monitor, where there is one.
         /// </summary>
         private bool OpenForm(eAccessMngmnt AccsMngmt,
             bool ClrCurForm, params eModules[] pModules)

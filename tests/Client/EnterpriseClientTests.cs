@@ -76,17 +76,22 @@ namespace cyraVel.Tests.MainWindow
 			Pump();
 		}
 
+		private Timer ModalCloser() {
+			Timer lModalCloser = new Timer { Interval = 100 };
+			lModalCloser.Tick += delegate {
+				foreach (Form lForm in Application.OpenForms) {
+					if (lForm.Modal) { mModals.Add(lForm.Text); lForm.Close(); break; }
+				}
+			};
+			lModalCloser.Start();
+			return lModalCloser;
+		}
+
 		[Fact]
 		public void TheClientLogsInPicksAFileAndOpensEachAnnexureScreen() {
 			new Tests.Server.Client(mServer.Uri).Data.ResetAdminPwd();
-			using (Timer lModalCloser = new Timer { Interval = 100 })
+			using (Timer lModalCloser = ModalCloser())
 			using (FrmEntprsClient lClient = new FrmEntprsClient()) {
-				lModalCloser.Tick += delegate {
-					foreach (Form lForm in Application.OpenForms) {
-						if (lForm.Modal) { mModals.Add(lForm.Text); lForm.Close(); break; }
-					}
-				};
-				lModalCloser.Start();
 				lClient.Show();
 				Pump();
 				Assert.False(Menu(lClient, "mniAnnexures").Enabled);
@@ -123,6 +128,27 @@ namespace cyraVel.Tests.MainWindow
 					Assert.True(lClient.MdiChildren.Length == 1, lItem.Text + " opened no screen");
 					Assert.True(lModals == mModals.Count, lItem.Text + ": " + string.Join(", ", mModals.Skip(lModals)));
 				}
+				lClient.GuiManager.CloseForms();
+				lClient.Logout();
+			}
+		}
+
+		[Fact]
+		public void SessionMonitoringNamesTheModuleAnOpenScreenLocks() {
+			new Tests.Server.Client(mServer.Uri).Data.ResetAdminPwd();
+			using (Timer lModalCloser = ModalCloser())
+			using (FrmEntprsClient lClient = new FrmEntprsClient()) {
+				lClient.Show();
+				Pump();
+				Login(lClient, EnterpriseServer.cAdminPwd);
+				Menu(lClient, "mniMstClients").PerformClick();
+				Pump();
+				Menu(lClient, "mniAdmin_SessionMonitoring").PerformClick();
+				Pump();
+				DataGridView lActive = (DataGridView)lClient.MdiChildren.Single().Controls.Find("dgvActiveSessions", true)[0];
+				DataGridViewRow lOwn = lActive.Rows.Cast<DataGridViewRow>()
+					.Single(r => ((LoginInfo)r.DataBoundItem).SessionKey == lClient.DataManager.LoginInfo.SessionKey);
+				Assert.Equal("Mst Client", lOwn.Cells["dgvcModuleStr"].FormattedValue);
 				lClient.GuiManager.CloseForms();
 				lClient.Logout();
 			}

@@ -126,7 +126,7 @@ namespace cyraVel.Reports.old
                 btnRepoClyInfo.Text = "Report";
                 btnRepoTotIncm.Visible = false;
                 btnRepoPreDefined.Visible = false;
-                mModule = eModules.kFindMisRep;
+                mModule = eModules.ReMIS;
                 // pnlConditions is a single panel shared by the Client Info and Total Income tabs.
                 // It moves to whichever of the two is shown and stays where it is on the
                 // Pre-Defined tab. Moving it clears the condition list, so each report handler
@@ -142,7 +142,7 @@ namespace cyraVel.Reports.old
                 btnRepoTotIncm.Text = "Report";
                 btnRepoClyInfo.Visible = false;
                 btnRepoPreDefined.Visible = false;
-                mModule = eModules.kRepIncomSum;
+                mModule = eModules.ReISR;
                 if (pnlConditions.Parent != tpTotIncm)
                 {
                     managePnlConditions(tpTotIncm);
@@ -154,7 +154,7 @@ namespace cyraVel.Reports.old
                 btnRepoPreDefined.Text = "Report";
                 btnRepoClyInfo.Visible = false;
                 btnRepoTotIncm.Visible = false;
-                mModule = eModules.kPreDefinedReport;
+                mModule = eModules.PDR;
             }
             // The module for the current tab is passed to LockModule on every tab change.
             this.mDataMngr.LockModule(new eModules[] { mModule });
