@@ -917,7 +917,7 @@ namespace cyraVel.EnterpriseClient0708
 
         private void ClickMniRepClyInfo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.Rep_Cly_Info))
+            if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.ReMIS))
             {
                 Form frm = new FrmRepClyInfo(this);
                 GuiManager.LoadAForm(frm);
