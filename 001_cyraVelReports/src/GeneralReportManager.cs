@@ -780,6 +780,20 @@ namespace cyraVel.Reports
         /// </summary>
         public void RetFylgReg()
         {
+            RetFylgReg(false);
+        }
+
+        /// <summary>
+        /// FBT Return Filling Register: the same register over every client's FBT return. pYear_CN is
+        /// the FBT screens' year mode; only this year's (1) screen keeps the return details.
+        /// </summary>
+        public void FBT_RetFylgReg(int pYear_CN)
+        {
+            RetFylgReg(true);
+        }
+
+        private void RetFylgReg(bool pFbt)
+        {
             try
             {
                 RoRetFylgReg lReportOptions = new RoRetFylgReg(mClientInterface, mDataMgr.CurrentClient, true);
@@ -793,6 +807,7 @@ namespace cyraVel.Reports
                     // throws InvalidCastException, which the catch below hands to HandleException.
                     lReportOptions.ClyMiscs = (Mst_Cly_Misc[])mDataMgr.RetrieveAllData(typeof(Mst_Cly_Misc));
                     lReportOptions.ClyRets = (Mst_Cly_Ret[])mDataMgr.RetrieveAllData(typeof(Mst_Cly_Ret));
+                    if (pFbt) lReportOptions.FbtRets = (Fbt_Return_Filed[])mDataMgr.RetrieveAllData(typeof(Fbt_Return_Filed));
                     lReportOptions.ClientGroupHelper = new ClientGroupHelper(mDataMgr.ClientsRetrieve(), mDataMgr.GroupsRetrieve().Groups);
                     RunReport(lReportOptions, lLogic);
                 }

@@ -158,6 +158,32 @@ namespace cyraVel.Reports
             return llItem;
         }
 
+        /// <summary>
+        /// Set by the FBT register alone: the register then reads each client's FBT return and FBT
+        /// due date in place of its income-tax receipt and due date.
+        /// </summary>
+        private Fbt_Return_Filed[] mFbtRets = null;
+        public Fbt_Return_Filed[] FbtRets
+        {
+            get { return mFbtRets; }
+            set { mFbtRets = value; }
+        }
+
+        /// <summary>
+        /// Same lookup rule as GetClyMisc: the last match is returned, or null.
+        /// </summary>
+        public Fbt_Return_Filed GetFbtRet(long pCustId)
+        {
+            Fbt_Return_Filed llItem = null;
+            foreach (Fbt_Return_Filed llEm in mFbtRets)
+            {
+                if (llEm.Cust_Id == pCustId)
+                {
+                    llItem = llEm;
+                }
+            }
+            return llItem;
+        }
 
         /// <summary>
         /// Passes Mo_XPgr_Misc as the module to the base options. The client interface is kept only

@@ -66,6 +66,8 @@ namespace cyraVel.Library
 
         void RetFylgReg();
 
+        void FBT_RetFylgReg(int pYear_CN);
+
         void RefundList();
 
         void CategoryList();

@@ -895,7 +895,7 @@ namespace cyraVel.EnterpriseClient0708
         {
             if (OpenForm(eAccessMngmnt.AnnexReports, true, Common.eModules.FBT_RetFylgReg))
             {
-                RepManager.RetFylgReg();
+                RepManager.FBT_RetFylgReg(1);
             }            
         }
         private void ClickMniRepSofI(object sender, EventArgs e)

@@ -84,8 +84,9 @@ namespace cyraVel.Tests.Forms
 		}
 
 		/// <summary>Runs pReport, answering the dialog on top OK (its Ok button, else its accept button) or closing
-		/// it (the file list a file box opens); gives the text of the report shown, which is closed.</summary>
-		public static string ReportShown(Action pReport) {
+		/// it (the file list a file box opens), pOptions, if given, setting the first dialog's options first;
+		/// gives the text of the report shown, which is closed.</summary>
+		public static string ReportShown(Action pReport, Action<Form> pOptions = null) {
 			string lText = null;
 			Timer lAnswer = new Timer { Interval = 200 };
 			lAnswer.Tick += (s, e) => {
@@ -96,6 +97,7 @@ namespace cyraVel.Tests.Forms
 				if (lOpen is FrmRepoDisplay) { lText = (lOo.Length > 0 ? lOo[0].Controls[0] : lOpen.Controls.Find("tbTxtRep", true)[0]).Text; lOpen.Close(); }
 				// Answered after this tick, so that a dialog the answer opens gets its own ticks.
 				else if (lOpen.Modal) lOpen.BeginInvoke(new Action(() => {
+					if (pOptions != null) { pOptions(lOpen); pOptions = null; }
 					if (lOk.Length > 0) ((Button)lOk[0]).PerformClick();
 					else if (lOpen.AcceptButton != null) lOpen.AcceptButton.PerformClick();
 					else lOpen.Close();
@@ -457,6 +459,29 @@ namespace cyraVel.Tests.Forms
 				Assert.DoesNotContain("Shares", lText);
 				Assert.Matches(@"House .* 6,39,163 +13,60,837", lText);
 				Assert.Contains("519/406", lText);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		/// <summary>FBT > Return Filed Register, Filed: the client whose FBT return holds a receipt is
+		/// listed with its number and date, the client without one is not.</summary>
+		[Fact]
+		public void TheFbtReturnFiledRegisterListsTheFbtReceipt() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				string lPending = lClient.CurrentClient.Cust_Cd;
+				NewClient(lClient);
+				FbtInfo lFbt = new FbtInfo(iYearMode.Current);
+				lFbt.FbtReturnDtls.FRet_Rcpt_No = "778899";
+				lFbt.FbtReturnDtls.FRet_Rcpt_Dt = new DateTime(2007, 10, 20);
+				lFbt.SetDefaults(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.FbtSave(lFbt);
+				string lRegister = ScreenClient.ReportShown(() => lClient.RepManager.FBT_RetFylgReg(iYearMode.Current),
+					f => ((RadioButton)f.Controls.Find("rbRFR_EntryFiled", true)[0]).Checked = true);
+				Assert.Null(lClient.Handled);
+				Assert.Matches(lClient.CurrentClient.Cust_Cd + " +Loss test +778899 +20/10/2007", lRegister);
+				Assert.DoesNotContain(lPending, lRegister);
 				lClient.DataManager.Logout();
 			}
 		}

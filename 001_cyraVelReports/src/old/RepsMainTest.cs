@@ -416,7 +416,7 @@ namespace cyraVel.Reports.old
         public override void DefineLogic()
         {
             string firmName = mClient.DataManager.LoginInfo.License.FirmName;
-            ConstructCommonHeader(firmName, "IT-RETURN FILING REGISTER");
+            ConstructCommonHeader(firmName, mRepOptions.FbtRets != null ? "FBT-RETURN FILING REGISTER" : "IT-RETURN FILING REGISTER");
             ConstructContent();
         }
         #endregion -- DefineLogic --
@@ -495,7 +495,9 @@ namespace cyraVel.Reports.old
             {
                 //Obtaining ClientReturn & ClientMisc
                 _currClyRet = mRepOptions.GetClyRet(_currCllyOff.Cust_Id);
-                _currClyMisc = mRepOptions.GetClyMisc(_currCllyOff.Cust_Id);
+                _currClyMisc = mRepOptions.FbtRets == null
+                    ? mRepOptions.GetClyMisc(_currCllyOff.Cust_Id)
+                    : FbtReceipt(mRepOptions.GetFbtRet(_currCllyOff.Cust_Id));
                 // On a miss, TryGetValue resets _currGroup to null. A group from the previous
                 // client therefore never carries over, and the group code becomes empty.
                 _dicGroups.TryGetValue(_currCllyOff.Grp_Id, out _currGroup);
@@ -507,9 +509,9 @@ namespace cyraVel.Reports.old
                 if (
                     mRepOptions.RFR_RDate == eMisRetDate.All
                     || ((mRepOptions.RFR_RDate == eMisRetDate.Before_31July)
-                    && (_currClyRet.A_DueDt_Str == "31/07/" + Constants.SYr))
+                    && (DueDt(_currClyRet) == "31/07/" + Constants.SYr))
                     || ((mRepOptions.RFR_RDate == eMisRetDate.After_31Oct)
-                    && (_currClyRet.A_DueDt_Str == "31/10/" + Constants.SYr))
+                    && (DueDt(_currClyRet) == "31/10/" + Constants.SYr))
                     )
                 {
                     // NotFiled means the client has no return receipt number, and Completed means
@@ -537,6 +539,31 @@ namespace cyraVel.Reports.old
         #endregion -- ConstructContent --
 
         #region -- Return Filling Register --
+        /// <summary>
+        /// The FBT register's due date is the client's FBT due date ("Fbt Due Date").
+        /// </summary>
+        private string DueDt(Mst_Cly_Ret pClyRet)
+        {
+            return mRepOptions.FbtRets != null ? pClyRet.FA_DueDt_Str : pClyRet.A_DueDt_Str;
+        }
+
+        /// <summary>
+        /// The FBT return's receipt, date, section and ward, where the register prints the
+        /// income-tax return's; without an FBT return they are empty (not filed).
+        /// </summary>
+        private static Mst_Cly_Misc FbtReceipt(Fbt_Return_Filed pFbtRet)
+        {
+            Mst_Cly_Misc lReceipt = new Mst_Cly_Misc();
+            if (pFbtRet != null)
+            {
+                lReceipt.Ret_Rcpt_No = pFbtRet.FRet_Rcpt_No;
+                lReceipt.Ret_Rcpt_Dt = pFbtRet.FRet_Rcpt_Dt;
+                lReceipt.Ret_Sectn = pFbtRet.FRet_Sectn;
+                lReceipt.Ret_Area = pFbtRet.FRet_Filed_Ward;
+            }
+            return lReceipt;
+        }
+
         #region -- Print_Row --
         /// <summary>
         /// Each client takes two rows. The second puts the group code under File No and the section
