@@ -138,6 +138,34 @@ namespace cyraVel.Tests.Reports
 			Assert.Matches(@"ITR-1  pg7_tax[\s\S]*Tax with surcharge and cess +42,616", lPages[3]);
 		}
 
+		private static Anx_Tax_Pd_Ast Paid(double pTax, int pMonth) {
+			return new Anx_Tax_Pd_Ast { Rs_Tax = pTax, Chln_Dt = new DateTime(2007, pMonth, 15) };
+		}
+
+		/// <summary>The tax page of electronic Form 3 prints every challan of a list: three advance-tax
+		/// instalments and two FBT advance-tax challans, each with its date.</summary>
+		[Fact]
+		public void TheTaxPagePrintsEveryChallanOfAList() {
+			RoRetForms lOptions = new RoRetForms(Client(), false, eModules.ITRe3);
+			lOptions.Re3_PgNo7 = true;
+			lOptions.ClientAllData = Client();
+			lOptions.FnlVals = new Anx_Fnl_Vals[0];
+			lOptions.AstPdInfo = new AstPdInfo { TxAdv = new[] { Paid(3000, 9), Paid(5000, 12), Paid(7000, 3) } };
+			lOptions.GiClyInfo = new GiClyInfo();
+			lOptions.DocXInfo = new DocsInfo();
+			lOptions.UAL_Info = new UalInfo();
+			lOptions.HpS_Info = new HpInfo(1);
+			lOptions.HpO_Info = new HpInfo(2);
+			lOptions.Fbt_Info = new FbtInfo(1) { FbtChln_AdvCur = new[] { Paid(6000, 6), Paid(4000, 9) } };
+			new RepITRet(lOptions).GenerateReport();
+
+			string lText = ReportClient.Text(lOptions);
+			Assert.Matches(@"Advance tax paid \(3\) +7,000\s+Advance tax challan date \(3\) +15/03/2007", lText);
+			Assert.Matches(@"FBT advance tax paid \(1\) +6,000\s+FBT advance tax challan date \(1\) +15/06/2007", lText);
+			Assert.Matches(@"FBT advance tax paid \(2\) +4,000\s+FBT advance tax challan date \(2\) +15/09/2007", lText);
+			Assert.DoesNotContain("Anx_Tax_Pd_Ast", lText);
+		}
+
 		/// <summary>A challan prints from its template with its amounts, bank and date.</summary>
 		[Fact]
 		public void AChallanPrintsItsAmountBankAndDate() {
