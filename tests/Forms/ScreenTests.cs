@@ -512,7 +512,8 @@ namespace cyraVel.Tests.Forms
 		}
 
 		/// <summary>FBT > Return Filed Register, Filed: the client whose FBT return holds a receipt is
-		/// listed with its number and date, the client without one is not.</summary>
+		/// listed with its number and date and the section picked on its FBT screen (kept as its code,
+		/// 22), the client without one is not.</summary>
 		[Fact]
 		public void TheFbtReturnFiledRegisterListsTheFbtReceipt() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
@@ -523,12 +524,14 @@ namespace cyraVel.Tests.Forms
 				FbtInfo lFbt = new FbtInfo(iYearMode.Current);
 				lFbt.FbtReturnDtls.FRet_Rcpt_No = "778899";
 				lFbt.FbtReturnDtls.FRet_Rcpt_Dt = new DateTime(2007, 10, 20);
+				lFbt.FbtReturnDtls.FRet_Sectn = RetFilingSec_FBT.sValue[1];
 				lFbt.SetDefaults(lClient.CurrentClient.Cust_Id);
 				lClient.DataManager.FbtSave(lFbt);
 				string lRegister = ScreenClient.ReportShown(() => lClient.RepManager.FBT_RetFylgReg(iYearMode.Current),
 					f => ((RadioButton)f.Controls.Find("rbRFR_EntryFiled", true)[0]).Checked = true);
 				Assert.Null(lClient.Handled);
 				Assert.Matches(lClient.CurrentClient.Cust_Cd + " +Loss test +778899 +20/10/2007", lRegister);
+				Assert.Contains("115WD(2)", lRegister);
 				Assert.DoesNotContain(lPending, lRegister);
 				lClient.DataManager.Logout();
 			}

@@ -549,16 +549,19 @@ namespace cyraVel.Reports.old
 
         /// <summary>
         /// The FBT return's receipt, date, section and ward, where the register prints the
-        /// income-tax return's; without an FBT return they are empty (not filed).
+        /// income-tax return's; without an FBT return they are empty (not filed). The FBT screen
+        /// keeps the section's return-form code ("22"); the register prints the section picked
+        /// ("115WD(2)"), as the income-tax register does.
         /// </summary>
         private static Mst_Cly_Misc FbtReceipt(Fbt_Return_Filed pFbtRet)
         {
             Mst_Cly_Misc lReceipt = new Mst_Cly_Misc();
             if (pFbtRet != null)
             {
+                int lSectn = System.Array.IndexOf(RetFilingSec_FBT.sValue, pFbtRet.FRet_Sectn);
                 lReceipt.Ret_Rcpt_No = pFbtRet.FRet_Rcpt_No;
                 lReceipt.Ret_Rcpt_Dt = pFbtRet.FRet_Rcpt_Dt;
-                lReceipt.Ret_Sectn = pFbtRet.FRet_Sectn;
+                lReceipt.Ret_Sectn = lSectn < 0 ? pFbtRet.FRet_Sectn : RetFilingSec_FBT.sDesc[lSectn];
                 lReceipt.Ret_Area = pFbtRet.FRet_Filed_Ward;
             }
             return lReceipt;
