@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Serialization.Formatters;
@@ -151,6 +153,28 @@ namespace cyraVel.Tests.MainWindow
 				Assert.Equal("Mst Client", lOwn.Cells["dgvcModuleStr"].FormattedValue);
 				lClient.GuiManager.CloseForms();
 				lClient.Logout();
+			}
+		}
+
+		[Fact]
+		public void TheToolbarCalendarDropsDownTheMonthsDays() {
+			using (FrmEntprsClient lClient = new FrmEntprsClient()) {
+				lClient.Show();
+				Pump();
+				((ToolStrip)lClient.Controls.Find("tlsTax", true)[0]).Items["tsBtnCalendr"].PerformClick();
+				DateTimePicker lCalendar = (DateTimePicker)lClient.Controls.Find("dtpCalendar", true)[0];
+				Assert.True(lCalendar.Visible);
+				// Mono's drop-down, drawn in the default font that resources/fonts.conf names: each day's
+				// cell is as high as that font, and a day whose line does not fit is not drawn.
+				typeof(DateTimePicker).GetMethod("DropDownMonthCalendar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lCalendar, null);
+				MonthCalendar lMonth = (MonthCalendar)typeof(DateTimePicker).GetField("month_calendar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lCalendar);
+				Pump();
+				int lDay = lMonth.Font.Height;
+				using (Bitmap lShot = new Bitmap(lMonth.Width, lMonth.Height)) {
+					lMonth.DrawToBitmap(lShot, new Rectangle(Point.Empty, lShot.Size));
+					// Below the title and the weekday names, six weeks of days: dark lines in each week.
+					Assert.True(Enumerable.Range(3 * lDay, 6 * lDay).Count(y => Enumerable.Range(0, lShot.Width).Any(x => lShot.GetPixel(x, y).GetBrightness() < 0.3f)) > 2 * lDay);
+				}
 			}
 		}
 	}
