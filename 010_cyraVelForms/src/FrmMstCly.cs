@@ -247,7 +247,8 @@ namespace cyraVel.Forms
 
 		/// <summary>
 		/// Makes every control this form declares, named as its field. Each input box (tb, cmb, cbx
-		/// and the name of the property it shows) goes, under its label (lbl and the same name), on
+		/// and the name of the property it shows) goes, under its label (lbl and the same name; the
+		/// PAN's, the Indian-citizen's and the group's are declared under names of their own), on
 		/// the tab page of the client record part that holds the property; the notes and the groups
 		/// fill their own pages, and the buttons stand below the tabs.
 		/// </summary>
@@ -287,7 +288,7 @@ namespace cyraVel.Forms
 				int lRow = lRows[lPage]++;
 				Point lAt = new Point(10 + (lRow % 2) * 380, 10 + (lRow / 2) * 26);
 				System.Reflection.FieldInfo lLabelField = typeof(FrmMstCly).GetField("lbl" + lProp, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-				Label lLabel = lLabelField == null ? null : (Label)lLabelField.GetValue(this);
+				Label lLabel = lLabelField != null ? (Label)lLabelField.GetValue(this) : lBox == tbPan_No ? Pan_No : lBox == cmbIndn_Ctzn ? lblCustRetIndnCtzn : lBox == cmbGrp_Id ? lblGrp_Code : null;
 				if (lLabel != null)
 				{
 					lLabel.Text = lProp.Replace("_Str", "").Replace('_', ' ');

@@ -250,6 +250,23 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 
+		/// <summary>The PAN's, Indian-citizen's and group's boxes have their labels beside them, which the
+		/// first commit declares under names of their own (Pan_No, lblCustRetIndnCtzn, lblGrp_Code).</summary>
+		[Fact]
+		public void TheClientMastersPanCitizenAndGroupBoxesHaveTheirLabelsBesideThem() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				FrmMstCly lScreen = lClient.Open(new FrmMstCly(lClient));
+				foreach (string lName in new[] { "tbPan_No", "cmbIndn_Ctzn", "cmbGrp_Id" }) {
+					Control lBox = lScreen.Controls.Find(lName, true)[0];
+					Label lLabel = Assert.Single(lBox.Parent.Controls.OfType<Label>(), l => l.Top == lBox.Top && l.Right <= lBox.Left && l.Right > lBox.Left - 20);
+					Assert.Equal(lName.Substring(lName.StartsWith("tb") ? 2 : 3).Replace('_', ' '), lLabel.Text);
+				}
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+
 		[Fact]
 		public void UnabsorbedLossesTypedForAYearAreThereWhenTheScreenOpensAgain() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
