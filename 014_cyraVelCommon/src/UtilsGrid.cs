@@ -204,13 +204,14 @@ namespace cyraVel.Common
 
 			// Without column heads Mono draws a line above the first row inside its cells, and the
 			// text, a pixel short of room, is not drawn at all (a parameter grid's first head).
-			// Mono draws a "&" in a text cell as a mnemonic, that is not at all ("From owning &
-			// maintaining Race Horses", a typed "Larsen & Toubro"); the cell is drawn with it doubled,
-			// which draws one, and its value and the text an edit starts from stay as they are.
+			// Mono draws a "&" in a text cell or a column head as a mnemonic, that is not at all
+			// ("From owning & maintaining Race Horses", a typed "Larsen & Toubro", the head "Name of
+			// Bank & Branch"); the cell is drawn with it doubled, which draws one, and its value and
+			// the text an edit starts from stay as they are.
 			pGrid.CellPainting += (s, e) => {
 				if (!pGrid.ColumnHeadersVisible && e.RowIndex >= 0 && e.RowIndex == pGrid.FirstDisplayedScrollingRowIndex) e.AdvancedBorderStyle.Top = DataGridViewAdvancedCellBorderStyle.None;
 				string lText = e.FormattedValue as string;
-				if (e.Handled || lText == null || !lText.Contains("&") || e.RowIndex < 0 || e.ColumnIndex < 0 || !(pGrid[e.ColumnIndex, e.RowIndex] is DataGridViewTextBoxCell)) return;
+				if (e.Handled || lText == null || !lText.Contains("&") || e.ColumnIndex < 0 || e.RowIndex >= 0 && !(pGrid[e.ColumnIndex, e.RowIndex] is DataGridViewTextBoxCell)) return;
 				new DataGridViewCellPaintingEventArgs(pGrid, e.Graphics, e.ClipBounds, e.CellBounds, e.RowIndex, e.ColumnIndex, e.State, e.Value, lText.Replace("&", "&&"), e.ErrorText, e.CellStyle, e.AdvancedBorderStyle, e.PaintParts).Paint(e.ClipBounds, e.PaintParts);
 				e.Handled = true;
 			};
