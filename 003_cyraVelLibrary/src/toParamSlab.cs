@@ -107,8 +107,8 @@ namespace cyraVel.Library
             Add(lSlabs, "03Bp", "BpDcsSBR_P_Pc1", 90); Add(lSlabs, "03Bp", "BpDcsSBR_P_Pc2", 60); Add(lSlabs, "03Bp", "BpDcsSBR_P_Pc3", 40);
 
             // 04 Capital gains: the cost inflation index of each financial year, by the year it
-            // starts (1981-82 = 100).
-            double[] lIndex = { 100, 109, 116, 125, 133, 140, 150, 161, 172, 182, 199, 223, 244, 259, 281, 305, 331, 351, 389, 406, 426, 447, 463, 480, 497, 519 };
+            // starts (1981-82 = 100), up to 2007-08, the year of the next year's sales.
+            double[] lIndex = { 100, 109, 116, 125, 133, 140, 150, 161, 172, 182, 199, 223, 244, 259, 281, 305, 331, 351, 389, 406, 426, 447, 463, 480, 497, 519, 551 };
             for (int i = 0; i < lIndex.Length; i++) Add(lSlabs, "04CgNdx", "CG_NdxC" + (1981 + i), lIndex[i]);
 
             // 05 Other sources: family pension, 1/3rd up to Rs.15,000; gifts over Rs.50,000;

@@ -486,6 +486,28 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 
+		/// <summary>The next year's long-term report indexes a sale of 2007-08 by that year's
+		/// index: 3,00,000 x 551/351.</summary>
+		[Fact]
+		public void TheNextYearsLongTermReportIndexesASaleOf2007_08() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				CgInfo lCg = new CgInfo(iYearMode.Next);
+				Anx_Cg_Mn lHouse = Asset(iCGMode.Long_T, "House", 1200000, 300000, "10/06/1998");
+				lHouse.Sale_Date_Str = "15/11/2007";
+				lCg.MainItems = new[] { lHouse };
+				lCg.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.CgSave(lCg);
+				string lText = ScreenClient.ReportShown(() => lClient.RepManager.Cg(true, iYearMode.Next));
+
+				Assert.Null(lClient.Handled);
+				Assert.Matches(@"House .* 4,70,940 +7,29,060", lText);
+				Assert.Contains("551/351", lText);
+				lClient.DataManager.Logout();
+			}
+		}
+
 		/// <summary>The next year's capital gains reports, run on its save, keep this year's
 		/// short-term and long-term final values, which the statement of income reads.</summary>
 		[Fact]
