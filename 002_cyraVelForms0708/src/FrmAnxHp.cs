@@ -139,6 +139,7 @@ namespace cyraVel.Forms0708
             dgvDedn.DataError += new DataGridViewDataErrorEventHandler(DataErrDgv);
 
             tpHp.Text = mSorO == 1 ? "Self  Occupied  Property" : "Other  House  Property";
+            tpHp.Size = new Size(882, 359);
             tpHp.Controls.Add(dgvHp);
             tpHp.Controls.Add(dgvDedn);
             tbAnx_Note.Name = "tbAnx_Note";

@@ -359,6 +359,33 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 	
+		/// <summary>House Property > Other: both grids lie within their page, and a let-out property ticked for
+		/// repairs takes its deductions: 1,20,000 rent less 6,000 municipal tax, less 30% and 40,000 interest.</summary>
+		[Fact]
+		public void ALetOutPropertyTickedForRepairsInGridsWithinTheirPageGetsItsDeductions() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				FrmAnxHp lScreen = lClient.Open(new FrmAnxHp(lClient, eModules.Anx_HpOhp));
+				DataGridView lProperties = (DataGridView)lScreen.Controls.Find("dgvHp", true)[0];
+				DataGridView lDeductions = (DataGridView)lScreen.Controls.Find("dgvDedn", true)[0];
+				foreach (DataGridView lGrid in new[] { lProperties, lDeductions })
+					Assert.True(lGrid.Right <= lGrid.Parent.Width && lGrid.Bottom <= lGrid.Parent.Height, lGrid.Bounds + " in " + lGrid.Parent.Size);
+				ScreenClient.Type(lProperties, "dgvcHp_Name", 0, "Shop");
+				ScreenClient.Type(lProperties, "dgvcHp_NRV", 0, "120000");
+				ScreenClient.Type(lProperties, "dgvcHp_MuncplTax", 0, "6000");
+				lProperties.Rows[0].Cells["dgvcHp_Repairs_Chk"].Value = true;
+				ScreenClient.Type(lDeductions, "dgvcP_Fix_Cd", 0, "Interest on Borrowed Capital");
+				ScreenClient.Type(lDeductions, "dgvcO_Amt1", 0, "40000");
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Assert.True(lScreen.IsDisposed);
+				Assert.Contains(lClient.DataManager.FnlValsRetrieve(lClient.CurrentClient.Cust_Id), v => v.Kiy == ConstSaveKys.FnlOrgHpO && v.Amt == 39800);
+				lClient.DataManager.Logout();
+			}
+		}
+
 		[Fact]
 		public void TwoFirmsSharesTypedComeBackWhenTheScreenOpensAgainAndReachTheStatementOfIncome() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
