@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -12,6 +13,7 @@ namespace cyraVel.Common
 	/// nothing. Mono's DataGridView ends the program when a row is typed into its new-row line,
 	/// never raises RowValidating, shows and parses drop-down cells by their stored value instead
 	/// of DisplayMember/ValueMember, and validates a cell again when a grid event re-binds it.
+	/// The screen's tab pages keep their controls within them, as on Windows.
 	/// </summary>
 	public static class UtilsGrid
 	{
@@ -19,12 +21,23 @@ namespace cyraVel.Common
 		private static readonly MethodInfo sOnRowValidating = typeof(DataGridView).GetMethod("OnRowValidating", BindingFlags.NonPublic | BindingFlags.Instance);
 		private static readonly FieldInfo sListChanged = typeof(CurrencyManager).GetField("ListChanged", BindingFlags.NonPublic | BindingFlags.Instance);
 
-		/// <summary>Every grid on pControl and its children.</summary>
+		/// <summary>Every grid on pControl and its children, and every tab page.</summary>
 		public static void Prepare(Control pControl) {
 			if (!IsMono) return;
 			DataGridView lGrid = pControl as DataGridView;
 			if (lGrid != null) PrepareGrid(lGrid);
 			else foreach (Control lChild in pControl.Controls) Prepare(lChild);
+			// A tab control whose Font is set after its pages are added, while it is still 200x100,
+			// shrinks its pages to fit; Mono's ResumeLayout(false) then takes the anchors of a page's
+			// controls against the shrunken page, where Windows keeps those laid out, and the controls
+			// grow past the page by the difference once it gets its size. Before the screen is shown, a
+			// page whose controls run past it takes its tab control's size, its controls unmoved, and
+			// their anchors are taken anew.
+			TabPage lPage = pControl as TabPage;
+			if (lPage == null || lPage.Parent == null || !lPage.Controls.Cast<Control>().Any(c => c.Right > lPage.Width || c.Bottom > lPage.Height)) return;
+			lPage.SuspendLayout();
+			lPage.Bounds = lPage.Parent.DisplayRectangle;
+			lPage.ResumeLayout(false);
 		}
 
 		private static void PrepareGrid(DataGridView pGrid) {

@@ -147,6 +147,23 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 
+		/// <summary>Capital Gains: the tab control's Font, set after its pages were added, shrank them while
+		/// Mono took their controls' anchors; the assets' grid and the notes lie within their pages all the same.</summary>
+		[Fact]
+		public void TheCapitalGainsGridAndNotesLieWithinTheirPages() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				FrmAnxCg lScreen = lClient.Open(new FrmAnxCg(lClient, 1, new ixdeVo.Forms0708.FaClientInterface(lClient.ServerConn, lClient, new sellaVex.Forms.BillingClientInterface(lClient.ServerConn, lClient))));
+				foreach (string lName in new[] { "dgvCgMain", "tbAnx_Note" }) {
+					Control lControl = lScreen.Controls.Find(lName, true)[0];
+					Assert.True(lControl.Right <= lControl.Parent.Width && lControl.Bottom <= lControl.Parent.Height, lName + " " + lControl.Bounds + " in " + lControl.Parent.Size);
+				}
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+
 		/// <summary>The dark pixels on the middle lines of the row's note, as the grid draws it.</summary>
 		private static int MiddleInk(DataGridView pNotes, int pRow) {
 			pNotes.CurrentCell = pNotes["dgvcAnx_Note", pRow];
