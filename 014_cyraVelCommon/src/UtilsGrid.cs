@@ -229,6 +229,22 @@ namespace cyraVel.Common
 				e.Handled = true;
 			};
 
+			// Mono scrolls a grid by whole columns, to the column under the bar's value, so at the bar's
+			// end the last columns could stay cut or out of sight (House Property's Repairs, which runs
+			// past by less than the first column's width). There the grid starts at the column that leaves
+			// room for the rest, which Windows shows at the bar's end.
+			ScrollBar lBar = (ScrollBar)typeof(DataGridView).GetField("horizontalScrollBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pGrid);
+			ScrollBar lVBar = (ScrollBar)typeof(DataGridView).GetField("verticalScrollBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pGrid);
+			lBar.Scroll += (s, e) => {
+				if (e.NewValue < lBar.Maximum - lBar.LargeChange + 1) return;
+				DataGridViewColumn[] lColumns = pGrid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToArray();
+				int lRoom = pGrid.ClientSize.Width - (pGrid.RowHeadersVisible ? pGrid.RowHeadersWidth : 0) - (lVBar.Visible ? lVBar.Width : 0), lFirst = lColumns.Length;
+				while (lFirst > 0 && (!lColumns[lFirst - 1].Visible || lColumns[lFirst - 1].Width <= lRoom))
+					if (lColumns[--lFirst].Visible) lRoom -= lColumns[lFirst].Width;
+				typeof(DataGridView).GetField("first_col_index", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pGrid, lFirst);
+				pGrid.Invalidate();
+			};
+
 			foreach (DataGridViewColumn lColumn in pGrid.Columns) ValueCombo(lColumn);
 			pGrid.Columns.CollectionChanged += (s, e) => ValueCombo(e.Element as DataGridViewColumn);
 			lLater(pGrid, EventArgs.Empty);

@@ -388,6 +388,11 @@ namespace cyraVel.Tests.Forms
 				DataGridView lDeductions = (DataGridView)lScreen.Controls.Find("dgvDedn", true)[0];
 				foreach (DataGridView lGrid in new[] { lProperties, lDeductions })
 					Assert.True(lGrid.Right <= lGrid.Parent.Width && lGrid.Bottom <= lGrid.Parent.Height, lGrid.Bounds + " in " + lGrid.Parent.Size);
+				// The grid's scroll bar dragged to its end brings the Repairs column into sight, whole.
+				ScrollBar lBar = lProperties.Controls.OfType<HScrollBar>().Single();
+				typeof(ScrollBar).GetMethod("OnScroll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lBar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, 0, lBar.Maximum - lBar.LargeChange + 1, ScrollOrientation.HorizontalScroll) });
+				System.Drawing.Rectangle lRepairs = lProperties.GetColumnDisplayRectangle(lProperties.Columns["dgvcHp_Repairs_Chk"].Index, false);
+				Assert.True(lRepairs.Width > 0 && lRepairs.Right <= lProperties.ClientSize.Width, lRepairs + " in " + lProperties.ClientSize);
 				ScreenClient.Type(lProperties, "dgvcHp_Name", 0, "Shop");
 				ScreenClient.Type(lProperties, "dgvcHp_NRV", 0, "120000");
 				ScreenClient.Type(lProperties, "dgvcHp_MuncplTax", 0, "6000");
