@@ -161,6 +161,8 @@ namespace cyraVel.Reports
 			// Percentage of O_Amt3, the capital employed. Example: 5% of 1000000 gives 50000.
 			adAmt_Cal[iArrIndex] = FormatHelper.Rounding(dTempAmt1 * adAmt_Spnd[iArrIndex] / 100, 0);
 			if(adAmt_Actl[iArrIndex] > 1)
+				adAmt_Cal[iArrIndex] = Math.Min(adAmt_Cal[iArrIndex], adAmt_Actl[iArrIndex]);
+			if(adAmt_Actl[iArrIndex] > 1)
 				sSlabVal3Str = " or Amt.whichever is less";
 			else
 				sSlabVal3Str = "";
