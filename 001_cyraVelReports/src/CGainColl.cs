@@ -230,7 +230,7 @@ namespace cyraVel.Reports
                     dLsTotAd -= dAdjLsGain;
                 }
             }
-            this.dBscBalAftrLt = UaLossOrg[2];
+            this.dBscBalAftrLt = UaLossOrg[3];
             
             #region Setting Btw Indxd Gain and Grs Gain
 
