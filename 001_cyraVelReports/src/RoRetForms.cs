@@ -42,8 +42,8 @@ namespace cyraVel.Reports
 				private	bool	mPgNo13 = false;
 				private	bool	mPgNo14 = false;
 				/// <summary>
-				/// This flag is read and written only by the page 2 properties of Forms 2C, 2D, 2E
-				/// and 3B.
+				/// This flag is read and written only by the page 2 properties of Forms 2(Expanded),
+				/// 3 Expanded, 2C, 2D, 2E and 3B.
 				/// </summary>
 				private	bool	mPgNo2 = false;
 				/// <summary>
@@ -262,8 +262,8 @@ namespace cyraVel.Reports
 				[CheckBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
 				public bool Re2_PgNo2
 				{
-						get{return mPgNo3; }
-						set{mPgNo3 = value ;}
+						get{return mPgNo2; }
+						set{mPgNo2 = value ;}
 				}		
 
 				[CheckBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
@@ -442,8 +442,8 @@ namespace cyraVel.Reports
 				[CheckBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
 				public bool Re3_PgNo2
 				{
-						get{return mPgNo3; }
-						set{mPgNo3 = value ;}
+						get{return mPgNo2; }
+						set{mPgNo2 = value ;}
 				}		
 
 				[CheckBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
