@@ -222,12 +222,13 @@ namespace cyraVel.Reports.old
                     if(tTest71>0)
                     {
                         // Depreciation is claimed only up to a positive total of heads. Example:
-                        // total 500 and depreciation 300 give 300 claimed and dCurYrDpr set to 0.
-                        // Depreciation 800 gives 500 claimed. A total of 0 or less claims nothing.
+                        // total 500 and depreciation 300 give 300 claimed. Depreciation 800 gives
+                        // 500 claimed. A total of 0 or less claims nothing. dCurYrDpr keeps the
+                        // whole depreciation: the statement of income carries forward it less
+                        // the claim.
                         if(dCurYrDpr<=tTest71)
                         {
                             dClmdCYrDpr=dCurYrDpr;
-                            dCurYrDpr=0;
                         }
                         else if(tTest71>0 && dCurYrDpr>tTest71)
                         {
@@ -313,7 +314,7 @@ namespace cyraVel.Reports.old
                                 dACurIncm[i] -= tmpArCurLoss[j];
                                 dClmdAnyCurLoss[i] += tmpArCurLoss[j];
                                 tmpAdjInCurIncm[j - 1] = tmpArCurLoss[j];
-                                if (i == 4)
+                                if (i == iloLT)
                                     dCurOLAdjInLt += tmpArCurLoss[j];
                                 tmpArCurLoss[j] = 0;
                             }
@@ -325,7 +326,7 @@ namespace cyraVel.Reports.old
                                 // Replaces the full loss put in the row at set-up, so the schedule
                                 // shows only the part this head absorbed.
                                 tmpArCurIncm[j] = dACurIncm[i];
-                                if (i == 4)
+                                if (i == iloLT)
                                     dCurOLAdjInLt += dACurIncm[i];
                                 dACurIncm[i] = 0;
                             }
