@@ -361,10 +361,10 @@ namespace cyraVel.Reports.old
                             {
                                 case ConditionalOperator.In:
                                 case ConditionalOperator.NotIn:
-                                    // The typed text is split on commas into the In list, so
-                                    // "a,b,c" gives three values. Wildcard replacement runs before
-                                    // the split.
-                                    InCondition lInCndtn = new InCondition(lColumn, UtilsString.ReplaceDosWithSqlWildCardChars(lEnteredValue).Split(",".ToCharArray()));
+                                    // The typed text, or else the chosen combo value, is split on
+                                    // commas into the In list, so "a,b,c" gives three values.
+                                    // Wildcard replacement runs before the split.
+                                    InCondition lInCndtn = new InCondition(lColumn, UtilsString.ReplaceDosWithSqlWildCardChars(Convert.ToString(lCndtnValue)).Split(",".ToCharArray()));
                                     lInCndtn.NotIn = (lOperator == ConditionalOperator.NotIn);
                                     lCndtn = lInCndtn;
                                     break;
