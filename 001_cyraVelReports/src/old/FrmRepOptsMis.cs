@@ -554,6 +554,7 @@ namespace cyraVel.Reports.old
             this.cmbIRL_Stat.Size = new System.Drawing.Size(22, 23);
             this.cmbIRL_Stat.TabIndex = 6;
             this.cmbIRL_Stat.Visible = false;
+            this.cmbIRL_Stat.SelectedIndexChanged += new System.EventHandler(this.SicCmbOther);
             // 
             // cmbIRL_Ward
             // 
@@ -565,6 +566,7 @@ namespace cyraVel.Reports.old
             this.cmbIRL_Ward.Size = new System.Drawing.Size(22, 23);
             this.cmbIRL_Ward.TabIndex = 5;
             this.cmbIRL_Ward.Visible = false;
+            this.cmbIRL_Ward.SelectedIndexChanged += new System.EventHandler(this.SicCmbOther);
             // 
             // cmbIRL_AoCd
             // 
@@ -576,6 +578,7 @@ namespace cyraVel.Reports.old
             this.cmbIRL_AoCd.Size = new System.Drawing.Size(22, 23);
             this.cmbIRL_AoCd.TabIndex = 4;
             this.cmbIRL_AoCd.Visible = false;
+            this.cmbIRL_AoCd.SelectedIndexChanged += new System.EventHandler(this.SicCmbOther);
             // 
             // cmbIRL_Grp
             // 
@@ -721,6 +724,7 @@ namespace cyraVel.Reports.old
             this.cmbRFR_Stat.Size = new System.Drawing.Size(18, 23);
             this.cmbRFR_Stat.TabIndex = 6;
             this.cmbRFR_Stat.Visible = false;
+            this.cmbRFR_Stat.SelectedIndexChanged += new System.EventHandler(this.SicCmbOther);
             // 
             // cmbRFR_AoCd
             // 
@@ -732,6 +736,7 @@ namespace cyraVel.Reports.old
             this.cmbRFR_AoCd.Size = new System.Drawing.Size(18, 23);
             this.cmbRFR_AoCd.TabIndex = 5;
             this.cmbRFR_AoCd.Visible = false;
+            this.cmbRFR_AoCd.SelectedIndexChanged += new System.EventHandler(this.SicCmbOther);
             // 
             // cmbRFR_Ward
             // 
@@ -743,6 +748,7 @@ namespace cyraVel.Reports.old
             this.cmbRFR_Ward.Size = new System.Drawing.Size(19, 23);
             this.cmbRFR_Ward.TabIndex = 4;
             this.cmbRFR_Ward.Visible = false;
+            this.cmbRFR_Ward.SelectedIndexChanged += new System.EventHandler(this.SicCmbOther);
             // 
             // cmbRFR_Grp
             // 
@@ -2200,7 +2206,7 @@ namespace cyraVel.Reports.old
             items.Add(new ListControlItem("Tds  (Curr)", "09Chln_TdsCur"));
             items.Add(new ListControlItem("Tds  (Next)", "09Chln_TdsNxt"));
             items.Add(new ListControlItem("Fbt Adv.Tax (Curr)", "09Chln_FbtCur"));
-            items.Add(new ListControlItem("Fbt Adv.Tax (Next)", "09Chln_FbtCur"));
+            items.Add(new ListControlItem("Fbt Adv.Tax (Next)", "09Chln_FbtNxt"));
             items.Add(new ListControlItem("Fbt Self Ass.", "09Chln_FbtSa"));
             items.Add(new ListControlItem("Stt  (Curr)", "09Chln_SttCur"));
 
@@ -2486,6 +2492,8 @@ namespace cyraVel.Reports.old
             combo.Size = new Size(100, 22);
             combo.Visible = true;
             combo.Enabled = rbSender.Checked && rbRFR_ClyGrpPartic.Checked;
+            // The value the combo shows is written as if picked, so an item left as shown counts too.
+            if (rbSender.Checked) SicCmbOther(combo, e);
         }
 
         private void ccRFR_Combo(object sender, System.EventArgs e)
@@ -2538,6 +2546,8 @@ namespace cyraVel.Reports.old
             combo.Size = new Size(139, 22);
             combo.Visible = true;
             combo.Enabled = rbSender.Checked && rbIRL_ClyGrpPartic.Checked;
+            // The value the combo shows is written as if picked, so an item left as shown counts too.
+            if (rbSender.Checked) SicCmbOther(combo, e);
         }
 
         private void ccIRL_Combo(object sender, System.EventArgs e)
