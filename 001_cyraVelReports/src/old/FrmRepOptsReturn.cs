@@ -2425,8 +2425,8 @@ namespace cyraVel.Reports.old
 
     /// <summary>
     /// Besides checking, this writes the service-tax period and premise into the options, before
-    /// WriteValue runs in ClickBtnOk. lValid is never set false here, so only an exception in a
-    /// case keeps the dialog from closing.
+    /// WriteValue runs in ClickBtnOk. lValid is set false only when the service-tax return has no
+    /// premise selected.
     /// </summary>
     private bool DataEntryValid()
     {
@@ -2453,9 +2453,15 @@ namespace cyraVel.Reports.old
         case eModules.RO_SrvcTxRet:
           RoSrvcTxRet lSrvcTaxRet = (RoSrvcTxRet)(object)mRepOptions;
           lSrvcTaxRet.STxR_Period = (eSrvcTxRetPrd)WinFormsUtils.GetCheckedRadioValue<eSrvcTxRetPrd>(this, "STxR_Period", System.Enum.GetNames(typeof(eSrvcTxRetPrd)));
-          // Needs a selected premise. With an empty premises list SelectedValue is null and the
-          // unboxing to int throws.
-          lSrvcTaxRet.SelectedPremise = (int)cmbPremises.SelectedValue;
+          // Needs a selected premise. With an empty premises list SelectedValue is null, so the
+          // entry is refused and the dialog stays open.
+          if (cmbPremises.SelectedValue == null)
+          {
+            MessageBox.Show("Please select a Premise . . .");
+            lValid = false;
+          }
+          else
+            lSrvcTaxRet.SelectedPremise = (int)cmbPremises.SelectedValue;
           break;
         case eModules.RO_ReturnF2D:
           break;
