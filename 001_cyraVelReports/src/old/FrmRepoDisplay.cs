@@ -803,6 +803,7 @@ namespace cyraVel.Reports.old {
                         this.Controls.Remove(mOoControl);
                         mOoControl.Dispose();
                         SendReportAsEmailAttach();
+                        CreateOoControl();
                         break;
                     }
                 default: {
