@@ -58,6 +58,7 @@ namespace cyraVel.Reports.old
         internal Hashtable htCurrWrkgDtls;
 
         double dTotInt2Prtnr;
+        double dCmpInt2Prtnr;
         double dTotSalBonsRem;
         double dTotSalBonsRemDedn;
         double mGTotBukP;
@@ -325,15 +326,15 @@ namespace cyraVel.Reports.old
 
             s5 = "COMPARED_Int2Prtnr";
             // Get_Higher sets this flag only when a business had both a presumptive section and
-            // partner interest. The deduction then uses dTotInt2Prtnr, the interest of every
-            // business. Get_Higher added the interest back for its comparison, so it comes off
+            // partner interest. The deduction then uses dCmpInt2Prtnr, the interest of the
+            // businesses compared there. Get_Higher added the interest back for its comparison, so it comes off
             // once here.
             if(htCurrWrkgDtls.ContainsKey(s5))
             {
-                rValues = new string[] { "", "Less :- Interest to Partners", "", "", FormatHelper.Num2Pic(dTotInt2Prtnr, 2) };
+                rValues = new string[] { "", "Less :- Interest to Partners", "", "", FormatHelper.Num2Pic(dCmpInt2Prtnr, 2) };
                 rr = AddRowToTable(rValues, iTbl, 1, 2);
 
-                td -= dTotInt2Prtnr;
+                td -= dCmpInt2Prtnr;
                 rValues = new string[] { "", "", "", "", FormatHelper.Num2Pic(td, 2) };
                 rr = AddRowToTable(rValues, iTbl, 1, 2);
                 rr[4].TotalCell = RTotals.TotalOnly;
@@ -530,6 +531,7 @@ namespace cyraVel.Reports.old
                 d2 = (double)htCurrWrkgDtls[sKy];
                 d3 = dBpCoFnl + d2;
                 d1 = Math.Max(d3,dPiCoFnl);
+                dCmpInt2Prtnr += d2;
 
                 rValues = new string[] { "", "Higher of the following TWO Comparisons", "", "", "" };
                 rr = AddRowToTable(rValues, iTbl, 1, 3);
