@@ -389,10 +389,10 @@ namespace cyraVel.Reports.old
                 rValues = new string[] { "", "", "10% of Salary=", "", FormatHelper.Num2Pic(ldTenPCent, 1), "" };
                 rr = AddRowToTable(rValues, iTbl, 2, 2);
                 ldRupee = ldResUpto - pdC_Ccc;
-                // With 80C/80CCC counted, the result is the lesser of the salary percentage and
-                // the ceiling left after them. Example: salary 600000 at 10 gives 60000; ceiling
-                // 150000 less 130000 gives 20000; result 20000.
-                ldFdDpSt = Math.Min(ldTenPCent, ldRupee);
+                // With 80C/80CCC counted, the result is the least of the salary percentage, the
+                // actual amount and the ceiling left after them. Example: salary 600000 at 10
+                // gives 60000; ceiling 150000 less 130000 gives 20000; result 20000.
+                ldFdDpSt = Math.Min(ldFdDpSt, ldRupee);
                 rValues = new string[] { "", "", "To the extent available after 80C+80CCC", "", "", FormatHelper.Num2Pic(ldFdDpSt, 2) };
                 rr = AddRowToTable(rValues, iTbl, 2, 2);
                 rr[2].Para.SetIndent(RIndent.beginning, 3, 0);
@@ -741,7 +741,10 @@ namespace cyraVel.Reports.old
             double ldHd = mDicParamSlabs[pParaSlabCd + "1"].DblValue;
             double lsTm = mDicParamSlabs[pParaSlabCd + "2"].DblValue;
 
-            ldAmtsOf2 = ldTotIwoLtWthStn + mdTot89 - d6AWoG;
+            double ldRlf89 = 0d;
+            foreach (Anx_D6a_Mn lO_rlf in mRepOptions.Info.Rlf89)
+                ldRlf89 += lO_rlf.D_Amt1;
+            ldAmtsOf2 = ldTotIwoLtWthStn + ldRlf89 - d6AWoG;
             // The qualifying limit is slab "1" percent of (net income + section 89 total - other
             // deductions), floored at 0. Example: (500000 + 0 - 100000) at 10 gives 40000.
             ldAmtsOf1 = ldHd * ldAmtsOf2 / 100;
@@ -791,6 +794,7 @@ namespace cyraVel.Reports.old
             rr[2].Para.SetIndent(RIndent.beginning, 3, 0);
 
             ldTmp = ldAmtsOf1 - ldAmtsOf2;
+            ldTmp = ldTmp > 0 ? ldTmp : 0;
             rValues = new string[] { "", "", "1. Rent paid in excess", "", FormatHelper.Num2Pic(ldTmp, 1), "" };
             rr = AddRowToTable(rValues, iTbl);
             rr[4].TotalCell = RTotals._1;
