@@ -330,8 +330,8 @@ namespace cyraVel.Reports.old {
                         rValues = new string[] { "Annual Value U/s 23 (2)", "", "" };
                         rr = this.AddRowToTable(rValues, iTbl);
                         rr[0].Para.SetIndent(RIndent.INDENT_LEFT, 3);
-                        // This array holds the amount of the last deduction Hp_Dedns processed for
-                        // the property.
+                        // This array holds the interest amount Hp_Dedns allowed for the
+                        // property.
                         if (mdaHpBcInt[i] != 0) {
                             rr[1].SetText("- NIL -");
                             rValues = new string[] { "Less :- Interest U/s 24 (2)", mdaHpBcInt[i].Num2Pic(2), "" };
@@ -431,7 +431,7 @@ namespace cyraVel.Reports.old {
                 }
 
                 dRpChkTot += dDeduct2u24;
-                mdaHpBcInt[pOneHp.Hp_Ctr - 1] = dDeduct2u24;
+                if (lAHpDedn.P_Fix_Cd.Equals("02S1_IntBC")) mdaHpBcInt[pOneHp.Hp_Ctr - 1] = dDeduct2u24;
             }
 
             rValues = new string[] { "", "", dRpChkTot.Num2Pic(2) };
