@@ -204,7 +204,7 @@ namespace cyraVel.Reports.old {
             // Horse racing and lottery are taken out before interest paid, expenses and minor
             // income are applied, so this figure reflects gross income only. For example, lOs
             // 100,000 with lottery 20,000 and racing 5,000 gives 75,000.
-            lIncomeWoHR_Lottry = lOs - lOsLtryAmt - lOsHRaceAmt;
+            lIncomeWoHR_Lottry = lOs - lOsLtryAmt - Math.Max(lOsHRaceAmt, 0);
 
             // Interest paid is deducted before expenses. The running total passed in is printed as
             // the subtotal above each "Less" heading, so the expenses block shows the figure
@@ -250,7 +250,7 @@ namespace cyraVel.Reports.old {
             SaveAsFinalValue("Os_IntIncm", lTot_Int);
             SaveAsFinalValue("Os_OthrIncm", lOsOthrIncm + dMnrFnl);
             SaveAsFinalValue("Os_IncmWoHR_Ltry", lIncomeWoHR_Lottry + dMnrFnl);
-            SaveAsFinalValue("Os_BalIncmWoHR_Ltry", lOs - lOsLtryAmt - lOsHRaceAmt);
+            SaveAsFinalValue("Os_BalIncmWoHR_Ltry", lOs - lOsLtryAmt - Math.Max(lOsHRaceAmt, 0));
 
             report.AddPara();
         }
