@@ -574,7 +574,7 @@ namespace cyraVel.Reports.old
 				dTax10Norml, 
 				dRlfForAgrn, 
 				dAopRlfAmt, 
-				dSlab2Rebate + d88ERebate + dRlf89EntrdAmt, 
+				dSlab2Rebate + d88ERebate + dRlf89AllwdAmt, 
 				mRepOptions.SofI_Choys234Csimple, 
 				sStatus, 
 				sMrgnl, 
@@ -2383,6 +2383,10 @@ namespace cyraVel.Reports.old
 				if ( dCurFnl > 0 )
 				{
 					d89Allwd = Math.Min( d112LtTot, dCurFnl );
+				}
+				else
+				{
+					d89Allwd = 0;
 				}
                 sMsg = "To the extent available Rs." + dOrg89 + "/=";
 				rValues = new string[] { sMsg, "", "", d89Allwd.Num2Pic( 2 ) };
