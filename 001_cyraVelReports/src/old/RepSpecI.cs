@@ -194,7 +194,7 @@ namespace cyraVel.Reports.old
             cols = iTbl.ConstructColumns(iKSzD, lrcD);
             dTot += dMnrFnl;
             SaveAsFinalValue("MnrFnl_" + mStrCg, dMnrFnl);
-            SaveAsFinalValue("SpcI_NetPL", dTot - dExp);
+            SaveAsFinalValue("SpcI_NetPL", dTot);
             SaveAsFinalValue("SpcI_Dedn", dExp);
             SaveAsFinalValue("FnlOrg_SI", dTot, false);
             SaveAsFinalValue("Si_SecTranIncm", dSpecI_SecTranIncm);
