@@ -71,7 +71,7 @@ namespace cyraVel.Reports.old
                 // If a fifth advance amount exists, one month is charged on the shortfall before
                 // it. That month is then dropped, and the fifth amount counts toward the remaining
                 // months.
-                if (q == 3 && AdvQArPyble[4] > 0) {
+                if (q == 3 && AdvQArPyble[4] > 0 && lW > AdvQArPyble[q]) {
                     lW = TaxUtils.Round100(lW);
                     Adj4th = (lW - AdvQArPyble[q]) * 1 * Pc[q] /100;
                     lwrkg = "(" + Pc[q] + "% x 1 x (" + lW + "-" + AdvQArPyble[q] + "))";
