@@ -511,7 +511,7 @@ namespace cyraVel.Reports.old {
             } else if (dQtrST <= 0 && dQtrLT > 0) {
                 // Both claimed loss totals are set against the long-term gain, and the result is
                 // floored at 0.
-                double dqtrNetLT = dQtrLT - dQtrST - (dClmdUL_Lt + dClmdUL_St);
+                double dqtrNetLT = dQtrLT + dQtrST - (dClmdUL_Lt + dClmdUL_St);
 
                 dqtrNetLT = dqtrNetLT <= 0 ? 0 : dqtrNetLT;
 
