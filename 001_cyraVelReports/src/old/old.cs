@@ -418,8 +418,8 @@ namespace cyraVel.Reports.old
 
             double LterdiffAdjstd;
 
-            // Statuses that do not match LTO have no first instalment, so slot 0 stays 0.
-            int iStart = Status.IsStatusTrue(msStatus, "LTO") ? 0 : 1;
+            // Statuses that do not match LTOBPC have no first instalment, so slot 0 stays 0.
+            int iStart = Status.IsStatusTrue(msStatus, "LTOBPC") ? 0 : 1;
 
             for (int i = iStart; i < 4; i++)
             {
@@ -516,6 +516,7 @@ namespace cyraVel.Reports.old
                 dIncm = dNetIncmOthrs < 0 ? 0 : dNetIncmOthrs;
 
                 double dFTaxPc = dIncm / 100;
+                mdTaxOthr[iQtr] = dFTaxPc * dSlb1;
             }
             else
             {
