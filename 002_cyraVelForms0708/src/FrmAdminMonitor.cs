@@ -202,8 +202,8 @@ namespace cyraVel.Forms0708
 
             else
             {
-                mFilterFromDate = DateTime.MinValue.Ticks;
-                mFilterToDate =  DateTime.MaxValue.Ticks;
+                mFilterFromDate = DateTime.MaxValue.Ticks;
+                mFilterToDate =  DateTime.MinValue.Ticks;
             }
 
 
@@ -279,20 +279,24 @@ namespace cyraVel.Forms0708
             // • Files
             if (lbxFiles.SelectedItems.Count > 0)
             {
+                SessionColl fileColl = new SessionColl();
                 foreach (ListControlItem lci in lbxFiles.SelectedItems)
                 {
-                    localColl = localColl.FilterByCustId((long)lci.ListValue);
+                    fileColl.AddRange(localColl.FilterByCustId((long)lci.ListValue));
                 }
+                localColl = fileColl;
             }
 
 
             // • Users
             if (lbxUsers.SelectedItems.Count > 0)
             {                
+                SessionColl userColl = new SessionColl();
                 foreach (ListControlItem lci in lbxUsers.SelectedItems)
                 {
-                    localColl = localColl.FilterByStaffId((long)lci.ListValue);
-                }            
+                    userColl.AddRange(localColl.FilterByStaffId((long)lci.ListValue));
+                }
+                localColl = userColl;
             }
 
 
