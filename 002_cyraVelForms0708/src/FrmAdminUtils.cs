@@ -95,11 +95,14 @@ namespace cyraVel.Forms0708
             {
                 MessageBox.Show("FILE # Can Not be Empty !!\n\nPlease Assign a NEW FILE # & Continue . . .", "Empty FILE #  ??", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            else if (this.mFrmFileNo[this.tbChangeFileNoOld.Text] == null)
+            {
+                MessageBox.Show("Select a Valid FILE # & Continue . . .", "Invalid FILE # . . .", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             else
             {
-                // The client id comes from the lookup's last selection, not from the Old File #
-                // text, so the Old File # box must be the one validated most recently.
-                bool isChangeDone = this.mDataMngr.ChangeFileNo(this.mFrmFileNo.SelectedClient.Cust_Id, this.tbChangeFileNoNew.Text);
+                // The client id comes from the Old File # text, looked up in the loaded list.
+                bool isChangeDone = this.mDataMngr.ChangeFileNo(this.mFrmFileNo[this.tbChangeFileNoOld.Text].Cust_Id, this.tbChangeFileNoNew.Text);
                 if (isChangeDone)
                 {
                     MessageBox.Show("FILE # was Successfully Modified !!", "Successfully Updated !!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
