@@ -290,6 +290,7 @@ namespace cyraVel.Forms0708
                 mblPiMn_AD.Clear();
                 mblPiMn_AE.Clear();
                 mblPiMn_AF.Clear();
+                ControlsChanged = true;
             }
         }
 
@@ -449,6 +450,7 @@ namespace cyraVel.Forms0708
                 lPerC = mDicParamSlabs["03PI_44AFPc"].DblValue;
                 lList = mblPiMn_AF;
             }
+            if (lDgv == null) { return; }
             lRow = lDgv.Rows[e.RowIndex];
 
             if (lRow != null && lRow.DataBoundItem != null)
@@ -517,6 +519,7 @@ namespace cyraVel.Forms0708
             else if (tabControl.SelectedTab == tp44AE) { lDgv = dgv44AE; lHeader = " 44AE"; }
             else { lDgv = dgv44AF; lHeader = " 44AF"; }
 
+            if (e.RowIndex < 0) { return; }
             DataGridViewColumn lCol = lDgv.Columns[e.ColumnIndex];
             DataGridViewRow lRow = lDgv.Rows[e.RowIndex];
             if (lRow != null && lRow.DataBoundItem != null)
