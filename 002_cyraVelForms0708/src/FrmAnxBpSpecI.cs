@@ -244,6 +244,7 @@ namespace cyraVel.Forms0708
 
 
                     SpecInfo rSiInfo = new SpecInfo(mYear_CN);
+                    rSiInfo.AnxNotes = mAnxNotes;
                     // Both filters remove rows from mSiMain and mSiCmnExps themselves. These are
                     // the lists behind the binding lists, so ResetBindings below makes the grids
                     // drop the removed rows as well.
@@ -515,6 +516,7 @@ namespace cyraVel.Forms0708
         }
         private void CccDgvCgMain(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) { return; }
             DataGridViewColumn rDgvCol = dgvCgMain.Columns[e.ColumnIndex];
             DataGridViewRow rDgvRow = dgvCgMain.Rows[e.RowIndex];
 
@@ -604,6 +606,7 @@ namespace cyraVel.Forms0708
                 // list too.
                 mblSiMain.Clear();
                 mblSiCmnExps.Clear();
+                ControlsChanged = true;
             }
         }
 
