@@ -226,6 +226,7 @@ namespace cyraVel.Forms0708 {
           MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
       if (lDiaResult == DialogResult.Yes) {
         mblDedn.Clear();
+        ControlsChanged = true;
         tabControl.SelectedIndex = 0;
       }
     }
