@@ -437,13 +437,19 @@ namespace cyraVel.Forms0708
                 MessageBoxDefaultButton.Button2
                 ) == DialogResult.Yes)
             {
-                // Clearing through the binding lists also empties the backing lists.
+                // Clearing through the binding lists also empties the backing lists. The deemed-gain
+                // lists are rebuilt with their fixed sections and no amounts.
                 // mDgvCgMainRowCount is not reset, so later rows continue the old numbering, and
                 // the notes are left as they are.
                 mblCgMain.Clear();
                 mblCgCmnExps.Clear();
-                mblStDmdGn.Clear();
-                mblLtDmdGn.Clear();
+                mStDmdGn.Clear();
+                mStDmdGn.AddRange(Anx_Cg_Othr.ConstructGridDisplayData(new Anx_Cg_Othr[0], "04STDg", new String[] { "", "04STDg_50B", "04STDg_54", "04STDg_54B", "04STDg_54D", "04STDg_54EC", "04STDg_54ED", "04STDg_54F", "04STDg_54G", "04STDg_54GA" }));
+                mblStDmdGn.ResetBindings();
+                mLtDmdGn.Clear();
+                mLtDmdGn.AddRange(Anx_Cg_Othr.ConstructGridDisplayData(new Anx_Cg_Othr[0], "04LTDg", new String[] { "", "04LTDg_50B", "04LTDg_54", "04LTDg_54B", "04LTDg_54D", "04LTDg_54EC", "04LTDg_54ED", "04LTDg_54F", "04LTDg_54G", "04LTDg_54GA" }));
+                mblLtDmdGn.ResetBindings();
+                ControlsChanged = true;
             }
         }
 
@@ -475,8 +481,9 @@ namespace cyraVel.Forms0708
                     {
                         // The choice is made here, while a message can still be shown, and applied
                         // in CllVldtdDgvCgMain once the value is committed. Yes moves the row to
-                        // short term; No zeroes the amount. A zero or non-numeric amount leaves
-                        // the flag as it was.
+                        // short term; No zeroes the amount. A zero or non-numeric amount clears
+                        // the flag.
+                        mCellFlagDivStrpd = false;
                         if (UtilsString.IsDouble(lCellData))
                         {
                             double lNumData = Convert.ToDouble(lCellData);
@@ -839,7 +846,7 @@ namespace cyraVel.Forms0708
                 FileStream lFistream = null;
                 try
                 {
-                    lFistream = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    lFistream = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read);
                     Anx_Cg_Mn[] lImportedRows = lCsvSerializer.Deserialize(lFistream);
 
                     // This count is taken before RefineData.
