@@ -476,6 +476,8 @@ namespace cyraVel.Forms0708
                 // Clearing through the binding list also empties mCurrDP, so a later save sends an
                 // empty array.
                 mblCurrDP.Clear();
+                this.ControlsChanged = true;
+                this.btnSave.Enabled = true;
 
                 this.tabControl.SelectedIndex = 0;
             }
