@@ -648,7 +648,9 @@ namespace cyraVel.Forms0708
 			if (IsDataEntryValid())
 			{
 				mBindingForm.WriteValue(this, CurrentChild.NameItem);
-				CurrentChild.Incomes = mCurrentChildDetails.ToArray();
+				List<Anx_Misc_Prm> lIncomes = new List<Anx_Misc_Prm>();
+				UtilsGeneral.CopyArrayItemClonesToList(lIncomes, mCurrentChildDetails.ToArray());
+				CurrentChild.Incomes = lIncomes.ToArray();
 				ControlsChanged = false;
 				// The person is stored only in memory; the module still needs saving.
 				FormChanged = true;
@@ -700,6 +702,7 @@ namespace cyraVel.Forms0708
 			
 			if (lVoidChild)
 			{
+				mBindChildren.ResetBindings();
 				CurrentChild = new MinorChild();
 				cmbChildNames.SelectedIndex = -1;
 			}
@@ -814,7 +817,8 @@ namespace cyraVel.Forms0708
 				if (lResult.Equals(DialogResult.Yes))
 				{
 					try{
-						DoSave();
+						if (!DoSave())
+							e.Cancel = true;
 					} catch (Exception){
 						e.Cancel = true;
 					}
@@ -924,6 +928,7 @@ namespace cyraVel.Forms0708
 		    		// The person is linked to the loaded file only after the totals were applied
 		    		// without error.
 		    		CurrentChild.NameItem.MCust_Id = chiCustIdFilNo;
+		    		ControlsChanged = true;
 		    	}
 		    	catch (Exception _Exc)
 		    	{
