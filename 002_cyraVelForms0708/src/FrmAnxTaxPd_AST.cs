@@ -577,6 +577,7 @@ namespace cyraVel.Forms0708
 				mCurrAdvBindList.Clear();
 				mCurrSaBindList .Clear();
 				mCurrTcsBindList.Clear();
+				ControlsChanged = true;
 				// Puts back the placeholder that ValidatingDate234 and the save test treat as no
 				// date.
 				tbChln_Dt_Str.Text = "dd/mm/yyyy";
@@ -700,7 +701,7 @@ namespace cyraVel.Forms0708
 				{
 					// FileMode.Open throws if the file is missing. HandleException reports that,
 					// and the finally block closes any stream that was opened.
-					lFS = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+					lFS = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read);
 					// The count shown is taken before RefineData, so it includes rows that are
 					// later dropped.
 					Anx_Tax_Pd_Ast[] lImports = Anx_TPA_Csv_Tcs.AllData(lSz.Deserialize(lFS));
@@ -756,7 +757,7 @@ namespace cyraVel.Forms0708
 				FileStream lFS = null;
 				try
 				{
-					lFS = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+					lFS = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read);
 					Anx_Tax_Pd_Ast[] lImports = Anx_TPA_Csv_Tds.AllData(lSz.Deserialize(lFS));
 					MessageBox.Show("FOUND Entries : " + lImports.Length,
 													"Imported Entries . . .",
@@ -1035,6 +1036,7 @@ namespace cyraVel.Forms0708
             this.dgvTds.Size = new System.Drawing.Size(743, 290);
             this.dgvTds.TabIndex = 15;
             this.dgvTds.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.UsrDeletgRowDgv);
+            this.dgvTds.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.CllVlgDgvTds);
             this.dgvTds.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DataErrDgv);
             // 
             // lblTds
@@ -1725,6 +1727,7 @@ namespace cyraVel.Forms0708
             this.dgvTcs.Size = new System.Drawing.Size(751, 227);
             this.dgvTcs.TabIndex = 13;
             this.dgvTcs.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.UsrDeletgRowDgv);
+            this.dgvTcs.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.CllVlgDgvTcs);
             this.dgvTcs.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DataErrDgv);
             // 
             // lblTcs
