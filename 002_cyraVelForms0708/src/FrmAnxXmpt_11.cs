@@ -247,7 +247,8 @@ namespace cyraVel.Forms0708
 		private void ClickBtnClear(object sender, EventArgs e)
 		{
 			npcXI_11.ClearParamAmounts(mParams);
-			npcXI_DmdI.ClearParamAmounts(mParams);
+			npcXI_DmdI.ClearParamAmounts(MasterParams.Instance["074", 6]);
+			ControlsChangedHandler(sender, e);
 		}
 
 		private void FrmClosing(object sender, FormClosingEventArgs e)
