@@ -283,7 +283,7 @@ namespace cyraVel.Forms0708
 			Stream lInputStream = null;
 			try
 			{
-				lInputStream = new FileStream(this.fbdCsvFiles.SelectedPath + Path.DirectorySeparatorChar + pFilename, FileMode.Open);
+				lInputStream = new FileStream(this.fbdCsvFiles.SelectedPath + Path.DirectorySeparatorChar + pFilename, FileMode.Open, FileAccess.Read);
 
 				CsvSerializer<T> lCsvSerializer = new CsvSerializer<T>();
 				lCsvSerializer.Separator = "|";
