@@ -167,7 +167,7 @@ namespace cyraVel.Forms0708
 			
 			btnSave.Enabled = true;
 			// The grid stays disabled while edits are pending, so the user cannot move to another
-			// row. Cancel turns it back on.
+			// row. Cancel or a successful save turns it back on.
 			dgvGroupsList.Enabled = false;
 		}
 
@@ -271,6 +271,7 @@ namespace cyraVel.Forms0708
 
 						ControlsChanged = false;
 						btnSave.Enabled = false;
+						dgvGroupsList.Enabled = true;
 						
 						RetrieveData();
 					}
@@ -280,6 +281,8 @@ namespace cyraVel.Forms0708
 						mClientInterface.HandleException(except);
 					}
 				}
+				else
+					result = false;
 			}
 		
 			return result;
@@ -327,8 +330,8 @@ namespace cyraVel.Forms0708
 				
 				if(result.Equals(DialogResult.Yes))
 				{
-					// The close goes ahead only when DoSave returns true. An exception during the
-					// save keeps the form open.
+					// The close goes ahead only when DoSave returns true. A failed check or an
+					// exception during the save keeps the form open.
 					e.Cancel = ! DoSave();
 				}
 				else 
@@ -340,7 +343,7 @@ namespace cyraVel.Forms0708
 		
 		private void sltdTabControl(object sender, TabControlEventArgs e)
 		{
-			if(e.TabPage == tpCategory)
+			if(e.TabPage == tpCategory && CurrentGroup != null)
 			{
 				// A group with Grp_Id -1 is treated as not yet saved and cannot have clients
 				// assigned.
