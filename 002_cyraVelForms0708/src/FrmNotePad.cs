@@ -11,6 +11,7 @@ namespace cyraVel.Forms0708
         private System.Windows.Forms.Label lblEsc;
         private System.Windows.Forms.TextBox tbSPad;
         private static FrmNotePad mSPad;
+        private bool mReadFailed;
 
         protected override void Dispose(bool disposing)
         {
@@ -102,6 +103,7 @@ namespace cyraVel.Forms0708
 
         private void FormLoad(Object sender, EventArgs e)
         {
+            mReadFailed = false;
             try 
             {
                 // Any failure here, such as no SPad.Txt in the application folder yet, is
@@ -112,11 +114,12 @@ namespace cyraVel.Forms0708
                 spadFile.Close();
                 tbSPad.Select(tbSPad.Text.Length, 0);   // reset cursor at end                    
             }            
-            catch {}    // do nothing or suppress it
+            catch { mReadFailed = File.Exists(Common.Constants.PathAppHome + "\\SPad.Txt"); }
         }
 
         private void WriteFile()
         {
+            if (mReadFailed) return;
             try 
             {
                 StreamWriter spadFile = new StreamWriter (new FileStream
@@ -124,7 +127,7 @@ namespace cyraVel.Forms0708
                 spadFile.Write(tbSPad.Text);
                 spadFile.Close();
             }
-            catch {}    // do nothing or suppress it
+            catch { throw; }    // reported to the user by the caller
         }
 
         /// <summary>
@@ -133,7 +136,16 @@ namespace cyraVel.Forms0708
         /// </summary>
         private void FrmClosing(Object sender, FormClosingEventArgs e)
         {
-            WriteFile();
+            try
+            {
+                WriteFile();
+            }
+            catch (Exception ex)
+            {
+                e.Cancel = MessageBox.Show(this, "The notes could not be saved: " + ex.Message
+                    + "\r\n\r\nClose anyway and lose the changes?", Text, MessageBoxButtons.YesNo,
+                    MessageBoxIcon.Warning) == DialogResult.No;
+            }
         }
     }
 }
