@@ -120,7 +120,7 @@ namespace cyraVel.Forms0708 {
       if (CurrentPremise != null && ControlsChanged) {
         mFormSTxMst.WriteValue(this, CurrentPremise);
 
-        if (!mPremiseColl.Contains(CurrentPremise))
+        if (!mPremiseColl.Contains(CurrentPremise) && !mDeletedPremises.Contains(CurrentPremise))
           mPremiseColl.Add(CurrentPremise);
 
         mFormSTxMst.RemoveControlsChangedEvent(this, ControlsChangedHandler);
@@ -777,6 +777,7 @@ namespace cyraVel.Forms0708 {
       StartPosition = FormStartPosition.CenterScreen;
       Text = " Master Details For Service Tax";
       Shown += ShownFrmStMst;
+      FormClosing += FrmClosing;
       tpMstSTxDtls.ResumeLayout(false);
       tpMstSTxDtls.PerformLayout();
       tabControl.ResumeLayout(false);
