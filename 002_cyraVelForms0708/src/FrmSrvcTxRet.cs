@@ -533,6 +533,7 @@ namespace cyraVel.Forms0708 {
             }// try
             catch (Exception e) {
                this.mClientInterface.HandleException(e);
+               result = false;
             }// try-catch
          }// if(lValid)
          else {
@@ -577,10 +578,10 @@ namespace cyraVel.Forms0708 {
          // Rows without a bound item are skipped.
          if (lSndr != null && lSndr.DataBoundItem != null) {
             SrvcTax_Ret_Othr lRetOthr = (SrvcTax_Ret_Othr)lSndr.DataBoundItem;
-            // Recalculation runs for every column except the four listed. Example: R_Amt1 100000 +
+            // Recalculation runs for every column except the three listed. Example: R_Amt1 100000 +
             // R_Amt2 20000 + R_Amt3 0 − (R_Amt4..7 totalling 10000) = taxable value R_Amt8 of
             // 110000.
-            if (lClmn != dgvc3F1_R_Amt8 && lClmn != dgvc3F1_R_Amt15 && lClmn != dgvc3F1_R_Amt16 && lClmn != dgvc3F1_R_Amt17) {
+            if (lClmn != dgvc3F1_R_Amt8 && lClmn != dgvc3F1_R_Amt16 && lClmn != dgvc3F1_R_Amt17) {
                lRetOthr.R_Amt8 = (lRetOthr.R_Amt1 + lRetOthr.R_Amt2 + lRetOthr.R_Amt3 - (lRetOthr.R_Amt4 + lRetOthr.R_Amt5 + lRetOthr.R_Amt6 + lRetOthr.R_Amt7));
                // R_Amt9..12 are values taxed at 5, 8, 10 and 12 percent. R_Amt15 is the value
                // taxed at the R_Amt13 rate. Example: R_Amt12 110000 gives 13200; R_Amt15 1000 at
