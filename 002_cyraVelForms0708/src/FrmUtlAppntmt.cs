@@ -509,14 +509,14 @@ namespace cyraVel.Forms0708
 					Misc_Appntmnt lAppntmnt = (Misc_Appntmnt)lDgvRow.DataBoundItem;
 					// The dialog opens with the typed code upper-cased. If nothing is chosen, the
 					// row keeps what was typed and its Cust_Id is unchanged.
-					this.mFrmFileNoList.ShowDialog( lAppntmnt.Cust_Cd.ToUpper() );
+					this.mFrmFileNoList.ShowDialog( ( lAppntmnt.Cust_Cd ?? String.Empty ).ToUpper() );
 					if( this.mFrmFileNoList.SelectedClient != null )
 					{
 						lAppntmnt.Cust_Id = this.mFrmFileNoList.SelectedClient.Cust_Id;
 						lAppntmnt.Cust_Cd = this.mFrmFileNoList.SelectedClient.Cust_Cd;
 						lAppntmnt.Cust_Nm = this.mFrmFileNoList.SelectedClient.Cust_Nm;
 					}
-					this.mblAppData.ResetBindings();
+					this.dgvAppntmnt.InvalidateRow( RowIdx );
 				}
 			}
 		}
