@@ -124,11 +124,11 @@ namespace cyraVel.Forms0708 {
 						mMisc_Library.Book_Cd = mMisc_Library.Book_Cd.ToUpper();
 					// The value was written straight into the item, so the grid is refreshed to
 					// show the upper-cased text.
-					mblLibrry.ResetBindings();
+					dgvLibrry.InvalidateCell(e.ColumnIndex, e.RowIndex);
 				} else if (mDataGridViewColumn == dgvcCategory) {
 					if (mMisc_Library.Category != null)
 						mMisc_Library.Category = mMisc_Library.Category.ToUpper();
-					mblLibrry.ResetBindings();
+					dgvLibrry.InvalidateCell(e.ColumnIndex, e.RowIndex);
 				}
 			}
 		}
