@@ -13,7 +13,7 @@ namespace cyraVel.Library
     /// PCtr), and Cust_Id references Mst_Cly_Off with cascade on update and delete.
     /// </summary>
     [Serializable]
-    [MysqlTable(typeof(cs0607), DatabaseEngine.INNODB)]
+    [MysqlTable(typeof(cs0607), DatabaseEngine.InnoDB)]
     public class Anx_Ptnr_Benf_Mn
     {
         /// <summary>
