@@ -189,10 +189,16 @@ namespace cyraVel.Library
         {
           FileInfo lTempDownloadFileInfo = new FileInfo(Constants.PathRepoTemp + Path.DirectorySeparatorChar + "temp_" + filename);
           FileStream lOutAttchFs = new FileStream(lTempDownloadFileInfo.FullName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-          byte[] lFileData = RemoteServer.GetFileFromServer(filename);
-          lOutAttchFs.Write(lFileData, 0, lFileData.Length);
-          lOutAttchFs.Flush();
-          lOutAttchFs.Close();
+          try
+          {
+            byte[] lFileData = RemoteServer.GetFileFromServer(filename);
+            lOutAttchFs.Write(lFileData, 0, lFileData.Length);
+            lOutAttchFs.Flush();
+          }
+          finally
+          {
+            lOutAttchFs.Close();
+          }
           // FileInfo caches Length and Exists, so it is refreshed after writing for callers to see
           // the new file.
           lTempDownloadFileInfo.Refresh();
@@ -1267,10 +1273,16 @@ namespace cyraVel.Library
             public void Backup(string lLocalFile)
             {
                 FileStream fs = new FileStream(lLocalFile, FileMode.Create);
-                byte[] bytes = RemoteServer.Backup(new BackupOptions());
-                fs.Write(bytes, 0, bytes.Length);
-                fs.Flush();
-                fs.Close();
+                try
+                {
+                    byte[] bytes = RemoteServer.Backup(new BackupOptions());
+                    fs.Write(bytes, 0, bytes.Length);
+                    fs.Flush();
+                }
+                finally
+                {
+                    fs.Close();
+                }
             }
             public void KillMySessions()
             {
