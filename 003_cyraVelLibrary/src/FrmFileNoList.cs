@@ -99,6 +99,8 @@ namespace cyraVel.Library {
 					}
 					if (lPass) {
 						mClientInterface.CurrentClient = value;
+					} else {
+						mSelectedClient = null;
 					}
 				}
 			}
