@@ -362,7 +362,7 @@ namespace cyraVel.Library
 			int 	pRet_Fynlsd_YN,
 			string 	pRVak)
 	{
-		mCust_Id 	=pCust_Id			;
+		Cust_Id 	=pCust_Id			;
 		mCust_Cd 	=pCust_Cd			;
 		mRespact 	=pRespact			;
 		mCust_Nm 	=pCust_Nm			;
