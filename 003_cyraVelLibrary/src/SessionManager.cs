@@ -69,6 +69,8 @@ namespace cyraVel.Library
         public void KillExtraUserSessions(long pSsnKey)
         {
             LoginInfo pSsn = this[pSsnKey];
+            if (pSsn == null)
+                return;
             // Iterates a snapshot because each kill removes from this list. Enumerating the live
             // list while removing would throw InvalidOperationException.
             foreach (LoginInfo pInfo in this.ToArray())
@@ -200,7 +202,10 @@ namespace cyraVel.Library
         /// </summary>
         public void RecordUserAction(long sessionKey, string action)
         {
-            this.RecordUserAction(this[sessionKey], action, false, true);
+            LoginInfo lSession = this[sessionKey];
+            if (lSession == null)
+                throw new InvalidSessionException();
+            this.RecordUserAction(lSession, action, false, true);
         }
         /// <summary>
         /// Always logged with update false. The record carries the previous LastCommand as its
@@ -208,7 +213,10 @@ namespace cyraVel.Library
         /// </summary>
         public void RecordUserAction(long sessionKey, string action, bool force)
         {
-            this.RecordUserAction(this[sessionKey], action, force, false);
+            LoginInfo lSession = this[sessionKey];
+            if (lSession == null)
+                throw new InvalidSessionException();
+            this.RecordUserAction(lSession, action, force, false);
         }
         /// <summary>
         /// us must not be null. Records the action through the remote server and, when update is
