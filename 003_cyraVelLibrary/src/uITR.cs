@@ -246,7 +246,7 @@ namespace cyraVel.Library
                 dTot[4] += isSnglSelfOcc ? 0d : lHp.Annual_Val_30;
                 // Interest always goes into slot 5, even for a single self occupied property.
                 dTot[5] += dIntBC;
-                dTot[6] += isSnglSelfOcc ? dIntBC : dBal;
+                dTot[6] += isSnglSelfOcc ? -dIntBC : dBal;
                 dTot[7] += lHp.Hp_Arr_25A;
                 dTot[8] += lHp.Hp_Arr_25B;
             }
