@@ -36,6 +36,7 @@ namespace ixdeVo.Reports
 		public RoAccSmry(iFaClientInterface pFaClient, Mst_Cly_Off pClientInfo, bool pDisplayReport, FaClyAccInfo pCurr, FaClyAccInfo pNext)
 			: base( pClientInfo, eModules.FAAccReports, pDisplayReport )
 		{
+			mFaClient = pFaClient;
 			mCurrAccInfo = pCurr;
 			mNextAccInfo = pNext;
 		} 
