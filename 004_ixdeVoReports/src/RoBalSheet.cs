@@ -34,7 +34,7 @@ namespace ixdeVo.Reports
 
         public RoBalSheet(iFaClientInterface pFaClient, Mst_Cly_Off pClientInfo, bool pDisplayReport) :
             base(pClientInfo, eModules.FaClyBalSheet, pDisplayReport)
-        { }
+        { mFaClient = pFaClient; }
 
         public iFaClientInterface FaClient
         {
