@@ -42,6 +42,7 @@ namespace ixdeVo.Reports
         public RoCostCntrSmry (iFaClientInterface pFaClient, Mst_Cly_Off pClientInfo, bool pDisplayReport, FaClyAccInfo pCurr, FaClyAccInfo pNext) :
                 base (pClientInfo, eModules.FaClyCostCntrSummary, pDisplayReport)
         {
+            mFaClient = pFaClient;
             mCurrAccInfo  = pCurr;
             mNextAccInfo = pNext;
         }
