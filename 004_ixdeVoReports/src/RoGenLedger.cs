@@ -49,6 +49,7 @@ namespace ixdeVo.Reports
                 FaClyAccInfo pNextAccInfo) :
             base(pClientInfo, eModules.FaClyGenLedger, pDisplayReport)
         {
+            mFaClient = pFaClient;
             mCurrAccInfo  = pCurrAccInfo;
             mNextAccInfo = pNextAccInfo;
             // Copies the caller's user parameters into the base-class list. upInfo must not be
