@@ -32,6 +32,7 @@ namespace ixdeVo.Reports
         public RoProfitLoss(iFaClientInterface pFaClient, Mst_Cly_Off pClientInfo, cyraVel.Library.UserParamInfo upInfo, bool pDisplayReport, FaClyAccInfo pCurrAccInfo, FaClyAccInfo pNextAccInfo)
             : base(pClientInfo, cyraVel.Common.eModules.pl, pDisplayReport)
         {
+            mFaClient = pFaClient;
             mCurrAccInfo = pCurrAccInfo;
             mNextAccInfo = pNextAccInfo;
 
