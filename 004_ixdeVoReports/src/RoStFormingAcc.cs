@@ -40,6 +40,7 @@ namespace ixdeVo.Reports
                            )
          : base(pClientInfo, eModules.MACC, pDisplayReport)
       {
+         mFaClient = pFaClient;
          mCurrAccInfo = pCurrAccInfo;
          mNextAccInfo = pNextAccInfo;
 
