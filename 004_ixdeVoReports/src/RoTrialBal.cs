@@ -67,7 +67,7 @@ namespace ixdeVo.Reports
             get 
             {
                 // For the next year the stored start is ignored, but the setter still keeps it, so
-                // it returns when TB_Year changes back. DateTo has no such override.
+                // it returns when TB_Year changes back. DateTo applies the same override.
                 if ( TB_Year == eYear.Next )
                 {
                     return UtilsDate.NextFinStart ;
@@ -94,7 +94,17 @@ namespace ixdeVo.Reports
         
         public DateTime  DateTo
         {
-            get {return mDateTo ; }
+            get 
+            {
+                if ( TB_Year == eYear.Next )
+                {
+                    return UtilsDate.NextFinEnd ;
+                }
+                else
+                {
+                    return mDateTo ;
+                }
+            }
             set {mDateTo = value; }
         }
 
