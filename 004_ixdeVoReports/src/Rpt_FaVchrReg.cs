@@ -33,6 +33,7 @@ namespace ixdeVo.Reports
 		public RoVchrReg( iFaClientInterface pFaClient, Mst_Cly_Off pClientInfo, bool pDisplayReport, FaClyAccInfo pCurr, FaClyAccInfo pNext )
 			: base( pClientInfo, eModules.FAReports, pDisplayReport ) 
 		{
+			mFaClient = pFaClient;
 		} 
 		#endregion CONSTRUCTORS & DESTRUCTOR
 
