@@ -753,13 +753,13 @@ namespace ixdeVo.Reports.old {
 
             if( !strInputDate.Equals( "dd/mm/yyyy" ) ) {
 
-                // The format check runs first. DateTime.Parse below is reached only when this
+                // The format check runs first. The date is read below only when this
                 // check leaves e.Cancel false.
                 UtilsDate.ValidatingDate( sender, e );
 
                 if( !e.Cancel ) {
 
-                    DateTime dInput = DateTime.Parse( strInputDate );
+                    var dInput = strInputDate.StringToDate();
 
                     // Both ends are inclusive, so 1 April and 31 March are accepted.
                     if( dInput < dFrom || dInput > dTo ) {
@@ -989,6 +989,7 @@ namespace ixdeVo.Reports.old {
             this.tbVR_DtFrom_Str.Size = new System.Drawing.Size( 88, 21 );
             this.tbVR_DtFrom_Str.TabIndex = 81;
             this.tbVR_DtFrom_Str.Text = "dd/mm/yyyy";
+            this.tbVR_DtFrom_Str.Validating += new System.ComponentModel.CancelEventHandler( this.VldtngDate_VR );
             // 
             // cbxTB_GrpHdg
             // 
@@ -1560,6 +1561,7 @@ namespace ixdeVo.Reports.old {
             this.tbVR_DtTo_Str.Size = new System.Drawing.Size( 88, 21 );
             this.tbVR_DtTo_Str.TabIndex = 82;
             this.tbVR_DtTo_Str.Text = "dd/mm/yyyy";
+            this.tbVR_DtTo_Str.Validating += new System.ComponentModel.CancelEventHandler( this.VldtngDate_VR );
             // 
             // lblVR_DtTo_Str
             // 
