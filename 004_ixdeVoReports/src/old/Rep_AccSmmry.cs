@@ -126,8 +126,8 @@ namespace ixdeVo.Reports.old
                         case (int)FaHelper.eGroupCategory.Deposits:
                         case (int)FaHelper.eGroupCategory.Loans_Liabilities:
                         case (int)FaHelper.eGroupCategory.Revenues:
-                            sAdd = (aMstr.ClosingBalance > 0 ? "To " : "By ") + sAdd;
-                            it = (aMstr.ClosingBalance > 0 ? iTblCr : iTblDr);
+                            sAdd = (aMstr.Opng_Bal > 0 ? "To " : "By ") + sAdd;
+                            it = (aMstr.Opng_Bal > 0 ? iTblCr : iTblDr);
                             // Splits the opening balance onto the side where it belongs for the
                             // category, so it seeds the matching running total. For example, an
                             // opening balance of -500 here gives mdFnlCrTot 500 and mdFnlDrTot 0.
@@ -135,8 +135,8 @@ namespace ixdeVo.Reports.old
                             mdFnlDrTot = aMstr.Opng_Bal > 0 ? aMstr.Opng_Bal : 0;
                             break;
                         default:
-                            sAdd = (aMstr.ClosingBalance > 0 ? "To " : "By ") + sAdd;
-                            it = (aMstr.ClosingBalance > 0 ? iTblDr : iTblCr);
+                            sAdd = (aMstr.Opng_Bal > 0 ? "To " : "By ") + sAdd;
+                            it = (aMstr.Opng_Bal > 0 ? iTblDr : iTblCr);
                             mdFnlCrTot = aMstr.Opng_Bal > 0 ? aMstr.Opng_Bal : 0;
                             mdFnlDrTot = aMstr.Opng_Bal > 0 ? 0 : Math.Abs(aMstr.Opng_Bal);
                             break;
