@@ -122,7 +122,7 @@ namespace ixdeVo.Reports.old
         internal bool AdjProfitLossInCapital(double pdShareCur, double pdSharePrv, double dClsgCur, double dClsgPrv, ref iTable iTblLoss, ref iTable iTblLiab, string sGNme, string sANme, bool bGrpHdrCurrAdded)
         {
             double dCurAmt = -pdShareCur;
-            double dPrvAmt = 0.0;
+            double dPrvAmt = -pdSharePrv;
             double dPrvShown = 0.0;
             bool bLiabHdrAdded = bGrpHdrCurrAdded;
             // The loss table has one heading for all its rows, so any existing row means that
@@ -732,6 +732,8 @@ namespace ixdeVo.Reports.old
             double dSharePrv = 0.0;
             double dLossCur = 0.0;
             double dLossPrv = 0.0;
+            double dGrpLossCur = 0.0;
+            double dGrpLossPrv = 0.0;
             iTblLiab = iTaxRLogic.ConstructDefinedTable(base.report, 65, widths, horizAligns);
             iTblAsst = iTaxRLogic.ConstructDefinedTable(base.report, 65, widths, horizAligns);
             FaHelper faHelper = this.mRepOptions.FaHelper;
@@ -751,6 +753,8 @@ namespace ixdeVo.Reports.old
                         sAccName = "";
                         dGrpCur = 0.0;
                         dGrpPrv = 0.0;
+                        dGrpLossCur = 0.0;
+                        dGrpLossPrv = 0.0;
                         foreach (Fa_Cly_Acc acc in group.FaClyAccColl)
                         {
                             if (!this.mbIsCompany && acc.Acc_Type.Equals(1))
@@ -765,13 +769,18 @@ namespace ixdeVo.Reports.old
                                 // group sum.
                                 dGrpCur += (dShareCur > 0.0) ? -dShareCur : 0.0;
                                 dGrpPrv += (dSharePrv > 0.0) ? -dSharePrv : 0.0;
+                                dGrpLossCur += (dShareCur < 0.0) ? -dShareCur : 0.0;
+                                dGrpLossPrv += (dSharePrv < 0.0) ? -dSharePrv : 0.0;
                             }
                             else if (this.mbIsCompany && acc.Acc_Type.Equals(0xb))
                             {
+                                bHasShare = true;
                                 dShareCur = this.mRepOptions.FaHelper.CurrYrProfit;
                                 dSharePrv = this.mRepOptions.FaHelper.PrevYrProfit;
                                 dGrpCur += (dShareCur > 0.0) ? -dShareCur : 0.0;
                                 dGrpPrv += (dSharePrv > 0.0) ? -dSharePrv : 0.0;
+                                dGrpLossCur += (dShareCur < 0.0) ? -dShareCur : 0.0;
+                                dGrpLossPrv += (dSharePrv < 0.0) ? -dSharePrv : 0.0;
                             }
                             if (iCatNo == 1)
                             {
@@ -804,17 +813,17 @@ namespace ixdeVo.Reports.old
                             {
                                 bHasShare = false;
                                 // A negative share moves to the asset side instead. A share of
-                                // -12,000 sets dLossCur to 12,000 and adds 12,000 to the asset
+                                // -12,000 adds 12,000 to dLossCur and to the asset
                                 // total, and it is printed later as its own row.
-                                if (dShareCur < 0.0)
+                                if (dGrpLossCur > 0.0)
                                 {
-                                    dLossCur = Math.Abs(dShareCur);
-                                    this.mdTotAsstC += Math.Abs(dShareCur);
+                                    dLossCur += dGrpLossCur;
+                                    this.mdTotAsstC += dGrpLossCur;
                                 }
-                                if (dSharePrv < 0.0)
+                                if (dGrpLossPrv > 0.0)
                                 {
-                                    dLossPrv = Math.Abs(dSharePrv);
-                                    this.mdTotAsstP += Math.Abs(dSharePrv);
+                                    dLossPrv += dGrpLossPrv;
+                                    this.mdTotAsstP += dGrpLossPrv;
                                 }
                             }
                             this.mdTotLiabC += dGrpCur;
