@@ -153,7 +153,7 @@ namespace ixdeVo.Reports.old
                 string sET, sIT;
                 // When a further section follows, this result is only carried down. Otherwise it
                 // is the final transfer to capital.
-                if (iTblExp3.Rows.Count > 0 || iTblInc3.Rows.Count > 0) { sET = "Profit C/d"; sIT = "Profit C/d"; }
+                if (iTblExp3.Rows.Count > 0 || iTblInc3.Rows.Count > 0) { sET = "Profit C/d"; sIT = "Loss C/d"; }
                 else { sET = "NET PROFIT TRANSFERRED TO CAPITAL A/c"; sIT = "NET LOSS TRANSFERRED TO CAPITAL A/c"; }
                 rsC = Totals(true, totsPls, sET, sIT, iTblFnl);
             }
@@ -226,7 +226,7 @@ namespace ixdeVo.Reports.old
             }
             if (iTblExp2.Rows.Count > 0 || iTblInc2.Rows.Count > 0)
             {
-                // Both years' results are brought forward in one row. Index 0 holds the current
+                // Profits and losses are brought forward in separate rows. Index 0 holds the current
                 // year and index 1 the prior year.
                 if (rsC[0] > 0 || rsC[1] > 0)
                 {
@@ -238,19 +238,19 @@ namespace ixdeVo.Reports.old
                     totsPls[1] += rsC[0] > 0 ? rsC[0] : 0;
                     totsPls[3] += rsC[1] > 0 ? rsC[1] : 0;
                 }
-                else if (rsC[0] < 0 || rsC[1] < 0)
+                if (rsC[0] < 0 || rsC[1] < 0)
                 {
                     iTblFnl.NewRow();
                     rValues = new string[] { "", "Gross Loss B/f", "", "", "", "" };
-                    rValues[0] = rsC[1] < 0 ? rsC[1].Num2Pic() : "";
-                    rValues[2] = rsC[0] < 0 ? rsC[0].Num2Pic() : "";
+                    rValues[0] = rsC[1] < 0 ? System.Math.Abs(rsC[1]).Num2Pic() : "";
+                    rValues[2] = rsC[0] < 0 ? System.Math.Abs(rsC[0]).Num2Pic() : "";
                     rr = AddRowToTable(rValues, iTblFnl);
                     totsPls[0] += rsC[0] < 0 ? System.Math.Abs(rsC[0]) : 0;
                     totsPls[2] += rsC[1] < 0 ? System.Math.Abs(rsC[1]) : 0;
                 }
                 Add2FnlTbl(iTblExp2, iTblInc2, iTblFnl, 1, 4, true);
                 string sET, sIT;
-                if (iTblExp3.Rows.Count > 0 || iTblInc3.Rows.Count > 0) { sET = "Profit C/d"; sIT = "Profit C/d"; }
+                if (iTblExp3.Rows.Count > 0 || iTblInc3.Rows.Count > 0) { sET = "Profit C/d"; sIT = "Loss C/d"; }
                 else { sET = "NET PROFIT TRANSFERRED TO CAPITAL A/c"; sIT = "NET LOSS TRANSFERRED TO CAPITAL A/c"; }
                 rsC = Totals(false, totsPls, sET, sIT, iTblFnl);
             }
@@ -265,12 +265,12 @@ namespace ixdeVo.Reports.old
                     totsCap[1] += rsC[0] > 0 ? rsC[0] : 0;
                     totsCap[3] += rsC[1] > 0 ? rsC[1] : 0;
                 }
-                else if (rsC[0] < 0 || rsC[1] < 0)
+                if (rsC[0] < 0 || rsC[1] < 0)
                 {
                     iTblFnl.NewRow();
                     rValues = new string[] { "", "Loss B/f", "", "", "", "" };
-                    rValues[0] = rsC[1] < 0 ? rsC[1].Num2Pic() : "";
-                    rValues[2] = rsC[0] < 0 ? rsC[0].Num2Pic() : "";
+                    rValues[0] = rsC[1] < 0 ? System.Math.Abs(rsC[1]).Num2Pic() : "";
+                    rValues[2] = rsC[0] < 0 ? System.Math.Abs(rsC[0]).Num2Pic() : "";
                     rr = AddRowToTable(rValues, iTblFnl);
                     totsCap[0] += rsC[0] < 0 ? System.Math.Abs(rsC[0]) : 0;
                     totsCap[2] += rsC[1] < 0 ? System.Math.Abs(rsC[1]) : 0;
