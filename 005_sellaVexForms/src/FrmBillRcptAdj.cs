@@ -633,7 +633,14 @@ namespace sellaVex.Forms
                 // screen.
                 if (lRspnc.Equals(DialogResult.Yes))
                 {
-                    DoSave();
+                    if (!DoSave())
+                    {
+                        return;
+                    }
+                }
+                else
+                {
+                    ControlsChanged = false;
                 }
             
                 RefreshData();
