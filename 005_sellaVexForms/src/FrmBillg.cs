@@ -315,7 +315,12 @@ namespace sellaVex.Forms
         private void ValidatingDate(object sender, System.ComponentModel.CancelEventArgs e)
         {
 
-            int selctdYear = int.Parse(tbBl_Fin_Yr.Text);
+            int selctdYear;
+            if (!int.TryParse(tbBl_Fin_Yr.Text, out selctdYear))
+            {
+                UtilsDate.ValidatingDate(sender, e);
+                return;
+            }
             DateTime dtAnxFYrStrt_Dt = new DateTime(selctdYear, 4, 1);
             DateTime dtAnxFYrEnd_Dt = new DateTime(selctdYear + 1, 3, 31);
 
@@ -476,9 +481,9 @@ namespace sellaVex.Forms
             {
                 result = false; ctlToFocus = tbBl_Dt_Str; msg.Append(Messages.Byl_InvalidBylDate); msg.Append("\n\n");
             }
-            else
+            else if (int.TryParse(tbBl_Fin_Yr.Text, out anxYr))
             {
-                int lYear = int.Parse(tbBl_Fin_Yr.Text);
+                int lYear = anxYr;
                 DateTime dtFrom = new DateTime(lYear, 4, 1);
                 DateTime dtTo = new DateTime(lYear + 1, 3, 31);
                 DateTime dtActual = DateTime.Parse(tbBl_Dt_Str.Text);
@@ -622,7 +627,7 @@ namespace sellaVex.Forms
                     RetrieveData();
                 }
             }
-            return rValue;
+            return rslt && rValue;
         }
         private void ClickBtnNew(object sender, System.EventArgs e) { NewBill(this.mParticList); }
         private void NewBill(Mst_Byl_Partic[] pParticList)
@@ -647,6 +652,7 @@ namespace sellaVex.Forms
         }
         private void DblClckDgvBlMn(object sender, System.EventArgs e)
         {
+            if (this.dgvBillMains.CurrentRow == null) return;
             Bill_Mn lBill = (Bill_Mn)this.dgvBillMains.CurrentRow.DataBoundItem;
             // Stored lines are merged with the master particulars so the grid shows the same rows
             // as for a new bill.
