@@ -278,8 +278,8 @@ namespace sellaVex.Forms
       Close();
     }
     /// <summary>
-    /// Nothing is saved unless a control changed. Returns false only when the save throws, and
-    /// FrmClosing uses that to cancel closing.
+    /// Nothing is saved unless a control changed. Returns false when validation fails or the save
+    /// throws, and FrmClosing uses that to cancel closing.
     /// </summary>
     bool DoSave()
     {
@@ -288,7 +288,8 @@ namespace sellaVex.Forms
       {
         try
         {
-          if (ValidateForm())
+          pRetFlag = ValidateForm();
+          if (pRetFlag)
           {
             // An unknown or blank file number stores Cust_Id 0.
             Mst_Cly_Off pmstClient = this.mFrmFileNoList[this.tbCust_Cd.Text];
