@@ -282,13 +282,14 @@ namespace sellaVex.Forms
 
         private void VldtngDate(Object sender, CancelEventArgs e)
         {
-            // Parsed before any check, so tbRFin_Yr must hold a whole number when the date is
-            // validated.
-            int lFinYear = int.Parse(this.tbRFin_Yr.Text);
+            // When tbRFin_Yr does not hold a usable year, only the date format is checked.
+            int lFinYear;
+            bool lHasYear = int.TryParse(this.tbRFin_Yr.Text, out lFinYear)
+                    && lFinYear >= DateTime.MinValue.Year && lFinYear < DateTime.MaxValue.Year;
             // The financial year runs from 1 April to 31 March of the next calendar year. For
             // example, 2023 allows 01/04/2023 to 31/03/2024, both days included.
-            DateTime lDateFrom = new DateTime(lFinYear, 4, 1);
-            DateTime lDateTo = new DateTime(lFinYear + 1, 3, 31);
+            DateTime lDateFrom = lHasYear ? new DateTime(lFinYear, 4, 1) : DateTime.MinValue;
+            DateTime lDateTo = lHasYear ? new DateTime(lFinYear + 1, 3, 31) : DateTime.MaxValue;
             UtilsDate.ValidatingDate(sender, e);
             if (e.Cancel == false)
             {
@@ -539,8 +540,8 @@ namespace sellaVex.Forms
 
         private bool DoSave()
         {
-            bool lIsSaveSuccessful = true;
-            if (IsDataEntryValid() == true)
+            bool lIsSaveSuccessful = IsDataEntryValid();
+            if (lIsSaveSuccessful)
             {
                 // do save
                 try
@@ -599,6 +600,10 @@ namespace sellaVex.Forms
 
         private void DblClckDgvRcptMn(Object sender, EventArgs e)
         {
+            if (dgvRcptMains.CurrentRow == null)
+            {
+                return;
+            }
             sellaVex.Library.Rcpt_Mn lBillMn = (sellaVex.Library.Rcpt_Mn)dgvRcptMains.CurrentRow.DataBoundItem;
             // Fills the file number on the listed receipt itself. An unknown customer gets an
             // empty code and Cust_Id -1.
