@@ -398,7 +398,7 @@ namespace ixdeVo.Reports
 		public RoVchrReg(ixdeVo.Library.iFaClientInterface pFaClient, cyraVel.Library.Mst_Cly_Off pClientInfo, bool pDisplayReport,
 			ixdeVo.Library.FaClyAccInfo pCurr, ixdeVo.Library.FaClyAccInfo pNext)
 			: base(pClientInfo, cyraVel.Common.eModules.FaVR, pDisplayReport)
-		{ }
+		{ this.mFaClient = pFaClient; }
 		#endregion
 
 		#region Properties
@@ -523,7 +523,7 @@ namespace ixdeVo.Reports
 		#region Constructor
 		public RoTrialBal(ixdeVo.Library.iFaClientInterface pFaClient, cyraVel.Library.Mst_Cly_Off pClientInfo, bool pDisplayReport)
 			: base(pClientInfo, cyraVel.Common.eModules.FaTB, pDisplayReport)
-		{ }
+		{ this.mFaClient = pFaClient; }
 		#endregion
 
 		#region Properties
@@ -554,7 +554,7 @@ namespace ixdeVo.Reports
 			get 
 			{
 				// When TB_Year is Next, the start date switches to the next financial year. DateTo
-				// below has no such switch and always returns the stored value.
+				// below switches to the next financial year's end in the same way.
 				if (this.TB_Year == ixdeVo.Library.eYear.Next)
 					return cyraVel.Common.UtilsDate.NextFinStart;
 				return this.mDateFrom;
@@ -573,7 +573,12 @@ namespace ixdeVo.Reports
 		#region DateTo
 		public DateTime DateTo
 		{
-			get { return mDateTo; }
+			get 
+			{
+				if (this.TB_Year == ixdeVo.Library.eYear.Next)
+					return cyraVel.Common.UtilsDate.NextFinEnd;
+				return mDateTo;
+			}
 			set { this.mDateTo = value; }
 		}
 		#endregion
