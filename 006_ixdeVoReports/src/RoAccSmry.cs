@@ -38,6 +38,7 @@ namespace ixdeVo.Reports
                           FaClyAccInfo pCurr, 
                           FaClyAccInfo pNext) : base(pClientInfo, eModules.FaAS, pDisplayReport) 
         {
+            mFaClient        = pFaClient;
             mCurrAccInfo     = pCurr;
             mNextAccInfo     = pNext;
         }
