@@ -43,6 +43,7 @@ namespace ixdeVo.Reports
                           FaClyAccInfo pCurr, 
                           FaClyAccInfo pNext) : base(pClientInfo, eModules.FaCCS, pDisplayReport) 
         {
+            mFaClient        = pFaClient;
             mCurrAccInfo     = pCurr;
             mNextAccInfo     = pNext;
         }
