@@ -42,6 +42,7 @@ namespace ixdeVo.Reports
                             FaClyAccInfo pCurrAccInfo,
                             FaClyAccInfo pNextAccInfo) : base(pClientInfo, eModules.FaGL, pDisplayReport)
         {
+            mFaClient        = pFaClient;
             mCurrAccInfo     = pCurrAccInfo;
             mNextAccInfo     = pNextAccInfo;
             // upInfo must not be null; its parameters are added to those the base already holds.
