@@ -36,6 +36,7 @@ namespace ixdeVo.Reports
                             FaClyAccInfo pCurrAccInfo,
                             FaClyAccInfo pNextAccInfo) : base(pClientInfo, eModules.FaPL, pDisplayReport)
         {
+            mFaClient        = pFaClient;
             mCurrAccInfo     = pCurrAccInfo;
             mNextAccInfo     = pNextAccInfo;
             // upInfo must not be null; its parameters are added to the base list.
