@@ -47,6 +47,7 @@ namespace ixdeVo.Reports
             FaClyAccInfo pCurrAccInfo, FaClyAccInfo pNextAccInfo)
             : base(pClientInfo, eModules.FaSFA, pDisplayReport)
         {
+            mFaClient = pFaClient;
             mCurrAccInfo = pCurrAccInfo;
             mNextAccInfo = pNextAccInfo;
 
