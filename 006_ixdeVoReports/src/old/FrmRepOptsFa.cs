@@ -633,7 +633,7 @@ namespace ixdeVo.Reports.old {
                 // did not.
                 UtilsDate.ValidatingDate(sender, e);
                 if(!e.Cancel) {
-                    DateTime dtDT = DateTime.Parse(sDt);
+                    DateTime dtDT = UtilsDate.StringToDate(sDt);
                     if(dtDT < fromDate || dtDT > toDate) {
                         MessageBox.Show(sHdg + @" Dates should be between  [" + fromDate.ToString("dd/MM/yyyy") + @"  &  " + toDate.ToString("dd/MM/yyyy") + @"]",
                                         "Invalid Date . . . ", MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -855,6 +855,7 @@ namespace ixdeVo.Reports.old {
             this.tbVR_DtFrom_Str.Size = new Size(88, 21);
             this.tbVR_DtFrom_Str.TabIndex = 81;
             this.tbVR_DtFrom_Str.Text = "dd/mm/yyyy";
+            this.tbVR_DtFrom_Str.Validating += new CancelEventHandler(this.VldtngDate_VR);
             // 
             // cbxTB_GrpHdg
             // 
@@ -1422,6 +1423,7 @@ namespace ixdeVo.Reports.old {
             this.tbVR_DtTo_Str.Size = new Size(88, 21);
             this.tbVR_DtTo_Str.TabIndex = 82;
             this.tbVR_DtTo_Str.Text = "dd/mm/yyyy";
+            this.tbVR_DtTo_Str.Validating += new CancelEventHandler(this.VldtngDate_VR);
             // 
             // lblVR_DtTo_Str
             // 
