@@ -120,7 +120,7 @@ namespace ixdeVo.Reports.old
                 // The opening balance seeds the side totals. For Debtors, Creditors, Sales and
                 // Loans_Advances a positive opening goes to mdFnlDrTot, otherwise to mdFnlCrTot;
                 // other categories do the reverse. The B/f row's table follows the sign of the
-                // closing balance, not the opening.
+                // opening balance, so it lands on the side its amount is totalled on.
                 if (mRepOptions.AS_Tformat)
                 {
                     lsBalStatus = "Balance B/f";
@@ -130,14 +130,14 @@ namespace ixdeVo.Reports.old
                         case (int)Fa_Grpwise_Catgs.Creditors:
                         case (int)Fa_Grpwise_Catgs.Sales:
                         case (int)Fa_Grpwise_Catgs.Loans_Advances:
-                            lsBalStatus = (lFaClyAcc.ClosingBalance > 0 ? "To " : "By ") + lsBalStatus;
-                            lTblBal = lFaClyAcc.ClosingBalance > 0 ? iTblCr : iTblDr;
+                            lsBalStatus = (lFaClyAcc.Opng_Bal > 0 ? "To " : "By ") + lsBalStatus;
+                            lTblBal = lFaClyAcc.Opng_Bal > 0 ? iTblCr : iTblDr;
                             mdFnlCrTot = lFaClyAcc.Opng_Bal > 0 ? 0 : Math.Abs(lFaClyAcc.Opng_Bal);
                             mdFnlDrTot = lFaClyAcc.Opng_Bal > 0 ? lFaClyAcc.Opng_Bal : 0;
                             break;
                         default:
-                            lsBalStatus = (lFaClyAcc.ClosingBalance > 0 ? "To " : "By ") + lsBalStatus;
-                            lTblBal = lFaClyAcc.ClosingBalance > 0 ? iTblDr : iTblCr;
+                            lsBalStatus = (lFaClyAcc.Opng_Bal > 0 ? "To " : "By ") + lsBalStatus;
+                            lTblBal = lFaClyAcc.Opng_Bal > 0 ? iTblDr : iTblCr;
                             mdFnlCrTot = lFaClyAcc.Opng_Bal > 0 ? lFaClyAcc.Opng_Bal : 0;
                             mdFnlDrTot = lFaClyAcc.Opng_Bal > 0 ? 0 : Math.Abs(lFaClyAcc.Opng_Bal);
                             break;
@@ -340,7 +340,7 @@ namespace ixdeVo.Reports.old
             AS_MnHdg_T(iTblTotal, sAccName);
 
             // For these categories the deductions table takes the Dr side. So in every category
-            // the B/f row of a positive closing balance lands on the left.
+            // the B/f row of a positive opening balance lands on the left.
             switch (sCateg)
             {
                 case (int)Fa_Grpwise_Catgs.Debtors:
