@@ -91,7 +91,7 @@ namespace ixdeVo.Reports.old
 		internal bool AdjProfitLossInCapital(double pdShareCur, double pdSharePrv, double dClsgCur, double dClsgPrv, ref abstraction.reporting.iTable iTblLoss, ref abstraction.reporting.iTable iTblLiab, string sGNme, string sANme, bool bGrpHdrCurrAdded)
 		{
 			double dAmtAdjusted = -pdShareCur;
-			double dAmtPrv = 0.0;
+			double dAmtPrv = -pdSharePrv;
 			double dAmtLabelPrv;
 			bool bCnt = bGrpHdrCurrAdded;
 			// The loss-table header depends on whether that table already has rows, so it is
@@ -625,7 +625,7 @@ namespace ixdeVo.Reports.old
 			double dClShare = 0.0, dClSh, dClsShare, dClsg, dClsgPrv;
 			bool pAdd = false, bShare = false;
 			string sANme;
-			double dClsShPrv, dClShPrv;
+			double dClsShPrv, dClShPrv, dGrpLoss = 0.0, dGrpLossPrv = 0.0;
 			ixdeVo.Library.FaHelper fh = mRepOptions.FaHelper;
 			int i1, ii1;
 			mdTotLiabC = 0.0; mdTotAsstC = 0.0; mdTotLiabP = 0.0; mdTotAsstP = 0.0;
@@ -641,7 +641,7 @@ namespace ixdeVo.Reports.old
 				{
 					foreach (ixdeVo.Library.Fa_Cly_Group faGroup in fh.CategorisedGroups[i1])
 					{
-						pAdd = false; sANme = ""; dClsg = 0.0; dClsgPrv = 0.0;
+						pAdd = false; sANme = ""; dClsg = 0.0; dClsgPrv = 0.0; dGrpLoss = 0.0; dGrpLossPrv = 0.0;
 						foreach (ixdeVo.Library.Fa_Cly_Acc faCy in faGroup.FaClyAccColl)
 						{
 							if (!mbIsCompany && faCy.Acc_Type == 1)
@@ -654,12 +654,15 @@ namespace ixdeVo.Reports.old
 								// -100000, which the sign change below turns into 100000 on the
 								// liabilities side.
 								dClsg += (dClSh > 0) ? -dClSh : 0; dClsgPrv += (dClShPrv > 0) ? -dClShPrv : 0;
+								dGrpLoss += (dClSh < 0) ? Math.Abs(dClSh) : 0; dGrpLossPrv += (dClShPrv < 0) ? Math.Abs(dClShPrv) : 0;
 							}
 							else if (mbIsCompany && faCy.Acc_Type == 11)
 							{
 								dClSh = mRepOptions.FaHelper.CurrYrProfit;
 								dClShPrv = mRepOptions.FaHelper.PrevYrProfit;
+								bShare = true;
 								dClsg += (dClSh > 0) ? -dClSh : 0; dClsgPrv += (dClShPrv > 0) ? -dClShPrv : 0;
+								dGrpLoss += (dClSh < 0) ? Math.Abs(dClSh) : 0; dGrpLossPrv += (dClShPrv < 0) ? Math.Abs(dClShPrv) : 0;
 							}
 							if (ii1 == 1)
 							{
@@ -685,15 +688,15 @@ namespace ixdeVo.Reports.old
 							if (bShare)
 							{
 								bShare = false;
-								if (dClSh < 0)
+								if (dGrpLoss > 0)
 								{
-									dClsShare = Math.Abs(dClSh);
-									mdTotAsstC += Math.Abs(dClSh);
+									dClsShare += dGrpLoss;
+									mdTotAsstC += dGrpLoss;
 								}
-								if (dClShPrv < 0)
+								if (dGrpLossPrv > 0)
 								{
-									dClsShPrv = Math.Abs(dClShPrv);
-									mdTotAsstP += Math.Abs(dClShPrv);
+									dClsShPrv += dGrpLossPrv;
+									mdTotAsstP += dGrpLossPrv;
 								}
 							}
 							mdTotLiabC += dClsg;
