@@ -104,8 +104,8 @@ namespace ixdeVo.Reports.old
                         default:
                             lBalCF = ((lCostCnt.Opng_Bal > 0) ? "To " : "By ") + lBalCF;
                             iTblFnl = ((lCostCnt.Opng_Bal > 0) ? iTblDr : iTblCr);
-                            mdFnlCrTot = (lCostCnt.Opng_Bal > 0) ? lCostCnt.Opng_Bal : 0;
-                            mdFnlDrTot = (lCostCnt.Opng_Bal > 0) ? 0 : Math.Abs(lCostCnt.Opng_Bal);
+                            mdFnlCrTot = (lCostCnt.Opng_Bal > 0) ? 0 : Math.Abs(lCostCnt.Opng_Bal);
+                            mdFnlDrTot = (lCostCnt.Opng_Bal > 0) ? lCostCnt.Opng_Bal : 0;
                             break;
                     }
                     // No B/f row is added for a zero opening balance, but the side totals above
@@ -126,9 +126,11 @@ namespace ixdeVo.Reports.old
                 foreach (Summary lSum in lSums)
                 {
                     // Keys are display names so that rows print alphabetically. Two summaries
-                    // resolving to the same names share one key, and only the last one enumerated
-                    // is kept.
-                    lDicSums[lSum.AccNames(mRepOptions.FaHelper.DicAccounts)] = lSum;
+                    // resolving to the same names share one key, and their amounts are combined.
+                    string lName = lSum.AccNames(mRepOptions.FaHelper.DicAccounts);
+                    Summary lPrev;
+                    if (lDicSums.TryGetValue(lName, out lPrev)) { lPrev.mDebit += lSum.mDebit; lPrev.mCredit += lSum.mCredit; }
+                    else { lDicSums[lName] = lSum; }
                 }
                 List<string> lSKeys = new List<string>(lDicSums.Keys);
                 lSKeys.Sort();
