@@ -77,7 +77,7 @@ namespace ixdeVo.Reports.old
 
                 rValues = new string[] { (Sl++).ToString(), Descr, iMn.Dpr_Opng.Num2Pic(2, eZeroStyle.Dash), LoanAdd.Num2Pic(2, default(eZeroStyle)), iMn.Dpr_Dedtns.Num2Pic(2, default(eZeroStyle)), DeprOpng.Num2Pic(2, default(eZeroStyle)),
                                                 iMn.Dpr_UpTo31_3.Num2Pic(2, default(eZeroStyle)), CurrentYearDepriciated.Num2Pic(2, default(eZeroStyle)), (0.0).Num2Pic(2, default(eZeroStyle)),
-                                                (0.0).Num2Pic(2, default(eZeroStyle)), (0.0).Num2Pic(2, default(eZeroStyle)), iMn.Net_PrvsYr.Num2Pic(2, default(eZeroStyle)) };
+                                                (iMn.Dpr_UpTo31_3 + CurrentYearDepriciated).Num2Pic(2, default(eZeroStyle)), (DeprOpng - (iMn.Dpr_UpTo31_3 + CurrentYearDepriciated)).Num2Pic(2, default(eZeroStyle)), iMn.Net_PrvsYr.Num2Pic(2, default(eZeroStyle)) };
                 rr = AddRowToTable(rValues, tDepStmt);
             }
         }
