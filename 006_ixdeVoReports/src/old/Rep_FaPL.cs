@@ -109,18 +109,18 @@ namespace ixdeVo.Reports.old
                 dI = dI + dIDiff;
             }
 
-            // The previous year is balanced the same way and sets the same label when it is
-            // unbalanced, so a single label cell serves both years.
+            // The previous year is balanced the same way. In the comparative layout it sets the
+            // same label when it is unbalanced, so a single label cell serves both years.
             double dDiffPrv = dIPrv - dEPrv;
             if (dDiffPrv > 0)
             {
-                sEtxt = sE;
+                if (!bCurr) sEtxt = sE;
                 dEDiffPrv = dDiffPrv;
                 dEPrv += dEDiffPrv;
             }
             else if (dDiffPrv < 0)
             {
-                sItxt = sI;
+                if (!bCurr) sItxt = sI;
                 dIDiffPrv = Math.Abs(dDiffPrv);
                 dIPrv += dIDiffPrv;
             }
@@ -415,7 +415,7 @@ namespace ixdeVo.Reports.old
 					dEIPrvPh2[1] += dEI[0] > 0 ? dEI[0]  : 0;
 					dEIPrvPh2[3] += dEI[1] > 0 ? dEI[1]  : 0;
 				}
-				else if (dEI[0] < 0 || dEI[1] < 0 )
+				if (dEI[0] < 0 || dEI[1] < 0 )
 				{
                     iTblF.NewRow();
 					rValues = new string[] { "",
@@ -427,8 +427,8 @@ namespace ixdeVo.Reports.old
                     // Brought-forward losses go on the expense side, the previous year in column 0
                     // and the current year in column 2. They are added to the expense totals at
                     // indexes 0 and 2.
-                    rValues[0] = dEI[1] < 0 ? FormatHelper.Num2Pic(dEI[1], 2, 2) : "";
-					rValues[2] = dEI[0] < 0 ? FormatHelper.Num2Pic(dEI[0], 2, 2) : "";
+                    rValues[0] = dEI[1] < 0 ? FormatHelper.Num2Pic(Math.Abs(dEI[1]), 2, 2) : "";
+					rValues[2] = dEI[0] < 0 ? FormatHelper.Num2Pic(Math.Abs(dEI[0]), 2, 2) : "";
 					rr = AddRowToTable(rValues, iTblF);
 					dEIPrvPh2[0] += dEI[0]  < 0 ? Math.Abs( dEI[0] ) : 0;
 					dEIPrvPh2[2] += dEI[1]  < 0 ? Math.Abs( dEI[1] ) : 0;
@@ -468,7 +468,7 @@ namespace ixdeVo.Reports.old
                     dEICur[1] += dEI[0] > 0 ? dEI[0] : 0;
                     dEICur[3] += dEI[1] > 0 ? dEI[1] : 0;
 				}
-				else if (dEI[0] < 0 || dEI[1] < 0 )
+				if (dEI[0] < 0 || dEI[1] < 0 )
 				{
                     iTblF.NewRow();
 					rValues = new string[] { "",
@@ -477,8 +477,8 @@ namespace ixdeVo.Reports.old
 											 "",
 											 "",
                                              "" };
-                    rValues[0] = dEI[1] < 0 ? FormatHelper.Num2Pic(dEI[1], 2, 2) : "";
-					rValues[2] = dEI[0] < 0 ? FormatHelper.Num2Pic(dEI[0], 2, 2) : "";
+                    rValues[0] = dEI[1] < 0 ? FormatHelper.Num2Pic(Math.Abs(dEI[1]), 2, 2) : "";
+					rValues[2] = dEI[0] < 0 ? FormatHelper.Num2Pic(Math.Abs(dEI[0]), 2, 2) : "";
 					rr = AddRowToTable(rValues, iTblF);
                     dEICur[0] += dEI[0] < 0 ? Math.Abs(dEI[0]) : 0;
                     dEICur[2] += dEI[1] < 0 ? Math.Abs(dEI[1]) : 0;
