@@ -368,7 +368,7 @@ namespace sellaVex.Reports.old
                     }
                     break;
                 case eModules.ReportsBillg_RmndrLttr:
-                    if (rbBYR_ClyGrpPartic.Checked)
+                    if (rbBlFRL_OrderClient.Checked || rbBlFRL_OrderGroup.Checked)
                     {
                         if ((rbBlFRL_OrderClient.Checked && !UtilsString.HasContent(tbBlFRL_CustCd.Text)) || 
                             (rbBlFRL_OrderGroup.Checked  && ((long)cmbBlFRL_GrpCd.SelectedValue == 0)))
