@@ -153,8 +153,6 @@ namespace sellaVex.Reports.old
                     // of the same group get a blank label.
                     if (tmpPrevGrpCtr == tmpGrpCtr)
                         tmpGrpCtr = "";
-                    else
-                        tmpPrevGrpCtr = tmpGrpCtr;
 
                     // Advance is reset here as well, so it holds one client's figure, not a
                     // running total.
@@ -209,7 +207,7 @@ namespace sellaVex.Reports.old
 
                                 AdjColl tmpaAdjColl = mAdjColl[tmpBillMn];
 
-                                tmpClyPartcLn = mBylCo.Prefix + tmpBillMn.Srl_BillNo + mBylCo.Sufix;
+                                tmpClyPartcLn = mRepOptions.BylCoColl[tmpBillMn.Co_Ctr].Prefix + tmpBillMn.Srl_BillNo + mRepOptions.BylCoColl[tmpBillMn.Co_Ctr].Sufix;
 
                                 tmpToBeSetOff = tmpaAdjColl.AdjstdTds_Total;
 
@@ -218,7 +216,10 @@ namespace sellaVex.Reports.old
                                 rValues = new string[] { tmpBillMn.Bl_ShortFinYr, tmpClyPartcLn, tmpClyCtr, FormatHelper.Num2Pic(tmpBillMn.Tot_Net, 1), FormatHelper.Num2Pic(tmpaAdjColl.RcptsTotal, 1, eZeroStyle.blank), FormatHelper.Num2Pic(tmpToBeSetOff, 1, eZeroStyle.blank), FormatHelper.Num2Pic(tmpBillMn.Balance, 1) };
 
                                 cly_bl += tmpBillMn.Tot_Net; rcpts += tmpaAdjColl.RcptsTotal; Tds += tmpToBeSetOff; Bal += tmpBillMn.Balance;
-                                grpSrl_bl += tmpBillMn.Tot_Net; grpSrl_rcpts += tmpaAdjColl.RcptsTotal; grpSrl_Tds += tmpToBeSetOff; grpSrl_Bal += tmpBillMn.Balance;
+                                if (mRepOptions.BlPR_Order != eRepBillOrder.name)
+                                {
+                                    grpSrl_bl += tmpBillMn.Tot_Net; grpSrl_rcpts += tmpaAdjColl.RcptsTotal; grpSrl_Tds += tmpToBeSetOff; grpSrl_Bal += tmpBillMn.Balance;
+                                }
                                 // The grand total sums balances only, not bill amounts or
                                 // receipts.
                                 Tot_bl += tmpBillMn.Balance;
@@ -231,6 +232,7 @@ namespace sellaVex.Reports.old
 
                                 // Blanking the labels makes the client and group names appear on a
                                 // client's first printed bill only.
+                                if (tmpGrpCtr != "") tmpPrevGrpCtr = tmpGrpCtr;
                                 tmpClyCtr = ""; tmpGrpCtr = "";
                             }
                         }
