@@ -338,6 +338,7 @@ namespace cyraVel.Migrate0708 {
 					lDprClmed = lDprCalc[1];
 					lClgTotl = (lClg + lClgBeforeSeptem + lClgAfterSeptem - lAddedSeptSer);
 					lClosingBef = lClgTotl - lDprClmed + lDisAllwdTotl;
+					lClosingBef = (lClosingBef <= 0 || (isSept30FrstYrofBlk && !isS270FrstYrOfBlk)) ? 0 : lClosingBef;
 					
 					lDprs.Add(GiveNewRowDprnMn(pNewCustId, lPrevDpr, lClosingBef, lTempDprCtr));
 					lTempDprCtr++;					
@@ -476,8 +477,8 @@ namespace cyraVel.Migrate0708 {
 		}
 		
 		/// <summary>
-		/// Only MigrateMstClyOff sets this to false, when the client code already exists in the
-		/// current year, and nothing sets it back to true. The single-client methods use it to
+		/// Only MigrateMstClyOff sets this: to false when the client code already exists in the
+		/// current year, and back to true when that row is replaced. The single-client methods use it to
 		/// choose between Insert and Update. MigrateMstClyOff therefore has to run first on the
 		/// same instance.
 		/// </summary>
@@ -528,6 +529,7 @@ namespace cyraVel.Migrate0708 {
 						if(lDoBlueChilly) {
 							pExe.Delete(lCurrMstOffs);
 							lCurrCust_Id = -1;
+							isNewCly = true;
 						}
 					}
 					if(lDoBlueChilly) {
