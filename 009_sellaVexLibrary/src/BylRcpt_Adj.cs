@@ -56,7 +56,7 @@ namespace sellaVex.Library
         {
             get
             {
-                string lToStr = (mBl_Fin_Yr + 1).ToString().Substring(2, 2);
+                string lToStr = (mBl_Fin_Yr + 1).ToString().PadLeft(4, '0').Substring(2, 2);
                 return mBl_Fin_Yr + "-" + lToStr;
             }
         }
