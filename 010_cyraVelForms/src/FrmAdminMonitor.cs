@@ -153,8 +153,8 @@ namespace cyraVel.Forms
 
         /// <summary>
         /// The stored date range comes from the sessions actually shown, not from the pickers. For
-        /// example, sessions with Tyme 100, 250 and 180 store 100..250. An empty history stores the
-        /// whole MinValue..MaxValue range.
+        /// example, sessions with Tyme 100, 250 and 180 store 100..250. An empty history stores an
+        /// empty range, with From set above To.
         /// </summary>
         private void StoreFilteringCriteria()
         {
@@ -170,8 +170,8 @@ namespace cyraVel.Forms
           }
           else
           {
-            mFilterFromDate = DateTime.MinValue.Ticks;
-            mFilterToDate = DateTime.MaxValue.Ticks;
+            mFilterFromDate = DateTime.MaxValue.Ticks;
+            mFilterToDate = DateTime.MinValue.Ticks;
           }
 
           mFilterFiles = GetListBoxSelection(lbxFiles);
@@ -212,25 +212,29 @@ namespace cyraVel.Forms
 
         private void btnFilter_Click(object sender, EventArgs e)
         {
-          // Each filter step takes the previous result as input: dates first, then each selected
-          // client, then each selected user.
+          // Each filter step takes the previous result as input: dates first, then the sessions of
+          // any selected client, then the sessions of any selected user.
           SessionColl lSO = new SessionColl();
           lSO.AddRange(mSsnInfo.Sessions);
           lSO = lSO.Filter(dtpSsnFrom.Value, dtpSsnTo.Value);
           if (lbxFiles.SelectedItems.Count > 0)
           {
+            SessionColl lByCust = new SessionColl();
             foreach (ListControlItem lLCI in lbxFiles.SelectedItems)
             {
-              lSO = lSO.FilterByCustId((long)lLCI.ListValue);
+              lByCust.AddRange(lSO.FilterByCustId((long)lLCI.ListValue));
             }
+            lSO = lByCust;
           }
 
           if (lbxUsers.SelectedItems.Count > 0)
           {
+            SessionColl lByStaff = new SessionColl();
             foreach (ListControlItem lLCI in lbxUsers.SelectedItems)
             {
-              lSO = lSO.FilterByStaffId((long)lLCI.ListValue);
+              lByStaff.AddRange(lSO.FilterByStaffId((long)lLCI.ListValue));
             }
+            lSO = lByStaff;
           }
 
           ResetSessionHistory(lSO);
