@@ -126,7 +126,16 @@ namespace cyraVel.Forms {
             }
 
 
-            bool lyUpdated = mDataMngr.ChangeFileNo( mFrmFileNo.SelectedClient.Cust_Id, tbChangeFileNoNew.Text );
+            // Null when no loaded client has the number in the old box.
+            Mst_Cly_Off oldClyOff = mFrmFileNo[tbChangeFileNoOld.Text];
+
+            if ( oldClyOff == null ) {
+                MessageBox.Show( "Select a Valid FILE # & Continue . . .", "Invalid FILE # . . .",
+                    MessageBoxButtons.OK, MessageBoxIcon.Hand );
+                return;
+            }
+
+            bool lyUpdated = mDataMngr.ChangeFileNo( oldClyOff.Cust_Id, tbChangeFileNoNew.Text );
 
             if ( lyUpdated ) {
                 MessageBox.Show( "FILE # was Successfully Modified !!",
