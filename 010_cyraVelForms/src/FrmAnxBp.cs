@@ -984,9 +984,6 @@ namespace cyraVel.Forms
 
 			try
 			{
-				this.npcIcs.Unbind();
-				this.npcDcs.Unbind();
-
 				FaHelper lFaHelper = new FaHelper(mDataMngr.CurrentClient, mFaDataMgr, 1);
 				FaClyAccColl lFaClyAccColl = new FaClyAccColl(lFaHelper.FaClyAccs);
 				List<FaItItem> lImportedItems = lFaClyAccColl.ImportIntoITax("03");
@@ -1059,12 +1056,28 @@ namespace cyraVel.Forms
 					}
 				}
 
+				ResetDgvBindings(dgvExpns, dgvIncms, dgv44ADAdd, dgv44ADLess, dgv44AEAdd, dgv44AELess, dgv44AFAdd, dgv44AFLess);
+
+				this.npcIcs.Unbind();
+				this.npcDcs.Unbind();
 				npcIcs.Bind(mClientInterface, mlCurrIcs, mParamsIcs);
 				npcDcs.Bind(mClientInterface, mlCurrDcs, mParamsDcs);
 			}
 			catch (Exception lE)
 			{
 				mClientInterface.HandleException(lE);
+			}
+		}
+
+		private void ResetDgvBindings(params DataGridView[] pDgvs)
+		{
+			foreach (DataGridView lDgv in pDgvs)
+			{
+				BindingList<Anx_BP_Othr> lBl = lDgv.DataSource as BindingList<Anx_BP_Othr>;
+				if (lBl != null)
+				{
+					lBl.ResetBindings();
+				}
 			}
 		}
 
