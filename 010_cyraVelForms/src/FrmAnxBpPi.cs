@@ -323,6 +323,7 @@ namespace cyraVel.Forms
 				mblPiMn_AD.Clear();
 				mblPiMn_AE.Clear();
 				mblPiMn_AF.Clear();
+				ControlsChanged = true;
 			}
 		}
 
@@ -492,7 +493,10 @@ namespace cyraVel.Forms
 				vDeemdIncm_Pc = mDicParamSlabs["03PI_44AFPc"].DblValue;
 				vBL = mblPiMn_AF;
 			}
-			vRow = vDgv.Rows[e.RowIndex];
+			if (vDgv != null)
+			{
+				vRow = vDgv.Rows[e.RowIndex];
+			}
 			if ((vRow != null) && (vRow.DataBoundItem != null))
 			{
 				vCol = vDgv.Columns[e.ColumnIndex];
@@ -566,6 +570,10 @@ namespace cyraVel.Forms
 			{
 				vDgv = dgv44AF;
 				itemText = " 44AF";
+			}
+			if (e.RowIndex < 0)
+			{
+				return;
 			}
 			DataGridViewColumn vCol = vDgv.Columns[e.ColumnIndex];
 			DataGridViewRow vRow = vDgv.Rows[e.RowIndex];
