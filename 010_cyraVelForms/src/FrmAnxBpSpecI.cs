@@ -338,6 +338,7 @@ namespace cyraVel.Forms
 			{
 				mblSiMain.Clear();
 				mblSiCmnExps.Clear();
+				ControlsChanged = true;
 			}
 		}
 
@@ -388,7 +389,7 @@ namespace cyraVel.Forms
 				{
 					// The first line of the file is read as a header, not as an entry.
 					Anx_Cg_Mn[] lImportedRows =
-						lCsvReader.Deserialize(new FileStream(ofdCsvImport.FileName, FileMode.Open));
+						lCsvReader.Deserialize(new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read));
 					MessageBox.Show("FOUND Entries : " + lImportedRows.Length, "Imported Entries . . .", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
 					// With pShowErr set to false, invalid rows show no message during import.
@@ -595,6 +596,10 @@ namespace cyraVel.Forms
 
 		void CccDgvCgMain(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.RowIndex < 0)
+			{
+				return;
+			}
 			DataGridViewColumn lCol = dgvCgMain.Columns[e.ColumnIndex];
 			DataGridViewRow lRow = dgvCgMain.Rows[e.RowIndex];
 			if (lRow != null && lRow.DataBoundItem != null)
