@@ -295,7 +295,7 @@ namespace cyraVel.Forms
                 // lists wrap them.
                 mblSpf.Clear();
                 mblDedn.Clear();
-                btnSave.Enabled = true;
+                ControlsChanged = true;
                 tabControl.SelectedIndex = 0;
             }
         }
