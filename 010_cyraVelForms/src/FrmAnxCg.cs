@@ -304,6 +304,7 @@ namespace cyraVel.Forms {
                                  MessageBoxDefaultButton.Button2) == DialogResult.Yes) {
                 this.mblCgMain.Clear();
                 this.mblCgCmnExps.Clear();
+                this.ControlsChanged = true;
             }
         }
         private void FrmClosing(object sender, FormClosingEventArgs e) {
@@ -338,6 +339,7 @@ namespace cyraVel.Forms {
                 else if (lCol == dgvcCost_Year) { e.Cancel = !this.CheckCostYear(e); }
                 else if (lCol == dgvcDiv_Strpd && UtilsString.IsDouble(lFormattedValue)) {
                     double lDiv_Strpd = Convert.ToDouble(e.FormattedValue);
+                    this.mCellFlagDivStrpd = false;
                     // An amount on a row outside module 1 asks the user. Yes later moves the row
                     // to module 1, and No clears the amount.
                     if (lMnRow.Cg_Module != 1 && lDiv_Strpd != 0.0) {
@@ -588,7 +590,7 @@ namespace cyraVel.Forms {
                 lSerializer.HeaderLine = true;
                 try {
                     Anx_Cg_Mn[] lImportedRows;
-                    using (System.IO.FileStream lStream = new System.IO.FileStream(ofdCsvImport.FileName, System.IO.FileMode.Open)) {
+                    using (System.IO.FileStream lStream = new System.IO.FileStream(ofdCsvImport.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read)) {
                         lImportedRows = lSerializer.Deserialize(lStream);
                     }
                     MessageBox.Show("FOUND Entries : "
@@ -677,7 +679,7 @@ namespace cyraVel.Forms {
             }
             else {
                 //*** Not Property Income
-                retValue = (pMnRow.Cost_Date < l1YrAgo) ? 3 : 1;
+                retValue = (lCostDate < l1YrAgo) ? 3 : 1;
             }
             return retValue;
         }
