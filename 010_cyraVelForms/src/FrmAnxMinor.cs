@@ -374,6 +374,7 @@ namespace cyraVel.Forms
 
             if (pCanCreateNew)
             {
+                this.mBindChildren.ResetBindings();
                 this.CurrentChild = new MinorChild();
                 this.cmbChildNames.SelectedIndex = -1;
             }
@@ -486,7 +487,10 @@ namespace cyraVel.Forms
                 {
                     try
                     {
-                        this.DoSave();
+                        if (!this.DoSave())
+                        {
+                            e.Cancel = true;
+                        }
                     }
                     catch (Exception)
                     {
@@ -627,6 +631,7 @@ namespace cyraVel.Forms
                     // The person is linked to the client file only after all heads were read
                     // without an exception.
                     CurrentChild.NameItem.MCust_Id = rMinorCust_Id;
+                    this.ControlsChanged = true;
                 }
                 catch (Exception pExc)
                 {
