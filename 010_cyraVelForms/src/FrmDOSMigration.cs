@@ -208,7 +208,7 @@ namespace cyraVel.Forms
             Stream reader = null;
             try
             {
-                reader = new FileStream(fbdCsvFiles.SelectedPath + Path.DirectorySeparatorChar + pFilename, FileMode.Open);
+                reader = new FileStream(fbdCsvFiles.SelectedPath + Path.DirectorySeparatorChar + pFilename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 CsvSerializer<T> serializer =
                     new CsvSerializer<T>();
                 ((CsvConfig)serializer).Separator = "|";
