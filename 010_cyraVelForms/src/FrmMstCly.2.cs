@@ -378,6 +378,7 @@ namespace cyraVel.Forms {
                 // The code is copied before the delete because the fresh object bound next
                 // replaces the text box contents.
                 mDataMngr.ClientDelete(CurrentClyOff);
+                ControlsChanged = false;
                 CurrentClyOff = new Mst_Cly_Off();
                 MessageBox.Show("Client File #'" + codeDeleted + "' Deleted . . .", "File #  Deletion !!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
