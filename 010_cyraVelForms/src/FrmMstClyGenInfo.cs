@@ -278,6 +278,8 @@ namespace cyraVel.Forms
                 if (ControlsChanged)
                 {
                     lGoAhead = SaveCurrentGi();
+                    // The merge empties the grid, so the shown category is reloaded from the merged rows.
+                    LoadCurrentGi();
                 }
 
                 if (lGoAhead)
