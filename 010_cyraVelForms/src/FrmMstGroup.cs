@@ -533,7 +533,7 @@ namespace cyraVel.Forms{
             ControlsChanged= true;
             btnSave.Enabled = true;
             // The grid stays disabled while edits are pending, so the row cannot change under
-            // unsaved data. Cancel is what re-enables it.
+            // unsaved data. Cancel or a successful save re-enables it.
             dgvGroupsList.Enabled = false;
         }
 
@@ -590,10 +590,10 @@ namespace cyraVel.Forms{
         }
 
         private bool DoSave(){
-            bool lOk = true;
+            bool lOk = ! ControlsChanged || ValidateForm();
             // Nothing is written unless a control changed and both code and name are filled. The
-            // result is false only when the save throws.
-            if (ControlsChanged && ValidateForm()){
+            // result is false when validation fails or the save throws.
+            if (ControlsChanged && lOk){
                 try {
                     // The control values are copied into CurrentGroup first, because the save
                     // sends that object.
@@ -601,6 +601,7 @@ namespace cyraVel.Forms{
                     mDataMngr.GroupSave( new GroupInfo{ Groups= new Mst_Cly_Group[]{CurrentGroup}} );
                     ControlsChanged = false;
                     btnSave.Enabled = false;
+                    dgvGroupsList.Enabled = true;
                     // Reloading rebuilds the grid rows, which can move the current row and replace
                     // CurrentGroup.
                     RetrieveData();
@@ -649,7 +650,7 @@ namespace cyraVel.Forms{
         }
 
         private void sltdTabControl(object sender,TabControlEventArgs e){
-            if (e.TabPage.Equals(tpCategory)){
+            if (e.TabPage.Equals(tpCategory) && CurrentGroup != null){
                 // A Grp_Id of -1 marks a group that is not yet saved. Client assignments need a
                 // stored group id, so the tab is refused.
                 if (CurrentGroup.Grp_Id != -1){
