@@ -192,7 +192,7 @@ namespace cyraVel.Forms
                 foreach (DataGridViewRow row in dgvMstPartic.Rows)
                 {
                     Mst_Partic item = (Mst_Partic)row.DataBoundItem;
-                    if (item.Row_Id != -1 ) { break; }
+                    if (item == null || item.Row_Id != -1 ) { break; }
                         
                         row.DefaultCellStyle.BackColor = Color.Aqua;
                     
