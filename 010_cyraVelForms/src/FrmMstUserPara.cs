@@ -172,7 +172,6 @@ namespace cyraVel.Forms
                 else
                 {
                     // Answering No lets the close go ahead without saving.
-                    this.Dispose(true);
                 }
             }
         }
