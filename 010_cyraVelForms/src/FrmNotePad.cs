@@ -13,6 +13,7 @@ namespace cyraVel.Forms
 		#region class level declarations
 
 			private static FrmNotePad mSPad;
+			private bool mReadFailed;
 
 		#endregion
 		
@@ -48,6 +49,7 @@ namespace cyraVel.Forms
 		#region method opens only text files
 		private void FormLoad (System.Object sender, System.EventArgs e)
 		{
+			mReadFailed = false;
 			try
 			{
 				// Any failure here, such as the file not existing yet, is swallowed and the pad
@@ -58,13 +60,14 @@ namespace cyraVel.Forms
 				tbSPad.Text = reader.ReadToEnd(); reader.Close();
 				tbSPad.Select(tbSPad.Text.Length,0); // keep cursor at the end of text
 			}
-			catch{}
+			catch{ mReadFailed = File.Exists(Constants.PathAppHome +"\\SPad.Txt"); }
 		}
 		#endregion 
 	
 		#region method writes text file in cyraVel folder
 		private void WriteFile ()
 		{
+			if (mReadFailed) return;
 			try
 			{
 				// FileMode.Create empties an existing file, so the text box contents replace the
