@@ -1862,6 +1862,7 @@ namespace cyraVel.Forms {
 				}
 				catch(Exception ex) {
 					mClientInterface.HandleException(ex);
+					breturn = false;
 				}
 			}
 			else {
