@@ -249,13 +249,13 @@ namespace cyraVel.Forms
 					if (aLibrry.Book_Cd != null)
 						aLibrry.Book_Cd = aLibrry.Book_Cd.ToUpper();
 					// This makes the grid show the changed value.
-					this.mblLibrry.ResetBindings();
+					this.dgvLibrry.InvalidateCell(e.ColumnIndex, e.RowIndex);
 				}
 				else if (col == this.dgvcCategory)
 				{
 					if (aLibrry.Category != null)
 						aLibrry.Category = aLibrry.Category.ToUpper();
-					this.mblLibrry.ResetBindings();
+					this.dgvLibrry.InvalidateCell(e.ColumnIndex, e.RowIndex);
 				}
 			}
 		}
