@@ -550,7 +550,7 @@ namespace cyraVel.Forms
 		/// </summary>
 		private void OverwriteOldDataWithNew()
 		{
-			if(this.lstData != null)
+			if(this.lstData != null && this.CurrentParam != null)
 			{
 				foreach (iParameterObject c in lstData[this.CurrentParam.P_Fix_Cd])
 				{
@@ -620,9 +620,9 @@ namespace cyraVel.Forms
 
 		private void dgvData_Vlg(object sender, CancelEventArgs e)
 		{
-			sLogger.Debug("dgv data vlg: " + mblLstCurrData.Count);
+			sLogger.Debug("dgv data vlg: " + (mblLstCurrData == null ? 0 : mblLstCurrData.Count));
 
-			if (this.ValidateData != null)
+			if (this.ValidateData != null && this.mblLstCurrData != null)
 			{
 				this.dgvData.DataSource = null;
 				sLogger.Debug("this is where the error is raised from");
@@ -671,7 +671,7 @@ namespace cyraVel.Forms
 
 			}
 		
-			sLogger.Debug("dgv data vlg: " + mblLstCurrData.Count);
+			sLogger.Debug("dgv data vlg: " + (mblLstCurrData == null ? 0 : mblLstCurrData.Count));
 
 		}
 
@@ -701,9 +701,9 @@ namespace cyraVel.Forms
 		/// </summary>
 		private void NewPrmCtrl_Vlg(object sender, CancelEventArgs e)
 		{
-			sLogger.Debug("prm ctrl vlg: " + mblLstCurrData.Count);
+			sLogger.Debug("prm ctrl vlg: " + (mblLstCurrData == null ? 0 : mblLstCurrData.Count));
 			OverwriteOldDataWithNew();
-			sLogger.Debug("prm ctrl vlg: " + mblLstCurrData.Count);
+			sLogger.Debug("prm ctrl vlg: " + (mblLstCurrData == null ? 0 : mblLstCurrData.Count));
 
 		}
 		ArrayList mDataErrorCatchList;
