@@ -1139,12 +1139,19 @@ namespace cyraVel.EnterpriseClient0708
                         + "ACTION to be taken  . . .  Click OK to overwrite, CANCEL to Exit . . .",
                         "Replace FILE #, if Exist ??", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                     // Cancel does not stop the migration; it passes false for replacement, while
-                    // OK passes true. An exception from Migrate propagates and skips the success
-                    // message.
-                    DataManager.Migrate(mFrmFileNoList.SelectedPrevClient, (dgr.Equals(DialogResult.OK)));
-                    MessageBox.Show("Previous Year DATA successfully Picked-up for the FILE # '"
-                        + mFrmFileNoList.SelectedPrevClient.Cust_Cd + "' . . .",
-                        "Migration Successful !!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    // OK passes true. An exception from Migrate is shown through HandleException
+                    // and skips the success message.
+                    try
+                    {
+                        DataManager.Migrate(mFrmFileNoList.SelectedPrevClient, (dgr.Equals(DialogResult.OK)));
+                        MessageBox.Show("Previous Year DATA successfully Picked-up for the FILE # '"
+                            + mFrmFileNoList.SelectedPrevClient.Cust_Cd + "' . . .",
+                            "Migration Successful !!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
+                    catch (Exception exc)
+                    {
+                        HandleException(exc);
+                    }
                     mFrmFileNoList.SelectedPrevClient = null;
                 }
             }
