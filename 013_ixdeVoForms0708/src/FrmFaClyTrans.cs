@@ -622,7 +622,7 @@ namespace ixdeVo.Forms0708 {
                 TranInfo lTranInfo = mFaDataMngr.FaTranRetrieve(GetYearCN());
 
                 // An empty account master leaves the helper and lists untouched. The close flag is
-                // then honoured only by ShownFrmAnxTran.
+                // then honoured by ShownFrmAnxTran and ChkChngNextYear.
                 if ((null != lTranInfo.MstClyAcc) && (lTranInfo.MstClyAcc.Length > 0)) {
                     mFaHelper = new FaHelper(mDataMngr.CurrentClient, GetYearCN(), lTranInfo);
                     mTransColl.AddRange(lTranInfo.TranMns);
@@ -728,6 +728,7 @@ namespace ixdeVo.Forms0708 {
                 mdtToDt = UtilsDate.CurrFinEnd;
             }
             RetrieveData();
+            if (mCloseThisForm) Close();
         }
         #endregion Form Event Methods
 
