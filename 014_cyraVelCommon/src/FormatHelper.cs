@@ -123,18 +123,19 @@ namespace cyraVel.Common
         {
             string str = string.Empty;
             string format = "";
+            string dec = decimals > 0 ? "." + new string('0', decimals) : "";
 
             switch (iComa)
             {
                 case 0:
-                    format = @"0.00";
+                    format = @"0" + dec;
                     break;
                 case 1:
-                    format = @"########\,##0.00";
+                    format = @"########\,##0" + dec;
                     break;
                 case 2:
                 default:
-                    format = @"#######\,##\,##0.00";
+                    format = @"#######\,##\,##0" + dec;
                     break;
             }
 
@@ -240,7 +241,7 @@ namespace cyraVel.Common
                 switch (((System.Windows.Forms.ComboBox)ctl).DropDownStyle)
                 {
                     case System.Windows.Forms.ComboBoxStyle.DropDownList:
-                        flgHasContent = hasContent(((System.Windows.Forms.ComboBox)ctl).SelectedValue.ToString());
+                        flgHasContent = hasContent(Convert.ToString(((System.Windows.Forms.ComboBox)ctl).SelectedValue));
                         break;
                     case System.Windows.Forms.ComboBoxStyle.Simple:
                     case System.Windows.Forms.ComboBoxStyle.DropDown:
@@ -373,10 +374,10 @@ namespace cyraVel.Common
         {
             double dScale = Math.Pow(10, iScale + 1);
 
-            dValue = Math.Floor(dValue * dScale);
+            dValue = Math.Truncate(dValue * dScale);
             int mod = Convert.ToInt32(dValue % 10);
 
-            dValue = dValue - mod + ((mod < 5) ? 0 : 10);
+            dValue = dValue - mod + ((Math.Abs(mod) < 5) ? 0 : 10 * Math.Sign(mod));
             dValue /= dScale;
 
             return dValue;
@@ -689,7 +690,7 @@ namespace cyraVel.Common
             }
             else if (ctType.Equals(typeof(System.Windows.Forms.ListBox)))
             {
-                str = ((System.Windows.Forms.ListBox)ctl).SelectedValue.ToString();
+                str = Convert.ToString(((System.Windows.Forms.ListBox)ctl).SelectedValue);
             }
             else
             {
