@@ -112,6 +112,7 @@ namespace ixdeVo.Forms {
       dgvOpngBal.UserDeletingRow += new DataGridViewRowCancelEventHandler(ControlsChangedHandler);
       dgvProfitRatio.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
       dgvImportData.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
+      tabControl.Deselecting += new TabControlCancelEventHandler(DeselectingTabControl);
       ResumeLayout(false);
     }
 
@@ -387,10 +388,18 @@ namespace ixdeVo.Forms {
     private void FrmClosing(object sender, FormClosingEventArgs e) {
       if (ControlsChanged) {
         DialogResult lSaveChanges = MessageBox.Show(Messages.Gui_MsgSaveChanges, Messages.Gui_HdgSaveChanges, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-        // Yes runs DoSave, and the close is cancelled when it returns false.
-        if (lSaveChanges.Equals(DialogResult.Yes)) { e.Cancel = !DoSave(); }
+        // Yes runs the visible tab's save, and the close is cancelled when it fails or leaves
+        // changes unsaved.
+        if (lSaveChanges.Equals(DialogResult.Yes)) { e.Cancel = !DoSaveCurrTab() || ControlsChanged; }
         else { Dispose(true); }
       }
+    }
+
+    private bool DoSaveCurrTab() {
+      if (tabControl.SelectedTab == tpFaClyOpngB) { return DoSaveOpng(); }
+      if (tabControl.SelectedTab == tpProfitRatio) { return DoSaveProfitRatio(); }
+      if (tabControl.SelectedTab == tpImportData) { return DoSaveImportData(); }
+      return DoSave();
     }
 
     private void ClickBtnNew(object sender, EventArgs e) { SetNewAccount(); }
@@ -598,6 +607,7 @@ namespace ixdeVo.Forms {
         // Balances are cleared in memory only and are written only by Save.
         foreach (Fa_Cly_Acc lFaClyAcc in mblClyAccs) { lFaClyAcc.Opng_Bal = 0; }
         mblClyAccs.ResetBindings();
+        ControlsChanged = true;
       }
     }
 
@@ -637,7 +647,7 @@ namespace ixdeVo.Forms {
           Fa_Cly_Acc[] lImportItems;
           // Any failure to open or parse the file goes to HandleException, and the grid is left
           // unchanged.
-          using (FileStream lStream = new FileStream(ofdCsvImport.FileName, FileMode.Open)) {
+          using (FileStream lStream = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read)) {
             lImportItems = lCsSerializer.Deserialize(lStream);
           }
           MessageBox.Show("FOUND Entries : " + lImportItems.Length, "Importing Accounts Data . . .", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -693,6 +703,13 @@ namespace ixdeVo.Forms {
       // removal is on the import list itself, so the grid loses those rows too.
       foreach (Fa_Cly_Acc lFaAcc in lFilterdList) {  pList.Remove(lFaAcc); }
       return pList.ToArray();
+    }
+
+    private void DeselectingTabControl(object sender, TabControlCancelEventArgs e) {
+      if (ControlsChanged) {
+        DialogResult lSaveChanges = MessageBox.Show(Messages.Gen_DataNotSaved, Messages.Gen_HdgWarningUnSaved, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+        e.Cancel = lSaveChanges != DialogResult.Yes;
+      }
     }
 
     /// <summary>
