@@ -524,10 +524,10 @@ namespace ixdeVo.Forms
                 UtilsDate.ValidatingDate(sender, e);
 
                 // The range check runs only after UtilsDate.ValidatingDate has accepted the text,
-                // so DateTime.Parse is not reached with unparsable input.
+                // so the date is read only from valid input.
                 if (!e.Cancel)
                 {
-                    if (DateTime.Parse(sDt) < dMin || DateTime.Parse(sDt) > dMax)
+                    if (UtilsDate.StringToDate(sDt) < dMin || UtilsDate.StringToDate(sDt) > dMax)
                     {
                         MessageBox.Show("Reconciliation Dates should be between  (" + dMin.ToString("dd/MM/yyyy") + 
                                         "  &  " + dMax.ToString("dd/MM/yyyy") + ")", "Invalid Date . . . ",
