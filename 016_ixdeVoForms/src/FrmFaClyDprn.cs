@@ -20,6 +20,7 @@ namespace ixdeVo.Forms
     {   private const string cBlankFaStr = "--";   // Blank String for ComboBox
         private bool                              mCloseThisForm;
         private bool                              mControlsChanged;
+        private bool                              mYearToggling;
         private iClientInterface                  mClientInterface;
         private iClientGuiManager                 mGuiMngr;
         private iClientDataManager                mDataMngr;
@@ -168,8 +169,8 @@ namespace ixdeVo.Forms
                 else
                 {   MessageBox.Show("A/c Master is Empty  !!\n\nCreate atleast One A/c in ACCOUNT MASTER & come Back . . .", "Empty Account Master !!",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    // When called from the year checkbox, the flag is set but the form is only
-                    // closed from the Shown handler.
+                    // The form is closed only from the Shown handler; from the year checkbox,
+                    // ccCbxNextYr switches the year back instead.
                     mCloseThisForm = true;
                 }
            }
@@ -318,7 +319,29 @@ namespace ixdeVo.Forms
         /// </summary>
         //==================================================================================================================================
         void ccCbxNextYr(object sender, EventArgs e)
-        {   RetrieveData();
+        {   if (mYearToggling) return;
+            if (ControlsChanged)
+            {   DialogResult pResult = MessageBox.Show(Messages.Gui_MsgSaveChanges, Messages.Gui_HdgSaveChanges,
+                                    MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                if (!pResult.Equals(DialogResult.No))
+                {   ToggleYearQuietly();                              // Rows shown belong to the previous year
+                    if (!pResult.Equals(DialogResult.Yes) || !DoSave()) return;
+                    ToggleYearQuietly();
+                }
+            }
+            mCloseThisForm = false;
+            RetrieveData();
+            if (mCloseThisForm) ToggleYearQuietly();                  // Keep the year matching the rows still shown
+        }
+        //==================================================================================================================================
+        /// <summary>
+        /// Flips the next year check box without reloading data
+        /// </summary>
+        //==================================================================================================================================
+        private void ToggleYearQuietly()
+        {   mYearToggling = true;
+            cbxNextYear.Checked = !cbxNextYear.Checked;
+            mYearToggling = false;
         }
     }
 }
