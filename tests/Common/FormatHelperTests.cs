@@ -23,6 +23,7 @@ namespace cyraVel.Tests.Common
 		public void RoundingRoundsHalfUpAtTheScale() {
 			Assert.Equal(12.35, FormatHelper.Rounding(12.345, 2), 6);
 			Assert.Equal(12.3, FormatHelper.Rounding(12.344, 1), 6);
+			Assert.Equal(-1.24, FormatHelper.Rounding(-1.236, 2), 6);
 		}
 
 		[Fact]

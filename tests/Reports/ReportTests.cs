@@ -3,6 +3,7 @@ using cyraVel.Library;
 using cyraVel.Reports;
 using cyraVel.Reports.old;
 using System;
+using System.Linq;
 using Xunit;
 
 namespace cyraVel.Tests.Reports
@@ -55,8 +56,24 @@ namespace cyraVel.Tests.Reports
 			Assert.Contains(lOptions.SaveFinalValues, v => v.Kiy == "FnlOrg_Sal" && v.Amt == 317600);
 		}
 	
-		/// <summary>The statement of income of the client with pSalary, as printed.</summary>
-		private static string StatementOfIncome(SalaryInfo pSalary) {
+		/// <summary>Other sources: bank interest of 50,000 and a horse-racing loss of 5,000, which stays
+		/// out of the income.</summary>
+		[Fact]
+		public void AHorseRacingLossStaysOutOfTheOtherSourcesIncome() {
+			IfosInfo lInfo = new IfosInfo();
+			lInfo.IfosMn = new[] {
+				new Anx_Ifos_Mn { P_Fix_Cd = "051BnkInt", Os_Amt = 50000 },
+				new Anx_Ifos_Mn { P_Fix_Cd = "051HRace", Os_Amt = -5000 } };
+			RoIfos lOptions = new RoIfos(Client(), lInfo, new MinorInfo(), false);
+			new RepIfos(lOptions).GenerateReport();
+
+			Assert.Contains(lOptions.SaveFinalValues, v => v.Kiy == "FnlOrg_OS" && v.Amt == 50000);
+			Assert.Contains(lOptions.SaveFinalValues, v => v.Kiy == "Os_IncmWoHR_Ltry" && v.Amt == 50000);
+		}
+
+		/// <summary>The statement of income of the client with pSalary and the final values pEntered
+		/// (as other annexures save them), as printed.</summary>
+		private static string StatementOfIncome(SalaryInfo pSalary, params Anx_Fnl_Vals[] pEntered) {
 			ReportClient lClient = new ReportClient(Client());
 			lClient.Data["SalaryRetrieve"] = pSalary;
 			RoSofI lOptions = new RoSofI(lClient.CurrentClient, false);
@@ -65,7 +82,7 @@ namespace cyraVel.Tests.Reports
 			// The final values the salary annexure saved, as the data manager gives them back.
 			RoSalary lSalary = new RoSalary(lClient.CurrentClient, pSalary, false);
 			new RepSalary(lSalary).GenerateReport();
-			lOptions.FnlVals = lSalary.SaveFinalValues;
+			lOptions.FnlVals = lSalary.SaveFinalValues.Concat(pEntered).ToArray();
 			lOptions.AstPdInfo = new AstPdInfo();
 			lOptions.DocsInfo = new DocsInfo();
 			lOptions.PtnrBnfInfo = new PtnrBInfo();
@@ -93,6 +110,17 @@ namespace cyraVel.Tests.Reports
 			SalaryInfo lSalary = Salary();
 			lSalary.SalariesMn[0].Sal_Amt = 312400;
 			Assert.Matches(@"SA TAX PAYABLE  \(Rounded U/s 288B\) +46,410", StatementOfIncome(lSalary));
+		}
+
+		/// <summary>Relief u/s 89 entered where no tax is due is allowed only to the extent of the tax:
+		/// it makes no refund.</summary>
+		[Fact]
+		public void ReliefUnderSection89IsAllowedOnlyUpToTheTax() {
+			SalaryInfo lSalary = Salary();
+			lSalary.SalariesMn[0].Sal_Amt = 100000;
+			string lText = StatementOfIncome(lSalary, new Anx_Fnl_Vals(1, "D6A", "FnlOrg_Rlf89", 5000));
+			Assert.Matches(@"To the extent available Rs.5000/= +0\s", lText);
+			Assert.Matches(@"SA TAX PAYABLE  \(Rounded U/s 288B\) +0\s", lText);
 		}
 
 		/// <summary>Form # 1 as its menu item runs it: the salary annexure and the statement of income
