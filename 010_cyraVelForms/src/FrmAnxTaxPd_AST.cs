@@ -1301,6 +1301,7 @@ namespace cyraVel.Forms
                 mCurrTdsBindList.Clear();
                 mCurrAdvBindList.Clear();
                 mCurrSaBindList.Clear();
+                ControlsChanged = true;
                 
                 tbChln_Dt_Str.Text = "dd/mm/yyyy";
                 tbChq_Dt_Str.Text = "dd/mm/yyyy";
