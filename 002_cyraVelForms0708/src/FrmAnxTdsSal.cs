@@ -215,6 +215,7 @@ namespace cyraVel.Forms0708 {
 																					);
 			if (lResult == DialogResult.Yes) {
 				mblCurrTdsS.Clear();
+				ControlsChangedHandler(sender, e);
 				tabControl.SelectedIndex	= 0;
 			}
 		}
