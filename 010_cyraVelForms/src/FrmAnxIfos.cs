@@ -464,6 +464,7 @@ namespace cyraVel.Forms
 				npcIfos.ClearParamAmounts(mParams);
 				mCurrExpsBindList.Clear();
 				mCurrIntPdBindList.Clear();
+				ControlsChanged = true;
 			}
 		}
 		// =============================================
