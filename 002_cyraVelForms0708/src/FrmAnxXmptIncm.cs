@@ -464,6 +464,7 @@ namespace cyraVel.Forms0708
       private void ClickBtnClear(object sender, EventArgs e)
       {
          npcXmptIncm.ClearParamAmounts(mParams);
+         ControlsChangedHandler(sender, e);
       }
 
       private void FrmClosing(object sender, FormClosingEventArgs e)
