@@ -271,6 +271,7 @@ namespace cyraVel.Forms {
       
       private void ClickBtnClear(object sender, EventArgs e) {
          npcXI_11.ClearParamAmounts(mParams);
+         ControlsChangedHandler(sender, e);
       }
 
       private void FrmClosing(object sender, FormClosingEventArgs e) {
