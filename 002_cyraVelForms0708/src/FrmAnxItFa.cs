@@ -760,7 +760,7 @@ namespace cyraVel.Forms0708 {
                 csr.HeaderLine = true;
                 try {
                     Anx_ItFa[] fas;
-                    using (FileStream fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open))
+                    using (FileStream fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read))
                         fas = csr.Deserialize(fs);
                     // The count is shown before it is checked, so it also appears for a file that
                     // is then rejected.
@@ -911,7 +911,7 @@ namespace cyraVel.Forms0708 {
                 csr.HeaderLine = true;
                 try {
                     Anx_ItFa[] fas;
-                    using (FileStream fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open))
+                    using (FileStream fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read))
                         fas = csr.Deserialize(fs);
                     MessageBox.Show("FOUND Entries : " + fas.Length,
                             "Imported Entries . . .",
@@ -977,7 +977,7 @@ namespace cyraVel.Forms0708 {
                 csr.HeaderLine = true;
                 try {
                     Anx_ItFa[] fas;
-                    using (FileStream fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open))
+                    using (FileStream fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read))
                         fas = csr.Deserialize(fs);
                     MessageBox.Show("FOUND Entries : " + fas.Length,
                             "Imported Entries . . .",
@@ -1021,7 +1021,7 @@ namespace cyraVel.Forms0708 {
                 csr.HeaderLine = true;
                 FileStream fs = null;
                 try {
-                    fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open);
+                    fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read);
                     Anx_ItFaQd[] rows = Anx_ItFaQd_T.AllData(csr.Deserialize(fs));
                     MessageBox.Show("FOUND Entries : " + rows.Length,
                             "Imported Entries . . .",
@@ -1065,7 +1065,7 @@ namespace cyraVel.Forms0708 {
                 csr.HeaderLine = true;
                 FileStream fs = null;
                 try {
-                    fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open);
+                    fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read);
                     Anx_ItFaQd[] rows = Anx_ItFaQd_Rm.AllData(csr.Deserialize(fs));
                     MessageBox.Show("FOUND Entries : " + rows.Length,
                             "Imported Entries . . .",
@@ -1105,7 +1105,7 @@ namespace cyraVel.Forms0708 {
                 csr.HeaderLine = true;
                 FileStream fs = null;
                 try {
-                    fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open);
+                    fs = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read);
                     Anx_ItFaQd[] rows = Anx_ItFaQd_Fg.AllData(csr.Deserialize(fs));
                     MessageBox.Show("FOUND Entries : " + rows.Length,
                             "Imported Entries . . .",
