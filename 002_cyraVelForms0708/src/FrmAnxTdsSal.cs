@@ -227,7 +227,7 @@ namespace cyraVel.Forms0708 {
 
 				FileStream						lFileStream				= null;
 				try {
-					lFileStream						= new FileStream(ofdCsvImport.FileName, FileMode.Open);
+					lFileStream						= new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read);
 					Anx_Tax_Pd_Ast[]				lArrTxSal				= Anx_TPA_Csv_TdsSal.AllData(lCsvSlzr.Deserialize(lFileStream));
 					// This count is taken before RefineData, so it can exceed the rows actually
 					// added.
