@@ -554,7 +554,7 @@ namespace cyraVel.Forms0708
                     FileStream stm = null;
                     try
                     {
-                        stm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                        stm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read);
                         Anx_Ifos_Mn[] allData = Anx_IM_Csv_Tds.AllData(deserializer.Deserialize(stm));
                         // The count shown includes rows with Os_Amt 0, which RefineData then
                         // drops.
