@@ -8,6 +8,7 @@ using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Serialization.Formatters;
 using System.Windows.Forms;
+using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.EnterpriseClient0708;
 using cyraVel.Library;
@@ -151,6 +152,43 @@ namespace cyraVel.Tests.MainWindow
 				DataGridViewRow lOwn = lActive.Rows.Cast<DataGridViewRow>()
 					.Single(r => ((LoginInfo)r.DataBoundItem).SessionKey == lClient.DataManager.LoginInfo.SessionKey);
 				Assert.Equal("Mst Client", lOwn.Cells["dgvcModuleStr"].FormattedValue);
+				lClient.GuiManager.CloseForms();
+				lClient.Logout();
+			}
+		}
+
+		[Fact]
+		public void SessionMonitoringShowsTheSessionsOfTwoFilesPickedAndDeletesNoneWhenItShowsNone() {
+			new Tests.Server.Client(mServer.Uri).Data.ResetAdminPwd();
+			using (Timer lModalCloser = ModalCloser())
+			using (FrmEntprsClient lClient = new FrmEntprsClient()) {
+				lClient.Show();
+				Pump();
+				Login(lClient, EnterpriseServer.cAdminPwd);
+				long lKey = lClient.DataManager.LoginInfo.SessionKey;
+				if (lClient.DataManager.GroupsRetrieve().Groups.Length == 0)
+					lClient.DataManager.GroupSave(new GroupInfo { Groups = new Mst_Cly_Group[] { new Mst_Cly_Group(-1, "TEST", "Test group", null, null, null, null) } });
+				long lGroup = lClient.DataManager.GroupsRetrieve().Groups[0].Grp_Id;
+				long[] lFiles = new long[2];
+				for (int i = 0; i < 2; i++) {
+					lFiles[i] = lClient.DataManager.ClientSave(new Mst_Cly_Off { Cust_Cd = "M" + new Random().Next(100000, 1000000), Cust_Nm = "Monitored", Grp_Id = lGroup });
+					lClient.ServerConn.RemoteServer.SessionSave(lKey, new Session { Ssn_Key = lKey, Tyme = DateTime.Now.Ticks + i, Cust_Id = lFiles[i] });
+				}
+				Menu(lClient, "mniAdmin_SessionMonitoring").PerformClick();
+				Pump();
+				Form lMonitor = lClient.MdiChildren.Single();
+				ListBox lPicked = (ListBox)lMonitor.Controls.Find("lbxFiles", true)[0];
+				for (int i = 0; i < lPicked.Items.Count; i++)
+					lPicked.SetSelected(i, lFiles.Contains((long)((ListControlItem)lPicked.Items[i]).ListValue));
+				((Button)lMonitor.Controls.Find("btnSsnFilter", true)[0]).PerformClick();
+				Assert.Equal(2, ((DataGridView)lMonitor.Controls.Find("dgvSessionHistory", true)[0]).Rows.Count);
+
+				// A range that holds none of their sessions shows none, and Delete Range then deletes none.
+				DateTimePicker lTo = (DateTimePicker)lMonitor.Controls.Find("dtpSsnTo", true)[0];
+				lTo.Value = ((DateTimePicker)lMonitor.Controls.Find("dtpSsnFrom", true)[0]).Value;
+				((Button)lMonitor.Controls.Find("btnSsnFilter", true)[0]).PerformClick();
+				((Button)lMonitor.Controls.Find("btnDelSession", true)[0]).PerformClick();
+				Assert.Equal(2, lClient.DataManager.SessionRetrieve().Sessions.Count(s => lFiles.Contains(s.Cust_Id)));
 				lClient.GuiManager.CloseForms();
 				lClient.Logout();
 			}
