@@ -732,6 +732,21 @@ namespace cyraVel.Tests.Forms
 		}
 
 		[Fact]
+		public void ASpeculationNoteTypedIsSavedWithTheModule() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				FrmAnxBpSpecI lScreen = lClient.Open(new FrmAnxBpSpecI(lClient, 1));
+				Type(lScreen, "tbAnx_Note", "Intraday trades in shares");
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				lScreen.Close();
+				Assert.Equal("Intraday trades in shares", lClient.DataManager.SiRetrieve(1).AnxNotes.Anx_Note.ToString());
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
 		public void ASalaryScreenWithNoEmployerClosesWithoutAnError() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
