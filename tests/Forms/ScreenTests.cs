@@ -747,6 +747,38 @@ namespace cyraVel.Tests.Forms
 		}
 
 		[Fact]
+		public void AFileNumberChangedAfterAnotherFileIsPickedToLockChangesTheOneInTheOldBox() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				Mst_Cly_Off lOld = lClient.CurrentClient;
+				NewClient(lClient);
+				Mst_Cly_Off lLocked = lClient.CurrentClient;
+				FrmAdminUtils lScreen = lClient.Open(new FrmAdminUtils(lClient));
+				TabControl lTabs = (TabControl)lScreen.Controls.Find("tabControl", true)[0];
+				// Each File # box is checked against the files as the focus leaves it.
+				foreach (string[] lTyped in new[] { new[] { "tpChangeFileNo", "tbChangeFileNoOld", lOld.Cust_Cd, "tbChangeFileNoNew" }, new[] { "tpLockFileNo", "tbLockFileNo", lLocked.Cust_Cd, "tbLockFileNoPwd" } }) {
+					lTabs.SelectedTab = (TabPage)lScreen.Controls.Find(lTyped[0], true)[0];
+					Application.DoEvents();
+					lScreen.Controls.Find(lTyped[1], true)[0].Focus();
+					Type(lScreen, lTyped[1], lTyped[2]);
+					lScreen.Controls.Find(lTyped[3], true)[0].Focus();
+					Application.DoEvents();
+				}
+				lTabs.SelectedTab = (TabPage)lScreen.Controls.Find("tpChangeFileNo", true)[0];
+				Application.DoEvents();
+				string lNew = "N" + new Random().Next(100000, 1000000);
+				Type(lScreen, "tbChangeFileNoNew", lNew);
+				ScreenClient.Click(lScreen, "btnChangeFileNo");
+				Assert.Null(lClient.Handled);
+				Assert.Equal(lNew, lClient.DataManager.ClientRetrieve(lOld.Cust_Id).Cust_Cd);
+				Assert.Equal(lLocked.Cust_Cd, lClient.DataManager.ClientRetrieve(lLocked.Cust_Id).Cust_Cd);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
 		public void ASalaryScreenWithNoEmployerClosesWithoutAnError() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
