@@ -960,6 +960,7 @@ namespace ixdeVo.Forms0708
                 // Balances are zeroed in memory only, and nothing is stored until Save.
                 // ResetBindings makes the grid show the zeros.
                 mblClyAccs.ResetBindings();
+                ControlsChanged = true;
             }
         }
 
