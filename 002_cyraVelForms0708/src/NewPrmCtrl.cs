@@ -299,7 +299,7 @@ namespace cyraVel.Forms0708
 
         private void OverwriteOldDataWithNew()
         {
-            if (this.lstData != null)
+            if (this.lstData != null && CurrentParam != null)
             {
                 // Replaces every stored item with the current item's code by the contents of
                 // mCurrDataFinal.
