@@ -265,8 +265,6 @@ namespace cyraVel.Forms0708
 					// A failed save cancels the close, so the edits stay on screen.
 					e.Cancel = !DoSave();
 				}
-				else
-					Dispose(true);
 			}
 		}
 
