@@ -582,6 +582,39 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 
+		/// <summary>Capital Gains, Import CSV: a row with a cost year and no cost date is taken as bought on
+		/// 1 April of that year, so shares of 2006 sold on 1 March 2007 are short term, those of 2000 exempt.</summary>
+		[Fact]
+		public void ImportedSharesWithACostYearOnlyGetTheModuleOfTheirHolding() {
+			string lFile = Path.Combine(Path.GetTempPath(), "cg-" + Guid.NewGuid().ToString("N") + ".csv");
+			File.WriteAllLines(lFile, new[] { "Cg_Name,SPD_Str,Sale_Value,Sale_Date_Str,Cost_Value,Cost_Date_Str,Cost_Year",
+				"Recent,S,50000,01/03/2007,40000,,2006", "Old,S,50000,01/03/2007,20000,,2000" });
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri))
+			using (Timer lAnswer = new Timer { Interval = 200 }) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				FrmAnxCg lScreen = lClient.Open(new FrmAnxCg(lClient, iYearMode.Current, new ixdeVo.Forms0708.FaClientInterface(lClient.ServerConn, lClient, new sellaVex.Forms.BillingClientInterface(lClient.ServerConn, lClient))));
+				// The file box gets the file's name typed and Open; the message boxes get OK.
+				lAnswer.Tick += (s, e) => {
+					Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
+					ComboBox lName = lOpen.Controls.Cast<Control>().OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+					if (lName != null) { lName.Text = lFile; lOpen.BeginInvoke((Action)lOpen.AcceptButton.PerformClick); }
+					else if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close();
+				};
+				lAnswer.Start();
+				((Button)lScreen.Controls.Find("btnImportCsv", true)[0]).PerformClick();
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Anx_Cg_Mn[] lSaved = lClient.DataManager.CgRetrieve(iYearMode.Current).MainItems;
+				Assert.Equal(iCGMode.Short_T, lSaved.Single(m => m.Cg_Name == "Recent").Cg_Module);
+				Assert.Equal(iCGMode.Xmpt_Incm, lSaved.Single(m => m.Cg_Name == "Old").Cg_Module);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+			File.Delete(lFile);
+		}
+
 		/// <summary>FBT > Return Filed Register, Filed: the client whose FBT return holds a receipt is
 		/// listed with its number and date and the section picked on its FBT screen (kept as its code,
 		/// 22), the client without one is not.</summary>
