@@ -615,6 +615,35 @@ namespace cyraVel.Tests.Forms
 			File.Delete(lFile);
 		}
 
+		/// <summary>Capital Gains: Clear, answered Yes, then Save stores the emptied annexure.</summary>
+		[Fact]
+		public void ClearedCapitalGainsAreSaved() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri))
+			using (Timer lAnswer = new Timer { Interval = 200 }) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				CgInfo lCg = new CgInfo(iYearMode.Current);
+				lCg.MainItems = new[] { Asset(iCGMode.Short_T, "Shares", 50000, 40000, "01/10/2006") };
+				lCg.SetNumbering(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.CgSave(lCg);
+				FrmAnxCg lScreen = lClient.Open(new FrmAnxCg(lClient, iYearMode.Current, new ixdeVo.Forms0708.FaClientInterface(lClient.ServerConn, lClient, new sellaVex.Forms.BillingClientInterface(lClient.ServerConn, lClient))));
+				lAnswer.Tick += (s, e) => {
+					Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
+					Button lYes = lOpen.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+					if (lYes != null) lOpen.BeginInvoke((Action)lYes.PerformClick);
+				};
+				lAnswer.Start();
+				((Button)lScreen.Controls.Find("btnClear", true)[0]).PerformClick();
+				lAnswer.Stop();
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Assert.Empty(lClient.DataManager.CgRetrieve(iYearMode.Current).MainItems);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+
 		/// <summary>FBT > Return Filed Register, Filed: the client whose FBT return holds a receipt is
 		/// listed with its number and date and the section picked on its FBT screen (kept as its code,
 		/// 22), the client without one is not.</summary>
