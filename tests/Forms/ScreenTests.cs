@@ -250,6 +250,39 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 
+		/// <summary>A client file edited, then deleted (Yes), stays deleted when Save is pressed next: the
+		/// screen drops the deleted file's edits, with no prompt whose No kept it bound.</summary>
+		[Fact]
+		public void AnEditedClientFileDeletedFromTheMasterStaysDeleted() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri))
+			using (Timer lAnswer = new Timer { Interval = 200 }) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				string lCode = lClient.CurrentClient.Cust_Cd;
+				FrmMstCly lScreen = lClient.Open(new FrmMstCly(lClient));
+				Control lCodeBox = lScreen.Controls.Find("tbCust_Cd", true)[0];
+				lCodeBox.Text = lCode;
+				typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lCodeBox, new object[] { EventArgs.Empty });
+				Type(lScreen, "tbCust_Nm", "Renamed");
+				// The delete's question gets Yes, any other question No, a message OK.
+				lAnswer.Tick += (s, e) => {
+					Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
+					Button lPick = lOpen.Controls.OfType<Button>().FirstOrDefault(b => b.Text == (lOpen.Text.Contains("Delete") ? "Yes" : "No"));
+					if (lPick != null) lOpen.BeginInvoke((Action)lPick.PerformClick);
+					else if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close();
+				};
+				lAnswer.Start();
+				((Button)lScreen.Controls.Find("btnDelete", true)[0]).PerformClick();
+				lAnswer.Stop();
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Assert.DoesNotContain(lClient.DataManager.ClientsRetrieve(), c => c.Cust_Cd == lCode);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+		}
+
 		/// <summary>The PAN's, Indian-citizen's and group's boxes have their labels beside them, which the
 		/// first commit declares under names of their own (Pan_No, lblCustRetIndnCtzn, lblGrp_Code).</summary>
 		[Fact]
