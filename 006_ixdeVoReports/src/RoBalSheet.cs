@@ -34,6 +34,7 @@ namespace ixdeVo.Reports
         public RoBalSheet(iFaClientInterface pFaClient, Mst_Cly_Off pClientInfo, bool pDisplayReport)
             : base(pClientInfo, eModules.FaBS, pDisplayReport)
         {
+            mFaClient = pFaClient;
         }
 
         #region P R O P E R T I E S
