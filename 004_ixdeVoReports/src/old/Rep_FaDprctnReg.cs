@@ -85,8 +85,8 @@ namespace ixdeVo.Reports.old
           dprMn.Dpr_UpTo31_3.Num2Pic(),//--  6
           depForYr.Num2Pic(),
           0.Num2Pic(),
-          0.Num2Pic(),
-          0.Num2Pic(),
+          (dprMn.Dpr_UpTo31_3 + depForYr).Num2Pic(),
+          (val - (dprMn.Dpr_UpTo31_3 + depForYr)).Num2Pic(),
           dprMn.Net_PrvsYr.Num2Pic()
         };
         rr = base.AddRowToTable(rValues, itb);
