@@ -38,26 +38,28 @@ namespace cyraVel.Tests.Accounts
 
 		/// <summary>
 		/// Capital 10,000 and bank 10,000 brought forward; fees of 50,000 banked in May, rent of
-		/// 12,000 paid from the bank in June, and 5,000 paid into the bank after the year.
+		/// 12,000 paid from the bank in June, and 5,000 paid into the bank after the year; or the
+		/// accounts and vouchers given.
 		/// </summary>
-		private static FaHelper Helper(Mst_Cly_Off pClient, DateTime pFrom, DateTime pTo) {
+		private static FaHelper Helper(Mst_Cly_Off pClient, DateTime pFrom, DateTime pTo, int pYearCN = 1,
+				Fa_Cly_Acc[] pAccounts = null, Fa_Cly_Tran_Mn[] pVouchers = null) {
 			TranInfo lTrans = new TranInfo();
 			lTrans.MstClyGrp = new[] {
 				new Fa_Cly_Group(7, 1, 1, GroupTypes.BL, "Capital", 1), new Fa_Cly_Group(7, 1, 2, GroupTypes.BA, "Bank", 1),
 				new Fa_Cly_Group(7, 1, 3, GroupTypes.PE, "Expenses", 1), new Fa_Cly_Group(7, 1, 4, GroupTypes.PI, "Receipts", 1) };
-			lTrans.MstClyAcc = new[] {
+			lTrans.MstClyAcc = pAccounts ?? new[] {
 				new Fa_Cly_Acc(7, 1, 1, 11, "Proprietor's Capital", "", "", 1, AccountTypes.CAP, -10000, 0, 100, 1, ""),
 				new Fa_Cly_Acc(7, 1, 2, 12, "State Bank", "", "", 1, AccountTypes.BNK, 10000, 0, 0, 1, ""),
 				new Fa_Cly_Acc(7, 1, 3, 13, "Office Rent", "", "", 1, AccountTypes.OTH, 0, 0, 0, 1, ""),
 				new Fa_Cly_Acc(7, 1, 4, 14, "Professional Fees", "", "", 1, AccountTypes.PRF, 0, 0, 0, 1, "") };
-			lTrans.TranMns = new[] {
+			lTrans.TranMns = pVouchers ?? new[] {
 				Voucher(1, new DateTime(2006, 5, 10), 12, 14, 50000), Voucher(2, new DateTime(2006, 6, 5), 13, 12, 12000),
 				Voucher(3, new DateTime(2007, 4, 20), 12, 14, 5000) };
 			FaMiscInfo lMisc = new FaMiscInfo();
 			lMisc.FaClyMisc = new[] { new Fa_Cly_Misc() };
 			lMisc.FaClyMisc[0].Co_Name = "MEERA TRADERS";
 			iFaDataMngr lBooks = (iFaDataMngr)new Books(lMisc, lTrans).GetTransparentProxy();
-			return new FaHelper(pClient, lBooks, 1, pFrom, pTo);
+			return new FaHelper(pClient, lBooks, pYearCN, pFrom, pTo);
 		}
 
 		/// <summary>A voucher of one debit and one credit; each line is its own cost centre, as the
@@ -87,6 +89,37 @@ namespace cyraVel.Tests.Accounts
 			Assert.DoesNotContain("D i f f e r e n c e", lText);
 		}
 
+		/// <summary>The next year's trial balance runs over the next financial year, the year code
+		/// and dates handed to FaHelper as FaReportManager hands them.</summary>
+		[Fact]
+		public void TheNextYearsTrialBalanceRunsOverTheNextYear() {
+			Mst_Cly_Off lClient = Client();
+			RoTrialBal lOptions = new RoTrialBal(null, lClient, false);
+			lOptions.TB_Year = eYear.Next;
+			lOptions.FaHelper = Helper(lClient, lOptions.DateFrom, lOptions.CalculatedDateTo, 2);
+			new Rep_TrialBal(lOptions).GenerateReport();
+
+			string lText = File.ReadAllText(lOptions.ReportFile);
+			Assert.Contains("[From 01/04/2007 To 31/03/2008]", lText);
+		}
+
+		/// <summary>An asset's row of the depreciation register: 1,20,000 of gross block, 10,000
+		/// provided before and 40% of the gross block this year.</summary>
+		[Fact]
+		public void TheDepreciationRegisterTotalsTheDepreciationAndTheNetBlock() {
+			DprctnInfo lDpr = new DprctnInfo();
+			lDpr.MstClyAcc = new[] { new Fa_Cly_Acc(7, 1, 2, 15, "Computers", "", "", 1, AccountTypes.OTH, 0, 0, 0, 1, "") };
+			lDpr.FaClyMisc = new[] { new Fa_Cly_Misc() };
+			lDpr.DprMns = new[] { new Fa_Cly_DprMn() };
+			lDpr.DprMns[0].Acc_Code = 15; lDpr.DprMns[0].Dpr_Opng = 100000; lDpr.DprMns[0].Dpr_Add_B4S = 20000;
+			lDpr.DprMns[0].Dpr_Method = 2; lDpr.DprMns[0].Dpr_Rate = 40; lDpr.DprMns[0].Dpr_UpTo31_3 = 10000; lDpr.DprMns[0].Net_PrvsYr = 90000;
+			RoDprctnReg lOptions = new RoDprctnReg(null, Client(), false, null, null, lDpr);
+			new Rep_FaDprctnReg(lOptions).GenerateReport();
+
+			string lText = File.ReadAllText(lOptions.ReportFile);
+			Assert.Matches(@"Computers\s+1,00,000\s+20,000\s+1,20,000\s+10,000\s+48,000\s+58,000\s+62,000\s+90,000", lText);
+		}
+
 		[Fact]
 		public void TheProfitAndLossShowsTheNetProfitOfThePeriod() {
 			Mst_Cly_Off lClient = Client();
@@ -113,6 +146,26 @@ namespace cyraVel.Tests.Accounts
 			Assert.Contains("Balance Sheet As On 31/03/2007", lText);
 			Assert.Matches(@"Proprietor's Capital\s+48,000\.00\s+State Bank\s+48,000\.00", lText);
 			Assert.Matches(@"\s48,000\.00\s+48,000\.00\s*$", lText);
+		}
+
+		/// <summary>Two partners of 50% each share a loss of 4,000; the schedule form shows all of
+		/// it on the assets side.</summary>
+		[Fact]
+		public void TheScheduleBalanceSheetShowsTheWholeLossOfTheFirm() {
+			Mst_Cly_Off lClient = Client();
+			RoBalSheet lOptions = new RoBalSheet(null, lClient, false);
+			lOptions.BS_PryntStyle = 2;
+			lOptions.FaHelper = Helper(lClient, lOptions.DateFrom, lOptions.CalculatedDateTo, 1, new[] {
+				new Fa_Cly_Acc(7, 1, 1, 11, "Asha", "", "", 1, AccountTypes.CAP, -5000, 0, 50, 1, ""),
+				new Fa_Cly_Acc(7, 1, 1, 15, "Ravi", "", "", 1, AccountTypes.CAP, -5000, 0, 50, 1, ""),
+				new Fa_Cly_Acc(7, 1, 2, 12, "State Bank", "", "", 1, AccountTypes.BNK, 10000, 0, 0, 1, ""),
+				new Fa_Cly_Acc(7, 1, 3, 13, "Office Rent", "", "", 1, AccountTypes.OTH, 0, 0, 0, 1, "") },
+				new[] { Voucher(1, new DateTime(2006, 6, 5), 13, 12, 4000) });
+			new Rep_FaBS(lOptions).GenerateReport();
+
+			string lText = File.ReadAllText(lOptions.ReportFile);
+			Assert.Matches(@"CAPITAL A/c\s+4,000\.00", lText);
+			Assert.Matches(@"\s10,000\.00\s+10,000\.00\s*$", lText);
 		}
 
 		[Fact]
