@@ -135,6 +135,24 @@ namespace cyraVel.Tests.Accounts
 			Assert.Matches(@"NET PROFIT TRANSFERRED\s+38,000\.00", lText);
 		}
 
+		/// <summary>Without the previous year's figures the statement is labelled by this year's
+		/// result alone, though the previous year ended in a loss.</summary>
+		[Fact]
+		public void TheProfitAndLossOfThisYearAloneBearsNoLabelOfThePreviousYear() {
+			Mst_Cly_Off lClient = Client();
+			RoProfitLoss lOptions = new RoProfitLoss(null, lClient, new UserParamInfo(), false, new FaClyAccInfo(), new FaClyAccInfo());
+			lOptions.FaHelper = Helper(lClient, lOptions.DateFrom, lOptions.CalculatedDateTo, 1, new[] {
+				new Fa_Cly_Acc(7, 1, 1, 11, "Proprietor's Capital", "", "", 1, AccountTypes.CAP, -10000, 0, 100, 1, ""),
+				new Fa_Cly_Acc(7, 1, 2, 12, "State Bank", "", "", 1, AccountTypes.BNK, 10000, 0, 0, 1, ""),
+				new Fa_Cly_Acc(7, 1, 3, 13, "Office Rent", "", "", 1, AccountTypes.OTH, 0, 20000, 0, 1, ""),
+				new Fa_Cly_Acc(7, 1, 4, 14, "Professional Fees", "", "", 1, AccountTypes.PRF, 0, 0, 0, 1, "") });
+			new Rep_FaPL(lOptions).GenerateReport();
+
+			string lText = File.ReadAllText(lOptions.ReportFile);
+			Assert.Matches(@"NET PROFIT TRANSFERRED\s+38,000\.00", lText);
+			Assert.DoesNotContain("NET LOSS", lText);
+		}
+
 		[Fact]
 		public void TheBalanceSheetCarriesTheProfitToCapitalAndBalances() {
 			Mst_Cly_Off lClient = Client();
