@@ -74,5 +74,26 @@ namespace cyraVel.Tests.Billing
 			Assert.Matches(@"1 +A-2 +Kiran Traders +560 +60 +1 +60", lText);
 			Assert.Matches(@"T o t a l --> +60 +60", lText);
 		}
+
+		/// <summary>The pending bill register of one client, in client order.</summary>
+		[Fact]
+		public void ThePendingRegisterOfAClientTotalsItOnce() {
+			Billing lBilling = new Billing(mServer);
+			iBillingDataMgr lData = lBilling.Module.DataMgr;
+			iClientDataManager lClientData = lBilling.Client.DataManager;
+			lBilling.ReceiveAgainst(lBilling.RaiseBill(1000, 0), 400);
+
+			RoPndgReg lRegister = new RoPndgReg(lBilling.Module, null, false, lData.BillRetrieve(-1, 0));
+			lRegister.ClientGroupHelper = new ClientGroupHelper(lClientData.ClientsRetrieve(), lClientData.GroupsRetrieve().Groups);
+			lRegister.BlPR_CoCtr = lBilling.Company.Co_Ctr;
+			lRegister.BlPR_ClyGrp = eRepAllPartic.Particular;
+			lRegister.ClientId = lBilling.Customer.Cust_Id;
+			lRegister.Srl_Code = "All";
+			lRegister.Adjustments = lData.AdjRetrieve(lRegister.BlPR_CoCtr);
+			new RepPndgBylReg(lRegister).GenerateReport();
+			string lText = File.ReadAllText(lRegister.ReportFile);
+			// Bill 1,000, 400 received: one subtotal, the client's, with no group subtotal after it.
+			Assert.Matches(@"A-1 +\S+-Kiran Traders +1,000 +400 +600\r?\n +01/06/2007 .*\r?\n +1,000 +400 +0 +600\r?\n +G r a n d", lText);
+		}
 	}
 }
