@@ -186,6 +186,22 @@ namespace cyraVel.Tests.Accounts
 			Assert.Matches(@"\s10,000\.00\s+10,000\.00\s*$", lText);
 		}
 
+		/// <summary>The bank's 10,000 brought forward goes overdrawn by a rent of 12,000: the two-sided
+		/// summary shows the opening on the debit side, which its total counts it on.</summary>
+		[Fact]
+		public void TheAccountSummaryBringsTheOpeningForwardOnItsOwnSide() {
+			Mst_Cly_Off lClient = Client();
+			RoAccSmry lOptions = new RoAccSmry(null, lClient, false, new FaClyAccInfo(), new FaClyAccInfo());
+			lOptions.AS_Tformat = true;
+			lOptions.FaHelper = Helper(lClient, lOptions.DateFrom, lOptions.CalculatedDateTo, 1, null,
+				new[] { Voucher(1, new DateTime(2006, 6, 5), 13, 12, 12000) });
+			lOptions.SelFaClyAccs = new[] { lOptions.FaHelper.DicAccounts[12] };
+			new Rep_AccSmmry(lOptions).GenerateReport();
+
+			string lText = File.ReadAllText(lOptions.ReportFile);
+			Assert.Matches(@"To Balance B/f\s+10,000\.00\s+Office Rent\s+12,000\.00", lText);
+		}
+
 		[Fact]
 		public void TheGeneralLedgerListsTheChosenAccountsEntries() {
 			Mst_Cly_Off lClient = Client();
