@@ -202,6 +202,21 @@ namespace cyraVel.Tests.Accounts
 			Assert.Matches(@"To Balance B/f\s+10,000\.00\s+Office Rent\s+12,000\.00", lText);
 		}
 
+		/// <summary>The bank's cost centre summary: the 10,000 brought forward and the net 38,000
+		/// banked give footings of 48,000 on both sides.</summary>
+		[Fact]
+		public void TheCostCentreSummaryFootsWithTheOpeningOnItsOwnSide() {
+			Mst_Cly_Off lClient = Client();
+			RoCostCntrSmry lOptions = new RoCostCntrSmry(null, lClient, false, new FaClyAccInfo(), new FaClyAccInfo());
+			lOptions.CCS_Tformat = true;
+			lOptions.FaHelper = Helper(lClient, lOptions.DateFrom, lOptions.CalculatedDateTo);
+			lOptions.SelFaClyAccs = new[] { lOptions.FaHelper.DicAccounts[12] };
+			new Rep_FaCostSmmry(lOptions).GenerateReport();
+
+			string lText = File.ReadAllText(lOptions.ReportFile);
+			Assert.Matches(@"To Balance B/f\s+10,000\s+\w+ Balance C/f\s+48,000\s+State Bank\s+38,000\s+48,000\s+48,000\s*$", lText);
+		}
+
 		[Fact]
 		public void TheGeneralLedgerListsTheChosenAccountsEntries() {
 			Mst_Cly_Off lClient = Client();
