@@ -92,7 +92,7 @@ namespace sellaVex.Reports.old
 						dTotEdCs = drAdj.EduCs_Collctd + drAdj.EduCsHghr_Collctd;
 						dTotTds = drAdj.Tds_Dedctd;
 
-						sKBillNo = mBylCo.Prefix + drBill.Srl_BillNo + mBylCo.Sufix;
+						sKBillNo = mRepOptions.BylCoColl[drBill.Co_Ctr].Prefix + drBill.Srl_BillNo + mRepOptions.BylCoColl[drBill.Co_Ctr].Sufix;
 						rValues = new string[11] {n++.ToString(), sKBillNo, 
 							drBill.Tot_Net.Num2Pic(1), drBill.STax_EdCss.Num2Pic(1), 
 							sKNm, drAdj.Rcpt_No.ToString().Num2Pic(1), dBillAmt.Num2Pic(1), 
