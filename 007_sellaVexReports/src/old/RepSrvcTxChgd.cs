@@ -92,7 +92,7 @@ namespace sellaVex.Reports.old {
 					vBTot_STax += vSTaxAssessable;
 					vBTotEdCes += vEdCessAssessable;
 					vBTot_Net += vBTot_NetThisBill;
-					vBDtNo = mBylCo.Prefix + vBillMn.Srl_BillNo + mBylCo.Sufix;
+					vBDtNo = mRepOptions.BylCoColl[vBillMn.Co_Ctr].Prefix + vBillMn.Srl_BillNo + mRepOptions.BylCoColl[vBillMn.Co_Ctr].Sufix;
 					rValues = new String[] { (vSrl++).ToString(), vBDtNo,
 					vBlParty, vBTot_NetThisBill.Num2Pic(2), vBillValue.Num2Pic(2),
 					vServiceTax.Num2Pic(2), vSTaxAssessable.Num2Pic(2), vEdCessAssessable.Num2Pic(2) };
