@@ -229,7 +229,7 @@ namespace sellaVex.Reports.old
                     blTransExists = true;
                     // Example: prefix "A/", number 12 and suffix "/08" give "A/12/08". When all
                     // firms are selected, prefix and suffix come from firm 1.
-                    stBill = string.Format("{0}{1}{2}", mBylCo.Prefix, pBill.Srl_BillNo, mBylCo.Sufix);
+                    stBill = string.Format("{0}{1}{2}", mRepOptions.BylCoColl[pBill.Co_Ctr].Prefix, pBill.Srl_BillNo, mRepOptions.BylCoColl[pBill.Co_Ctr].Sufix);
                     // iLine is never reset, so bill serials run across the whole report, not per
                     // client.
                     rValues =  new string[9] {(iLine++).ToString(), pBill.Bl_ShortFinYr, stBill, stClient
