@@ -161,8 +161,8 @@ namespace sellaVex.Reports.old
 			double dAdv;
 			string sKBlNo;
 
-			// A BlFRL_CoCtr of -1 uses company 1 for letterhead and bill numbering, while bills of
-			// every company are still listed.
+			// A BlFRL_CoCtr of -1 uses company 1 for the letterhead, while bills of every company are
+			// still listed, each numbered by its own company.
 			long pCoCtr = mRepOptions.BlFRL_CoCtr == -1 ? 1 : mRepOptions.BlFRL_CoCtr;
 			Mst_Byl_Co drBCoMst = mRepOptions.BylCoColl[pCoCtr];
 			ClientColl drBylCls = new ClientColl(mRepOptions.ClientGroupHelper.Clients);
@@ -236,7 +236,7 @@ namespace sellaVex.Reports.old
 						dRcptTotal += dbAmts;
 						bPrindOuts = true;
 
-						sKBlNo = drBCoMst.Prefix + drBl.Srl_BillNo + drBCoMst.Sufix;
+						sKBlNo = mRepOptions.BylCoColl[drBl.Co_Ctr].Prefix + drBl.Srl_BillNo + mRepOptions.BylCoColl[drBl.Co_Ctr].Sufix;
 
 						if (mRepOptions.BlFRL_Order == eRepBillOrder.AL_CLNT_1L_BL)
 							rValues = new string[] { drBl.Bl_ShortFinYr, sKBlNo, drBl.Bl_Dt_Str, dbAmt.Num2Pic(2), dbAmts.Num2Pic(2) };
