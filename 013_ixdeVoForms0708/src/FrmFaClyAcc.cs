@@ -228,6 +228,7 @@ namespace ixdeVo.Forms0708
             //for  specific  columns
             dgvProfitRatio.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
             dgvImportData.CellValueChanged += new DataGridViewCellEventHandler(ControlsChangedHandler);
+            tabControl.Deselecting += new TabControlCancelEventHandler(DeselectingTabControl);
             this.ResumeLayout(false);
 
         }
@@ -645,9 +646,9 @@ namespace ixdeVo.Forms0708
                 DialogResult res = MessageBox.Show(Messages.Gui_MsgSaveChanges, Messages.Gui_HdgSaveChanges, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (res.Equals(DialogResult.Yes))
                 {
-                    // Closing is cancelled when the save fails or the form does not validate, so
-                    // the edits stay on screen.
-                    e.Cancel = !DoSave();
+                    // Closing is cancelled when the visible tab's save fails or leaves changes
+                    // unsaved, so the edits stay on screen.
+                    e.Cancel = !DoSaveCurrTab() || ControlsChanged;
                 }
                 else
                 {
@@ -655,6 +656,14 @@ namespace ixdeVo.Forms0708
                 }
             }
 
+        }
+
+        private bool DoSaveCurrTab()
+        {
+            if (tabControl.SelectedTab == tpFaClyOpngB) { return DoSaveOpng(); }
+            if (tabControl.SelectedTab == tpProfitRatio) { return DoSaveProfitRatio(); }
+            if (tabControl.SelectedTab == tpImportData) { return DoSaveImportData(); }
+            return DoSave();
         }
 		
         //new  entry
@@ -1105,6 +1114,15 @@ namespace ixdeVo.Forms0708
                 pList.Remove(anAcc);
             }
             return pList.ToArray();
+        }
+
+        private void DeselectingTabControl(object sender, TabControlCancelEventArgs e)
+        {
+            if (ControlsChanged)
+            {
+                DialogResult res = MessageBox.Show(Messages.Gen_DataNotSaved, Messages.Gen_HdgWarningUnSaved, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+                e.Cancel = res != DialogResult.Yes;
+            }
         }
 
         //tab  changed . . .  retrieve  data  for  the  selected  tab
