@@ -6,6 +6,7 @@ using cyraVel.Library;
 using cyraVel.Server;
 using cyraVel.Tests.Forms;
 using cyraVel.Tests.Server;
+using ixdeVo.Forms;
 using ixdeVo.Forms0708;
 using ixdeVo.Library;
 using sellaVex.Forms;
@@ -84,6 +85,29 @@ namespace cyraVel.Tests.Accounts
 				Assert.Equal(new[] { lRent, lCash }, lSaved.OtherItems.Select(i => i.Acc_Code).ToArray());
 				ScreenClient.Click(lScreen, "btnNew");
 				Assert.Null(lClient.Handled);
+			}
+		}
+
+		[Fact]
+		public void TickingANextYearWithoutAccountsLeavesNoScreenOnTheWrongYear() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				FaClientInterface lFa = FaClient(lClient);
+				string lName = "Plant " + lClient.CurrentClient.Cust_Cd;
+				lFa.DataMngr.MstGrpSave(new FaMstGrpInfo { MstGrpMn = new[] { new Fa_Mst_Group { Grp_Name = lName, Grp_Catgory = GroupTypes.BA } } });
+				long lGroup = Array.Find(lFa.DataMngr.MstGrpRetrieve().MstGrpMn, g => g.Grp_Name == lName).Fa_Grp_Id;
+				lFa.DataMngr.MstAccSave(new FaMstAccInfo { MstAccMn = new[] { new Fa_Mst_Acc { Acc_Name = lName, Fa_Grp_Id = lGroup } } });
+				lFa.DataMngr.FaClyAccTemplate(1, true);
+				using (Timer lCloser = new Timer { Interval = 200 }) {
+					lCloser.Tick += (s, e) => { foreach (Form lOpen in Application.OpenForms.Cast<Form>().ToArray()) if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close(); };
+					lCloser.Start();
+					// The depreciation rows stay with their year; the voucher screen closes, as on opening with no accounts.
+					CheckBox lNextYear = (CheckBox)lClient.Open(new FrmFaClyDprn(lClient, lFa)).Controls.Find("cbxNextYear", true)[0];
+					lNextYear.Checked = true;
+					Assert.False(lNextYear.Checked);
+					Form lVouchers = lClient.Open(new FrmFaClyTrans(lClient, lFa));
+					((CheckBox)lVouchers.Controls.Find("cbxNextYear", true)[0]).Checked = true;
+					Assert.True(lVouchers.IsDisposed);
+				}
 			}
 		}
 
