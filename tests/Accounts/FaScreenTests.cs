@@ -40,6 +40,14 @@ namespace cyraVel.Tests.Accounts
 			return new FaClientInterface(pClient.ServerConn, pClient, new BillingClientInterface(pClient.ServerConn, pClient));
 		}
 
+		/// <summary>Master accounts pNames, in a new group named as the first, copied into the file's accounts of this year.</summary>
+		private static void Accounts(FaClientInterface pFa, params string[] pNames) {
+			pFa.DataMngr.MstGrpSave(new FaMstGrpInfo { MstGrpMn = new[] { new Fa_Mst_Group { Grp_Name = pNames[0], Grp_Catgory = GroupTypes.BA } } });
+			long lGroup = Array.Find(pFa.DataMngr.MstGrpRetrieve().MstGrpMn, g => g.Grp_Name == pNames[0]).Fa_Grp_Id;
+			pFa.DataMngr.MstAccSave(new FaMstAccInfo { MstAccMn = pNames.Select(n => new Fa_Mst_Acc { Acc_Name = n, Fa_Grp_Id = lGroup }).ToArray() });
+			pFa.DataMngr.FaClyAccTemplate(1, true);
+		}
+
 		[Fact]
 		public void TheClientMiscellaneousScreenSavesTheDetailsTheAccountsPrint() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
@@ -92,11 +100,7 @@ namespace cyraVel.Tests.Accounts
 		public void TickingANextYearWithoutAccountsLeavesNoScreenOnTheWrongYear() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				FaClientInterface lFa = FaClient(lClient);
-				string lName = "Plant " + lClient.CurrentClient.Cust_Cd;
-				lFa.DataMngr.MstGrpSave(new FaMstGrpInfo { MstGrpMn = new[] { new Fa_Mst_Group { Grp_Name = lName, Grp_Catgory = GroupTypes.BA } } });
-				long lGroup = Array.Find(lFa.DataMngr.MstGrpRetrieve().MstGrpMn, g => g.Grp_Name == lName).Fa_Grp_Id;
-				lFa.DataMngr.MstAccSave(new FaMstAccInfo { MstAccMn = new[] { new Fa_Mst_Acc { Acc_Name = lName, Fa_Grp_Id = lGroup } } });
-				lFa.DataMngr.FaClyAccTemplate(1, true);
+				Accounts(lFa, "Plant " + lClient.CurrentClient.Cust_Cd);
 				using (Timer lCloser = new Timer { Interval = 200 }) {
 					lCloser.Tick += (s, e) => { foreach (Form lOpen in Application.OpenForms.Cast<Form>().ToArray()) if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close(); };
 					lCloser.Start();
@@ -108,6 +112,29 @@ namespace cyraVel.Tests.Accounts
 					((CheckBox)lVouchers.Controls.Find("cbxNextYear", true)[0]).Checked = true;
 					Assert.True(lVouchers.IsDisposed);
 				}
+			}
+		}
+
+		[Fact]
+		public void OpeningBalancesClearedForAFreshStartAreSaved() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				FaClientInterface lFa = FaClient(lClient);
+				Accounts(lFa, "Capital " + lClient.CurrentClient.Cust_Cd, "Bank " + lClient.CurrentClient.Cust_Cd);
+				FaClyAccInfo lAccs = lFa.DataMngr.FaClyAccRetrieve(1);
+				lAccs.MstClyAccMn[0].Opng_Bal = 100;
+				lAccs.MstClyAccMn[1].Opng_Bal = -100;
+				lFa.DataMngr.FaClyAccSave(lAccs);
+				Form lScreen = lClient.Open(new FrmFaClyAcc(lClient, lFa));
+				TabControl lTabs = (TabControl)lScreen.Controls.Find("tabControl", true)[0];
+				lTabs.SelectedTab = (TabPage)lScreen.Controls.Find("tpFaClyOpngB", true)[0];
+				using (Timer lYes = new Timer { Interval = 200 }) {
+					lYes.Tick += (s, e) => { foreach (Form lOpen in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray()) lOpen.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick(); };
+					lYes.Start();
+					((Button)lScreen.Controls.Find("btnClearOpng", true)[0]).PerformClick();
+				}
+				ScreenClient.Click(lScreen, "btnSaveOpng");
+				Assert.Null(lClient.Handled);
+				Assert.All(lFa.DataMngr.FaClyAccRetrieve(1).MstClyAccMn, a => Assert.Equal(0, a.Opng_Bal));
 			}
 		}
 
