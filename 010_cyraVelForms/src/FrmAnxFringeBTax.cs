@@ -250,7 +250,7 @@ namespace cyraVel.Forms
                     Anx_Fbt[] lFbtPocos;
                     // Errors from opening or parsing the file are passed to HandleException by the
                     // catch below.
-                    using (System.IO.FileStream lStream = new System.IO.FileStream(ofdCsvImport.FileName, System.IO.FileMode.Open))
+                    using (System.IO.FileStream lStream = new System.IO.FileStream(ofdCsvImport.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
                         lFbtPocos = lSerializer.Deserialize(lStream);
                     }
