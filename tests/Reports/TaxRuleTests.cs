@@ -65,5 +65,17 @@ namespace cyraVel.Tests.Reports
 			Assert.Equal(0, lGti.htGti71["Clmd_UL_Hp"]);
 			Assert.Equal(317600, lGti.htGti71["FnlCal_GTI"]);
 		}
+
+		/// <summary>The statement of income carries forward SI_CurLoss_Dpr less Clmd_CurLoss_Dpr.</summary>
+		private static double DepreciationCarriedForward(Dictionary<string, double> pStored) {
+			FindGTI_71 lGti = Gti(pStored);
+			return lGti.htGti71["SI_CurLoss_Dpr"] - lGti.htGti71["Clmd_CurLoss_Dpr"];
+		}
+
+		[Fact]
+		public void DepreciationTheHeadsCannotAbsorbIsCarriedForward() {
+			Assert.Equal(30000, DepreciationCarriedForward(new Dictionary<string, double> { { "FnlOrg_BP", 50000 }, { "FnlOrg_BpDpr", 80000 } }));
+			Assert.Equal(0, DepreciationCarriedForward(new Dictionary<string, double> { { "FnlOrg_Sal", 317600 }, { "FnlOrg_BpDpr", 3000 } }));
+		}
 	}
 }
