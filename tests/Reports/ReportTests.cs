@@ -71,6 +71,24 @@ namespace cyraVel.Tests.Reports
 			Assert.Contains(lOptions.SaveFinalValues, v => v.Kiy == "Os_IncmWoHR_Ltry" && v.Amt == 50000);
 		}
 
+		private static Anx_D6a_Mn Deduction(string pFixCd, double pAmt1, double pAmt2) {
+			return new Anx_D6a_Mn { P_Fix_Cd = pFixCd, D_Amt1 = pAmt1, D_Amt2 = pAmt2 };
+		}
+
+		/// <summary>Salary 4,00,000: 80CCC 8,000; 80CCD 5,000 paid, within 10% of salary and the
+		/// ceiling left; rent 30,000 for 12 months, less than 10% of the income.</summary>
+		[Fact]
+		public void AChapterVIADeductionIsNeverMoreThanWasPaidNorBelowNil() {
+			D6aInfo lInfo = new D6aInfo();
+			lInfo.SplitD6aModules(new[] { Deduction("062_80CCC", 8000, 0), Deduction("062_80CCD", 5000, 0), Deduction("062_80GG", 30000, 12) });
+			RoD6a lOptions = new RoD6a(Client(), lInfo, new MinorInfo(), false);
+			lOptions.FnlVals = new[] { new Anx_Fnl_Vals(1, "SAL", "FnlOrg_Sal", 400000) };
+			new RepDuc6a(lOptions).GenerateReport();
+
+			Assert.Contains(lOptions.SaveFinalValues, v => v.Kiy == "062_80CCD" && v.Amt == 5000);
+			Assert.Contains(lOptions.SaveFinalValues, v => v.Kiy == "FnlOrg_D6A" && v.Amt == 13000);
+		}
+
 		/// <summary>The statement of income of the client with pSalary and the final values pEntered
 		/// (as other annexures save them), as printed.</summary>
 		private static string StatementOfIncome(SalaryInfo pSalary, params Anx_Fnl_Vals[] pEntered) {
