@@ -89,6 +89,27 @@ namespace cyraVel.Tests.Reports
 			Assert.Contains(lOptions.SaveFinalValues, v => v.Kiy == "FnlOrg_D6A" && v.Amt == 13000);
 		}
 
+		private static Anx_Hp_Mn House(int pCtr, double pRent, params Anx_Hp_Othr[] pDeductions) {
+			return new Anx_Hp_Mn { Hp_Ctr = pCtr, Hp_Name = "House " + pCtr, Hp_NRV = pRent, OthersDedn = pDeductions };
+		}
+
+		/// <summary>Two self-occupied houses: the first, the higher, is shown again at nil annual value
+		/// less its interest of 20,000, not less the ground rent entered after it.</summary>
+		[Fact]
+		public void TheSelfOccupiedHouseIsAllowedItsInterest() {
+			HpInfo lInfo = new HpInfo(1);
+			lInfo.HpsMn = new[] {
+				House(1, 120000, new Anx_Hp_Othr { Hp_Ctr = 1, P_Fix_Cd = "02S1_IntBC", O_Amt1 = 20000 },
+					new Anx_Hp_Othr { Hp_Ctr = 1, P_Fix_Cd = "02S1_Others", O_Desc = "Ground rent", O_Amt1 = 5000 }),
+				House(2, 12000) };
+			RoHp lOptions = new RoHp(Client(), eModules.HpS, lInfo, new MinorInfo(), false);
+			new RepHp(lOptions).GenerateReport();
+
+			// 9,100 for the second house (13,000 less 30% repairs) less the interest.
+			Assert.Matches(@"Less :- Interest U/s 24 \(2\) +20,000", ReportClient.Text(lOptions));
+			Assert.Contains(lOptions.SaveFinalValues, v => v.Kiy == "FnlOrg_HpS" && v.Amt == -10900);
+		}
+
 		/// <summary>The statement of income of the client with pSalary and the final values pEntered
 		/// (as other annexures save them), as printed.</summary>
 		private static string StatementOfIncome(SalaryInfo pSalary, params Anx_Fnl_Vals[] pEntered) {
