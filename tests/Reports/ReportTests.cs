@@ -110,6 +110,28 @@ namespace cyraVel.Tests.Reports
 			Assert.Contains(lOptions.SaveFinalValues, v => v.Kiy == "FnlOrg_HpS" && v.Amt == -10900);
 		}
 
+		private static Anx_BP_Othr Disallowed(int pCoCtr, string pFixCd, double pAmt1, double pAmt2, double pAmt3) {
+			return new Anx_BP_Othr { Co_Ctr = pCoCtr, P_Fix_Cd = pFixCd, O_Amt1 = pAmt1, O_Amt2 = pAmt2, O_Amt3 = pAmt3 };
+		}
+
+		/// <summary>A firm's works under 44AD, whose deemed income is higher, and its trading, each
+		/// with interest to partners; the trading wrote off 20,000 of preliminary expenses.</summary>
+		[Fact]
+		public void TheBusinessAnnexureTakesPartnersInterestOffOnceAndAmortisesWhatWasSpent() {
+			BpInfo lInfo = new BpInfo();
+			lInfo.BpsMn = new[] {
+				new Anx_BP_Mn { Co_Ctr = 1, Co_Name = "Works", PLN = (int)iBpPLN.Profit, PL_Amt = 100000, Prsm_Incm_44AD = 150000, Gros_Rcpt_44AD = 1875000 },
+				new Anx_BP_Mn { Co_Ctr = 2, Co_Name = "Trading", PLN = (int)iBpPLN.Profit, PL_Amt = 80000 } };
+			lInfo.AddBpOthers(new[] { Disallowed(1, "0303_Int2P", 12000, 12, 0), Disallowed(2, "0303_Int2P", 6000, 12, 0), Disallowed(2, "0303_35D", 20000, 1, 1000000) });
+			RoBp lOptions = new RoBp(Client(), lInfo, new MinorInfo(), false);
+			new RepBp(lOptions).GenerateReport();
+
+			// 5% of the capital employed is 50,000, more than was spent: a fifth of 20,000 is allowed.
+			Assert.Matches(@"Lower of 1/5 of Rs.20000 & Amt.w/off +4,000", ReportClient.Text(lOptions));
+			// 1,50,000 deemed and 96,000 traded, less only the works' interest, which the comparison added back.
+			Assert.Contains(lOptions.SaveFinalValues, v => v.Kiy == "FnlOrg_BP" && v.Amt == 234000);
+		}
+
 		/// <summary>The statement of income of the client with pSalary and the final values pEntered
 		/// (as other annexures save them), as printed.</summary>
 		private static string StatementOfIncome(SalaryInfo pSalary, params Anx_Fnl_Vals[] pEntered) {
