@@ -255,6 +255,27 @@ namespace cyraVel.Tests.Reports
 			Assert.DoesNotContain("Anx_Tax_Pd_Ast", lText);
 		}
 
+		/// <summary>Electronic Form 3 with only page 2 ticked prints page 2 alone.</summary>
+		[Fact]
+		public void AReturnFormPrintsOnlyThePagesTicked() {
+			RoRetForms lOptions = new RoRetForms(Client(), false, eModules.ITRe3);
+			lOptions.Re3_PgNo2 = true;
+			lOptions.ClientAllData = Client();
+			lOptions.FnlVals = new Anx_Fnl_Vals[0];
+			lOptions.AstPdInfo = new AstPdInfo();
+			lOptions.GiClyInfo = new GiClyInfo();
+			lOptions.DocXInfo = new DocsInfo();
+			lOptions.UAL_Info = new UalInfo();
+			lOptions.HpS_Info = new HpInfo(1);
+			lOptions.HpO_Info = new HpInfo(2);
+			lOptions.Fbt_Info = new FbtInfo(1);
+			new RepITRet(lOptions).GenerateReport();
+
+			string lText = ReportClient.Text(lOptions);
+			Assert.Contains("pg2_ITR-3_2", lText);
+			Assert.DoesNotContain("pg3_ITR-3_3", lText);
+		}
+
 		/// <summary>A challan prints from its template with its amounts, bank and date.</summary>
 		[Fact]
 		public void AChallanPrintsItsAmountBankAndDate() {
