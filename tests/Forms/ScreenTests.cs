@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
+using abstraction.tattva.winforms;
 using cyraVel.Common;
 using cyraVel.Forms;
 using cyraVel.Forms0708;
@@ -720,6 +721,35 @@ namespace cyraVel.Tests.Forms
 				string lInfo = ScreenClient.ReportShown(() => lClient.RepManager.MisRep(lData, lColumns));
 				Assert.Null(lClient.Handled);
 				Assert.Matches(lCode + " +Loss test", lInfo);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		/// <summary>A condition whose value is picked from the common values, as Female for Sex, finds
+		/// the files with that value.</summary>
+		[Fact]
+		public void AClientInformationsConditionPickedFromTheCommonValuesFindsItsFiles() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				Mst_Cly_Off lFile = lClient.CurrentClient;
+				lFile.ClyPersonal.Sex = Sex.Female;
+				lClient.DataManager.ClientUpdate(lFile);
+
+				FrmRepClyInfo lScreen = lClient.Open(new FrmRepClyInfo(lClient));
+				TreeView lTree = (TreeView)lScreen.Controls.Find("trvSelects", true)[0];
+				lTree.SelectedNode = lTree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => ((iColumn)n.Tag).Name == "Sex");
+				((ComboBox)lScreen.Controls.Find("cmbCndtns", true)[0]).SelectedValue = ConditionalOperator.Equals;
+				ComboBox lValues = (ComboBox)lScreen.Controls.Find("cmbCommonValues", true)[0];
+				lValues.SelectedIndex = lValues.FindStringExact("Female");
+				ScreenClient.Click(lScreen, "btnAddCondtn");
+				iWhereCondition lCondition = (iWhereCondition)((ListControlItem)((ListBox)lScreen.Controls.Find("lbxCndtns", true)[0]).Items[0]).ListValue;
+				lScreen.Close();
+
+				iColumn[] lColumns = new MysqlTable(typeof(Mst_Cly_Off)).TableColumns.NonKeyColumns.Where(c => c.Name == "Cust_Cd")
+					.Concat(new MysqlTable(typeof(Mst_Cly_Prsnl)).TableColumns.NonKeyColumns.Where(c => c.Name == "Sex")).ToArray();
+				DataTable lFound = lClient.DataManager.MisRep(lColumns, new[] { lCondition }, lColumns);
+				Assert.Contains(lFound.Rows.Cast<DataRow>(), r => lFile.Cust_Cd.Equals(r[0]));
 				lClient.DataManager.Logout();
 			}
 		}
