@@ -725,6 +725,25 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 
+		/// <summary>The return filed register for a particular status lists the files of the status
+		/// its box shows, the first one as left or another as picked.</summary>
+		[Fact]
+		public void TheReturnFiledRegisterListsTheFilesOfTheStatusChosen() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				Func<string, string> lRegister = pStatus => ScreenClient.ReportShown(lClient.RepManager.RetFylgReg, f => {
+					((RadioButton)f.Controls.Find("rbRFR_ClyGrpPartic", true)[0]).Checked = true;
+					((RadioButton)f.Controls.Find("rbRFR_OrderStatus", true)[0]).Checked = true;
+					ComboBox lStatus = (ComboBox)f.Controls.Find("cmbRFR_Stat", true)[0];
+					lStatus.SelectedIndex = lStatus.FindString(pStatus);
+				});
+				Assert.Matches(lClient.CurrentClient.Cust_Cd + " +Loss test", lRegister("01"));
+				Assert.DoesNotContain(lClient.CurrentClient.Cust_Cd, lRegister("04"));
+				lClient.DataManager.Logout();
+			}
+		}
+
 		/// <summary>A condition whose value is picked from the common values, as Female for Sex, finds
 		/// the files with that value.</summary>
 		[Fact]
