@@ -157,6 +157,39 @@ namespace cyraVel.Tests.Billing
 		}
 
 		[Fact]
+		public void ADateLeftWhileTheYearBoxIsEmptyIsTakenOnTheBillAndReceiptScreens() {
+			new Billing(mServer);
+			Exception lThrown = null;
+			System.Threading.ThreadExceptionEventHandler lCatch = (s, e) => lThrown = e.Exception;
+			Application.ThreadException += lCatch;
+			// The file # picker that leaving the file # box opens, and the save prompt of closing, are closed unanswered.
+			Timer lCloser = new Timer { Interval = 200 };
+			lCloser.Tick += (s, e) => { foreach (Form lOpen in Application.OpenForms.Cast<Form>().Where(f => f is FrmFileNoList || f.GetType().Name.Contains("MessageBox")).ToArray()) lOpen.Close(); };
+			lCloser.Start();
+			try {
+				using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+					lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+					BillingClientInterface lModule = new BillingClientInterface(lClient.ServerConn, lClient);
+					foreach (string[] lBoxes in new[] { new[] { "tbBl_Fin_Yr", "tbBl_Dt_Str", "tbBl_No" }, new[] { "tbRFin_Yr", "tbRcpt_Dt_Str", "tbRcpt_Amt" } }) {
+						Form lScreen = lClient.Open(lBoxes[0] == "tbBl_Fin_Yr" ? (Form)new FrmBillg(lClient, lModule) : new FrmReceipt(lClient, lModule));
+						Type(lScreen, lBoxes[0], "", lBoxes[1], "06/06/2007");
+						Find<TextBox>(lScreen, lBoxes[1]).Focus();
+						Application.DoEvents();
+						Find<TextBox>(lScreen, lBoxes[2]).Focus();
+						Application.DoEvents();
+						Assert.True(Find<TextBox>(lScreen, lBoxes[2]).Focused);
+						lScreen.Close();
+					}
+					Assert.Null(lClient.Handled);
+				}
+			} finally {
+				lCloser.Dispose();
+				Application.ThreadException -= lCatch;
+			}
+			Assert.Null(lThrown);
+		}
+
+		[Fact]
 		public void TheReceiptScreenClosesWithItsDateBoxEmpty() {
 			new Billing(mServer);
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {

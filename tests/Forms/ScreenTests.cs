@@ -799,6 +799,26 @@ namespace cyraVel.Tests.Forms
 		}
 
 		[Fact]
+		public void APremiseDeletedOnTheServiceTaxMasterIsGoneAfterTheSave() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				STaxMstInfo lPremises = new STaxMstInfo { STxMstMn = new[] { new SrvcTax_Mst { Premise_Ctr = 1, RegNo_Premise = "ST/001" }, new SrvcTax_Mst { Premise_Ctr = 2, RegNo_Premise = "ST/002" } } };
+				lPremises.SetCustId(lClient.CurrentClient.Cust_Id);
+				lClient.DataManager.STaxMstSave(lPremises);
+				// The screen opens on the first premise.
+				FrmSrvcTxMst lScreen = lClient.Open(new FrmSrvcTxMst(lClient));
+				ScreenClient.Click(lScreen, "btnDelete");
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				string[] lSaved = lClient.DataManager.STaxMstRetrieve().STxMstMn.Select(p => p.RegNo_Premise).ToArray();
+				Assert.DoesNotContain("ST/001", lSaved);
+				Assert.Contains("ST/002", lSaved);
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
 		public void AnAmountTypedInTheParameterGridIsSavedWithTheEmployer() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
