@@ -190,6 +190,30 @@ namespace cyraVel.Tests.Billing
 		}
 
 		[Fact]
+		public void AdjustmentsDiscardedByTheRefreshAreNotOfferedForSavingOnClosing() {
+			new Billing(mServer);
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				// Each save prompt is counted and closed unanswered, which is No.
+				int lPrompts = 0;
+				Timer lCloser = new Timer { Interval = 200 };
+				lCloser.Tick += (s, e) => { foreach (Form lOpen in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray()) { lPrompts++; lOpen.Close(); } };
+				lCloser.Start();
+				try {
+					Form lScreen = lClient.Open(new FrmBillRcptAdj(lClient, new BillingClientInterface(lClient.ServerConn, lClient)));
+					Find<Button>(lScreen, "btnClear").PerformClick();
+					Find<Button>(lScreen, "btnRefresh").PerformClick();
+					lScreen.Close();
+					Assert.True(lScreen.IsDisposed);
+				} finally {
+					lCloser.Dispose();
+				}
+				Assert.Equal(1, lPrompts);
+				Assert.Null(lClient.Handled);
+			}
+		}
+
+		[Fact]
 		public void TheReceiptScreenClosesWithItsDateBoxEmpty() {
 			new Billing(mServer);
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
