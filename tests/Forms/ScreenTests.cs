@@ -732,6 +732,8 @@ namespace cyraVel.Tests.Forms
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
 				NewClient(lClient);
+				// Files a test put into the database directly get their parts, as the master screen saves them.
+				foreach (Mst_Cly_Off lFile in lClient.DataManager.ClientsRetrieve()) lClient.DataManager.ClientUpdate(lClient.DataManager.ClientRetrieve(lFile.Cust_Id));
 				Func<string, string> lRegister = pStatus => ScreenClient.ReportShown(lClient.RepManager.RetFylgReg, f => {
 					((RadioButton)f.Controls.Find("rbRFR_ClyGrpPartic", true)[0]).Checked = true;
 					((RadioButton)f.Controls.Find("rbRFR_OrderStatus", true)[0]).Checked = true;
