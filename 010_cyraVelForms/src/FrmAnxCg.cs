@@ -139,9 +139,9 @@ namespace cyraVel.Forms {
                 if (mAnxNotesXi == null) mAnxNotesXi = new Anx_Notes();
 
                 List<ListControlItem> lList = new List<ListControlItem>();
-                lList.Add(new ListControlItem("Short Term", (object)this.mAnxNotesSt.Anx_Note));
-                lList.Add(new ListControlItem("Long Term", (object)this.mAnxNotesLt.Anx_Note));
-                lList.Add(new ListControlItem("Exempt Income", (object)this.mAnxNotesXi.Anx_Note));
+                lList.Add(new ListControlItem("Short Term", this.mAnxNotesSt.Anx_Note));
+                lList.Add(new ListControlItem("Long Term", this.mAnxNotesLt.Anx_Note));
+                lList.Add(new ListControlItem("Exempt Income", this.mAnxNotesXi.Anx_Note));
 
                 this.cmbAnxNoteModule.DataSource = lList;
                 this.cmbAnxNoteModule.DisplayMember = "ListDisplay";

@@ -396,7 +396,7 @@ namespace cyraVel.Forms {
                         // Form values are written into the object before notes and categories are
                         // rebuilt, so all three come from the screen.
                         mBindingForm.WriteValue(this, CurrentClyOff);
-                        CurrentClyOff.AnxNotes = new Anx_Notes((long)CurrentClyOff.Cust_Id, eModules.MCly.ToString(), tbAnx_Note.Text);
+                        CurrentClyOff.AnxNotes = new Anx_Notes(CurrentClyOff.Cust_Id, eModules.MCly.ToString(), tbAnx_Note.Text);
                         SetClyCategories();
 
                         if (CurrentClyOff.Cust_Id == -1) {

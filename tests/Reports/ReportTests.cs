@@ -120,8 +120,8 @@ namespace cyraVel.Tests.Reports
 		public void TheBusinessAnnexureTakesPartnersInterestOffOnceAndAmortisesWhatWasSpent() {
 			BpInfo lInfo = new BpInfo();
 			lInfo.BpsMn = new[] {
-				new Anx_BP_Mn { Co_Ctr = 1, Co_Name = "Works", PLN = (int)iBpPLN.Profit, PL_Amt = 100000, Prsm_Incm_44AD = 150000, Gros_Rcpt_44AD = 1875000 },
-				new Anx_BP_Mn { Co_Ctr = 2, Co_Name = "Trading", PLN = (int)iBpPLN.Profit, PL_Amt = 80000 } };
+				new Anx_BP_Mn { Co_Ctr = 1, Co_Name = "Works", PLN = iBpPLN.Profit, PL_Amt = 100000, Prsm_Incm_44AD = 150000, Gros_Rcpt_44AD = 1875000 },
+				new Anx_BP_Mn { Co_Ctr = 2, Co_Name = "Trading", PLN = iBpPLN.Profit, PL_Amt = 80000 } };
 			lInfo.AddBpOthers(new[] { Disallowed(1, "0303_Int2P", 12000, 12, 0), Disallowed(2, "0303_Int2P", 6000, 12, 0), Disallowed(2, "0303_35D", 20000, 1, 1000000) });
 			RoBp lOptions = new RoBp(Client(), lInfo, new MinorInfo(), false);
 			new RepBp(lOptions).GenerateReport();

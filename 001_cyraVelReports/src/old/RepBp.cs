@@ -173,7 +173,7 @@ namespace cyraVel.Reports.old
                 d6  = drMn.PL_Amt;
                 dTDs      += drMn.TDS;
 
-                bSkipR  = (drMn.ST_Bsns_Yn == (int)iYesNo.Yes);
+                bSkipR  = (drMn.ST_Bsns_Yn == iYesNo.Yes);
 
                 if(UtilsString.HasContent(drMn.Co_Name))
                 {
@@ -184,9 +184,9 @@ namespace cyraVel.Reports.old
 
                 // PL_Amt holds a magnitude. Anything other than Profit is negated, so a loss of
                 // 5,000 enters as -5,000.
-                if (drMn.PLN == (int)iBpPLN.Profit) { s1 = "PROFIT"; }
-                else                            { s1 = ((drMn.PLN == (int)iBpPLN.Loss) ? "LOSS" : "NIL"); }
-                if(drMn.PLN != (int)iBpPLN.Profit) { d6 = -d6; }
+                if (drMn.PLN == iBpPLN.Profit) { s1 = "PROFIT"; }
+                else                            { s1 = ((drMn.PLN == iBpPLN.Loss) ? "LOSS" : "NIL"); }
+                if(drMn.PLN != iBpPLN.Profit) { d6 = -d6; }
 
                 s3 = s1 + " As per Profit & Loss A/c";
                 if(UtilsString.HasContent(drMn.Othr_Hdg)) { s3 = drMn.Othr_Hdg; }
@@ -1242,8 +1242,8 @@ namespace cyraVel.Reports.old
 
                     bHasRows = true;
                     // A single Yes or No anywhere in the group is enough to set the flag.
-                    bMoreYes = bMoreYes || drBm.More_Block_YN == (int)iYesNo.Yes;
-                    bMoreNo  = bMoreNo  || drBm.More_Block_YN == (int)iYesNo.No;
+                    bMoreYes = bMoreYes || drBm.More_Block_YN == iYesNo.Yes;
+                    bMoreNo  = bMoreNo  || drBm.More_Block_YN == iYesNo.No;
 
                     dRate = drBm.Dpr_Rate;
                     dOpng = drBm.Dpr_Opng;

@@ -43,11 +43,11 @@ namespace ixdeVo.Reports.old
                 // has no content.
                 sCoNm = sCoNm.HasContent() ? sCoNm : mRepOptions.ClyOffInfo.FullName;
 
-                if (mRepOptions.FaHelper.FaClyMisc.PL_Headg == (int)PL_Hdg.TPL)
+                if (mRepOptions.FaHelper.FaClyMisc.PL_Headg == PL_Hdg.TPL)
                 {
                     sHd = @"Trading & Profit & Loss A/c for the Year Ended ";
                 }
-                else if (mRepOptions.FaHelper.FaClyMisc.PL_Headg == (int)PL_Hdg.IE)
+                else if (mRepOptions.FaHelper.FaClyMisc.PL_Headg == PL_Hdg.IE)
                 {
                     sHd = @"Income & Expenditure A/c for the Year Ended ";
                 }

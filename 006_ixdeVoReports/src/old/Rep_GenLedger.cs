@@ -164,8 +164,8 @@ namespace ixdeVo.Reports.old {
                                 // Only contra lines are listed. The ledger account's own line in
                                 // the voucher is never printed as an entry.
                                 if(fto.Acc_Code != rFCA.Acc_Code) {
-                                    List<Fa_Cly_Tran_Othr> CreditItems = ftm.GetDrCrItems((int) DrCr.Cr);
-                                    List<Fa_Cly_Tran_Othr> DebitItems  = ftm.GetDrCrItems((int) DrCr.Dr);
+                                    List<Fa_Cly_Tran_Othr> CreditItems = ftm.GetDrCrItems(DrCr.Cr);
+                                    List<Fa_Cly_Tran_Othr> DebitItems  = ftm.GetDrCrItems(DrCr.Dr);
                                     string tAccName = tempFa.Acc_Name;
                                     // For income and expense ledgers, a bank contra is shown under
                                     // its summary account's name when it has one (Smry_Code not

@@ -86,16 +86,16 @@ namespace ixdeVo.Reports.old
                             TranAmount = iOthr.Amount;
                             // Only credit entries get a marker, and debit entries leave this
                             // column blank.
-                            rValues = new string[] { iOthr.It_Notes, iOthr.Dr_Cr == (int)DrCr.Dr? "":DrCr.shortDrCr[iOthr.Dr_Cr], TranAmount.Num2Pic(2, 2), "" };
+                            rValues = new string[] { iOthr.It_Notes, iOthr.Dr_Cr == DrCr.Dr? "":DrCr.shortDrCr[iOthr.Dr_Cr], TranAmount.Num2Pic(2, 2), "" };
                             rr = AddRowToTable(rValues, tStat);
                             rr[0].Para.SetIndent(RIndent.Hanging, 3);
                             // Debits add and credits subtract. For example, Dr 500 and Cr 200 give
                             // 300, which prints as Dr 300.00.
-                            Total = Total + (iOthr.Dr_Cr == (int)DrCr.Dr ? TranAmount : -TranAmount);
+                            Total = Total + (iOthr.Dr_Cr == DrCr.Dr ? TranAmount : -TranAmount);
                         }
                         // The sign picks the Dr or Cr label and the size goes in the last column.
                         // A zero balance is labelled Dr.
-                        rValues = new string[] { "", DrCr.shortDrCr[Total >= 0 ? (int)DrCr.Dr : (int) DrCr.Cr], "", Math.Abs(Total).Num2Pic(2,2) };
+                        rValues = new string[] { "", DrCr.shortDrCr[Total >= 0 ? DrCr.Dr : DrCr.Cr], "", Math.Abs(Total).Num2Pic(2,2) };
                         rr = AddRowToTable(rValues, tStat);
                         rr[2].TotalCell = RTotals.Total;
                         rr[3].TotalCell = RTotals.GrandTotal;
