@@ -22,7 +22,7 @@ namespace cyraVel.Forms0708
         private iClientGuiManager mGuiMngr;
         private iClientDataManager mDataMngr;
 
-        /// <summary>1 for self-occupied, 2 for other house property (Anx_Hp_Mn.Hp_SO).</summary>
+        /// <summary>iHPModule.SOP for self-occupied, iHPModule.OHP for other house property (Anx_Hp_Mn.Hp_SO).</summary>
         private int mSorO;
         private bool mCloseThisForm;
         private bool mControlsChanged;
@@ -52,7 +52,7 @@ namespace cyraVel.Forms0708
             mClientInterface = pClientInterface;
             mDataMngr = mClientInterface.DataManager;
             mGuiMngr = mClientInterface.GuiManager;
-            mSorO = pHpModule == eModules.Anx_HpSop ? 1 : 2;
+            mSorO = pHpModule == eModules.Anx_HpSop ? iHPModule.SOP : iHPModule.OHP;
             InitializeComponent();
             mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
             mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
@@ -60,7 +60,7 @@ namespace cyraVel.Forms0708
             mGuiMngr.SetTabPgKlr(new TabPage[] { tpHp, tpAnxNote }, Constants.KlrScrn_DE, "");
             // The deduction heads are the master parameters of this kind of property.
             List<ListControlItem> lHeads = new List<ListControlItem>();
-            foreach (Parameter lParam in MasterParams.Instance[mSorO == 1 ? Parameter.PrmSopPrefix : Parameter.PrmOhpPrefix, 6])
+            foreach (Parameter lParam in MasterParams.Instance[mSorO == iHPModule.SOP ? Parameter.PrmSopPrefix : Parameter.PrmOhpPrefix, 6])
                 lHeads.Add(new ListControlItem(lParam.P_Items, lParam.P_Fix_Cd));
             ListControlItem.AssignListToDgvcCombo(dgvcP_Fix_Cd, lHeads);
         }
@@ -138,7 +138,7 @@ namespace cyraVel.Forms0708
             dgvDedn.Columns.AddRange(new DataGridViewColumn[] { dgvcP_Fix_Cd, lDesc, lAmt, lAmt2 });
             dgvDedn.DataError += new DataGridViewDataErrorEventHandler(DataErrDgv);
 
-            tpHp.Text = mSorO == 1 ? "Self  Occupied  Property" : "Other  House  Property";
+            tpHp.Text = mSorO == iHPModule.SOP ? "Self  Occupied  Property" : "Other  House  Property";
             tpHp.Size = new Size(882, 359);
             tpHp.Controls.Add(dgvHp);
             tpHp.Controls.Add(dgvDedn);
@@ -187,7 +187,7 @@ namespace cyraVel.Forms0708
         {
             try
             {
-                HpInfo lInfo = mSorO == 1 ? mDataMngr.SopRetrieve() : mDataMngr.OhpRetrieve();
+                HpInfo lInfo = mSorO == iHPModule.SOP ? mDataMngr.SopRetrieve() : mDataMngr.OhpRetrieve();
                 foreach (Anx_Hp_Mn lProperty in lInfo.HpsMn)
                     mDeductions[lProperty] = new List<Anx_Hp_Othr>(lProperty.OthersDedn);
                 tbAnx_Note.Text = lInfo.AnxNotes.Anx_Note.TextValue;
@@ -252,7 +252,7 @@ namespace cyraVel.Forms0708
         }
 
         /// <summary>The report's name of this kind of property.</summary>
-        private eModules HpModule { get { return mSorO == 1 ? eModules.HpS : eModules.HpO; } }
+        private eModules HpModule { get { return mSorO == iHPModule.SOP ? eModules.HpS : eModules.HpO; } }
 
         /// <summary>
         /// Saves the named properties, each with its deduction lines that have an amount, and the
@@ -279,7 +279,7 @@ namespace cyraVel.Forms0708
                 lInfo.HpsMn = lProperties.ToArray();
                 lInfo.AnxNotes.Anx_Note = tbAnx_Note.Text;
                 lInfo.SetNumbering(mClientInterface.CurrentClient.Cust_Id);
-                if (mSorO == 1) mDataMngr.SopSave(lInfo); else mDataMngr.OhpSave(lInfo);
+                if (mSorO == iHPModule.SOP) mDataMngr.SopSave(lInfo); else mDataMngr.OhpSave(lInfo);
                 MessageBox.Show("HOUSE PROPERTY Module Saved . . .", Messages.Gen_HdgModuleSaved,
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 mControlsChanged = false;

@@ -438,10 +438,10 @@ namespace cyraVel.Server
 				return lInfo;
 			});
 		}
-		public HpInfo SopRetrieve(long pSessionKey, long pCustId) { return HpRetrieve(pSessionKey, pCustId, 1, eModules.CorpHP); }
-		public void SopSave(long pSessionKey, long pCustId, HpInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "Hp_SO", 1)); }
-		public HpInfo OhpRetrieve(long pSessionKey, long pCustId) { return HpRetrieve(pSessionKey, pCustId, 2, eModules.CorpBP); }
-		public void OhpSave(long pSessionKey, long pCustId, HpInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "Hp_SO", 2)); }
+		public HpInfo SopRetrieve(long pSessionKey, long pCustId) { return HpRetrieve(pSessionKey, pCustId, iHPModule.SOP, eModules.CorpHP); }
+		public void SopSave(long pSessionKey, long pCustId, HpInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "Hp_SO", iHPModule.SOP)); }
+		public HpInfo OhpRetrieve(long pSessionKey, long pCustId) { return HpRetrieve(pSessionKey, pCustId, iHPModule.OHP, eModules.CorpBP); }
+		public void OhpSave(long pSessionKey, long pCustId, HpInfo pInfo) { Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCustId, "Hp_SO", iHPModule.OHP)); }
 
 		public BpInfo BpRetrieve(long pSessionKey, long pCustId) {
 			return Run(pSessionKey, e => {
@@ -485,14 +485,14 @@ namespace cyraVel.Server
 
 		public SpecInfo SiRetrieve(long pSessionKey, long pCustId, int pYear_CN) {
 			return Run(pSessionKey, e => {
-				SpecInfo lInfo = Store.Fill(e, new SpecInfo(pYear_CN), cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", 4, "Cg_Ctr", new Not(0), "Module", eModules.ANX_CG_SPCL.ToString());
-				lInfo.SetExp_CommnItems(Store.Select<Anx_Cg_Othr>(e, cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", 4));
+				SpecInfo lInfo = Store.Fill(e, new SpecInfo(pYear_CN), cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", iCGMode.Specu_Incm, "Cg_Ctr", new Not(0), "Module", eModules.ANX_CG_SPCL.ToString());
+				lInfo.SetExp_CommnItems(Store.Select<Anx_Cg_Othr>(e, cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", iCGMode.Specu_Incm));
 				return lInfo;
 			});
 		}
 		public void SiSave(long pSessionKey, long pCust_Id, SpecInfo pInfo) {
 			pInfo.MainItems = WithCommonExpRows(pInfo.MainItems, pInfo.CommonExp, pCust_Id, pInfo.Year_CN);
-			Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCust_Id, "Year_CN", pInfo.Year_CN, "Cg_Module", 4));
+			Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCust_Id, "Year_CN", pInfo.Year_CN, "Cg_Module", iCGMode.Specu_Incm));
 		}
 		/// <summary>The main rows, counter 0, that the common expenses reference, ahead of pMains;
 		/// the Retrieves leave them out.</summary>
@@ -504,8 +504,8 @@ namespace cyraVel.Server
 
 		public CgInfo CgRetrieve(long pSessionKey, long pCustId, int pYear_CN) {
 			return Run(pSessionKey, e => {
-				CgInfo lInfo = Store.Fill(e, new CgInfo(pYear_CN), cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", new Not(4), "Cg_Ctr", new Not(0));
-				lInfo.SetOtherItems(Store.Select<Anx_Cg_Othr>(e, cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", new Not(4)));
+				CgInfo lInfo = Store.Fill(e, new CgInfo(pYear_CN), cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", new Not(iCGMode.Specu_Incm), "Cg_Ctr", new Not(0));
+				lInfo.SetOtherItems(Store.Select<Anx_Cg_Othr>(e, cCust, pCustId, "Year_CN", pYear_CN, "Cg_Module", new Not(iCGMode.Specu_Incm)));
 				lInfo.AnxNotesLt = Note(e, pCustId, eModules.ANX_CG_LTCG);
 				lInfo.AnxNotesSt = Note(e, pCustId, eModules.ANX_CG_STCG);
 				lInfo.AnxNotesXi = Note(e, pCustId, eModules.ANX_CG_SI);
@@ -514,7 +514,7 @@ namespace cyraVel.Server
 		}
 		public void CgSave(long pSessionKey, long pCust_Id, CgInfo pInfo) {
 			pInfo.MainItems = WithCommonExpRows(pInfo.MainItems, pInfo.CommonExp, pCust_Id, pInfo.Year_CN);
-			Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCust_Id, "Year_CN", pInfo.Year_CN, "Cg_Module", new Not(4)));
+			Run(pSessionKey, e => Store.Save(e, pInfo, cCust, pCust_Id, "Year_CN", pInfo.Year_CN, "Cg_Module", new Not(iCGMode.Specu_Incm)));
 		}
 
 		public CgDiInfo CgDiRetrieve(long pSessionKey, long pCustId) { return Run(pSessionKey, e => Store.Fill(e, new CgDiInfo(), cCust, pCustId, "Module", eModules.CgDI.ToString())); }
