@@ -483,9 +483,8 @@ namespace sellaVex.Forms
             }
             else if (int.TryParse(tbBl_Fin_Yr.Text, out anxYr))
             {
-                int lYear = anxYr;
-                DateTime dtFrom = new DateTime(lYear, 4, 1);
-                DateTime dtTo = new DateTime(lYear + 1, 3, 31);
+                DateTime dtFrom = new DateTime(anxYr, 4, 1);
+                DateTime dtTo = new DateTime(anxYr + 1, 3, 31);
                 DateTime dtActual = DateTime.Parse(tbBl_Dt_Str.Text);
                 if (dtActual < dtFrom || dtActual > dtTo)
                 {
