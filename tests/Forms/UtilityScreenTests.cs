@@ -34,7 +34,7 @@ namespace cyraVel.Tests.Forms
 				foreach (Mst_Cly_Off lFile in new[] { lFirst, lSecond }) {
 					int lRow = lGrid.Rows.Count - 1;
 					ScreenClient.Type(lGrid, "dgvcA_Date_Str", lRow, "15/12/2007");
-					// The File # look-up re-binds the grid's list while the code typed is being stored.
+					// The File # look-up fills the file's name in while the code typed is being stored.
 					ScreenClient.Type(lGrid, "dgvcCust_Cd", lRow, lFile.Cust_Cd);
 					Assert.Equal(lFile.Cust_Nm, lGrid["dgvcCust_Nm", lRow].Value);
 				}
@@ -59,7 +59,7 @@ namespace cyraVel.Tests.Forms
 				ScreenClient.Type(lGrid, "dgvcBook_Cd", lRow, lCode);
 				ScreenClient.Type(lGrid, "dgvcPublished_Yr", lRow, "2007");
 				ScreenClient.Type(lGrid, "dgvcBook_Title", lRow, "Income tax law");
-				// The category's check upper-cases it and re-binds the grid: the current cell stays.
+				// The category's check upper-cases it and repaints its cell: the current cell stays.
 				ScreenClient.Type(lGrid, "dgvcCategory", lRow, "ref");
 				Assert.Equal("dgvcCategory", lGrid.CurrentCell.OwningColumn.Name);
 				ScreenClient.Click(lScreen, "btnSave");
