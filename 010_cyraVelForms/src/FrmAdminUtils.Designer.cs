@@ -10,7 +10,7 @@ namespace cyraVel.Forms
 {
     public partial class FrmAdminUtils : Form
     {
-        private IContainer components = (IContainer)null;
+        private IContainer components;
         private Panel panel1;
         private Button btnRestore;
         private SaveFileDialog saveFileDialog;

@@ -47,7 +47,7 @@ namespace cyraVel.Forms
             // SrvcTax_Chlln.
             dgvChallan.AutoGenerateColumns = false;
             dgvcAcc_Srl.DropDownWidth = 350;
-            this.mGuiMngr.SetFormProperties(this, Constants.KlrForm, (System.Drawing.Font)null, (string)null);
+            this.mGuiMngr.SetFormProperties(this, Constants.KlrForm, null, null);
             this.mGuiMngr.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
             this.mGuiMngr.SetButtonProperties(btnPrint, Messages.Gui_ToolTip_BtnReport, false, ConstBttn.KlrReport, "btnReport", Cursors.Hand);
             this.mGuiMngr.SetTabPgKlr(new TabPage[] { this.tpChlnDtls }, Constants.KlrScrn_DE, "");
