@@ -224,9 +224,11 @@ namespace cyraVel.Forms0708
         // Set the login menu item and user menus according to login info
         public void LoginSuccess(LoginInfo pLoginInfo)
         {
-            // Client-dependent menus are not touched here. They stay disabled from LoginFailure
-            // until a client is selected.
+            // Client-dependent menus stay disabled from LoginFailure until a client is selected.
+            // The licence-gated top menus (Billing, Fa) need login too: the login list enables
+            // them, so they are gated again until a client is selected, as the licence allows.
             SetMenuItemsRequiringLogin(true);
+            SetMenuItemsRequiringClient(false);
             SetLoginMenuItemText("Logout");
             SetStaffInfo(pLoginInfo.Staff);
             // Admin rights belong only to staff id 1.

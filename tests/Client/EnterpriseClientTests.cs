@@ -106,6 +106,8 @@ namespace cyraVel.Tests.MainWindow
 				Assert.True(lClient.DataManager.IsLoggedIn);
 				Assert.Equal("Logout", Menu(lClient, "mniLogin").Text);
 				Assert.False(Menu(lClient, "mniAnnexures").Enabled);
+				// The server stand-in licenses no module: Billing and Fa stay off.
+				Assert.False(Menu(lClient, "mni_Billing").Enabled || Menu(lClient, "mni_Fa").Enabled);
 
 				string lCode = "C" + DateTime.Now.Ticks % 100000;
 				GroupInfo lGroups = new GroupInfo();
