@@ -233,19 +233,27 @@ namespace cyraVel.Tests.Reports
 
 		/// <summary>The tax page of electronic Form 3 prints every challan of a list: three advance-tax
 		/// instalments and two FBT advance-tax challans, each with its date.</summary>
-		[Fact]
-		public void TheTaxPagePrintsEveryChallanOfAList() {
+		/// <summary>Electronic Form 3 of the client with no figures but the advance tax pAdvance and the FBT
+		/// challans pFbt.</summary>
+		private static RoRetForms FormThree(AstPdInfo pAdvance, FbtInfo pFbt) {
 			RoRetForms lOptions = new RoRetForms(Client(), false, eModules.ITRe3);
-			lOptions.Re3_PgNo7 = true;
 			lOptions.ClientAllData = Client();
 			lOptions.FnlVals = new Anx_Fnl_Vals[0];
-			lOptions.AstPdInfo = new AstPdInfo { TxAdv = new[] { Paid(3000, 9), Paid(5000, 12), Paid(7000, 3) } };
+			lOptions.AstPdInfo = pAdvance;
 			lOptions.GiClyInfo = new GiClyInfo();
 			lOptions.DocXInfo = new DocsInfo();
 			lOptions.UAL_Info = new UalInfo();
 			lOptions.HpS_Info = new HpInfo(1);
 			lOptions.HpO_Info = new HpInfo(2);
-			lOptions.Fbt_Info = new FbtInfo(1) { FbtChln_AdvCur = new[] { Paid(6000, 6), Paid(4000, 9) } };
+			lOptions.Fbt_Info = pFbt;
+			return lOptions;
+		}
+
+		[Fact]
+		public void TheTaxPagePrintsEveryChallanOfAList() {
+			RoRetForms lOptions = FormThree(new AstPdInfo { TxAdv = new[] { Paid(3000, 9), Paid(5000, 12), Paid(7000, 3) } },
+				new FbtInfo(1) { FbtChln_AdvCur = new[] { Paid(6000, 6), Paid(4000, 9) } });
+			lOptions.Re3_PgNo7 = true;
 			new RepITRet(lOptions).GenerateReport();
 
 			string lText = ReportClient.Text(lOptions);
@@ -258,17 +266,8 @@ namespace cyraVel.Tests.Reports
 		/// <summary>Electronic Form 3 with only page 2 ticked prints page 2 alone.</summary>
 		[Fact]
 		public void AReturnFormPrintsOnlyThePagesTicked() {
-			RoRetForms lOptions = new RoRetForms(Client(), false, eModules.ITRe3);
+			RoRetForms lOptions = FormThree(new AstPdInfo(), new FbtInfo(1));
 			lOptions.Re3_PgNo2 = true;
-			lOptions.ClientAllData = Client();
-			lOptions.FnlVals = new Anx_Fnl_Vals[0];
-			lOptions.AstPdInfo = new AstPdInfo();
-			lOptions.GiClyInfo = new GiClyInfo();
-			lOptions.DocXInfo = new DocsInfo();
-			lOptions.UAL_Info = new UalInfo();
-			lOptions.HpS_Info = new HpInfo(1);
-			lOptions.HpO_Info = new HpInfo(2);
-			lOptions.Fbt_Info = new FbtInfo(1);
 			new RepITRet(lOptions).GenerateReport();
 
 			string lText = ReportClient.Text(lOptions);
