@@ -133,12 +133,13 @@ namespace cyraVel.Tests.Reports
 		}
 
 		/// <summary>The statement of income of the client with pSalary and the final values pEntered
-		/// (as other annexures save them), as printed.</summary>
-		private static string StatementOfIncome(SalaryInfo pSalary, params Anx_Fnl_Vals[] pEntered) {
+		/// (as other annexures save them), as printed; p234C ticks the 234C interest and its working.</summary>
+		private static string StatementOfIncome(SalaryInfo pSalary, bool p234C, params Anx_Fnl_Vals[] pEntered) {
 			ReportClient lClient = new ReportClient(Client());
 			lClient.Data["SalaryRetrieve"] = pSalary;
 			RoSofI lOptions = new RoSofI(lClient.CurrentClient, false);
 			lOptions.SofI_AnexSal = true;
+			lOptions.SofI_Choys234Ccalcu = lOptions.SofI_Choys234Cdetail = p234C;
 			lOptions.ClientAllData = lClient.CurrentClient;
 			// The final values the salary annexure saved, as the data manager gives them back.
 			RoSalary lSalary = new RoSalary(lClient.CurrentClient, pSalary, false);
@@ -156,7 +157,7 @@ namespace cyraVel.Tests.Reports
 		[Fact]
 		public void TheStatementOfIncomeTotalsTheHeadsAndWorksOutTheTax() {
 			// A woman in 2007-08: nil to 1,35,000, 10% to 1,50,000, 20% to 2,50,000, 30% above, cess 2%.
-			string lText = StatementOfIncome(Salary());
+			string lText = StatementOfIncome(Salary(), false);
 			Assert.Contains("SALARY INCOME", lText);
 			Assert.Matches(@"GROSS TOTAL INCOME +3,17,600", lText);
 			Assert.Matches(@"T O T A L    I N C O M E .* +3,17,600", lText);
@@ -170,7 +171,7 @@ namespace cyraVel.Tests.Reports
 		public void ATaxPayableThatNeedsNoRoundingIsLabelledOnItsOwnRow() {
 			SalaryInfo lSalary = Salary();
 			lSalary.SalariesMn[0].Sal_Amt = 312400;
-			Assert.Matches(@"SA TAX PAYABLE  \(Rounded U/s 288B\) +46,410", StatementOfIncome(lSalary));
+			Assert.Matches(@"SA TAX PAYABLE  \(Rounded U/s 288B\) +46,410", StatementOfIncome(lSalary, false));
 		}
 
 		/// <summary>Relief u/s 89 entered where no tax is due is allowed only to the extent of the tax:
@@ -179,9 +180,17 @@ namespace cyraVel.Tests.Reports
 		public void ReliefUnderSection89IsAllowedOnlyUpToTheTax() {
 			SalaryInfo lSalary = Salary();
 			lSalary.SalariesMn[0].Sal_Amt = 100000;
-			string lText = StatementOfIncome(lSalary, new Anx_Fnl_Vals(1, "D6A", "FnlOrg_Rlf89", 5000));
+			string lText = StatementOfIncome(lSalary, false, new Anx_Fnl_Vals(1, "D6A", "FnlOrg_Rlf89", 5000));
 			Assert.Matches(@"To the extent available Rs.5000/= +0\s", lText);
 			Assert.Matches(@"SA TAX PAYABLE  \(Rounded U/s 288B\) +0\s", lText);
+		}
+
+		/// <summary>In the detailed 234C working, a speculation income of 50,000 comes in less the 30,000
+		/// of earlier speculation loss it absorbs.</summary>
+		[Fact]
+		public void The234CWorkingTakesSpeculationIncomeLessTheEarlierLossItAbsorbs() {
+			string lText = StatementOfIncome(Salary(), true, new Anx_Fnl_Vals(1, "SpeI", "FnlOrg_SI", 50000), new Anx_Fnl_Vals(1, "UAL", "UL_FnlOrg_Spec", 30000));
+			Assert.Contains("OI=337600", lText);
 		}
 
 		/// <summary>Form # 1 as its menu item runs it: the salary annexure and the statement of income

@@ -380,13 +380,14 @@ namespace cyraVel.Reports.old {
 
             double dSpIn = TaxUtils.Pick1StoredFnlValue(mCurrFinalVals, "FnlOrg_SI");
 
-            // Negative special income is ignored. A positive amount is added to business income.
+            // Negative special income is ignored. A positive amount, less the earlier speculation
+            // loss it absorbs, is added to business income.
             if (dSpIn < 0) { dSpIn = 0; } 
 
             if (dSpIn > 0) {
                 double dBpUl = TaxUtils.Pick1StoredFnlValue(mCurrFinalVals, "UL_FnlOrg_Spec");
                 if (dBpUl > 0) {
-                    Math.Min(dSpIn, dBpUl);
+                    dSpIn -= Math.Min(dSpIn, dBpUl);
                 }
 
                 dFnlBp += dSpIn;
