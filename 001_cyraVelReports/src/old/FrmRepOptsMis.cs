@@ -2132,9 +2132,12 @@ namespace cyraVel.Reports.old
             this.tabControl.TabPages.Clear();
             this.tabControl.TabPages.Add(tabPg);
 
-            mGuiMngr.SetTabPgKlr(new TabPage[] { tabPg }, Constants.KlrScrn_DE, "");
-            mGuiMngr.SetButtonProperties(this.btnOk, "Proceed for Reporting with the Selected Options . . .", false, ConstBttn.KlrOk, "btnLoad", Cursors.Hand);
-            mGuiMngr.SetButtonProperties(this.btnCancel, "Cancel Reporting . . .", false, ConstBttn.KlrCancel, "btnCancel", Cursors.Hand);
+            if (mGuiMngr != null)
+            {
+                mGuiMngr.SetTabPgKlr(new TabPage[] { tabPg }, Constants.KlrScrn_DE, "");
+                mGuiMngr.SetButtonProperties(this.btnOk, "Proceed for Reporting with the Selected Options . . .", false, ConstBttn.KlrOk, "btnLoad", Cursors.Hand);
+                mGuiMngr.SetButtonProperties(this.btnCancel, "Cancel Reporting . . .", false, ConstBttn.KlrCancel, "btnCancel", Cursors.Hand);
+            }
 
             abstraction.tattva.winforms.WinFormsUtils.AssignRadioTags(
                 this, "OutputFormat", Enum.GetNames(typeof(eReportOutputFormat)), 
