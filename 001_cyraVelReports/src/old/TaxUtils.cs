@@ -137,7 +137,7 @@ namespace cyraVel.Reports.old
 
             if (dIncm4Tax > dSlab3)
             {
-                if (dTxSlabTotal > 3) { } else { dMinTxble = dIncm4Tax - dSlab3; }
+                dMinTxble = dIncm4Tax - dSlab3;
                 dTxPay = dTxPay + (dMinTxble * (dPc3 / (Double)100));
             }
 

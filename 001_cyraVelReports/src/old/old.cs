@@ -625,8 +625,7 @@ namespace cyraVel.Reports.old
 
                 if (dNetIncmOthr > dSlb3)
                 {
-                    if (dTotSlb <= 3)
-                        dSlabAmt = dNetIncmOthr - dSlb3;
+                    dSlabAmt = dNetIncmOthr - dSlb3;
 
                     dTaxAmt += (dSlabAmt * (dPc3 / 100));
                 }
