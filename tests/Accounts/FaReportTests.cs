@@ -217,6 +217,24 @@ namespace cyraVel.Tests.Accounts
 			Assert.Matches(@"To Balance B/f\s+10,000\s+\w+ Balance C/f\s+48,000\s+State Bank\s+38,000\s+48,000\s+48,000\s*$", lText);
 		}
 
+		/// <summary>Rent of 12,000 paid from the bank, each line summed into the other account; with
+		/// each account on a new page, the rent's statement starts a page of its own after the
+		/// bank's.</summary>
+		[Fact]
+		public void TheStatementFormingPartOfAccountStartsEachAccountOnANewPage() {
+			Mst_Cly_Off lClient = Client();
+			RoStFormingAcc lOptions = new RoStFormingAcc(null, lClient, new UserParamInfo(), false, new FaClyAccInfo(), new FaClyAccInfo());
+			lOptions.SFA_AccOnNewPg = true;
+			Fa_Cly_Tran_Mn lRent = Voucher(1, new DateTime(2006, 6, 5), 13, 12, 12000);
+			lRent.OtherItems[0].Smry_Code = 12; lRent.OtherItems[1].Smry_Code = 13;
+			lOptions.FaHelper = Helper(lClient, lOptions.DateFrom, lOptions.CalculatedDateTo, 1, null, new[] { lRent });
+			lOptions.SelFaClyAccs = new[] { lOptions.FaHelper.DicAccounts[12], lOptions.FaHelper.DicAccounts[13] };
+			new Rep_StFormgAcc(lOptions).GenerateReport();
+
+			string lText = File.ReadAllText(lOptions.ReportFile);
+			Assert.Matches(@"ACCOUNT : State Bank[^\f]+\f[^\f]+ACCOUNT : Office Rent", lText);
+		}
+
 		[Fact]
 		public void TheGeneralLedgerListsTheChosenAccountsEntries() {
 			Mst_Cly_Off lClient = Client();

@@ -135,6 +135,7 @@ namespace ixdeVo.Reports.old
           rr[2].TotalCell = RTotals.TopLineTotal;
           rr[3].TotalCell = RTotals.DblBottomTotal;
         }
+        if (bNwPg && t + 1 < mRepOptions.SelFaClyAccs.Length) report.AddPageBreak();
       }
     }//--  ConstructContent
     #endregion

@@ -100,6 +100,7 @@ namespace ixdeVo.Reports.old
                         rr[2].TotalCell = RTotals.Total;
                         rr[3].TotalCell = RTotals.GrandTotal;
                     }
+                    if (bAccOnNewPage && n + 1 < mRepOptions.SelFaClyAccs.Length) report.AddPageBreak();
                 }
             }
         }
