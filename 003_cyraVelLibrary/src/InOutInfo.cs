@@ -57,21 +57,24 @@ namespace cyraVel.Library
         }
 
         /// <summary>
-        /// To Assign the CustId and the in/out type to all contained io items
+        /// To Assign the CustId, the in/out type and the counter to all contained io items
         /// </summary>
         public void SetCustId_Ctr(long pCustId)
         {
             // I_O is rewritten from the array the item sits in, so moving an item between InMn and
-            // OutMn changes its I_O here.
+            // OutMn changes its I_O here. The items are numbered 1, 2, 3 and so on across both.
+            int lCtr = 1;
             foreach (Anx_InOut x in this.InMn)
             {
                 x.Cust_Id = pCustId;
                 x.I_O = (int)eInOut.IN;
+                x.IO_Ctr = lCtr++;
             }
             foreach (Anx_InOut x in this.OutMn)
             {
                 x.Cust_Id = pCustId;
                 x.I_O = (int)eInOut.OUT;
+                x.IO_Ctr = lCtr++;
             }
         }
 
@@ -90,7 +93,7 @@ namespace cyraVel.Library
     # endregion
 
     /// <summary>
-    /// One piece of correspondence. Its key is made of Cust_Id, I_O and Rsponded_YN.
+    /// One piece of correspondence. Its key is made of Cust_Id, I_O, IO_Ctr and Rsponded_YN.
     /// </summary>
     [Serializable]
     [MysqlTable(typeof(cs0607))]
@@ -118,6 +121,17 @@ namespace cyraVel.Library
         {
             get { return mI_O; }
             set { mI_O = value; }
+        }
+
+        /// <summary>
+        /// Part of the key, so that two items of one direction and response keep a row each.
+        /// </summary>
+        [Data(5)]
+        [MysqlPrimaryKeyColumn(NotNull = true)]
+        public int IO_Ctr
+        {
+            get { return mIO_Ctr; }
+            set { mIO_Ctr = value; }
         }
         
         [MysqlColumn(NotNull=false)]
@@ -234,6 +248,7 @@ namespace cyraVel.Library
         
         private long mCust_Id =-1L;
         private int mI_O;
+        private int mIO_Ctr;
         private string mRef_No="";
         private string mDoc_Type="";
         /// <summary>

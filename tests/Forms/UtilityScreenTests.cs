@@ -9,7 +9,7 @@ using Xunit;
 
 namespace cyraVel.Tests.Forms
 {
-	/// <summary>Utilities > Appointments and Library, typed into their grids.</summary>
+	/// <summary>Utilities > Appointments, Library and Inward / Outward Entries, typed into their grids.</summary>
 	[Collection("server")]
 	public class UtilityScreenTests
 	{
@@ -42,6 +42,25 @@ namespace cyraVel.Tests.Forms
 				Assert.Null(lClient.Handled);
 				long[] lFiles = lClient.DataManager.AppntmtRetrieve().AppMn.Select(a => a.Cust_Id).ToArray();
 				Assert.Equal(new[] { lFirst.Cust_Id, lSecond.Cust_Id }, lFiles.Where(c => c == lFirst.Cust_Id || c == lSecond.Cust_Id).ToArray());
+				lClient.DataManager.Logout();
+			}
+		}
+
+		[Fact]
+		public void TwoInwardEntriesNotYetRespondedToAreBothStored() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				ScreenTests.NewClient(lClient);
+				FrmUtlInOut lScreen = lClient.Open(new FrmUtlInOut(lClient));
+				DataGridView lGrid = (DataGridView)lScreen.Controls.Find("dgvInw", true)[0];
+				foreach (string lRef in new[] { "R1", "R2" }) {
+					int lRow = lGrid.Rows.Count - 1;
+					ScreenClient.Type(lGrid, "dgvcIRef_No", lRow, lRef);
+					ScreenClient.Type(lGrid, "dgvcIDoc_Dt_Str", lRow, "15/12/2006");
+				}
+				ScreenClient.Click(lScreen, "btnSave");
+				Assert.Null(lClient.Handled);
+				Assert.Equal(new[] { "R1", "R2" }, lClient.DataManager.InOutRetrieve().InMn.Select(i => i.Ref_No).OrderBy(r => r).ToArray());
 				lClient.DataManager.Logout();
 			}
 		}
