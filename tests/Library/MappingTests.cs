@@ -51,6 +51,9 @@ namespace cyraVel.Tests.Library
 			using (MysqlExecutor lExe = new MysqlExecutor(DbConfig.FromSettings())) {
 				lExe.ExecuteSelect("drop database if exists cs0607");
 				new MysqlIntegrity(lExe).CreateSchema(typeof(cs0607));
+				// As an earlier build left it: Module of 5 characters, widened when the schema is made again.
+				lExe.ExecuteSelect("alter table cs0607.anx_notes modify Module varchar(5) not null");
+				new MysqlIntegrity(lExe).CreateSchema(typeof(cs0607));
 				lExe.ExecuteSelect("set session sql_mode = ''");
 				Mst_Cly_Group lGroup = new Mst_Cly_Group();
 				lGroup.Grp_Code = "G1"; lGroup.Grp_Name = "First group";

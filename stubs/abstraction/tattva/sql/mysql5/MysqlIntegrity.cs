@@ -29,7 +29,22 @@ namespace abstraction.tattva.sql.mysql5
 
 		/// <summary>Whether every table of the schema stands on the server.</summary>
 		public bool IsSchemaExist(Type pSchema) {
-			return MissingTables(pSchema).Count == 0 && MissingColumns(pSchema).Count == 0;
+			return MissingTables(pSchema).Count == 0 && MissingColumns(pSchema).Count == 0 && NarrowColumns(pSchema).Count == 0;
+		}
+
+		/// <summary>The standing text columns shorter than their Data length (a database made by an
+		/// earlier build, which cut what was longer), each with its table.</summary>
+		private List<KeyValuePair<MysqlTable, MysqlTableColumn>> NarrowColumns(Type pSchema) {
+			List<object> lArgs = new List<object> { MysqlTable.SchemaNameOf(pSchema) };
+			DataTable lFound = Executor.Query("select table_name, column_name, character_maximum_length from information_schema.columns where table_schema = @p0 and data_type = 'varchar'", lArgs);
+			List<KeyValuePair<MysqlTable, MysqlTableColumn>> lNarrow = new List<KeyValuePair<MysqlTable, MysqlTableColumn>>();
+			foreach (MysqlTable lTable in SchemaTables(pSchema)) {
+				foreach (DataRow lRow in Array.FindAll(lFound.Select(), r => lTable.Name.Equals((string)r[0], StringComparison.OrdinalIgnoreCase))) {
+					MysqlTableColumn lColumn = (MysqlTableColumn)lTable.TableColumns[(string)lRow[1]];
+					if (lColumn != null && lColumn.SqlType.StartsWith("varchar(") && Convert.ToInt64(lRow[2]) < lColumn.DataAttr.Length) lNarrow.Add(new KeyValuePair<MysqlTable, MysqlTableColumn>(lTable, lColumn));
+				}
+			}
+			return lNarrow;
 		}
 
 		/// <summary>The columns that the schema's standing tables lack (a database made by an
@@ -59,7 +74,8 @@ namespace abstraction.tattva.sql.mysql5
 		}
 
 		/// <summary>Creates the schema's database and the tables it lacks, then the references of
-		/// those tables; a standing table gets the columns it lacks (a key column, the key anew). A reference is made only where the server can keep it: both tables on an
+		/// those tables; a standing table gets the columns it lacks (a key column, the key anew) and
+		/// its text columns widened to their Data length. A reference is made only where the server can keep it: both tables on an
 		/// engine other than MyISAM, and the columns it refers to leading the other table's key with
 		/// the same types.</summary>
 		public void CreateSchema(Type pSchema) {
@@ -68,6 +84,9 @@ namespace abstraction.tattva.sql.mysql5
 				string lKey = lColumn.Value.ColumnAttr.PrimaryKey ? ", drop primary key, add primary key (" + string.Join(", ", Array.ConvertAll(
 					lColumn.Key.TableColumns.KeyColumns, k => MysqlTable.Quote(k.Name))) + ")" : "";
 				Executor.Run("alter table " + lColumn.Key.ToSql() + " add column " + ColumnSql(lColumn.Value) + lKey, new List<object>());
+			}
+			foreach (KeyValuePair<MysqlTable, MysqlTableColumn> lColumn in NarrowColumns(pSchema)) {
+				Executor.Run("alter table " + lColumn.Key.ToSql() + " modify column " + ColumnSql(lColumn.Value), new List<object>());
 			}
 			List<MysqlTable> lMissing = MissingTables(pSchema);
 			foreach (MysqlTable lTable in lMissing) Executor.Run(CreateTableSql(lTable), new List<object>());
