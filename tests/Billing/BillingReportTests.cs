@@ -70,7 +70,7 @@ namespace cyraVel.Tests.Billing
 			lRegister.ClientGroupHelper = new ClientGroupHelper(lClientData.ClientsRetrieve(), lClientData.GroupsRetrieve().Groups);
 			new RepSrvcTxColld(lRegister).GenerateReport();
 			string lText = File.ReadAllText(lRegister.ReportFile);
-			Assert.Contains("[ From 01/04/2007 To ]31/03/2008", lText);
+			Assert.Contains("[ From 01/04/2007 To 31/03/2008 ]", lText);
 			Assert.Matches(@"1 +A-2 +Kiran Traders +560 +60 +1 +60", lText);
 			Assert.Matches(@"T o t a l --> +60 +60", lText);
 		}

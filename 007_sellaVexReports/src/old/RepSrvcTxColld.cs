@@ -46,7 +46,7 @@ namespace sellaVex.Reports.old
 			string sBranchName = this.mBylCo.Co_Name;
 			string[] scheme = { "SERVICE TAX COLLECTED", "[ From "
 				+ this.mRepOptions.BlSTR_DtFrom_Str
-				+ " To ]" + this.mRepOptions.BlSTR_DtTo_Str};
+				+ " To " + this.mRepOptions.BlSTR_DtTo_Str + " ]"};
 			base.ConstructCommonHeader(sBranchName, scheme);
 
 			this.ConstructContent();														//	Data to report, rows in the first table
