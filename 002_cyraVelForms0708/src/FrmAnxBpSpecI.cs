@@ -389,14 +389,13 @@ namespace cyraVel.Forms0708
             List<Anx_Cg_Mn> rMnList = new List<Anx_Cg_Mn>();
             foreach (Anx_Cg_Mn rMnRow in pImportedRows)
             {
-                // Cg_Module and Stt_Pd_Yn are set only on rows that pass validation. Rows that
-                // fail are still returned unchanged.
+                // Only rows that pass validation are returned, with Cg_Module and Stt_Pd_Yn set.
                 if (EntryIsValid(rMnRow, pShowErr))
                 {
                     rMnRow.Cg_Module = 4;
                     rMnRow.Stt_Pd_Yn = 1;
+                    rMnList.Add(rMnRow);
                 }
-                rMnList.Add(rMnRow);
             }
             return rMnList.ToArray();
         }

@@ -431,13 +431,12 @@ namespace cyraVel.Forms
 				// ADJUSTMENTS
 				if (EntryIsValid(lRow, pShowErr))
 				{
-					// Only rows that pass validation get these defaults. Rows that fail are still
-					// returned and imported, just without them.
+					// Only rows that pass validation get these defaults and are returned.
 					lRow.Cg_Module = 4;
 
 					lRow.Stt_Pd_Yn = 1;
+					lAdjusted.Add(lRow);
 				}
-				lAdjusted.Add(lRow);
 			}
 			return lAdjusted.ToArray();
 		}

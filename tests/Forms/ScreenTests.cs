@@ -912,6 +912,36 @@ namespace cyraVel.Tests.Forms
 			}
 		}
 
+		/// <summary>Speculation Income, Import CSV: a row sold outside the year fails the import's
+		/// checks and is left out; the row sold within it is saved.</summary>
+		[Fact]
+		public void ASpeculationRowSoldOutsideTheYearIsLeftOutOfTheImport() {
+			string lFile = Path.Combine(Path.GetTempPath(), "si-" + Guid.NewGuid().ToString("N") + ".csv");
+			File.WriteAllLines(lFile, new[] { "Cg_Name,SPD_Str,Sale_Value,Sale_Date_Str,Cost_Value,Cost_Date_Str,Cost_Year",
+				"TATA,S,50000,01/03/2007,40000,01/02/2007,", "INFY,S,30000,01/03/2005,20000,01/02/2005," });
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri))
+			using (Timer lAnswer = new Timer { Interval = 200 }) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				NewClient(lClient);
+				FrmAnxBpSpecI lScreen = lClient.Open(new FrmAnxBpSpecI(lClient, 1));
+				lAnswer.Tick += (s, e) => {
+					Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
+					ComboBox lName = lOpen.Controls.Cast<Control>().OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+					if (lName != null) { lName.Text = lFile; lOpen.BeginInvoke((Action)lOpen.AcceptButton.PerformClick); }
+					else if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close();
+				};
+				lAnswer.Start();
+				((Button)lScreen.Controls.Find("btnImportCsv", true)[0]).PerformClick();
+				ScreenClient.Click(lScreen, "btnSave");
+
+				Assert.Null(lClient.Handled);
+				Assert.Equal(new[] { "TATA" }, lClient.DataManager.SiRetrieve(1).MainItems.Select(m => m.Cg_Name).ToArray());
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+			File.Delete(lFile);
+		}
+
 		[Fact]
 		public void AFileNumberChangedAfterAnotherFileIsPickedToLockChangesTheOneInTheOldBox() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
