@@ -74,9 +74,9 @@ namespace cyraVel.Forms0708
             // The bound topic list must not be empty, since setting SelectedIndex to 0 on an empty
             // list throws.
             mParams = ((ParamColl)MasterParams.Instance)["REF",5];
-            cmbImages.DataSource = mParams;
             cmbImages.DisplayMember = "P_Items";
             cmbImages.ValueMember = "P_Option_Desc";
+            cmbImages.DataSource = mParams;
             cmbImages.SelectedIndex = 0;
         }
         #endregion

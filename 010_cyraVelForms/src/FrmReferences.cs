@@ -71,9 +71,9 @@ namespace cyraVel.Forms
         {
             this.mParams = MasterParams.Instance["REF",5];
 
-            this.cmbImages.DataSource = this.mParams;
             this.cmbImages.DisplayMember = "P_Items";
             this.cmbImages.ValueMember = "P_Option_Desc";
+            this.cmbImages.DataSource = this.mParams;
 
             // The "REF" parameter list must hold at least one entry, because setting index 0 on an
             // empty list throws.
