@@ -294,10 +294,12 @@ namespace cyraVel.Forms0708
 
 				lParctd = true;
 			}
-			catch
+			catch (Exception ex)
 			{
 				lParctd = false;
 				pData = new T[] { };
+				this.tbUnsavedObjects.AppendText("\r\nFile Failed: " + pFilename);
+				Utils_Gui.WARNLOGGER.Error("error reading " + pFilename, ex);
 			}
 
 			finally

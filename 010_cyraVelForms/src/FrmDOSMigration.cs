@@ -217,10 +217,12 @@ namespace cyraVel.Forms
                 pData = serializer.Deserialize(reader);
                 isSuccess = true;
             }
-            catch
+            catch (Exception e)
             {
                 isSuccess = false;
                 pData = new T[0];
+                tbUnsavedObjects.AppendText("\r\nFile Failed: " + pFilename);
+                Utils_Gui.WARNLOGGER.Error("error reading " + pFilename, e);
             }
             finally
             {

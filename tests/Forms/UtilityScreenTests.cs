@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using cyraVel.Forms0708;
@@ -9,7 +10,8 @@ using Xunit;
 
 namespace cyraVel.Tests.Forms
 {
-	/// <summary>Utilities > Appointments, Library and Inward / Outward Entries, typed into their grids.</summary>
+	/// <summary>Utilities > Appointments, Library and Inward / Outward Entries, typed into their grids; ADMIN > DOS
+	/// Migration; the toolbar's References.</summary>
 	[Collection("server")]
 	public class UtilityScreenTests
 	{
@@ -85,6 +87,51 @@ namespace cyraVel.Tests.Forms
 				Assert.Null(lClient.Handled);
 				Misc_Library lSaved = Assert.Single(lClient.DataManager.LibrryRetrieve().Librry, b => b.Book_Cd == lCode.ToUpper());
 				Assert.Equal(new object[] { 2007, "Income tax law", "REF" }, new object[] { lSaved.Published_Yr, lSaved.Book_Title, lSaved.Category });
+				lClient.DataManager.Logout();
+			}
+		}
+
+		/// <summary>A folder whose client file has a row that does not read: the group is saved and the
+		/// client file is listed as failed.</summary>
+		[Fact]
+		public void ADosClientFileThatDoesNotReadIsListedAsFailed() {
+			string lFolder = Path.Combine(Path.GetTempPath(), "dos-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(lFolder);
+			File.WriteAllText(Path.Combine(lFolder, "_GROUP.PRN"), "G01|GROUP ONE|ADDR|111|222|333\r\n");
+			File.WriteAllText(Path.Combine(lFolder, "_OFF.PRN"), "D0001|X|DOS CLIENT|I|ADDR|400001|1|2|3|4|BADDR|400002|notanumber\r\n");
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri))
+			using (Timer lAnswer = new Timer { Interval = 200 }) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				FrmDosMigration lScreen = lClient.Open(new FrmDosMigration(lClient));
+				// The folder box opens on the folder set as picked, and gets OK; the message box too.
+				((FolderBrowserDialog)typeof(FrmDosMigration).GetField("fbdCsvFiles", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lScreen)).SelectedPath = lFolder;
+				lAnswer.Tick += (s, e) => {
+					Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
+					if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close();
+					else if (lOpen.Modal && lOpen.AcceptButton != null) lOpen.BeginInvoke((Action)lOpen.AcceptButton.PerformClick);
+				};
+				lAnswer.Start();
+				((Button)lScreen.Controls.Find("btnCsvFolder", true)[0]).PerformClick();
+
+				string lStatus = lScreen.Controls.Find("tbUnsavedObjects", true)[0].Text;
+				Assert.Contains("Group Saved: G01", lStatus);
+				Assert.Contains("File Failed: _OFF.PRN", lStatus);
+				lScreen.Close();
+				lClient.DataManager.Logout();
+			}
+			Directory.Delete(lFolder, true);
+		}
+
+		/// <summary>References opens on its first topic's picture.</summary>
+		[Fact]
+		public void ReferencesOpenOnTheFirstTopicsPicture() {
+			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
+				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
+				FrmReferences lScreen = FrmReferences.Form(lClient);
+				lScreen.Show();
+				Application.DoEvents();
+				Assert.NotNull(((PictureBox)lScreen.Controls.Find("pctRefFile", true)[0]).Image);
+				lScreen.Close();
 				lClient.DataManager.Logout();
 			}
 		}
