@@ -158,6 +158,19 @@ namespace cyraVel.Tests.Forms
 			pForm.Controls.Find(pBox, true)[0].Text = pText;
 		}
 
+		/// <summary>Import CSV on the screen: the file box gets the file's name typed and Open; the
+		/// message boxes get OK.</summary>
+		private static void ImportCsv(Form pScreen, Timer pAnswer, string pFile) {
+			pAnswer.Tick += (s, e) => {
+				Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
+				ComboBox lName = lOpen.Controls.Cast<Control>().OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+				if (lName != null) { lName.Text = pFile; lOpen.BeginInvoke((Action)lOpen.AcceptButton.PerformClick); }
+				else if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close();
+			};
+			pAnswer.Start();
+			((Button)pScreen.Controls.Find("btnImportCsv", true)[0]).PerformClick();
+		}
+
 		[Fact]
 		public void LoginTakesTheRightPasswordAndRefusesAWrongOne() {
 			using (ScreenClient lClient = new ScreenClient(mServer.Uri)) {
@@ -628,15 +641,7 @@ namespace cyraVel.Tests.Forms
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
 				NewClient(lClient);
 				FrmAnxCg lScreen = lClient.Open(new FrmAnxCg(lClient, iYearMode.Current, new ixdeVo.Forms0708.FaClientInterface(lClient.ServerConn, lClient, new sellaVex.Forms.BillingClientInterface(lClient.ServerConn, lClient))));
-				// The file box gets the file's name typed and Open; the message boxes get OK.
-				lAnswer.Tick += (s, e) => {
-					Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
-					ComboBox lName = lOpen.Controls.Cast<Control>().OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-					if (lName != null) { lName.Text = lFile; lOpen.BeginInvoke((Action)lOpen.AcceptButton.PerformClick); }
-					else if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close();
-				};
-				lAnswer.Start();
-				((Button)lScreen.Controls.Find("btnImportCsv", true)[0]).PerformClick();
+				ImportCsv(lScreen, lAnswer, lFile);
 				ScreenClient.Click(lScreen, "btnSave");
 
 				Assert.Null(lClient.Handled);
@@ -924,14 +929,7 @@ namespace cyraVel.Tests.Forms
 				lClient.DataManager.Login(EnterpriseServer.cAdminCd, EnterpriseServer.cAdminPwd);
 				NewClient(lClient);
 				FrmAnxBpSpecI lScreen = lClient.Open(new FrmAnxBpSpecI(lClient, 1));
-				lAnswer.Tick += (s, e) => {
-					Form lOpen = Application.OpenForms[Application.OpenForms.Count - 1];
-					ComboBox lName = lOpen.Controls.Cast<Control>().OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-					if (lName != null) { lName.Text = lFile; lOpen.BeginInvoke((Action)lOpen.AcceptButton.PerformClick); }
-					else if (lOpen.GetType().Name.Contains("MessageBox")) lOpen.Close();
-				};
-				lAnswer.Start();
-				((Button)lScreen.Controls.Find("btnImportCsv", true)[0]).PerformClick();
+				ImportCsv(lScreen, lAnswer, lFile);
 				ScreenClient.Click(lScreen, "btnSave");
 
 				Assert.Null(lClient.Handled);
